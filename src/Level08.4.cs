@@ -1,0 +1,598 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using System;
+using UnityEngine.UI;
+
+public partial class Level08 : MonoBehaviour
+{
+public void MouseNotOver()
+{
+int posmatranaVrsta = 0;
+if (zumiranjeUkljuceno)
+{
+posmatranaVrsta = 2;
+}
+backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
+zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[posmatranaVrsta].GetComponent<SpriteRenderer>().sprite;
+hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
+}
+
+public bool MouseOverZoomIn(GameObject xxx)
+{
+// Zoom sprites come in pairs: 0/1 when zoom is off, 2/3 when it is on, with +1 being the hover
+// look.
+int posmatranaVrsta = 0;
+if (zumiranjeUkljuceno)
+{
+posmatranaVrsta = 2;
+}
+bool mouseOver = false;
+if (zoomIn == xxx)
+{
+zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[posmatranaVrsta + 1].GetComponent<SpriteRenderer>().sprite;
+backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
+hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
+mouseOver = true;
+}
+return mouseOver;
+}
+
+public void MouseNotOverZoomIn()
+{
+int posmatranaVrsta = 0;
+if (zumiranjeUkljuceno)
+{
+posmatranaVrsta = 2;
+}
+backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
+zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[posmatranaVrsta].GetComponent<SpriteRenderer>().sprite;
+hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
+}
+
+public int PritisnutoDugme(GameObject xxx)
+{
+int pritisnutoDugme = -10;
+// Hint counts only when this room has a hint to show. Item checks run last, so a sought, unfound
+// item overrides any button code. -10 means nothing usable was hit.
+if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+{
+pritisnutoDugme = 101;
+}
+if (backToMainMenu == xxx)
+{
+pritisnutoDugme = 109;
+}
+if (zoomIn == xxx)
+{
+pritisnutoDugme = 102;
+}
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+{
+// Items that are not sought, or are already found, return -10, so they cannot be collected twice.
+if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+{
+pritisnutoDugme = i;
+}
+}
+return pritisnutoDugme;
+}
+
+public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
+{
+bool cheat = cheatOn;
+currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
+
+int indexPoena = -1;
+// indexPoena ends as the position of item i among the sought items only, which is also its row in
+// ispisPredmeta. For example, sought flags 1,0,1,1 and i = 3 give 2.
+for (int ii = i; ii >= 0; ii--)
+{
+if (currentPlayerDaLiSeTraziDatiPredmet[ii] == 1)
+{
+indexPoena += 1;
+}
+}
+if (cheat)
+{
+ispisPredmeta[indexPoena].color = new Color(1.0f, 0.0f, 0.0f, 1.0f);
+krugZaVaranje[i].SetActive(false);
+}
+else
+{
+ispisPredmeta[indexPoena].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+}
+animiranjeNadjenogPredmeta = true;
+animacija1UToku[i] = true;
+timeOfAnimation1[i] = 0.0f;
+predmeti[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+
+}
+
+public void AnimirajNadjenePredmete()
+{
+for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+{
+if (animacija1UToku[ii] || animacija2UToku[ii])
+{
+// Items in either phase are drawn at order 100 so they stay above the rest. Idle items go back to
+// their index order.
+predmeti[ii].GetComponent<Renderer>().sortingOrder = 100;
+}
+else
+{
+predmeti[ii].GetComponent<Renderer>().sortingOrder = ii;
+}
+if (animacija1UToku[ii])
+{
+timeOfAnimation1[ii] += Time.deltaTime;
+if (timeOfAnimation1[ii] > UKUPNO_VREME_ANIMIRANJA_1)
+{
+timeOfAnimation1[ii] = 0.0f;
+animacija1UToku[ii] = false;
+animacija2UToku[ii] = true;
+timeOfAnimation2[ii] = 0.0f;
+float ppp = (1.0f * vrednostZumiranja);
+predmeti[ii].transform.localScale = new Vector3((ppp), (ppp), 1.0f);
+}
+else
+{
+// Phase 1 grows the item linearly from 1x to (1 + PROCENAT_UVECANJA_ANIMACIJA_1)x the zoom. For
+// example, a value of 0.5 halfway through gives 1.25x.
+float ppp = ((1.0f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[ii] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja);
+predmeti[ii].transform.localScale = new Vector3((ppp), (ppp), 1.0f);
+}
+}
+if (animacija2UToku[ii])
+{
+timeOfAnimation2[ii] += Time.deltaTime;
+if (timeOfAnimation2[ii] > UKUPNO_VREME_ANIMIRANJA_2)
+{
+timeOfAnimation2[ii] = 0.0f;
+animacija2UToku[ii] = false;
+timeOfAnimation1[ii] = 0.0f;
+// Scale is restored after hiding so the object is the normal size if it is shown again. Then the
+// point flight starts from this item.
+predmeti[ii].SetActive(false);
+predmeti[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+PostaviParametreZaPocetakAnimacijePoena(ii);
+}
+else
+{
+float xx;
+float ppp = ((1.0f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja);
+// Phase 2 shrinks linearly from the enlarged size to zero while spinning at 1500 degrees per
+// second. Halfway through, it is half the enlarged size and 750 degrees round.
+xx = ppp - ppp * timeOfAnimation2[ii] / UKUPNO_VREME_ANIMIRANJA_2;
+predmeti[ii].transform.localScale = new Vector3((xx), (xx), 1.0f);
+float yy = timeOfAnimation2[ii] * 1500.0f;
+predmeti[ii].transform.localEulerAngles = new Vector3(0.0f, 0.0f, (yy));
+}
+}
+}
+// The flag is rebuilt from every item each frame, so it stays true while any item is still
+// animating.
+animiranjeNadjenogPredmeta = false;
+for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+{
+if (animacija1UToku[ii] == true)
+{
+animiranjeNadjenogPredmeta = true;
+}
+if (animacija2UToku[ii] == true)
+{
+animiranjeNadjenogPredmeta = true;
+}
+}
+}
+
+public void PostaviParametreZaPocetakAnimacijePoena(int i)
+{
+animiranjePoena = true;
+animiranjeZvezdicaPoen = true;
+animacijaUTokuPoeni[i] = true;
+timeOfAnimationPoeni[i] = 0.0f;
+
+prikazPoena[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+prikazPoena[i].SetActive(true);
+
+// Slot 0 of this item's star block gets the first star at once. The rest are spawned by
+// AnimirajPoene at random gaps.
+animacijaUTokuZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = true;
+timeOfAnimationZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.0f;
+timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0.0f, 0.1f) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
+indexRednogBrojaZvezdice[i] = 0;
+scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
+aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = aktuelnaPozicijaXPoen[i] + UnityEngine.Random.Range(-20.0f, 20.0f);
+aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = aktuelnaPozicijaYPoen[i] + UnityEngine.Random.Range(-20.0f, 0.0f);
+ZVEZDICA_POEN_ALPHA[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = 1.0f;
+prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
+prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i], aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i], 1.0f);
+prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i]), (vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i]), 1.0f);
+
+}
+
+/// <summary>
+/// Points are normally added only when a point flight lands, so this credits every item still in
+/// either spin phase or in flight. It must run before the forced reset clears those flags, or their
+/// points are lost.
+/// </summary>
+public void DodeliNedodeljenePoene()
+{
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+{
+if (animacijaUTokuPoeni[i] || animacija1UToku[i] || animacija2UToku[i])
+{
+currentPlayerBrojPoena += brojPoenaPredmeta[i];
+}
+
+}
+}
+
+public void AnimirajPoene()
+{
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+{
+
+if (animacijaUTokuPoeni[i])
+{
+prikazPoena[i].GetComponent<Renderer>().sortingOrder = 100;
+}
+else
+{
+prikazPoena[i].GetComponent<Renderer>().sortingOrder = i;
+}
+if (animacijaUTokuPoeni[i])
+{
+timeOfAnimationPoeni[i] += Time.deltaTime;
+timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] += Time.deltaTime;
+if (timeOfAnimationPoeni[i] > vremeAnimiranjaPoena[i])
+{
+timeOfAnimationPoeni[i] = 0.0f;
+animacijaUTokuPoeni[i] = false;
+prikazPoena[i].SetActive(false);
+// Points are added only on arrival, so the score text changes when the flight lands.
+currentPlayerBrojPoena += brojPoenaPredmeta[i];
+textScore.text = Convert.ToString(currentPlayerBrojPoena);
+// A pulse already running is not restarted, so quick successive arrivals share one pulse.
+if (!animiranjeScore)
+{
+PostaviParametreZaPocetakAnimacijeScore();
+}
+}
+else
+{
+float x1 = -647.0f;
+float x2 = aktuelnaPozicijaXPoen[i];
+float y1 = 534.0f;
+float y2 = aktuelnaPozicijaYPoen[i];
+// The points travel in a straight line from the item's point position to the score corner at
+// (-647, 534). At half of vremeAnimiranjaPoena[i] they are at the midpoint.
+float xx = x2 + (x1 - x2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+float yy = y2 + (y1 - y2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+prikazPoena[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+prikazPoena[i].transform.localPosition = new Vector3((xx), (yy), 1.0f);
+
+if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
+{
+timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
+timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0.0f, 0.1f) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+indexRednogBrojaZvezdice[i] += 1;
+// Star k of item i lives at slot MAX_BROJ_ZVEZDICA_PO_POENU * i + k. Since k goes up to 49, each
+// item's block needs at least 50 slots or stars spill into the next item's block. Later stars are
+// dropped once the cap is passed.
+if (indexRednogBrojaZvezdice[i] <= 49)
+{
+scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
+animacijaUTokuZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
+aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = xx + UnityEngine.Random.Range(-20.0f, 20.0f);
+aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = yy + UnityEngine.Random.Range(-20.0f, 0.0f);
+ZVEZDICA_POEN_ALPHA[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1.0f;
+prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
+prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], 1.0f);
+prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]), (vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]), 1.0f);
+}
+}
+}
+}
+}
+animiranjePoena = false;
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+{
+if (animacijaUTokuPoeni[i] == true)
+{
+animiranjePoena = true;
+}
+}
+}
+
+public void AnimirajZvezdicePoena()
+{
+// This loop is fixed at 3000 slots, so every star array must have at least that many entries.
+for (int i = 0; i < 3000; i++)
+{
+if (animacijaUTokuZvezdicaPoen[i])
+{
+timeOfAnimationZvezdicaPoen[i] += Time.deltaTime;
+if (timeOfAnimationZvezdicaPoen[i] > 2.0f)
+{
+timeOfAnimationZvezdicaPoen[i] = 0.0f;
+animacijaUTokuZvezdicaPoen[i] = false;
+prikazZvezdicaPoen[i].SetActive(false);
+ZVEZDICA_POEN_ALPHA[i] = 1.0f;
+}
+else
+{
+// A star fades from alpha 1 to 0 over 2 s and sinks 10 units per second from where it was dropped.
+ZVEZDICA_POEN_ALPHA[i] = 1.0f - timeOfAnimationZvezdicaPoen[i] / 2.0f;
+if (ZVEZDICA_POEN_ALPHA[i] < 0.0f)
+{
+ZVEZDICA_POEN_ALPHA[i] = 0.0f;
+}
+float xx = aktuelnaPozicijaXZvezdicaPoen[i];
+float yy = aktuelnaPozicijaYZvezdicaPoen[i] - (10.0f * timeOfAnimationZvezdicaPoen[i]);
+
+prikazZvezdicaPoen[i].transform.localPosition = new Vector3((xx), (yy), 1.0f);
+prikazZvezdicaPoen[i].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[i]), (vrednostZumiranja * scaleZvezdicaPoen[i]), 1.0f);
+prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, ZVEZDICA_POEN_ALPHA[i]);
+}
+}
+}
+animiranjeZvezdicaPoen = false;
+for (int i = 0; i < 3000; i++)
+{
+if (animacijaUTokuZvezdicaPoen[i] == true)
+{
+animiranjeZvezdicaPoen = true;
+}
+}
+}
+
+public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(bool cheatOn)
+{
+animiranjeNadjenogPredmeta = false;
+for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+{
+animacija1UToku[ii] = false;
+animacija2UToku[ii] = false;
+timeOfAnimation1[ii] = 0.0f;
+timeOfAnimation2[ii] = 0.0f;
+predmeti[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+}
+
+animiranjePoena = false;
+for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+{
+animacijaUTokuPoeni[ii] = false;
+timeOfAnimationPoeni[ii] = 0.0f;
+// Point displays and stars are made active here with their flags off. They stay wherever they were
+// last placed.
+prikazPoena[ii].SetActive(true);
+prikazPoena[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+}
+animiranjeZvezdicaPoen = false;
+for (int ii = 0; ii < 3000; ii++)
+{
+timeOfAnimationZvezdicaPoen[ii] = 0.0f;
+animacijaUTokuZvezdicaPoen[ii] = false;
+prikazZvezdicaPoen[ii].SetActive(true);
+prikazZvezdicaPoen[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+}
+for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+{
+timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[ii] = 0.0f;
+timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[ii] = 0.0f;
+indexRednogBrojaZvezdice[ii] = 0;
+}
+animiranjeScore = false;
+timeOfAnimationScore = 0.0f;
+for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+{
+animacijaUTokuPoeni[ii] = false;
+timeOfAnimationPoeni[ii] = 0.0f;
+textScore.fontSize = 40;
+}
+}
+
+public void PostaviParametreZaPocetakAnimacijeScore()
+{
+animiranjeScore = true;
+timeOfAnimationScore = 0.0f;
+}
+
+public void AnimirajScore()
+{
+if (animiranjeScore)
+{
+timeOfAnimationScore += Time.deltaTime;
+
+if (timeOfAnimationScore > 0.5f)
+{
+timeOfAnimationScore = 0.0f;
+animiranjeScore = false;
+textScore.fontSize = 40;
+}
+else
+{
+float kosOfVelicineTeksta;
+// Font size swells from 1x to 1.5x and back over 0.5 s, peaking at 0.25 s. Because 3.14 stands in
+// for pi, the sine is slightly above zero at the end.
+kosOfVelicineTeksta = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
+textScore.fontSize = (int)(kosOfVelicineTeksta * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+}
+
+}
+}
+
+public void SmanjujVreme()
+{
+if (currentPlayerTimedRelaxedMode == 1)
+{
+textTime.text = "  RELAXED";
+}
+else
+{
+// The countdown freezes once the level is complete. Relaxed mode never counts down.
+if (!LevelCompleted())
+{
+currentPlayerFloatPreostaloVreme -= Time.deltaTime;
+currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
+// The four digits come from splitting the whole remaining seconds, truncated by the cast, with
+// these two constants as bases. The order is pp4 pp3 : pp2 pp1.
+int v1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+int v2 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+int pp1 = v2 % UKUPAN_BROJ_REDOVA_U_MENIJU;
+int pp2 = v2 / UKUPAN_BROJ_REDOVA_U_MENIJU;
+int pp3 = v1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
+int pp4 = v1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
+textTime.text = "Time:   " + Convert.ToString(pp4) + Convert.ToString(pp3) + ":" + Convert.ToString(pp2) + Convert.ToString(pp1);
+}
+}
+}
+
+public void PostaviPocetneVrednostiZaZanimacijuLeptir()
+{
+int rand = UnityEngine.Random.Range(0, 100);
+zanimacijaUTokuLeptir = true;
+timeOfAnimationZanimacijeLeptir = 0.0f;
+protekloVremeOdPrethodneZanimacijeLeptir = 0.0f;
+scaleLeptir = (SCALE_NORMAL_LEPTIR * vrednostZumiranja);
+// rand is 0 to 99, so variant 1 is picked with a chance of MAX_BROJ_ZVEZDICA_PO_POENU percent.
+// Variant 1 flies from x = 1300 to -1300. Variant 2 uses the blue object and flies the opposite
+// way.
+if (rand < MAX_BROJ_ZVEZDICA_PO_POENU)
+{
+redniBrojZanimacijeLeptir = 1;
+protekloVremeNakonPromeneSmeraLeptira = 0.0f;
+pocetnaPozicijaXZanimacijeLeptir = 1300.0f;
+pocetnaPozicijaYZanimacijeLeptir = 0.0f;
+trenutnaPozicijaXZanimacijeLeptir = pocetnaPozicijaXZanimacijeLeptir;
+trenutnaPozicijaYZanimacijeLeptir = pocetnaPozicijaYZanimacijeLeptir;
+krajnjaPozicijaXZanimacijeLeptir = -pocetnaPozicijaXZanimacijeLeptir;
+krajnjaPozicijaYZanimacijeLeptir = 0.0f;
+zanimacijaLeptir.SetActive(true);
+zanimacijaLeptir.transform.localPosition = new Vector3((trenutnaPozicijaXZanimacijeLeptir), (trenutnaPozicijaYZanimacijeLeptir), 0.0f);
+zanimacijaLeptir.transform.localScale = new Vector3((scaleLeptir), (scaleLeptir), 1.0f);
+}
+if (rand >= MAX_BROJ_ZVEZDICA_PO_POENU)
+{
+redniBrojZanimacijeLeptir = 2;
+protekloVremeNakonPromeneSmeraLeptira = 0.0f;
+pocetnaPozicijaXZanimacijeLeptir = -1300.0f;
+pocetnaPozicijaYZanimacijeLeptir = 0.0f;
+trenutnaPozicijaXZanimacijeLeptir = pocetnaPozicijaXZanimacijeLeptir;
+trenutnaPozicijaYZanimacijeLeptir = pocetnaPozicijaYZanimacijeLeptir;
+krajnjaPozicijaXZanimacijeLeptir = -pocetnaPozicijaXZanimacijeLeptir;
+zanimacijaLeptirBlue.SetActive(true);
+zanimacijaLeptirBlue.transform.localPosition = new Vector3((trenutnaPozicijaXZanimacijeLeptir), (trenutnaPozicijaYZanimacijeLeptir), 0.0f);
+zanimacijaLeptirBlue.transform.localScale = new Vector3((scaleLeptir), (scaleLeptir), 1.0f);
+}
+
+}
+
+public void PuniZanimacijuLeptir()
+{
+protekloVremeOdPrethodneZanimacijeLeptir += Time.deltaTime;
+// PostaviPocetneVrednostiZaZanimacijuLeptir resets the wait to zero, so the next flight needs
+// another full wait.
+if (protekloVremeOdPrethodneZanimacijeLeptir >= vremeNakonKogaSePojavljujeZanimacijaLeptir)
+{
+PostaviPocetneVrednostiZaZanimacijuLeptir();
+zanimacijaUTokuLeptir = true;
+}
+}
+
+public void AnimirajZanimacijuLeptir()
+{
+// Scale is recomputed every frame, so a zoom change takes effect mid-flight.
+scaleLeptir = (SCALE_NORMAL_LEPTIR * vrednostZumiranja);
+if (zanimacijaUTokuLeptir)
+{
+if (redniBrojZanimacijeLeptir == 1)
+{
+timeOfAnimationZanimacijeLeptir += Time.deltaTime;
+protekloVremeNakonPromeneSmeraLeptira += Time.deltaTime;
+if (protekloVremeNakonPromeneSmeraLeptira >= 0.3f)
+{
+pocetnaPozicijaYZanimacijeLeptir = trenutnaPozicijaYZanimacijeLeptir;
+// Every 0.3 s a new height target is drawn relative to the current height, from -40 to -40 +
+// MAX_PROMENA_VISINE_LETA_LEPTIRA. Height is interpolated toward it within the segment.
+krajnjaPozicijaYZanimacijeLeptir = pocetnaPozicijaYZanimacijeLeptir + (-40.0f + 1.0f * UnityEngine.Random.Range(0.0f, MAX_PROMENA_VISINE_LETA_LEPTIRA));
+protekloVremeNakonPromeneSmeraLeptira = 0.0f;
+}
+
+trenutnaPozicijaXZanimacijeLeptir = pocetnaPozicijaXZanimacijeLeptir + (krajnjaPozicijaXZanimacijeLeptir - pocetnaPozicijaXZanimacijeLeptir) * (timeOfAnimationZanimacijeLeptir / UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR);
+trenutnaPozicijaYZanimacijeLeptir = pocetnaPozicijaYZanimacijeLeptir + (krajnjaPozicijaYZanimacijeLeptir - pocetnaPozicijaYZanimacijeLeptir) * (protekloVremeNakonPromeneSmeraLeptira / 0.3f);
+zanimacijaLeptir.transform.localPosition = new Vector3((trenutnaPozicijaXZanimacijeLeptir), (trenutnaPozicijaYZanimacijeLeptir), 0.0f);
+zanimacijaLeptir.transform.localScale = new Vector3((scaleLeptir), (scaleLeptir), 1.0f);
+if (timeOfAnimationZanimacijeLeptir >= UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR)
+{
+zanimacijaUTokuLeptir = false;
+timeOfAnimationZanimacijeLeptir = 0.0f;
+zanimacijaLeptir.SetActive(false);
+InicijalizujPromenljiveZaZanimacijuLeptir();
+}
+}
+if (redniBrojZanimacijeLeptir == 2)
+{
+timeOfAnimationZanimacijeLeptir += Time.deltaTime;
+protekloVremeNakonPromeneSmeraLeptira += Time.deltaTime;
+if (protekloVremeNakonPromeneSmeraLeptira >= 0.3f)
+{
+pocetnaPozicijaYZanimacijeLeptir = trenutnaPozicijaYZanimacijeLeptir;
+krajnjaPozicijaYZanimacijeLeptir = pocetnaPozicijaYZanimacijeLeptir + (-40.0f + 1.0f * UnityEngine.Random.Range(0.0f, MAX_PROMENA_VISINE_LETA_LEPTIRA));
+protekloVremeNakonPromeneSmeraLeptira = 0.0f;
+}
+trenutnaPozicijaXZanimacijeLeptir = pocetnaPozicijaXZanimacijeLeptir + (krajnjaPozicijaXZanimacijeLeptir - pocetnaPozicijaXZanimacijeLeptir) * (timeOfAnimationZanimacijeLeptir / UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR);
+trenutnaPozicijaYZanimacijeLeptir = pocetnaPozicijaYZanimacijeLeptir + (krajnjaPozicijaYZanimacijeLeptir - pocetnaPozicijaYZanimacijeLeptir) * (protekloVremeNakonPromeneSmeraLeptira / 0.3f);
+zanimacijaLeptirBlue.transform.localPosition = new Vector3((trenutnaPozicijaXZanimacijeLeptir), (trenutnaPozicijaYZanimacijeLeptir), 0.0f);
+zanimacijaLeptirBlue.transform.localScale = new Vector3((scaleLeptir), (scaleLeptir), 1.0f);
+if (timeOfAnimationZanimacijeLeptir >= UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR)
+{
+zanimacijaUTokuLeptir = false;
+timeOfAnimationZanimacijeLeptir = 0.0f;
+zanimacijaLeptirBlue.SetActive(false);
+InicijalizujPromenljiveZaZanimacijuLeptir();
+}
+}
+}
+}
+
+public void NasilnoOkoncajZanimacijuLeptir()
+{
+// Resetting comes first, so the positions and scale written below take the values
+// InicijalizujPromenljiveZaZanimacijuLeptir leaves.
+InicijalizujPromenljiveZaZanimacijuLeptir();
+zanimacijaLeptir.SetActive(false);
+zanimacijaLeptirBlue.SetActive(false);
+zanimacijaLeptir.transform.localPosition = new Vector3((trenutnaPozicijaXZanimacijeLeptir), (trenutnaPozicijaYZanimacijeLeptir), 0.0f);
+zanimacijaLeptirBlue.transform.localPosition = new Vector3((trenutnaPozicijaXZanimacijeLeptir), (trenutnaPozicijaYZanimacijeLeptir), 0.0f);
+zanimacijaLeptir.transform.localScale = new Vector3((scaleLeptir), (scaleLeptir), 1.0f);
+zanimacijaLeptirBlue.transform.localScale = new Vector3((scaleLeptir), (scaleLeptir), 1.0f);
+
+}
+
+public void PuniHint()
+{
+trenutnoVremePunjenjaHint += Time.deltaTime;
+// The hint button stays hidden while recharging and appears once the time reaches the full value.
+if (trenutnoVremePunjenjaHint < UKUPNO_VREME_PUNJENJA_HINT)
+{
+hintHint.SetActive(false);
+}
+else
+{
+hintHint.SetActive(true);
+}
+
+// The time is clamped so the fill never exceeds 1. Half the recharge time shows a fill of 0.5.
+if (trenutnoVremePunjenjaHint > UKUPNO_VREME_PUNJENJA_HINT)
+{
+trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
+}
+float fillAmountVar = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
+buttonZaHint.image.fillAmount = fillAmountVar;
+
+}
+
+}

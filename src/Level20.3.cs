@@ -1,0 +1,837 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class Level20 : MonoBehaviour
+{
+	/// <summary>
+	/// Makes every level element transparent black before a fade-in. Score popups and the butterfly
+	/// animations are not touched here.
+	/// </summary>
+	public void LevelZatamni()
+	{
+		pozadina.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		hintHint.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		score.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		time.GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		
+		images = slikaZaHint.GetComponentsInChildren<Image>();
+		foreach (Image image in images)
+		{
+			image.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		}
+		
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (0.0f, 0.0f, 0.0f, 0.0f);
+		}
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		}
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			ispisPredmeta[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		}
+		
+		for (int i = 0; i < 8; i++)
+		{
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		}
+		
+		textScore.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		textTime.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+	}
+	
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
+	{
+		bool cheatOn1 = cheatOn;
+		
+		bool animacijaGotova = false;
+		
+		float sciValue;
+		float alpha;
+		
+		float pocetnaVrednostB = pocetnaVrednost;
+		float krajnjaVrednostB = krajnjaVrednost;
+		
+		
+		timeOfAnimationFadeIn += Time.deltaTime;
+		
+		// Linear interpolation, clamped only above 1. For example, from 0 to 1 at 0.125 s this
+		// gives 0.5.
+		sciValue = pocetnaVrednostB + (krajnjaVrednostB - pocetnaVrednostB)
+					* timeOfAnimationFadeIn / 0.25f;
+		if (sciValue > 1.0f)
+		{
+			sciValue = 1.0f;
+		}
+		
+		alpha = sciValue;
+		
+		if (timeOfAnimationFadeIn > 0.25f)
+			animacijaGotova = true;
+		
+		
+		pozadina.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		hintHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		score.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		time.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		}
+		
+		images = slikaZaHint.GetComponentsInChildren<Image>();
+		foreach (Image image in images)
+		{
+			image.color = new Color(sciValue, sciValue, sciValue, alpha);
+		}
+		
+		// Texts stay white and fade only through alpha, unlike the sprites, which also darken.
+		textScore.color = new Color(1.0f, 1.0f, 1.0f, alpha);
+		textTime.color = new Color(1.0f, 1.0f, 1.0f, alpha);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);;
+		}
+		
+		for (int i = 0; i < 8; i++)
+		{
+			// Multiplying by the stored per-star alpha keeps hidden hint stars hidden while the
+			// scene fades in.
+			float alphaZvezdice = alpha*alphaZvezdiceZaHint[i];
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alphaZvezdice);
+		}
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			if (cheatOn1) 
+			{
+				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1) 
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, alpha);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
+				}
+				else
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, alpha);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
+				}
+			}
+			else
+			{
+				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1) 
+				{
+					ispisPredmeta[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
+				}
+				else
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, alpha);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
+				}
+			}
+		}
+		
+		zanimacijaLeptir.GetComponent<Renderer>().
+			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		
+		zanimacijaLeptirBlue.GetComponent<Renderer>().
+			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		
+		return animacijaGotova;
+	}
+
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public bool LevelFadeInSveElementeOsimImenaPredmeta(bool cheatOn)
+	{
+		bool animacijaGotova = false;
+		
+		float sciValue;
+		float alpha;
+
+		timeOfAnimationFadeIn += Time.deltaTime;
+		
+		sciValue = timeOfAnimationFadeIn/0.25f;
+		if (sciValue > 1.0f)
+		{
+			sciValue = 1.0f;
+		}
+		
+		alpha = sciValue;
+		
+		if (timeOfAnimationFadeIn > 0.25f)
+			animacijaGotova = true;
+
+		
+		pozadina.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		hintHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		score.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		time.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		}
+		
+		images = slikaZaHint.GetComponentsInChildren<Image>();
+		foreach (Image image in images)
+		{
+			image.color = new Color(sciValue, sciValue, sciValue, alpha);
+		}
+		
+		textScore.color = new Color(1.0f, 1.0f, 1.0f, alpha);
+		textTime.color = new Color(1.0f, 1.0f, 1.0f, alpha);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);;
+		}
+		
+		for (int i = 0; i < 8; i++)
+		{
+			float alphaZvezdice = alpha*alphaZvezdiceZaHint[i];
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alphaZvezdice);
+		}
+
+		
+		zanimacijaLeptir.GetComponent<Renderer>().
+			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		
+		zanimacijaLeptirBlue.GetComponent<Renderer>().
+			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		
+		return animacijaGotova;
+	}
+	
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public bool LevelFadeInImenaPredmeta(bool cheatOn)
+	{
+		bool animacijaGotova = false;
+		
+		bool cheatOn1 = cheatOn;
+		
+		float[] sciValue = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+		float[] alpha = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+		
+		float[] vrednostZumiranjaImenaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+
+		timeOfAnimationFadeIn += Time.deltaTime;
+
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			if (timeOfAnimationFadeIn - i*KASNJENJE_ISPISA_SLEDECEG_PREDMETA >= 0.0f)
+			{
+				timeZaIspisImenaPredmeta[i] += Time.deltaTime;
+			}
+		}
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			// Alpha is clamped to 0 before a name's start and to 1 after it has faded in. For
+			// example, with a delay of 0.2 and a fade time of 0.5, name 2 at 0.65 s has alpha
+			// (0.65 - 0.4) / 0.5 = 0.5.
+			sciValue[i] = (timeOfAnimationFadeIn - i*KASNJENJE_ISPISA_SLEDECEG_PREDMETA)/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+			
+			if (sciValue[i] < 0.0f)
+			{
+				sciValue[i] = 0.0f;
+			}
+			
+			if (sciValue[i] > 1.0f)
+			{
+				sciValue[i] = 1.0f;
+			}
+			
+			alpha[i] = sciValue[i];
+		}
+		
+		if (timeOfAnimationFadeIn > 1.8000001f)
+			animacijaGotova = true;
+		
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			vrednostZumiranjaImenaPredmeta[i] = 1.0f;
+		}
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			// The pop has two phases. For the first 0.72 s of a name's own time, its scale grows
+			// from 0.8. After that it shrinks from UVECANJE_ZVEZDICE123 and is clamped so it never
+			// goes below 1.
+			if (timeZaIspisImenaPredmeta[i] < 0.72f)
+			{
+				vrednostZumiranjaImenaPredmeta[i] = 0.8f + 0.5f*
+					timeZaIspisImenaPredmeta[i]/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+			}
+			
+			else
+			{
+				vrednostZumiranjaImenaPredmeta[i] = UVECANJE_ZVEZDICE123
+						- 0.1f
+						*(timeZaIspisImenaPredmeta[i]-0.72f)
+						/0.39999998f/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+				
+				if (vrednostZumiranjaImenaPredmeta[i] < 1.0f)
+				{
+					vrednostZumiranjaImenaPredmeta[i] = 1.0f;
+				}
+			}
+		}
+		
+		// Once the animation is done, scale is forced to exactly 1 so no name stays enlarged.
+		if (animacijaGotova)
+		{
+			for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+			{
+				vrednostZumiranjaImenaPredmeta[i] = 1.0f;
+			}
+		}
+		
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			if (cheatOn1) 
+			{
+				// With the cheat on, names already found are drawn red. Without it, found names
+				// are fully transparent.
+				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1) 
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, alpha[i]);
+					// Width is also multiplied by the per-slot scaleIspisaPredmeta, so long names
+					// keep their horizontal squeeze during the pop.
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(vrednostZumiranjaImenaPredmeta[i]*scaleIspisaPredmeta[i] , 
+						            vrednostZumiranjaImenaPredmeta[i], 
+						            1.0f);
+				}
+				else
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, alpha[i]);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(vrednostZumiranjaImenaPredmeta[i]*scaleIspisaPredmeta[i], 
+						            vrednostZumiranjaImenaPredmeta[i], 
+						            1.0f);
+				}
+			}
+			else
+			{
+				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1) 
+				{
+					ispisPredmeta[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(vrednostZumiranjaImenaPredmeta[i]*scaleIspisaPredmeta[i], 
+						            vrednostZumiranjaImenaPredmeta[i], 
+						            1.0f);
+				}
+				else
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, alpha[i]);
+					ispisPredmeta[i].transform.localScale = 
+						new Vector3(vrednostZumiranjaImenaPredmeta[i]*scaleIspisaPredmeta[i], 
+						            vrednostZumiranjaImenaPredmeta[i], 
+						            1.0f);
+				}
+			}
+		}
+		
+		return animacijaGotova;
+	}
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
+	{
+		bool cheatOn1 = cheatOn;
+		
+		bool animacijaGotova = false;
+		
+		float sciValue;
+		float alpha;
+		
+		float pocetnaVrednostZatamnjenjaB = pocetnaVrednostZatamnjenja;
+		float krajnjaVrednostZatamnjenjaB = krajnjaVrednostZatamnjenja;
+
+		timeOfAnimationFadeIn += Time.deltaTime;
+		
+		sciValue = pocetnaVrednostZatamnjenjaB - (pocetnaVrednostZatamnjenjaB - krajnjaVrednostZatamnjenjaB) 
+						* timeOfAnimationFadeIn/0.25f;
+		if (sciValue < krajnjaVrednostZatamnjenjaB)
+			sciValue = krajnjaVrednostZatamnjenjaB;
+		if (sciValue < 0.0f)
+		{
+			sciValue = 0.0f;
+		}
+		
+		alpha = sciValue;
+		
+		if (timeOfAnimationFadeIn > 0.25f)
+			animacijaGotova = true;
+		
+		
+		pozadina.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		hintHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		score.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		time.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+			
+			// Only the circles of wanted, still unfound objects are faded, and only with the cheat
+			// on; other circles keep their current colour.
+			if (cheatOn1 && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
+			{
+				krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			}
+		}
+		
+		images = slikaZaHint.GetComponentsInChildren<Image>();
+		foreach (Image image in images)
+		{
+			image.color = new Color(sciValue, sciValue, sciValue, alpha);
+		}
+		
+		
+		// The hint stars are set twice in this method. The later loop, which uses per-star alpha,
+		// is the one that takes effect.
+		for (int i = 0; i < 8; i++)
+		{
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		}
+	
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			if (cheatOn1) 
+			{
+				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, alpha);
+				}
+				else
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, alpha);
+				}
+			}
+			else
+			{
+				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
+				{
+					ispisPredmeta[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+				}
+				else
+				{
+					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, alpha);
+				}
+			}
+		}
+		
+		textScore.color = new Color(1.0f, 1.0f, 1.0f, alpha);
+		
+		textTime.color = new Color(1.0f, 1.0f, 1.0f, alpha);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);;
+		}
+		
+		// The point-star loop assumes prikazZvezdicaPoen and ZVEZDICA_POEN_ALPHA hold at least
+		// 3000 entries. Each star keeps its own alpha ratio while fading.
+		for (int i = 0; i < 3000; i++)
+		{
+			prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue,
+			                                                                          alpha*ZVEZDICA_POEN_ALPHA[i]);
+		}
+		
+		for (int i = 0; i < 8; i++)
+		{
+			float alphaZvezdice = alpha*alphaZvezdiceZaHint[i];
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alphaZvezdice);
+		}
+
+		zanimacijaLeptir.GetComponent<Renderer>().
+			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		
+		zanimacijaLeptirBlue.GetComponent<Renderer>().
+			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+		
+		return animacijaGotova;
+	}
+	
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
+	{
+		bool cheatOn1 = cheatOn;
+		int cheatOnSwitch1 = cheatOnSwitch;
+		
+		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
+		
+		// Loading from a save skips the score, time and selection reset below; those values must
+		// come from the file.
+		if (uzetiSnimljenePodatke)
+		{
+			UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);
+		}
+		
+		else if (!cheatOn1)
+		{
+			currentPlayerBrojPoena = 0;
+			currentPlayerOsvojenBrojZvezdica = 0;
+			brojZvezdica = 0;
+			
+			currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
+			
+			int i = 0;
+			int[] nenasumiraniCeliBrojevi = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+			int broj;
+			bool pogresanNasumirani;
+			
+			for (int u = 0; u < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; u++)
+			{
+				// -100 can never equal a drawn index, since Random.Range with ints returns 0 to
+				// UKUPAN_BROJ_PREDMETA - 1. Empty slots therefore never block a valid draw.
+				nenasumiraniCeliBrojevi[u] = -100;
+			}
+			
+			// Rejection sampling: a draw already in the list is discarded and redrawn. This needs
+			// UKUPAN_BROJ_PREDMETA >= UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE, otherwise the loop never
+			// ends.
+			while (i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
+			{
+				broj = Random.Range(0, UKUPAN_BROJ_PREDMETA);
+				pogresanNasumirani = true;
+				
+				for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
+				{
+					if (nenasumiraniCeliBrojevi[j] == broj)
+					{
+						pogresanNasumirani = false;
+						
+					}
+				}
+				
+				if (pogresanNasumirani)
+				{
+					nenasumiraniCeliBrojevi[i] = broj;
+					i++;
+				}
+				
+			}
+
+			for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++)
+			{
+				currentPlayerDaLiSeTraziDatiPredmet[j] = 0;
+				currentPlayerDaLiJeNadjenDatiPredmet[j] = 0;
+				
+				for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++)
+				{
+					if (j == nenasumiraniCeliBrojevi[k])
+					{
+						currentPlayerDaLiSeTraziDatiPredmet[j] = 1;
+					}
+				}
+			}
+		}
+		
+		else
+		{
+			currentPlayerBrojPoena = 0;
+			currentPlayerOsvojenBrojZvezdica = 0;
+			brojZvezdica = 0;
+			
+			currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
+			
+			for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++)
+			{
+				currentPlayerDaLiSeTraziDatiPredmet[j] = 0;
+				currentPlayerDaLiJeNadjenDatiPredmet[j] = 0;
+			}
+			
+			// Marks block number cheatOnSwitch1 of consecutive objects. For example, switch 1 with
+			// 5 names per block marks indices 5 to 9. (cheatOnSwitch1 + 1) *
+			// UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE must not exceed UKUPAN_BROJ_PREDMETA.
+			for (int k = (cheatOnSwitch1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
+			     k < (cheatOnSwitch1+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++)
+			{
+				currentPlayerDaLiSeTraziDatiPredmet[k] = 1;
+			}
+		}
+		
+		// Name slots are filled in ascending object index, not in draw order. The next loop walks
+		// the same order, so slot brojac and nizIndexaDaLiSeTraziDatiPredmet[brojac] always refer
+		// to the same object.
+		int brojac =0;
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
+			{
+				ispisPredmeta[brojac].text = imenaSvihPredmeta[i];
+				ispisPredmeta[brojac].transform.localPosition = 
+					new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojac], TEXT_PREDMETA_KOORDINATA_Y[brojac], 0.0f);
+				
+				ispisPredmeta[brojac].transform.localScale = 
+					new Vector3(scaleIspisaPredmeta[brojac], 1.0f, 1.0f);
+					
+				brojac++;		
+			}
+		}
+		
+		int indexCounterB = 0;
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
+			{
+				nizIndexaDaLiSeTraziDatiPredmet[indexCounterB] = i;
+				indexCounterB++;
+			}
+		}
+		
+		if (currentPlayerTimedRelaxedMode == 1)
+		{
+			textTime.text = "  RELAXED";
+		}
+		else
+		{
+			// Formats as MM:SS with leading zeros. For example, 125 seconds gives 2 minutes and 5
+			// seconds, shown as "02:05".
+			int timeMinutesInt = currentPlayerPreostaloVreme/60;
+			int timeSecondsInt = currentPlayerPreostaloVreme%60;
+			int timeSecondsSingleDigit = timeSecondsInt%10;
+			int timeSecondsTenDigit =  timeSecondsInt/10;
+			int timeMinutesSingleDigit = timeMinutesInt%10;
+			int timeMinutesTenDigit =  timeMinutesInt/10;
+			
+			textTime.text = "Time:   " 
+				+ System.Convert.ToString(timeMinutesTenDigit) 
+					+ System.Convert.ToString(timeMinutesSingleDigit) + ":" 
+					+ System.Convert.ToString(timeSecondsTenDigit) 
+					+ System.Convert.ToString(timeSecondsSingleDigit);
+		}
+		
+		textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			predmeti[i].transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1.0f);
+			predmeti[i].transform.localEulerAngles = new Vector3 (0.0f, 0.0f, 0.0f);
+		}
+	}
+	
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
+	{
+		int cheatOnSwitch1 = cheatOnSwitch;
+		
+		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
+		
+		textScore.fontSize = 40;
+		textTime.fontSize = 40;
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1.0f);
+			prikazPoena[i].SetActive(false);
+		}
+		
+		for (int i = 0; i < 3000; i++)
+		{
+			prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1.0f);
+			prikazZvezdicaPoen[i].SetActive(false);
+		}
+		
+		currentPlayerBrojPoena = 0;
+		currentPlayerOsvojenBrojZvezdica = 0;
+		brojZvezdica = 0;
+		
+		currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+		currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
+
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
+			currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
+		}
+		
+		for (int i = (cheatOnSwitch1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch1+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		{
+			currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
+		}
+		
+		int brojac =0;
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
+			{
+				ispisPredmeta[brojac].text = imenaSvihPredmeta[i];
+				ispisPredmeta[brojac].transform.localPosition = 
+					new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojac], TEXT_PREDMETA_KOORDINATA_Y[brojac], 0.0f);
+				
+				ispisPredmeta[brojac].transform.localScale = 
+					new Vector3(scaleIspisaPredmeta[brojac], 1.0f, 1.0f);
+				
+				ispisPredmeta[brojac].color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+				
+				brojac++;		
+			}
+		}
+		
+		int indexCounterB = 0;
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
+			{
+				nizIndexaDaLiSeTraziDatiPredmet[indexCounterB] = i;
+				indexCounterB++;
+			}
+		}
+		
+		if (currentPlayerTimedRelaxedMode == 1)
+		{
+			textTime.text = "  RELAXED";
+		}
+		else
+		{
+			int timeMinutesInt = currentPlayerPreostaloVreme/60;
+			int timeSecondsInt = currentPlayerPreostaloVreme%60;
+			int timeSecondsSingleDigit = timeSecondsInt%10;
+			int timeSecondsTenDigit =  timeSecondsInt/10;
+			int timeMinutesSingleDigit = timeMinutesInt%10;
+			int timeMinutesTenDigit =  timeMinutesInt/10;
+			
+			textTime.text = "Time:   " 
+				+ System.Convert.ToString(timeMinutesTenDigit) 
+					+ System.Convert.ToString(timeMinutesSingleDigit) + ":" 
+					+ System.Convert.ToString(timeSecondsTenDigit) 
+					+ System.Convert.ToString(timeSecondsSingleDigit);
+		}
+		
+		textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			predmeti[i].transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1.0f);
+			predmeti[i].transform.localEulerAngles = new Vector3 (0.0f, 0.0f, 0.0f);
+			
+			// Found flags were just cleared, so every object is shown again, and a circle is shown
+			// for each wanted object.
+			if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			{
+				predmeti[i].SetActive(true);
+			}
+			else
+			{
+				predmeti[i].SetActive(false);
+			}
+		}
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1  && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			{
+				krugZaVaranje[i].SetActive(true);
+			}
+			else
+			{
+				krugZaVaranje[i].SetActive(false);
+			}
+		}
+	}
+	////////////////////////////////////////////////////////////////////////////////
+	
+	public bool MouseOver(GameObject xxx)
+	{
+		int dSwitch = 0;
+		
+		// Sprite indices in mustraZoomIn: 0 is idle and 1 is hover with zoom off; 2 and 3 are the
+		// same with zoom on.
+		if (zumiranjeUkljuceno)
+		{
+			dSwitch = 2;
+		}
+		
+		bool resetCursora = false;
+		
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+		{
+			if (predmeti[i] == xxx)
+			{
+				if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+				{
+					resetCursora = true;
+				}
+			}
+		}
+		
+		if (backToMainMenu == xxx)
+		{
+			// Hovering one button puts the other buttons back to their idle sprite.
+			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
+			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[dSwitch].GetComponent<SpriteRenderer>().sprite;
+			
+			resetCursora = true;
+		}
+		
+		if (zoomIn == xxx)
+		{
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[dSwitch+1].GetComponent<SpriteRenderer>().sprite;
+			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
+			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
+			
+			resetCursora = true;
+		}
+		
+		if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+		{
+			// An uncharged hint keeps its idle sprite and does not change the cursor, although the
+			// other buttons are still reset.
+			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
+			{
+				hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
+				resetCursora = true;
+			}
+			
+			
+			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[dSwitch].GetComponent<SpriteRenderer>().sprite;
+		}
+		
+		return resetCursora;
+	}
+}
