@@ -16,7 +16,7 @@ public partial class Level01 : MonoBehaviour
     {
         // The scale is recomputed every frame from vrednostZumiranja, so a zoom change takes
         // effect mid-flight.
-        this.scaleLeptir = this.SCALE_NORMAL_LEPTIR * this.vrednostZumiranja;
+        this.scaleLeptir = SCALE_NORMAL_LEPTIR * this.vrednostZumiranja;
         if (this.zanimacijaUTokuLeptir)
         {
             if (this.redniBrojZanimacijeLeptir == 1)
@@ -32,7 +32,7 @@ public partial class Level01 : MonoBehaviour
                     // The new leg starts from the last drawn height, so the path stays continuous
                     // when the target changes.
                     this.pocetnaPozicijaYZanimacijeLeptir = this.trenutnaPozicijaYZanimacijeLeptir;
-                    this.krajnjaPozicijaYZanimacijeLeptir = this.pocetnaPozicijaYZanimacijeLeptir + (-40.0f + 1.0f * UnityEngine.Random.Range(0.0f, this.MAX_PROMENA_VISINE_LETA_LEPTIRA));
+                    this.krajnjaPozicijaYZanimacijeLeptir = this.pocetnaPozicijaYZanimacijeLeptir + (-40.0f + 1.0f * UnityEngine.Random.Range(0.0f, MAX_PROMENA_VISINE_LETA_LEPTIRA));
                     this.protekloVremeNakonPromeneSmeraLeptira = 0.0f;
                 }
                 // X moves linearly across the whole flight as a fraction of
@@ -41,7 +41,7 @@ public partial class Level01 : MonoBehaviour
                 this.trenutnaPozicijaXZanimacijeLeptir = this.pocetnaPozicijaXZanimacijeLeptir + (this.krajnjaPozicijaXZanimacijeLeptir -
                                                                                                   this.pocetnaPozicijaXZanimacijeLeptir) *
                                                             (this.timeOfAnimationZanimacijeLeptir /
-                                                             this.UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR);
+                                                             UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR);
                 this.trenutnaPozicijaYZanimacijeLeptir = this.pocetnaPozicijaYZanimacijeLeptir + (this.krajnjaPozicijaYZanimacijeLeptir -
                                                                                                   this.pocetnaPozicijaYZanimacijeLeptir) *
                                                             (this.protekloVremeNakonPromeneSmeraLeptira / 0.3f);
@@ -50,7 +50,7 @@ public partial class Level01 : MonoBehaviour
                 this.zanimacijaLeptir.transform.localScale = new Vector3(this.scaleLeptir, this.scaleLeptir, 1.0f);
                 // On the last frame the time can overshoot the total slightly, so the sprite lands
                 // a little past the X end before it is hidden and the state is reset.
-                if (this.timeOfAnimationZanimacijeLeptir >= this.UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR)
+                if (this.timeOfAnimationZanimacijeLeptir >= UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR)
                 {
                     this.zanimacijaUTokuLeptir = false;
                     this.timeOfAnimationZanimacijeLeptir = 0.0f;
@@ -69,20 +69,20 @@ public partial class Level01 : MonoBehaviour
                 if (this.protekloVremeNakonPromeneSmeraLeptira >= 0.3f)
                 {
                     this.pocetnaPozicijaYZanimacijeLeptir = this.trenutnaPozicijaYZanimacijeLeptir;
-                    this.krajnjaPozicijaYZanimacijeLeptir = this.pocetnaPozicijaYZanimacijeLeptir + (-40.0f + 1.0f * UnityEngine.Random.Range(0.0f, this.MAX_PROMENA_VISINE_LETA_LEPTIRA));
+                    this.krajnjaPozicijaYZanimacijeLeptir = this.pocetnaPozicijaYZanimacijeLeptir + (-40.0f + 1.0f * UnityEngine.Random.Range(0.0f, MAX_PROMENA_VISINE_LETA_LEPTIRA));
                     this.protekloVremeNakonPromeneSmeraLeptira = 0.0f;
                 }
                 this.trenutnaPozicijaXZanimacijeLeptir = this.pocetnaPozicijaXZanimacijeLeptir + (this.krajnjaPozicijaXZanimacijeLeptir -
                                                                                                   this.pocetnaPozicijaXZanimacijeLeptir) *
                                                             (this.timeOfAnimationZanimacijeLeptir /
-                                                             this.UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR);
+                                                             UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR);
                 this.trenutnaPozicijaYZanimacijeLeptir = this.pocetnaPozicijaYZanimacijeLeptir + (this.krajnjaPozicijaYZanimacijeLeptir -
                                                                                                   this.pocetnaPozicijaYZanimacijeLeptir) *
                                                             (this.protekloVremeNakonPromeneSmeraLeptira / 0.3f);
                 this.zanimacijaLeptirBlue.transform.localPosition = new Vector3(this.trenutnaPozicijaXZanimacijeLeptir,
                     this.trenutnaPozicijaYZanimacijeLeptir, 0.0f);
                 this.zanimacijaLeptirBlue.transform.localScale = new Vector3(this.scaleLeptir, this.scaleLeptir, 1.0f);
-                if (this.timeOfAnimationZanimacijeLeptir >= this.UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR)
+                if (this.timeOfAnimationZanimacijeLeptir >= UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR)
                 {
                     this.zanimacijaUTokuLeptir = false;
                     this.timeOfAnimationZanimacijeLeptir = 0.0f;
@@ -172,20 +172,20 @@ public partial class Level01 : MonoBehaviour
 
                     // A star stays hidden and unmoved until its own delay has passed on its
                     // phase-1 clock.
-                    if (this.timeOfAnimationHint1[brojac] >= brojac * this.KASNJENJE_ZVEZDICE)
+                    if (this.timeOfAnimationHint1[brojac] >= brojac * KASNJENJE_ZVEZDICE)
                     {
                         // The local time t = clock - delay runs from 0 to 2, so t / 2 moves the
                         // star linearly from start to target. The sine adds a wobble of up to 50 *
                         // zoom with three full cycles over the 2 s flight. X and Y share the same
                         // sine, so the wobble runs along a diagonal.
-                        this.trenutnaPozicijaXZvezdiceZaHint[brojac] = this.pocetnaPozicijaXHint + (this.krajnjaPozicijaXHint - this.pocetnaPozicijaXHint) * ((this.timeOfAnimationHint1[brojac] - brojac * this.KASNJENJE_ZVEZDICE) / 2.0f) + this.vrednostZumiranja * 50.0f * Mathf.Sin(3.0f * 2.0f * Mathf.PI * (this.timeOfAnimationHint1[brojac] - brojac * this.KASNJENJE_ZVEZDICE) / 2);
+                        this.trenutnaPozicijaXZvezdiceZaHint[brojac] = this.pocetnaPozicijaXHint + (this.krajnjaPozicijaXHint - this.pocetnaPozicijaXHint) * ((this.timeOfAnimationHint1[brojac] - brojac * KASNJENJE_ZVEZDICE) / 2.0f) + this.vrednostZumiranja * 50.0f * Mathf.Sin(3.0f * 2.0f * Mathf.PI * (this.timeOfAnimationHint1[brojac] - brojac * KASNJENJE_ZVEZDICE) / 2);
                         // Y aims 50 units below the item's Y, unlike X.
-                        this.trenutnaPozicijaYZvezdiceZaHint[brojac] = this.pocetnaPozicijaYHint + (this.krajnjaPozicijaYHint - this.pocetnaPozicijaYHint - 50.0f) * ((this.timeOfAnimationHint1[brojac] - brojac * this.KASNJENJE_ZVEZDICE) / 2.0f) + this.vrednostZumiranja * 50.0f * Mathf.Sin(3.0f * 2.0f * Mathf.PI * (this.timeOfAnimationHint1[brojac] - brojac * this.KASNJENJE_ZVEZDICE) / 2);
+                        this.trenutnaPozicijaYZvezdiceZaHint[brojac] = this.pocetnaPozicijaYHint + (this.krajnjaPozicijaYHint - this.pocetnaPozicijaYHint - 50.0f) * ((this.timeOfAnimationHint1[brojac] - brojac * KASNJENJE_ZVEZDICE) / 2.0f) + this.vrednostZumiranja * 50.0f * Mathf.Sin(3.0f * 2.0f * Mathf.PI * (this.timeOfAnimationHint1[brojac] - brojac * KASNJENJE_ZVEZDICE) / 2);
 
                         // Alpha pulses between the base alpha times SCALE_NORMAL_LEPTIR and that
                         // value plus 0.3. The star's delay shifts the phase, so neighbouring stars
                         // do not pulse together.
-                        float pomocniAlpha = this.alphaZvezdiceZaHint[brojac] * (this.SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * this.timeOfAnimationHint1[brojac] + brojac * this.KASNJENJE_ZVEZDICE)));
+                        float pomocniAlpha = this.alphaZvezdiceZaHint[brojac] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * this.timeOfAnimationHint1[brojac] + brojac * KASNJENJE_ZVEZDICE)));
                         this.zvezdicaZaHint[brojac].SetActive(true);
                         this.zvezdicaZaHint[brojac].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[brojac], this.trenutnaPozicijaYZvezdiceZaHint[brojac], 0.0f);
                         this.zvezdicaZaHint[brojac].transform.localScale = new Vector3(this.vrednostZumiranja * this.sizeZvezdiceZaHint[brojac], this.vrednostZumiranja * this.sizeZvezdiceZaHint[brojac], 0.0f);
@@ -199,15 +199,15 @@ public partial class Level01 : MonoBehaviour
                     // Switching to phase 2 carries the time past the 2 s mark into the phase-2
                     // clock. For example, if star 3 with a 0.1 s delay reaches 2.35 s, it enters
                     // phase 2 at 0.05 s, so the orbit starts without a jump.
-                    if (this.timeOfAnimationHint1[brojac] > 2.0f + brojac * this.KASNJENJE_ZVEZDICE)
+                    if (this.timeOfAnimationHint1[brojac] > 2.0f + brojac * KASNJENJE_ZVEZDICE)
                     {
                         this.animacija1HintUToku[brojac] = false;
                         this.animacija2HintUToku[brojac] = true;
-                        this.timeOfAnimationHint2[brojac] = this.timeOfAnimationHint1[brojac] - 2.0f - brojac * this.KASNJENJE_ZVEZDICE;
+                        this.timeOfAnimationHint2[brojac] = this.timeOfAnimationHint1[brojac] - 2.0f - brojac * KASNJENJE_ZVEZDICE;
                         this.timeOfAnimationHint1[brojac] = 0.0f;
                     }
 
-                    if (this.timeOfAnimationHint1[brojac] > brojac * this.KASNJENJE_ZVEZDICE && this.timeOfAnimationHint1[brojac] <= 2.0f + brojac * this.KASNJENJE_ZVEZDICE)
+                    if (this.timeOfAnimationHint1[brojac] > brojac * KASNJENJE_ZVEZDICE && this.timeOfAnimationHint1[brojac] <= 2.0f + brojac * KASNJENJE_ZVEZDICE)
                     {
                         this.animacija1HintUToku[brojac] = true;
                     }
@@ -217,10 +217,10 @@ public partial class Level01 : MonoBehaviour
                     // The orbit has radius 50 * zoom around the item and goes one full turn every
                     // PI * VREME_OKRETANJA_ZVEZDICE_HINT2 seconds. At t = 0 it sits straight below
                     // the item, which matches where phase 1 ends.
-                    this.trenutnaPozicijaXZvezdiceZaHint[brojac] = this.krajnjaPozicijaXHint - this.vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint2[brojac] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    this.trenutnaPozicijaYZvezdiceZaHint[brojac] = this.krajnjaPozicijaYHint - this.vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint2[brojac] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaXZvezdiceZaHint[brojac] = this.krajnjaPozicijaXHint - this.vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint2[brojac] / VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaYZvezdiceZaHint[brojac] = this.krajnjaPozicijaYHint - this.vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint2[brojac] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-                    float pomocniAlpha = this.alphaZvezdiceZaHint[brojac] * (this.SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * this.timeOfAnimationHint1[brojac] + brojac * this.KASNJENJE_ZVEZDICE)));
+                    float pomocniAlpha = this.alphaZvezdiceZaHint[brojac] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * this.timeOfAnimationHint1[brojac] + brojac * KASNJENJE_ZVEZDICE)));
                     this.zvezdicaZaHint[brojac].SetActive(true);
                     this.zvezdicaZaHint[brojac].transform.localPosition = new Vector3(this.trenutnaPozicijaXZvezdiceZaHint[brojac], this.trenutnaPozicijaYZvezdiceZaHint[brojac], 0.0f);
                     this.zvezdicaZaHint[brojac].transform.localScale = new Vector3(this.vrednostZumiranja * this.sizeZvezdiceZaHint[brojac], this.vrednostZumiranja * this.sizeZvezdiceZaHint[brojac], 0.0f);
@@ -240,8 +240,8 @@ public partial class Level01 : MonoBehaviour
                 }
                 else if (this.animacija3HintUToku[brojac])
                 {
-                    this.trenutnaPozicijaXZvezdiceZaHint[brojac] = this.krajnjaPozicijaXHint - this.vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint3[brojac] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    this.trenutnaPozicijaYZvezdiceZaHint[brojac] = this.krajnjaPozicijaYHint - this.vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint3[brojac] / this.VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaXZvezdiceZaHint[brojac] = this.krajnjaPozicijaXHint - this.vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * this.timeOfAnimationHint3[brojac] / VREME_OKRETANJA_ZVEZDICE_HINT2);
+                    this.trenutnaPozicijaYZvezdiceZaHint[brojac] = this.krajnjaPozicijaYHint - this.vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * this.timeOfAnimationHint3[brojac] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
                     // Alpha starts at the base value and drops by 0.5 each second after 5 s. It is
                     // clamped at 0 so the colour never gets a negative alpha.
@@ -292,7 +292,7 @@ public partial class Level01 : MonoBehaviour
         bool resenje = false;
 
         int pomocnaBrojac = 0;
-        for (int brojac = 0; brojac < this.UKUPAN_BROJ_PREDMETA; brojac++)
+        for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA; brojac++)
         {
             // This test must stay the same as the ones in PostaviPocenteVrednostiZaHint and
             // LevelCompleted. Otherwise a hint could be offered for an item those methods ignore.
@@ -343,10 +343,10 @@ public partial class Level01 : MonoBehaviour
             int pomocniBrojac = 0;
             // This array is sized by UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE. It must hold every
             // pending item, so the number pending must never exceed that constant.
-            int[] indeksiPredmetaKojiSeTraze = new int[this.UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+            int[] indeksiPredmetaKojiSeTraze = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
             // trazi koliko predmeta se trazi u trenutnoj sceni
-            for (int brojac = 0; brojac < this.UKUPAN_BROJ_PREDMETA; brojac++)
+            for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA; brojac++)
             {
                 //  trazi se taj predmet                         //  jos uvek nije nadjen
                 if (this.currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0)
@@ -477,7 +477,7 @@ public partial class Level01 : MonoBehaviour
     {
         bool resenje = true;
 
-        for (int brojac = 0; brojac < this.UKUPAN_BROJ_PREDMETA; brojac++)
+        for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA; brojac++)
         {
             if (this.currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0)
             {
@@ -505,10 +505,10 @@ public partial class Level01 : MonoBehaviour
         int completedLevel = levelZavrsen;
         string preuzetString;
         string ustajatiString = "A2";
-        this.docpath = Application.persistentDataPath;
+        docpath = Application.persistentDataPath;
         // The file name comes from activePlayerIndex, not the index parameter. Player index 0 maps
         // to "Player1.text".
-        preuzetString = File.ReadAllText(this.docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text");
+        preuzetString = File.ReadAllText(docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text");
         //Postavi uvek ono sto ti treba i sto se nece menjati a menja se od prosledjenih vrednosti
         for (int brojac = 2; brojac < 20; brojac++)
         {
@@ -677,7 +677,7 @@ public partial class Level01 : MonoBehaviour
         }
 
         //Postavi da se trazi i da je nadjen ili da nije nadjen
-        for (int brojac = 0; brojac < this.UKUPAN_BROJ_PREDMETA; brojac++)
+        for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA; brojac++)
         {
             // Completing a level clears every item's searched and found flags to 00, so the next
             // visit starts fresh.
@@ -704,7 +704,7 @@ public partial class Level01 : MonoBehaviour
 
 
         //Postavi broj zvedzica
-        for (int brojac = 0; brojac < this.UKUPAN_BROJ_NIVOA; brojac++)
+        for (int brojac = 0; brojac < UKUPAN_BROJ_NIVOA; brojac++)
         {
             // Only this level's star digit can change, and only on completion. The stored digit is
             // replaced only by a higher count, and the count must be 0-9 to stay one character.
@@ -747,7 +747,7 @@ public partial class Level01 : MonoBehaviour
         }
 
         //Postavi najveci broj poena i broj zvedzica
-        for (int brojac = 0; brojac < this.UKUPAN_BROJ_NIVOA; brojac++)
+        for (int brojac = 0; brojac < UKUPAN_BROJ_NIVOA; brojac++)
         {
 
             // ovde se pretvaraju stringovi u integere pa se sacuvani broj poena poredi sa trenutnim brojem poena
@@ -830,7 +830,7 @@ public partial class Level01 : MonoBehaviour
             ustajatiString = ustajatiString + preuzetString[brojac];
         }
 
-        File.WriteAllText(this.docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text", ustajatiString);
+        File.WriteAllText(docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text", ustajatiString);
     }
 
 
@@ -841,8 +841,8 @@ public partial class Level01 : MonoBehaviour
     /// </summary>
     public void UzmiPodatkeOProgresuIgracaIzFajla(int index)
     {
-        this.docpath = Application.persistentDataPath;
-        var preuzetString = File.ReadAllText(this.docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text");
+        docpath = Application.persistentDataPath;
+        var preuzetString = File.ReadAllText(docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text");
 
 
         this.currentPlayerBrojPoena = 1000000 * (preuzetString[26] - 48) + 100000 * (preuzetString[27] - 48)
@@ -867,7 +867,7 @@ public partial class Level01 : MonoBehaviour
             this.levelTimedRelaxedModeToggle.isOn = true;
         }
 
-        for (int brojac = 0; brojac < this.UKUPAN_BROJ_PREDMETA; brojac++)
+        for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA; brojac++)
         {
             this.currentPlayerDaLiSeTraziDatiPredmet[brojac] = preuzetString[100 + 2 * brojac] - 48;
             this.currentPlayerDaLiJeNadjenDatiPredmet[brojac] = preuzetString[100 + 2 * brojac + 1] - 48;
@@ -884,8 +884,8 @@ public partial class Level01 : MonoBehaviour
     /// </summary>
     public void UzmiPodatkeOTimedRelaxedMode(int index)
     {
-        this.docpath = Application.persistentDataPath;
-        var preuzetString = File.ReadAllText(this.docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text");
+        docpath = Application.persistentDataPath;
+        var preuzetString = File.ReadAllText(docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text");
 
         this.currentPlayerTimedRelaxedMode = preuzetString[37] - 48;
         if (this.currentPlayerTimedRelaxedMode == 0)

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System;
 using System.IO;
 
-public class Level02 : MonoBehaviour
+public partial class Level02 : MonoBehaviour
 {
 	public static string docpath;
 	public GameObject slikaZaMenijeULevelu;

@@ -4,37 +4,8 @@ using System;
 using System.IO;
 
 
-public class Level05: MonoBehaviour 
+public partial class Level05: MonoBehaviour 
 {
-	public static string docpath;
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
-	const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-	public int currentPlayerTimedRelaxedMode;
-	const float WATCH_OUT_STRELICA_KOORDINATA_Y = 420f;
-	float trenutnaPozicijaXWatchOutStrelica;
-	float trenutnaPozicijaYWatchOutStrelica;
-	float timeOfAnimationStrelica;
-	const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290f;
-	const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657f;
-	float timeOfAnimationRelaxedMode;
-	const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-	float klikUPraznoKoordinataX;
-	float klikUPraznoKoordinataY;
-	float timeOfAnimationKlikUPrazno;
-	bool animacijaUTokuKlikUPrazno;
-	public GameObject[] mustraRelaxedModeOK;
-	GameObject watchOutPozadina;
-	GameObject watchOutOK;
-	GameObject watchOutStrelica;
-	GameObject relaxedModePozadina;
-	GameObject relaxedModeOK;
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-	GameObject klikUPrazno;
-	public Text[] textUMeniju;
-	int activePlayerIndex;
 
 	public void ZatamniWatchOut()
 	{

@@ -4,9 +4,9 @@ using System;
 
 public partial class Level06 : MonoBehaviour
 {
-    [NonSerialized] public Text[] ispisPredmeta = new Text[12];
+    public Text[] ispisPredmeta = new Text[12];
 
-    [NonSerialized] public Text[] textUMeniju = new Text[10];
+    public Text[] textUMeniju = new Text[10];
 
     [NonSerialized] public int brojLevela = 11;
 

@@ -1,33 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level06 : MonoBehaviour
+public partial class Level06 : MonoBehaviour
 {
-    public static string docpath;
-    public GameObject slikaZaMenijeULevelu;
-    public Image[] images;
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
-    public int currentPlayerTimedRelaxedMode;
-    private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290;
-    private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657;
-    private float timeOfAnimationRelaxedMode;
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    private float klikUPraznoKoordinataX;
-    private float klikUPraznoKoordinataY;
-    private float timeOfAnimationKlikUPrazno;
-    private bool animacijaUTokuKlikUPrazno;
 
-    private GameObject relaxedModePozadina;
-    private GameObject relaxedModeOK;
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
-    private GameObject klikUPrazno;
 
-    public Text[] textUMeniju;
-    private int activePlayerIndex;
 
     //Koristi se prilikom zatamnjivanja i osvetljavanja 
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText)

@@ -1,43 +1,22 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level07 : MonoBehaviour
+public partial class Level07 : MonoBehaviour
 {
     
-    public static string docpath;        //Putanja do Dokumenata
 
-    public GameObject slikaZaMenijeULevelu;
-    public Image[] images;
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
     //Flag koji za trenutnog igrača označava da li je u TimedRelaxed modu.
     // vrednost 1 za Da
     // vrednost 0 za Ne
-    public int currentPlayerTimedRelaxedMode;
 
     //Parametri za animiranje ulaska u Relaxed Mode
     //Konstante
-    private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290;
-    private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657;
 
     //Parametri za Animaciju
-    private float timeOfAnimationRelaxedMode;
 
     //Parametri za animiranje klika u prazno
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    private float klikUPraznoKoordinataX;
-    private float klikUPraznoKoordinataY;
-    private float timeOfAnimationKlikUPrazno;
-    private bool animacijaUTokuKlikUPrazno;
 
-    private GameObject relaxedModePozadina;
-    private GameObject relaxedModeOK;
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-    private GameObject klikUPrazno;
-    public Text[] textUMeniju;
-    private int activePlayerIndex;
 
     //Funkcija koja animira smanjivanje transparentnosti za Relaxed Mode.
     //Vraća True kada je animacija završena

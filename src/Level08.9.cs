@@ -3,16 +3,8 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level08 : MonoBehaviour
+public partial class Level08 : MonoBehaviour
 {
-    public static string docpath;
-    public GameObject slikaZaMenijeULevelu;
-    public Image[] images;
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-    public int currentPlayerTimedRelaxedMode;
-    private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290;
-    private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657;
-    private float timeOfAnimationRelaxedMode;
     /// <summary>
     /// Call once per frame; the timer is never reset here, so a second fade starts already finished
     /// unless timeOfAnimationRelaxedMode is cleared elsewhere.
@@ -175,15 +167,6 @@ public class Level08 : MonoBehaviour
         File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1)
             + ".text", tekstZaUpisUFile);
     }
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-    private GameObject klikUPrazno;
-    private float klikUPraznoKoordinataX;
-    private float klikUPraznoKoordinataY;
-    private float timeOfAnimationKlikUPrazno;
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    private bool animacijaUTokuKlikUPrazno;
     public void PostaviPocetneVrednostiZaAnimiranjeKlikaUPrazno()
     {
         timeOfAnimationKlikUPrazno = 0;
@@ -245,8 +228,4 @@ public class Level08 : MonoBehaviour
         animacijaUTokuKlikUPrazno = false;
         klikUPrazno.SetActive(false);
     }
-    public Text[] textUMeniju;
-    private GameObject relaxedModePozadina;
-    private GameObject relaxedModeOK;
-    private int activePlayerIndex;
 }

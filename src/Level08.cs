@@ -40,6 +40,7 @@ public partial class Level08 : MonoBehaviour
     /// </summary>
     private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12; // uvek po 3, za sve nivoe
     private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
+    enum TIMED_RELAXED_9 { RELAXED_MODE = 1 }
 
     // kordinate za sliku pozadine
     private const int POZADINA_KOORDINATA_X = 0;

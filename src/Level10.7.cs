@@ -112,7 +112,7 @@ public partial class Level10 : MonoBehaviour
         this.pozadinaCentarYOsa += this.deltaMousePosY;
 
         //predmeti se pomeraju
-        for(int i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+        for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Items and their point labels get the same clamped delta as the background, so they
             // stay aligned with it.
@@ -126,7 +126,7 @@ public partial class Level10 : MonoBehaviour
         this.pozadina.transform.localPosition = new Vector3(this.pozadinaCentarXOsa, this.pozadinaCentarYOsa, 1.0f);
 
         //objekti se pomeraju
-        for(int i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+        for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // The cheat circle shares the item's position, so it follows the item exactly.
             this.predmeti[i].transform.localPosition = new Vector3(this.aktuelnaPozicijaXPredmeta[i],
@@ -169,7 +169,7 @@ public partial class Level10 : MonoBehaviour
         this.zoomIn.GetComponent<SpriteRenderer>().sprite =
             this.mustraZoomIn[i].GetComponent<SpriteRenderer>().sprite;
 
-        for(i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+        for(i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             this.predmeti[i].transform.localPosition = new Vector3(
                 this.PREDMET_KOORDINATA_X[i],
@@ -179,7 +179,7 @@ public partial class Level10 : MonoBehaviour
                 this.vrednostZumiranja, 1.0f);
         }
 
-        for(i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+        for(i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             this.krugZaVaranje[i].transform.localPosition = new Vector3(
                 this.PREDMET_KOORDINATA_X[i],
@@ -201,7 +201,7 @@ public partial class Level10 : MonoBehaviour
                 vrednostZumiranja, 1.0f);
         }
 
-        for(i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+        for(i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             this.prikazPoena[i].transform.localPosition = new Vector3(
                 this.POEN_KOORDINATA_X[i],
@@ -331,7 +331,7 @@ public partial class Level10 : MonoBehaviour
         // scaled by the same factor.
         this.textUMeniju[0].color = new Color(uR, uG, uB, uA);
 
-        for(int i = 1; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             uR = zavrsniKolorText.r * interpolationFactor;
             uG = zavrsniKolorText.g * interpolationFactor;
@@ -381,7 +381,7 @@ public partial class Level10 : MonoBehaviour
             uA = zavrsniColorNaslov.a * interpolationFactor;
         this.textUMeniju[0].color = new Color(uR, uG, uB, uA);
 
-        for(int i = 1; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             uR = zavrsniKolorText.r * interpolationFactor;
             uG = zavrsniKolorText.g * interpolationFactor;
@@ -407,7 +407,7 @@ public partial class Level10 : MonoBehaviour
         this.slikaZaMenijeULevelu.SetActive(true);
 
         // Row 0 gets the title font size and every other row the text size.
-        for(int i = 0; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             this.textUMeniju[i].text = stringoviZaLeaveCurrentLevel[i];
             if(i == 0)
@@ -420,9 +420,9 @@ public partial class Level10 : MonoBehaviour
         this.textUMeniju[0].transform.localPosition = new
             Vector3(0.0f, 150.0f, 1.0f);
         this.textUMeniju[1].transform.localPosition = new Vector3(0.0f,
-            this.LEAVE_CURRENT_LEVEL_MENI_PRVI_RED_KOORDINATA_Y, 1.0f);
+            LEAVE_CURRENT_LEVEL_MENI_PRVI_RED_KOORDINATA_Y, 1.0f);
         this.textUMeniju[2].transform.localPosition = new Vector3(0.0f,
-            this.LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y, 1.0f);
+            LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y, 1.0f);
         this.textUMeniju[3].transform.localPosition = new Vector3(0.0f, 0.0f, 1.0f);
         this.textUMeniju[4].transform.localPosition = new Vector3(0.0f, 0.0f, 1.0f);
         this.textUMeniju[5].transform.localPosition = new Vector3(0.0f, 0.0f, 1.0f);
@@ -455,7 +455,7 @@ public partial class Level10 : MonoBehaviour
             Color(0.0f, 0.0f, 0.0f, 0.0f);
         this.leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new
             Color(0.0f, 0.0f, 0.0f, 0.0f);
-        for(int i = 0; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             this.textUMeniju[i].color = new
                 Color(0.0f, 0.0f, 0.0f, 0.0f);
@@ -541,7 +541,7 @@ public partial class Level10 : MonoBehaviour
             uA = zavrsniColorNaslov.a * interpolationFactor;
         this.textUMeniju[0].color = new Color(uR, uG, uB, uA);
 
-        for(int i = 1; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             uR = zavrsniKolorText.r * interpolationFactor;
             uG = zavrsniKolorText.g * interpolationFactor;
@@ -588,7 +588,7 @@ public partial class Level10 : MonoBehaviour
             uA = zavrsniColorNaslov.a * interpolationFactor;
         this.textUMeniju[0].color = new Color(uR, uG, uB, uA);
 
-        for(int i = 1; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             uR = zavrsniKolorText.r * interpolationFactor;
             uG = zavrsniKolorText.g * interpolationFactor;
@@ -611,7 +611,7 @@ public partial class Level10 : MonoBehaviour
         this.timesUpTryAgain.SetActive(true);
         this.slikaZaMenijeULevelu.SetActive(true);
 
-        for(int i = 0; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             this.textUMeniju[i].text = stringoviZaTimesUp[i];
             if(i == 0)
@@ -623,7 +623,7 @@ public partial class Level10 : MonoBehaviour
         this.textUMeniju[0].transform.localPosition = new
             Vector3(0.0f, 200.0f, 1.0f);
         this.textUMeniju[1].transform.localPosition = new Vector3(0.0f,
-            this.TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y, 1.0f);
+            TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y, 1.0f);
         this.textUMeniju[2].transform.localPosition = new Vector3(0.0f,
             60.0f, 1.0f);
         this.textUMeniju[3].transform.localPosition = new Vector3(0.0f,
@@ -656,7 +656,7 @@ public partial class Level10 : MonoBehaviour
             Color(0.0f, 0.0f, 0.0f, 0.0f);
         this.timesUpTryAgain.GetComponent<Renderer>().material.color = new
             Color(0.0f, 0.0f, 0.0f, 0.0f);
-        for(int i = 0; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             this.textUMeniju[i].color = new
                 Color(0.0f, 0.0f, 0.0f, 0.0f);
@@ -746,7 +746,7 @@ public partial class Level10 : MonoBehaviour
             uA = zavrsniColorNaslov.a * opacity;
         this.textUMeniju[0].color = new Color(uR, uG, uB, uA);
 
-        for(int i = 1; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             uR = zavrsniKolorText.r * interpolationFactor;
             uG = zavrsniKolorText.g * interpolationFactor;
@@ -837,7 +837,7 @@ public partial class Level10 : MonoBehaviour
             uA = zavrsniColorNaslov.a * opacity;
         this.textUMeniju[0].color = new Color(uR, uG, uB, uA);
 
-        for(int i = 1; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             uR = zavrsniKolorText.r * interpolationFactor;
             uG = zavrsniKolorText.g * interpolationFactor;
@@ -865,7 +865,7 @@ public partial class Level10 : MonoBehaviour
         this.slikaZaTextLevelCompleted.SetActive(true);
         this.slikaZaMenijeULevelu.SetActive(true);
 
-        for(int i = 0; i < this.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+        for(int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             this.textUMeniju[i].text = stringoviZaLevelFinished[i];
             if(i == 0)

@@ -3,60 +3,31 @@ using UnityEngine;
 using UnityEngine.UI; // Ukljucujemo biblioteku da bismo koristili samo objekat tipa Image
 using System.IO; // Ova biblioteka nam treba zbog File klase.
 
-public class Level10 : MonoBehaviour
+public partial class Level10 : MonoBehaviour
 {
-    public static string docpath; // Putanja do foldera u kome se nalaze File-ovi playera.
 
-    public GameObject slikaZaMenijeULevelu; // U ovoj instanci koda cemo ugasiti/upaliti i naslove i text u levelu tako sto ceamo ovaj game object da ugasimo/upalimo. 
-    public Image[] images; // Ovo sluzi za citanje svih slika.
 
     // Ukupan broj redova teksta u meniju, prvi red je naslov.
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
-    public int currentPlayerTimedRelaxedMode; // U ovoj promenljivoj cemo pamtiti da li ce trenutni player igrati Timed ili Relaxed Mode.
 
     // Watch Out - Level 10 - Timed Mode 
-    private const float WATCH_OUT_STRELICA_KOORDINATA_Y = 420f;
-    private float trenutnaPozicijaXWatchOutStrelica;
-    private float trenutnaPozicijaYWatchOutStrelica;
-    private float timeOfAnimationStrelica;
 
     // Relaxed Mode - Level 10
-    private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290f;
-    private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657f; // U Relaxed Mode-u peti red je desno, a ne u sredini.
 
-    private float timeOfAnimationRelaxedMode;
 
     // Klik u prazno
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    private float klikUPraznoKoordinataX;
-    private float klikUPraznoKoordinataY;
-    private float timeOfAnimationKlikUPrazno;
-    private bool animacijaUTokuKlikUPrazno;
 
     // Slike dugmeta OK kada mis nije na njemu (indeks 0) i kada je mis na njemu (indeks 1).
-    public GameObject[] mustraRelaxedModeOK;
 
     // Watch Out - Level 10 - Timed Mode 
-    private GameObject watchOutPozadina;
-    private GameObject watchOutOK;
-    private GameObject watchOutStrelica;
 
     // Relaxed Mode - Level 10
-    private GameObject relaxedModePozadina;
-    private GameObject relaxedModeOK;
 
-    public GameObject slikaZaLevelTimedRelaxedMode;
 
-    public Toggle levelTimedRelaxedModeToggle; // Pamtimo instancu da bismo mogli da proverimo da li je Toggle ON ili je Toogle OFF.
 
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
-    private GameObject klikUPrazno; // U ovoj promenljivoj je sadržano dugme za klik u prazno.
 
-    public Text[] textUMeniju;
 
-    private int activePlayerIndex;
 
     /// <summary>
     /// Only the colours change; the Watch Out objects stay active, so they are invisible but still

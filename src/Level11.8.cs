@@ -3,36 +3,15 @@ using System.IO;
 using System;
 using UnityEngine.UI;
 
-public class Level11 : MonoBehaviour
+public partial class Level11 : MonoBehaviour
 {
-	public static string docpath;
 
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
-	const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
-	public int currentPlayerTimedRelaxedMode;
 
-	const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290;
-	const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657;
-	float timeOfAnimationRelaxedMode;
 
-	const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-	float klikUPraznoKoordinataX;
-	float klikUPraznoKoordinataY;
-	float timeOfAnimationKlikUPrazno;
-	bool animacijaUTokuKlikUPrazno;
 
-	GameObject relaxedModePozadina;
-	GameObject relaxedModeOK;
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-	GameObject klikUPrazno;
 
-	public Text[] textUMeniju;
 
-	private int activePlayerIndex;
 
 
 

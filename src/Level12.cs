@@ -3,7 +3,6 @@
 #endif
 
 using UnityEngine;
-using SimpleJSON;
 using UnityEngine.UI;
 
 public partial class Level12 : MonoBehaviour

@@ -7,54 +7,29 @@ using System.IO;
 /// writes the fixed-position player save file, where every field is ASCII digits at a fixed
 /// character offset.
 /// </summary>
-public class Level13 : MonoBehaviour 
+public partial class Level13 : MonoBehaviour 
 {	//Ovaj skirpt sadrzi sve promenjlive i sve funkcije koje su potrebne za format i kontrolu nivoa u igrici
 	
 	//Objekti i promenjlive koje se koriste na svakoj prostoriji
 	
-	public Toggle levelTimedRelaxedModeToggle;
 	
-	public int brojLevela; // predstavlja broj nivoa; svaki nivo je jednoznacno odredjen tim rednim brojem
 	
-	public static string docpath;
 	
-	private int activePlayerIndex; // promenjliva predstavlja index aktivnog igraca (izabranog igraca); vrednost joj je jednaka rednoj vrednosti casca na kojoj se trenutno nalazimo (npr 0, na prvom casu je vred 0, na drugom 1 itd).
 
-	private const int UKUPAN_BROJ_NIVOA = 120; //broj koji je jednak ukupnom broju nivoa u igrici
-	private const int UKUPAN_BROJ_PREDMETA = 60; //broj koji je jednak maksimalnom broju predmeta u sceni
-	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12; //broj koji je jednak maksimalnom broju predmeta koji se traze u jednoj sceni. 
-	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10; // ovde je broj 10 a trebalo bi da bude 9. Ali zbog jednog velikog buga koji sam uradio na pocetku sa poenima, zaostavstina mi je ovakav broj	
-	private int UKUPNO_VREME_IGRANJA_TIMED_MODE; // u sekundama
 
 	//Informacije o igracu unutar trenutne prostorije
-	private int 	currentPlayerBrojPoena ;// da ne bi bilo zabune: current player je igrac koji je aktivan unutar tekuce prostorije
-	public  int 	currentPlayerPreostaloVreme ;//  int da se iz fajla ne bi padalo previje podatke jer se oni cuvaju u celim brojevima
-	private float 	currentPlayerFloatPreostaloVreme;// float, koristi se za brojcano odbrojavanje vremena dok igrac igra
-	public  int 	currentPlayerTimedRelaxedMode ;
-	private int 	currentPlayerOsvojenBrojZvezdica; // u ovoj prostoriji
 	
-	private const float KASNJENJE_ZVEZDICE = 0.12f;// [sek]
 
 	// Ovde deklarisem informacije koje se tiču hint-a
-	public int redniBrojPredmetaNaKojiPokazujeHint; // unutar trenutne prostorije, ovo je indeks jednog od predmeta koji se traze, koji je trenutno ciljna tacka za povlacenje zvezdica. Nakon sto bude nadjen, ovaj indeks ce se promeniti
-	public float trenutnoVremePunjenjaHint;
 	
-	public bool hintUToku; // ista definicja kao i za "spojlerUToku". Ako je hintUToku == true, onda se trenutno pokazuje kraci put do nadjena svih preostalih predmeta u ovoj prostoriji
 
-	private const float VREME_OKRETANJA_ZVEZDICE_HINT2 = 0.38f; // sec		
 	
-	private const float SCALE_NORMAL_LEPTIR = 0.7f;
 
-	private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 30;
 
 	// kraj definicije informacija koje se tiču hint-a
 
 	//BEGIN Spoljni objekti
 
-	private float[] aktuelnaPozicijaXPredmeta;
-	private float[] aktuelnaPozicijaYPredmeta;
-	private int[] currentPlayerDaLiSeTraziDatiPredmet;
-	private int[] currentPlayerDaLiJeNadjenDatiPredmet;
 
 	//BEGIN informacije koje nam trebaju kod hint-a
 
@@ -64,29 +39,11 @@ public class Level13 : MonoBehaviour
 	//Kada se aktivira ovaj hint, prvo se pojavljuje tih 8 zvezdica
 
 	
-	private bool[] animacija1HintUToku; // Animacija1 se predstavlja letenje zvezdice od leve strane ekrana do mesta objekta koji se trazi
-	private bool[] animacija2HintUToku; // ovde se zvezdice odmah preskacu na animaciju2, jer se aktivira hint
-	private bool[] animacija3HintUToku;
 
 	//scaling je skaliranje slike zvezde tokom njene animacije. 
 	
-	private float[] trenutnaPozicijaXZvezdiceZaHint;//x za zvezdicu[0]
-	private float[] trenutnaPozicijaYZvezdiceZaHint; //y za zvezdicu[0]
-	private float[] alphaZvezdiceZaHint;
-	private float[] sizeZvezdiceZaHint;
-	private float[] timeOfAnimationHint1;
-	private float[] timeOfAnimationHint2;
-	private float[] timeOfAnimationHint3;
-	private float		pocetnaPozicijaXHint;
-	private float 		pocetnaPozicijaYHint;
-	private float		krajnjaPozicijaXHint;
-	private float 		krajnjaPozicijaYHint;
-	private float timeOfAnimationHintTotal;
 	
-	public float vrednostZumiranja;
-	private float BRZINA_OKRETANJA_ZVEZDICE;
 	
-	private GameObject[] zvezdicaZaHint;
 	//END informacije koje nam trebaju kod hint-a
 	//END Spoljni objekti
 	

@@ -318,8 +318,8 @@ public partial class Level13 : MonoBehaviour
             // A zoomed position is the base position times the largest zoom; the zoom-out
             // animation interpolates from these back to the base. For example, -476 at a zoom of 2
             // gives -952.
-            PREDMET_UVECAN_KOORDINATA_X[a] = VREDNOST_ZUMIRANJA_MAX * PREDMET_KOORDINATA_X[a];
-            PREDMET_UVECAN_KOORDINATA_Y[a] = VREDNOST_ZUMIRANJA_MAX * PREDMET_KOORDINATA_Y[a];
+            PREDMET_UVECAN_KOORDINATA_X[a] = MAX_ZUMIRANJE * PREDMET_KOORDINATA_X[a];
+            PREDMET_UVECAN_KOORDINATA_Y[a] = MAX_ZUMIRANJE * PREDMET_KOORDINATA_Y[a];
             aktuelnaPozicijaXPredmeta[a] = PREDMET_KOORDINATA_X[a];
             aktuelnaPozicijaYPredmeta[a] = PREDMET_KOORDINATA_Y[a];
         }
@@ -368,8 +368,8 @@ public partial class Level13 : MonoBehaviour
             POEN_KOORDINATA_X[a] = PREDMET_KOORDINATA_X[a];
             POEN_KOORDINATA_Y[a] = PREDMET_KOORDINATA_Y[a];
 
-            POEN_UVECAN_KOORDINATA_X[a] = VREDNOST_ZUMIRANJA_MAX * POEN_KOORDINATA_X[a];
-            POEN_UVECAN_KOORDINATA_Y[a] = VREDNOST_ZUMIRANJA_MAX * POEN_KOORDINATA_Y[a];
+            POEN_UVECAN_KOORDINATA_X[a] = MAX_ZUMIRANJE * POEN_KOORDINATA_X[a];
+            POEN_UVECAN_KOORDINATA_Y[a] = MAX_ZUMIRANJE * POEN_KOORDINATA_Y[a];
 
             aktuelnaPozicijaXPoen[a] = POEN_KOORDINATA_X[a];
             aktuelnaPozicijaYPoen[a] = POEN_KOORDINATA_Y[a];
@@ -380,8 +380,8 @@ public partial class Level13 : MonoBehaviour
             // The flight time of a popup is its straight-line distance to the score panel centre
             // divided by BRZINA_POMERANJA_POENA, so every popup flies at the same speed. Example:
             // an offset of (300, 400) gives a distance of 500, so a speed of 1000 means 0.5.
-            float aktuelna_brzina_pomeranja_poena_x_osa = POEN_KOORDINATA_X[a] - SCORE_PANEL_CENTAR_X_OSA;
-            float aktuelna_brzina_pomeranja_poena_y_osa = POEN_KOORDINATA_Y[a] - SCORE_PANEL_CENTAR_Y_OSA;
+            float aktuelna_brzina_pomeranja_poena_x_osa = POEN_KOORDINATA_X[a] - SCORE_KOORDINATA_X;
+            float aktuelna_brzina_pomeranja_poena_y_osa = POEN_KOORDINATA_Y[a] - SCORE_KOORDINATA_Y;
             float aktuelna_brzina_pomeranja_poena_ukupna = (float) Mathf.Sqrt(aktuelna_brzina_pomeranja_poena_x_osa * aktuelna_brzina_pomeranja_poena_x_osa
                     + aktuelna_brzina_pomeranja_poena_y_osa * aktuelna_brzina_pomeranja_poena_y_osa);
 
@@ -408,8 +408,8 @@ public partial class Level13 : MonoBehaviour
     }
 
     /// <summary>
-    /// Called once per frame, this scales from VREDNOST_ZUMIRANJA_BAZA up to VREDNOST_ZUMIRANJA_MAX
-    /// over VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA seconds, and returns true on the frame it
+    /// Called once per frame, this scales from MIN_ZUMIRANJE up to MAX_ZUMIRANJE
+    /// over UKUPNO_VREME_ANIMACIJE_ZOOM_IN seconds, and returns true on the frame it
     /// reaches the end. timeOfAnimationZoomIn must be reset before it starts.
     /// </summary>
     public bool AnimirajUvecavanjeElemenata()
@@ -420,17 +420,17 @@ public partial class Level13 : MonoBehaviour
 
         // Elapsed time is clamped, so the final frame lands exactly on the largest zoom rather
         // than overshooting.
-        if (timeOfAnimationZoomIn > VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             zoomSeZavrsio = true;
         }
 
-        vrednostZumiranja = VREDNOST_ZUMIRANJA_BAZA + (VREDNOST_ZUMIRANJA_MAX - VREDNOST_ZUMIRANJA_BAZA) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
+        vrednostZumiranja = MIN_ZUMIRANJE + (MAX_ZUMIRANJE - MIN_ZUMIRANJE) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
-        if (vrednostZumiranja > VREDNOST_ZUMIRANJA_MAX)
+        if (vrednostZumiranja > MAX_ZUMIRANJE)
         {
-            vrednostZumiranja = VREDNOST_ZUMIRANJA_MAX;
+            vrednostZumiranja = MAX_ZUMIRANJE;
         }
 
         for (int a = 0; a < UKUPAN_BROJ_PREDMETA; a++)
@@ -474,17 +474,17 @@ public partial class Level13 : MonoBehaviour
 
         timeOfAnimationZoomIn += Time.deltaTime;
 
-        if (timeOfAnimationZoomIn > VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             zoomIsOver = true;
         }
 
-        vrednostZumiranja = VREDNOST_ZUMIRANJA_MAX - (VREDNOST_ZUMIRANJA_MAX - VREDNOST_ZUMIRANJA_BAZA) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
+        vrednostZumiranja = MAX_ZUMIRANJE - (MAX_ZUMIRANJE - MIN_ZUMIRANJE) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
-        if (vrednostZumiranja < VREDNOST_ZUMIRANJA_BAZA)
+        if (vrednostZumiranja < MIN_ZUMIRANJE)
         {
-            vrednostZumiranja = VREDNOST_ZUMIRANJA_BAZA;
+            vrednostZumiranja = MIN_ZUMIRANJE;
         }
 
         for (int a = 0; a < UKUPAN_BROJ_PREDMETA; a++)
@@ -492,15 +492,15 @@ public partial class Level13 : MonoBehaviour
             // Items go straight from their zoomed coordinates to their base ones instead of being
             // multiplied by the current zoom, so any panning that happened while zoomed is not
             // carried over.
-            aktuelnaPozicijaXPredmeta[a] = PREDMET_UVECAN_KOORDINATA_X[a] + (PREDMET_KOORDINATA_X[a] - PREDMET_UVECAN_KOORDINATA_X[a]) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
-            aktuelnaPozicijaYPredmeta[a] = PREDMET_UVECAN_KOORDINATA_Y[a] + (PREDMET_KOORDINATA_Y[a] - PREDMET_UVECAN_KOORDINATA_Y[a]) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
+            aktuelnaPozicijaXPredmeta[a] = PREDMET_UVECAN_KOORDINATA_X[a] + (PREDMET_KOORDINATA_X[a] - PREDMET_UVECAN_KOORDINATA_X[a]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPredmeta[a] = PREDMET_UVECAN_KOORDINATA_Y[a] + (PREDMET_KOORDINATA_Y[a] - PREDMET_UVECAN_KOORDINATA_Y[a]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
-            aktuelnaPozicijaXPoen[a] = POEN_UVECAN_KOORDINATA_X[a] + (POEN_KOORDINATA_X[a] - POEN_UVECAN_KOORDINATA_X[a]) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
-            aktuelnaPozicijaYPoen[a] = POEN_UVECAN_KOORDINATA_Y[a] + (POEN_KOORDINATA_Y[a] - POEN_UVECAN_KOORDINATA_Y[a]) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
+            aktuelnaPozicijaXPoen[a] = POEN_UVECAN_KOORDINATA_X[a] + (POEN_KOORDINATA_X[a] - POEN_UVECAN_KOORDINATA_X[a]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPoen[a] = POEN_UVECAN_KOORDINATA_Y[a] + (POEN_KOORDINATA_Y[a] - POEN_UVECAN_KOORDINATA_Y[a]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         }
 
-        trenutniCentarXOsa = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
-        trenutniCentarYOsa = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / VREME_TRAJANJA_ZAPOCINJANJA_TRAJANJA_LEVELA);
+        trenutniCentarXOsa = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+        trenutniCentarYOsa = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
         // On the last frame, positions are set to their exact base values, so no float error from
         // the lerp is left behind.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
-using CnControls;
 using UnityEngine.UI;//radi prikazivanja teksta u level completed
 
 public partial class Level13 : MonoBehaviour {

@@ -2,37 +2,16 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 
-public class Level13 : MonoBehaviour {
+public partial class Level13 : MonoBehaviour {
 
 	//Relaxed Mode
-	public static string docpath;	
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
-	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-	public int currentPlayerTimedRelaxedMode; // 0 nema Relaxed Mode, 1 ima Relaxed Mode !
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290f; // 290f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657f; // 657f;
-	private float timeOfAnimationRelaxedMode;
-
-	private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-	private float klikUPraznoKoordinataX;
-	private float klikUPraznoKoordinataY;
-	private float timeOfAnimationKlikUPrazno;
-	private bool animacijaUTokuKlikUPrazno;
-	
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
 
 	
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-	private GameObject klikUPrazno;
+
+	
 
 
-	public Text[] textUMeniju;
 
-	int activePlayerIndex;
 
 	public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText)
 	{

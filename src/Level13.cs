@@ -249,6 +249,7 @@ public partial class Level13 : MonoBehaviour
 	/// </summary>
 	private const float MIN_ZUMIRANJE = 1f;
 	private const float MAX_ZUMIRANJE = 2f;
+	private const float IZMEDJU_POZADINE_PREDMETA_Z = 1f;
  	
  	/// <summary>
  	/// How close to an edge the hinted object may be before the zoomed view has to move toward it.

@@ -2,38 +2,17 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
 
-public class Level14 : MonoBehaviour {
-    public static string docpath;
+public partial class Level14 : MonoBehaviour {
 
-    public GameObject slikaZaMenijeULevelu;
-    public Image[] images;
-    const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
     //0 znaci da nije Relaxed Mode aktivan
     //1 znaci da je Relaxed Mode aktivan
-    public int currentPlayerTimedRelaxedMode;
-    const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290.0f;
-    const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657.0f;
-    float timeOfAnimationRelaxedMode;
 
-    const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    float klikUPraznoKoordinataX;
-    float klikUPraznoKoordinataY;
-    float timeOfAnimationKlikUPrazno;
-    bool animacijaUTokuKlikUPrazno;
 
-    GameObject relaxedModePozadina;
-    GameObject relaxedModeOK;
 
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
-    GameObject klikUPrazno;
 
-    public Text[] textUMeniju;
 
-    int activePlayerIndex;
 
     /// <summary>
     /// Call once per frame; the timer is only ever increased here, so it has to be reset elsewhere

@@ -3,28 +3,7 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-public class Level16 : MonoBehaviour {
-	public static string docpath;
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-	public Int32 currentPlayerTimedRelaxedMode;
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290.0f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657.0f;
-    private float timeOfAnimationRelaxedMode;
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    private float klikUPraznoKoordinataX;
-    private float klikUPraznoKoordinataY;
-    private float timeOfAnimationKlikUPrazno;
-    private Boolean animacijaUTokuKlikUPrazno = false;
-    GameObject relaxedModePozadina;
-    GameObject relaxedModeOK;
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-    GameObject klikUPrazno;
-    public Text[] textUMeniju;		// Svi tekstovi u meniju u levelu
-    private Int32 activePlayerIndex;
+public partial class Level16 : MonoBehaviour {
 
     // timedRelaxedMode: Fade-out Sivih slika u Level menijima pri zatvaranju
     public Boolean LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText) {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
 
 public partial class Level16 : MonoBehaviour {
 
@@ -110,6 +109,7 @@ public partial class Level16 : MonoBehaviour {
 	private const float BRZINA_POMERANJA_POENA = (float) 1200.0; //brzina u pikselima po sekundi
 	private const float UKUPNO_VREME_ANIMIRANJA_SCORE = (float) 0.5;
 	private const int MAX_BROJ_ZVEZDICA_PO_POENU = 50;
+	private const int MAX_ZVEZDICA_POEN = UKUPAN_BROJ_PREDMETA * MAX_BROJ_ZVEZDICA_PO_POENU;
 	private const int ZVEZDICA_POEN_KOORDINATA_X_INICIJALNA = 0;
 	private const int ZVEZDICA_POEN_KOORDINATA_Y_INICIJALNA = 0;
 	private const float MIN_SCALE_ZVEZDICA_POEN = (float) 0.3;

@@ -40,7 +40,7 @@ public partial class Level16 : MonoBehaviour
             {
               ispisPredmeta[i].color = new Color(0, 0, 0, 0);
           }
-          for (int i = 0; i < MAX_BROJ_ZVEZDICA; i++)
+          for (int i = 0; i < BROJ_ZVEZDICA_ZA_HINT; i++)
             {
               zvezdicaZaHint[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(0, 0, 0, 0);
           }
@@ -51,7 +51,7 @@ public partial class Level16 : MonoBehaviour
 
     /// <summary>
     /// Call this once per frame. It returns true only on the first frame after
-    /// timeOfAnimationFadeIn passes UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE. The timer only grows here,
+    /// timeOfAnimationFadeIn passes UKUPNO_VREME_ANIMIRANJA_FADE_IN. The timer only grows here,
     /// so the caller must set it to 0 before each fade starts.
     /// </summary>
     public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
@@ -65,7 +65,7 @@ public partial class Level16 : MonoBehaviour
         // two fades running at once would advance it twice per frame.
         timeOfAnimationFadeIn += Time.deltaTime;
         // zatamni pozadinu i podlogu za hint i sve ostalo, postepeno.
-        fVrednostZatamnjenja = fPocetnaVrednostZatamnjenja + (fKrajnjaVrednostZatamnjenja - fPocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE;
+        fVrednostZatamnjenja = fPocetnaVrednostZatamnjenja + (fKrajnjaVrednostZatamnjenja - fPocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / UKUPNO_VREME_ANIMIRANJA_FADE_IN;
         // Only the upper bound is clamped. A start value below 0 would give a negative colour
         // until enough time has passed.
         if (fVrednostZatamnjenja > 1.0f)
@@ -76,7 +76,7 @@ public partial class Level16 : MonoBehaviour
         // Alpha follows brightness, so each element goes from dark and invisible to lit and opaque
         // together.
         fVrednostTransparentnosti = fVrednostZatamnjenja;
-        if (timeOfAnimationFadeIn > UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE)
+        if (timeOfAnimationFadeIn > UKUPNO_VREME_ANIMIRANJA_FADE_IN)
         {
             // animacija je gotova
             bVrednostDaLiJeGotovProlazak = true;
@@ -106,7 +106,7 @@ public partial class Level16 : MonoBehaviour
         {
             prikazPoena[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostTransparentnosti);
         }
-        for (int i = 0; i < MAX_BROJ_ZVEZDICA; i++)
+        for (int i = 0; i < BROJ_ZVEZDICA_ZA_HINT; i++)
         {
             // Each hint star keeps its own alpha ratio. A star with ratio 0.5 reaches only 0.5
             // alpha at the end of the fade.
@@ -166,14 +166,14 @@ public partial class Level16 : MonoBehaviour
         float fKrajnjaVrednostZatamnjenja = 1.0f;
         timeOfAnimationFadeIn += Time.deltaTime;
         // zatamni pozadinu i podlogu za hint i sve ostalo, postepeno.
-        fVrednostZatamnjenja = fPocetnaVrednostZatamnjenja + (fKrajnjaVrednostZatamnjenja - fPocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE;
+        fVrednostZatamnjenja = fPocetnaVrednostZatamnjenja + (fKrajnjaVrednostZatamnjenja - fPocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / UKUPNO_VREME_ANIMIRANJA_FADE_IN;
         if (fVrednostZatamnjenja > 1.0f)
         {
             // zaokruzi, zato sto ne moze da bude veca od 1
             fVrednostZatamnjenja = 1.0f;
         }
         fVrednostTransparentnosti = fVrednostZatamnjenja;
-        if (timeOfAnimationFadeIn > UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE)
+        if (timeOfAnimationFadeIn > UKUPNO_VREME_ANIMIRANJA_FADE_IN)
         {
             // animacija je gotova
             bVrednostDaLiJeGotovProlazak = true;
@@ -202,7 +202,7 @@ public partial class Level16 : MonoBehaviour
         {
             prikazPoena[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostTransparentnosti);
         }
-        for (int i = 0; i < MAX_BROJ_ZVEZDICA; i++)
+        for (int i = 0; i < BROJ_ZVEZDICA_ZA_HINT; i++)
         {
             float fAlphaSpecifikeZvezdice = fVrednostTransparentnosti * alphaZvezdiceZaHint[i];
             zvezdicaZaHint[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostZatamnjenja, fAlphaSpecifikeZvezdice);
@@ -342,7 +342,7 @@ public partial class Level16 : MonoBehaviour
         float fKrajnjaVrednostZatamnjenja = krajnjaVrednostZatamnjenja;
         timeOfAnimationFadeIn += Time.deltaTime;
         // otamni pozadinu i podlogu za hint i sve ostalo, postepeno.
-        fVrednostZatamnjenja = fPocetnaVrednostZatamnjenja - (fPocetnaVrednostZatamnjenja - fKrajnjaVrednostZatamnjenja) * timeOfAnimationFadeIn / UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE;
+        fVrednostZatamnjenja = fPocetnaVrednostZatamnjenja - (fPocetnaVrednostZatamnjenja - fKrajnjaVrednostZatamnjenja) * timeOfAnimationFadeIn / UKUPNO_VREME_ANIMIRANJA_FADE_IN;
         // The value is clamped at the target first, then at 0. This way an end value below 0 still
         // never yields a negative colour.
         if (fVrednostZatamnjenja < fKrajnjaVrednostZatamnjenja)
@@ -356,7 +356,7 @@ public partial class Level16 : MonoBehaviour
             fVrednostZatamnjenja = 0;
         }
         fVrednostTransparentnosti = fVrednostZatamnjenja;
-        if (timeOfAnimationFadeIn > UKUPNO_VREME_FADE_IN_OUT_ANIMACIJE)
+        if (timeOfAnimationFadeIn > UKUPNO_VREME_ANIMIRANJA_FADE_IN)
         {
             // animacija je gotova
             bVrednostDaLiJeGotovProlazak = true;
@@ -386,7 +386,7 @@ public partial class Level16 : MonoBehaviour
         }
         // This loop applies full fade alpha to the hint stars. The loop below then overwrites them
         // with the per-star alpha ratio.
-        for (int i = 0; i < MAX_BROJ_ZVEZDICA; i++)
+        for (int i = 0; i < BROJ_ZVEZDICA_ZA_HINT; i++)
         {
             zvezdicaZaHint[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostTransparentnosti);
         }
@@ -428,7 +428,7 @@ public partial class Level16 : MonoBehaviour
             // exceed the length of either array.
             prikazZvezdicaPoen[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostTransparentnosti * ZVEZDICA_POEN_ALPHA[i]);
         }
-        for (int i = 0; i < MAX_BROJ_ZVEZDICA; i++)
+        for (int i = 0; i < BROJ_ZVEZDICA_ZA_HINT; i++)
         {
             float fAlphaSpecifikeZvezdice = fVrednostTransparentnosti * alphaZvezdiceZaHint[i];
             zvezdicaZaHint[i].GetComponent<UnityEngine.Renderer>().material.color = new Color(fVrednostZatamnjenja, fVrednostZatamnjenja, fVrednostZatamnjenja, fAlphaSpecifikeZvezdice);
@@ -620,8 +620,8 @@ public partial class Level16 : MonoBehaviour
         int cheatOnSwitchInt = cheatOnSwitch;
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 
-        textScore.fontSize = TEXT_POINTS_VELICINA_FONTA_TIMED_MODE;
-        textTime.fontSize = TEXT_POINTS_VELICINA_FONTA_TIMED_MODE;
+        textScore.fontSize = SCORE_VELICINA_FONTA;
+        textTime.fontSize = TIME_VELICINA_FONTA;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);

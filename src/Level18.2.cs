@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 
 #pragma warning disable CS0108 // The member hides an inherited member; missing new keyword

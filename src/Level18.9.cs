@@ -3,42 +3,21 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level18 : MonoBehaviour
+public partial class Level18 : MonoBehaviour
 {
-    public static string docpath;
 
-    public GameObject slikaZaMenijeULevelu;
 
     //     image ref
-    public Image[] images;
 
-    private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
     //RELAXED MODE
-    public int currentPlayerTimedRelaxedMode;
-    private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290;
-    private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657;
 
 
-    private float timeOfAnimationRelaxedMode;
 
     //KLICK U PRAZNO
-    private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-    private float klikUPraznoKoordinataX;
-    private float klikUPraznoKoordinataY;
-    private float timeOfAnimationKlikUPrazno;
-    private bool animacijaUTokuKlikUPrazno = false;
 
-    private GameObject relaxedModePozadina;
-    private GameObject relaxedModeOK;
 
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-    private GameObject klikUPrazno;
 
-    public Text[] textUMeniju;  //OD 0 do 9
-    private int activePlayerIndex;
 
 
     //RELAXED MODE METODE

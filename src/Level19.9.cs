@@ -2,38 +2,17 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level19 : MonoBehaviour
+public partial class Level19 : MonoBehaviour
 {
-    public static string docpath;
 
-    public GameObject slikaZaMenijeULevelu;
-    public Image[] images;
 
-    const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
-    public int currentPlayerTimedRelaxedMode;
 
-    const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290.0f;
-    const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657.0f;
-    float timeOfAnimationRelaxedMode;
 
-    const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = .4f;
 
-    float klikUPraznoKoordinataX;
-    float klikUPraznoKoordinataY;
-    float timeOfAnimationKlikUPrazno;
-    bool animacijaUTokuKlikUPrazno;
 
-    GameObject relaxedModePozadina;
-    GameObject relaxedModeOK;
-    public GameObject slikaZaLevelTimedRelaxedMode;
-    public Toggle levelTimedRelaxedModeToggle;
-    public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-    GameObject klikUPrazno;
 
-    public Text[] textUMeniju;
 
-    int activePlayerIndex;
     /// <summary>
     /// Call this once per frame. It fades the menu to transparent black over 0.25 s and returns
     /// true on the first frame past 0.25 s. The timer is never reset here. For example, 0.1 s after

@@ -3,34 +3,13 @@ using UnityEngine;
 using System.IO;
 using UnityEngine.UI;
 
-public class Level20 : MonoBehaviour {
-	public static string docpath;
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
+public partial class Level20 : MonoBehaviour {
 
-	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
 
 	//animacije za relaxed mode
-	public int currentPlayerTimedRelaxedMode;
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290f;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 657f;
-	private float timeOfAnimationRelaxedMode;
 
-	private const float UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO = 0.4f;
-	private float klikUPraznoKoordinataX;
-	private float klikUPraznoKoordinataY;
-	private float timeOfAnimationKlikUPrazno;
-	private bool animacijaUTokuKlikUPrazno = false;
 
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-	private GameObject klikUPrazno;
 
-	public Text[] textUMeniju;
-	private int activePlayerIndex;
 
 	public bool LevelFadeOutRelaxedMode (Color zavrsniColorNaslov, Color zavrsniKolorText) {
 		bool krajAnimacijeFadeOutExitModal = false;

@@ -35,6 +35,9 @@ public partial class Level20 : MonoBehaviour
 	private const int UKUPAN_BROJ_PREDMETA = 60;
 	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
 	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
+	enum TIMED_RELAXED_MODE { TIMED = 0 }
+	enum UKUPAN_BROJ_REDOVA_U_MENIJU_ID { NASLOV = 0 }
+	enum WATCH_OUT_ID { PRVI_RED = 1, DRUGI_RED, TRECI_RED, CETVRTI_RED, PETI_RED, SESTI_RED, SEDMI_RED, OSMI_RED, DEVETI_RED }
 
 	private const int POZADINA_KOORDINATA_X = 0;
 	private const int POZADINA_KOORDINATA_Y = 0;
