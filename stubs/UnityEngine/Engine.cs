@@ -207,7 +207,7 @@ namespace UnityEngine.StandIn
             foreach (FieldInfo f in fields)
             {
                 Type type = f.FieldType;
-                if (type.IsArray && Placeholder(type.GetElementType(), f.Name + "[0]") != null)
+                if (type.IsArray && HasPlaceholder(type.GetElementType()))
                 {
                     Array array = Array.CreateInstance(type.GetElementType(), PLACEHOLDER_ARRAY_LENGTH);
                     for (int i = 0; i < array.Length; i++) array.SetValue(Placeholder(type.GetElementType(), f.Name + "[" + i + "]"), i);
@@ -229,6 +229,16 @@ namespace UnityEngine.StandIn
             }
         }
 
+        private static bool HasPlaceholder(Type type)
+        {
+            return type == typeof(GameObject) || type == typeof(AudioClip) || type == typeof(Sprite) || IsUiComponent(type);
+        }
+
+        private static bool IsUiComponent(Type type)
+        {
+            return type == typeof(Text) || type == typeof(Image) || type == typeof(Button) || type == typeof(Toggle) || type == typeof(Slider);
+        }
+
         private static object Placeholder(Type type, string name)
         {
             if (type == typeof(GameObject))
@@ -241,7 +251,7 @@ namespace UnityEngine.StandIn
             }
             if (type == typeof(AudioClip)) return new AudioClip { name = name };
             if (type == typeof(Sprite)) return new Sprite { name = name };
-            if (type == typeof(Text) || type == typeof(Image) || type == typeof(Button) || type == typeof(Toggle) || type == typeof(Slider))
+            if (IsUiComponent(type))
             {
                 var go = new GameObject(name);
                 Component c = go.AddComponent(type);
