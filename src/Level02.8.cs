@@ -28,9 +28,6 @@ public partial class Level02 : MonoBehaviour
 	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 	GameObject klikUPrazno;
 
-	public Text[] textUMeniju;
-
-	int activePlayerIndex;
 
 
 

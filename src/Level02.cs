@@ -122,6 +122,211 @@ private GameObject[] prikazZvezdicaPoen = new GameObject[1200]; // Sadrzi niz ob
 private GameObject[] zvezdicaScore = new GameObject[30]; // Sadrzi niz objekata koji predstavljaju zvezdicu u score level completed.
 private GameObject[] zvezdicaTime = new GameObject[70]; // Sadrzi niz objekata koji predstavljaju zvezdicu u time level completed.
 
+// public varijable za ceo program
+public GameObject slikaZaIspisPredmeta;
+public GameObject slikaZaOstaleTextoveULevelu;
+public Text textScore;
+public Text textTime;
+public GameObject slikaZaTextLevelCompleted;
+public Text textLevelCompleted;
+
+// konstante za ceo nivo i centar pozadine
+private const int UKUPAN_BROJ_NIVOA = 120;
+private const int UKUPAN_BROJ_PREDMETA = 24; // 24 predmeta kao u Level01; nizovi gore su [24]
+private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
+private float pozadinaCentarXOsa = 0;
+private float pozadinaCentarYOsa = 0;
+
+// trenutni broj poena, vreme i zvezdice
+private int currentPlayerBrojPoena = 0;
+public int currentPlayerPreostaloVreme = 0;
+private float currentPlayerFloatPreostaloVreme = 0.0f;
+private int currentPlayerOsvojenBrojZvezdica = 0;
+private int brojZvezdica = 0;
+
+// ispis imena predmeta
+private const float SIRINA_ZA_ISPIS_IMENA_PREDMETA = 370f;
+private const float PROSECNA_SIRINA_SLOVA = 18f;
+private const float STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA = 0.9f;
+private const float UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA = 1.2f;
+private const float KASNJENJE_ISPISA_SLEDECEG_PREDMETA = 0.05f;
+private float timeOfAnimationFadeIn = 0;
+
+// povecanje score i zvezdice poena
+private const float BRZINA_POMERANJA_POENA = 1200f;
+private const int MAX_BROJ_ZVEZDICA_PO_POENU = 50;
+public bool animiranjePoena = false;
+public bool animiranjeScore = false;
+public bool animiranjeZvezdicaPoen = false;
+private const float MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN = 0.01f;
+private float timeOfAnimationScore = 0;
+
+// hint
+public GameObject slikaZaHint;
+public Button buttonZaHint;
+public GameObject[] mustraHint = new GameObject[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+private GameObject hintHint;
+private const float KASNJENJE_ZVEZDICE = 0.12f;
+public int redniBrojPredmetaNaKojiPokazujeHint = 0;
+private float pocetnaPozicijaXHint = 0;
+private float pocetnaPozicijaYHint = 0;
+private float krajnjaPozicijaXHint = 0;
+private float krajnjaPozicijaYHint = 0;
+private float timeOfAnimationHintTotal = 0;
+public float trenutnoVremePunjenjaHint = 0;
+public bool hintUToku = false;
+private const float VREME_OKRETANJA_ZVEZDICE_HINT2 = 0.38f;
+
+// zanimacija leptira
+private const float UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR = 15f;
+private const float MAX_PROMENA_VISINE_LETA_LEPTIRA = 80;
+private bool zanimacijaUTokuLeptir = false;
+private float protekloVremeOdPrethodneZanimacijeLeptir = 0;
+private float vremeNakonKogaSePojavljujeZanimacijaLeptir = 0;
+private float protekloVremeNakonPromeneSmeraLeptira = 0;
+private int redniBrojZanimacijeLeptir = 0;
+private float pocetnaPozicijaXZanimacijeLeptir = 1300; // POCETNA_POZICIJA_X_ZANIMACIJE_LEPTIR u Level01
+private float pocetnaPozicijaYZanimacijeLeptir = 0; // POCETNA_POZICIJA_Y_ZANIMACIJE_LEPTIR u Level01
+private float krajnjaPozicijaXZanimacijeLeptir = -1300; // KRAJNJA_POZICIJA_X_ZANIMACIJE_LEPTIR u Level01
+private float krajnjaPozicijaYZanimacijeLeptir = 0;
+private float trenutnaPozicijaXZanimacijeLeptir = 1300; // POCETNA_POZICIJA_X_ZANIMACIJE_LEPTIR u Level01
+private float trenutnaPozicijaYZanimacijeLeptir = 0; // POCETNA_POZICIJA_Y_ZANIMACIJE_LEPTIR u Level01
+private float timeOfAnimationZanimacijeLeptir = 0;
+private const float SCALE_NORMAL_LEPTIR = 0.7f;
+private float scaleLeptir = SCALE_NORMAL_LEPTIR;
+
+// animiranje nadjenog predmeta i zumiranje
+public bool animiranjeNadjenogPredmeta = false;
+private float timeOfAnimationZoomIn = 0;
+public bool zumiranjeUkljuceno = false;
+private float pozadinaCentarXOsaUvecan = 0;
+private float pozadinaCentarYOsaUvecan = 0;
+private float mousePosX = 0;
+private float mousePosY = 0;
+private float oldMousePosX = 0;
+private float oldMousePosY = 0;
+private float deltaMousePosX = 0;
+private float deltaMousePosY = 0;
+private float maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = 0;
+private float maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 0;
+
+// meniji: leave current level, times up, level finished, watch out, relaxed mode
+private const float LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X = -135;
+private const float LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X = 135;
+private const float LEAVE_CURRENT_LEVEL_MENI_PRVI_RED_KOORDINATA_Y = 30;
+private const float LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y = -30;
+private float timeOfAnimationLeaveCurrentLevel = 0;
+private const float TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y = 120;
+private float timeOfAnimationTimesUp = 0;
+private float timeOfAnimationLevelFinished = 0;
+private const float WATCH_OUT_OK_KOORDINATA_Y = -140;
+private const float WATCH_OUT_STRELICA_KOORDINATA_Y = 420;
+private float trenutnaPozicijaXWatchOutStrelica = 0;
+private float trenutnaPozicijaYWatchOutStrelica = 0;
+private float timeOfAnimationStrelica = 0;
+private const float WATCH_OUT_NASLOV_KOORDINATA_Y = 240;
+private const float WATCH_OUT_PRVI_RED_KOORDINATA_Y = 160;
+private const float WATCH_OUT_DRUGI_RED_KOORDINATA_Y = 100;
+private const float WATCH_OUT_TRECI_RED_KOORDINATA_Y = 40;
+private float timeOfAnimationWatchOut = 0;
+public bool watchOutJeAktiviran = false;
+private const float RELAXED_MODE_OK_KOORDINATA_Y = -210;
+
+// level completed: velike zvezdice i prebacivanje poena iz score i time
+private const float ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X = -170;
+private const float ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X = 170;
+private const float TEXT_LEVEL_COMPLETED_KOORDINATA_X = 130;
+private const float AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME = 500f;
+private const float UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME = 1.5f;
+private const int BROJ_POENA_DVE_ZVEZDICE = 8000;
+private const int BROJ_POENA_TRI_ZVEZDICE = 13000;
+private const int BROJ_POENA_ZA_JEDNU_SEKUNDU = 15;
+private const int VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 400;
+private const float UVECANJE_ZVEZDICE123 = 1.1f;
+private bool postavljenaZvezdica1 = false;
+private bool postavljenaZvezdica2 = false;
+private bool postavljenaZvezdica3 = false;
+private bool animiranjeZvezdice1UToku = false;
+private bool animiranjeZvezdice2UToku = false;
+private bool animiranjeZvezdice3UToku = false;
+private float timeOfAnimationZvezdica1 = 0;
+private float timeOfAnimationZvezdica2 = 0;
+private float timeOfAnimationZvezdica3 = 0;
+private int brojPoenaIgracaLevelCompleted = 0;
+private int ukupanPrebaceniBrojPoena = 0;
+private int brojPoenaKojiSePrikazujuUScore = 0;
+private int vremeKojeSePrikazujeUTime = 0;
+private int indexPoslednjeIspusteneZvezdiceScore = 0;
+private int indexPoslednjeIspusteneZvezdiceTime = 0;
+private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 30;
+private const float POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X = -697; // SCORE_KOORDINATA_X u Level01
+private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 70;
+private bool animiranjeUTokuIzScore = false;
+private bool animiranjeUTokuIzTime = false;
+private bool cekamoPrikazPoena = false;
+private int indexZaCekanje = 0;
+private float preostaloVremeDoIzpustanjaSledeceZvezdiceTime = 0;
+
+// mustre (prefabs)
+public GameObject mustraPozadina;
+public GameObject mustraPodlogaZaHint;
+public GameObject mustraPodlogaZaImenaPredmeta;
+public GameObject[] mustraZoomIn = new GameObject[3];
+public GameObject[] mustraBackToMainMenu = new GameObject[5];
+public GameObject[] mustraPredmeti = new GameObject[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE]; // duzinu niza daje scena; GamePlayUcitaj cita UKUPAN_BROJ_PREDMETA mesta
+public GameObject mustraZvezdicaZaHint;
+public GameObject mustraScore;
+public GameObject mustraTime;
+public GameObject mustraKrugZaVaranje;
+public GameObject[] mustraPrikazPoena = new GameObject[3];
+public GameObject mustraZvezdicaPoen;
+public GameObject mustraZanimacijaLeptir;
+public GameObject mustraZanimacijaLeptirBlue;
+public GameObject mustraLeaveCurrentLevelPozadina;
+public GameObject[] mustraLeaveCurrentLevelYes = new GameObject[3];
+public GameObject[] mustraLeaveCurrentLevelNo = new GameObject[3];
+public GameObject mustraTimesUpPozadina;
+public GameObject[] mustraTimesUpTryAgain = new GameObject[5];
+public GameObject mustraLevelFinishedPozadina;
+public GameObject[] mustraLevelFinishedContinue = new GameObject[3];
+public GameObject mustraWatchOutPozadina;
+public GameObject[] mustraWatchOutOK = new GameObject[3];
+public GameObject mustraWatchOutStrelica;
+public GameObject mustraRelaxedModePozadina;
+public GameObject[] mustraRelaxedModeOK = new GameObject[5];
+public GameObject mustraZvezdicaVelika;
+public GameObject mustraZvezdicaVelikaGhost;
+public GameObject mustraZvezdicaScore;
+public GameObject mustraZvezdicaTime;
+public GameObject mustraKlikUPrazno;
+
+// private objekti za ceo program
+private GameObject pozadina;
+private GameObject podlogaZaHint;
+private GameObject podlogaZaImenaPredmeta;
+private GameObject zoomIn;
+private GameObject backToMainMenu;
+private GameObject score;
+private GameObject time;
+private GameObject zanimacijaLeptir;
+private GameObject zanimacijaLeptirBlue;
+private GameObject leaveCurrentLevelPozadina;
+private GameObject leaveCurrentLevelYes;
+private GameObject leaveCurrentLevelNo;
+private GameObject timesUpPozadina;
+private GameObject timesUpTryAgain;
+private GameObject levelFinishedPozadina;
+private GameObject levelFinishedContinue;
+private GameObject watchOutPozadina;
+private GameObject watchOutOK;
+private GameObject watchOutStrelica;
+private GameObject zvezdica1Velika;
+private GameObject zvezdica2Velika;
+private GameObject zvezdica3Velika;
+private GameObject zvezdica1VelikaGhost;
+private GameObject zvezdica2VelikaGhost;
+private GameObject zvezdica3VelikaGhost;
+
 // ---
 
 public void PostaviBrojLevelaIPreostaloVreme(int brLevela) {

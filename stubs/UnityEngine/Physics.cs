@@ -32,16 +32,24 @@ namespace UnityEngine
 
     public static class Physics2D
     {
-        // Every active collider in the scene that holds the origin; the one made last comes first.
+        // Every active collider in the scene that holds the origin (the direction is not used: a
+        // point query); the one whose centre is nearest comes first, then the one made last.
         public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction)
         {
-            var hits = new List<RaycastHit2D>();
-            foreach (GameObject go in Engine.ActiveColliders.OrderByDescending(g => g.sceneOrder))
+            var hits = new List<GameObject>();
+            foreach (GameObject go in Engine.ActiveColliders)
             {
                 Collider2D c = go.GetComponent<Collider2D>();
-                if (c != null && c.enabled && c.Contains(origin)) hits.Add(new RaycastHit2D { collider = c });
+                if (c != null && c.enabled && c.Contains(origin)) hits.Add(go);
             }
-            return hits.ToArray();
+            return hits.OrderBy(go => Distance(go.transform.localPosition, origin)).ThenByDescending(go => go.sceneOrder)
+                .Select(go => new RaycastHit2D { collider = go.GetComponent<Collider2D>() }).ToArray();
+        }
+
+        private static float Distance(Vector3 p, Vector2 origin)
+        {
+            float dx = p.x - origin.x, dy = p.y - origin.y;
+            return dx * dx + dy * dy;
         }
     }
 }

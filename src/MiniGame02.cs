@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// GameManager calls only InitLevel and LevelDeaktiviraj on this mini game; its play is not in
+/// the sources, so both are empty.
+/// </summary>
+public class MiniGame02 : MonoBehaviour {
+  public void InitLevel() {
+  }
+
+  public void LevelDeaktiviraj() {
+  }
+}
