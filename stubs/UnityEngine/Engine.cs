@@ -45,9 +45,11 @@ namespace UnityEngine.StandIn
             return toggles.Where(t => t.gameObject.inScene && t.gameObject.activeInHierarchy && t.enabled);
         }
 
-        /// <summary>Forgets every object, behaviour and registered scene (between tests).</summary>
+        /// <summary>Destroys every object and forgets every behaviour and registered scene (between
+        /// tests).</summary>
         public static void Reset()
         {
+            foreach (GameObject go in sceneObjects) go.DestroyNow();
             sceneObjects.Clear();
             activeColliders.Clear();
             cameras.Clear();

@@ -83,6 +83,16 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1f, 1f, 1f);
         public Vector3 localEulerAngles;
+        internal readonly List<Transform> children = new List<Transform>();
+
+        public Transform parent { get; private set; }
+
+        public void SetParent(Transform p)
+        {
+            parent?.children.Remove(this);
+            parent = p;
+            p?.children.Add(this);
+        }
     }
 
     public sealed class GameObject : Object
@@ -108,7 +118,10 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
-        public bool activeInHierarchy { get { return active && !destroyed; } }
+        public bool activeInHierarchy
+        {
+            get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
 
         public void SetActive(bool value)
         {
@@ -124,11 +137,14 @@ namespace UnityEngine
             return default(T);
         }
 
+        // This object's components of type T, then its children's.
         public T[] GetComponentsInChildren<T>()
         {
             var found = new List<T>();
             foreach (Component c in components)
                 if (c is T t) found.Add(t);
+            foreach (Transform child in transform.children)
+                found.AddRange(child.gameObject.GetComponentsInChildren<T>());
             return found.ToArray();
         }
 
