@@ -61,7 +61,8 @@ public static class Program
         Engine.Frame(FRAME, mis, pritisnut);
     }
 
-    /// <summary>Every active scene object with a sprite, and every active Text that holds text.</summary>
+    /// <summary>Every active scene object with a sprite, every active Text that holds text, and
+    /// every active Toggle (a click on it flips it).</summary>
     public static void Show(TextWriter output)
     {
         foreach (GameObject go in Engine.SceneObjects.Where(g => g.activeInHierarchy).ToArray())
@@ -73,7 +74,10 @@ public static class Program
                 output.WriteLine(string.Format(CultureInfo.InvariantCulture, "sprite {0} {1} alpha {2:0.##} image {3}", go.name, at, sprite.material.color.a, sprite.sprite.name));
             Text text = go.GetComponent<Text>();
             if (text != null && !string.IsNullOrWhiteSpace(text.text))
-                output.WriteLine("text \"" + text.text + "\" " + at);
+                output.WriteLine(string.Format(CultureInfo.InvariantCulture, "text \"{0}\" {1} alpha {2:0.##}", text.text, at, text.color.a));
+            Toggle toggle = go.GetComponent<Toggle>();
+            if (toggle != null)
+                output.WriteLine("toggle " + go.name + " " + at + (toggle.isOn ? " on" : " off"));
         }
     }
 }

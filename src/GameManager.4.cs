@@ -432,6 +432,7 @@ public partial class GameManager : MonoBehaviour
             if (kod >= 0 && kod < 100)
             {
                 lvl.PreurediElementKojiJePritisnut(kod);
+                lvl.PrikaziElemente();
             }
         }
         if (lvl.LevelCompleted())

@@ -909,30 +909,30 @@ public partial class MiniGame01 : MonoBehaviour
                 element[elementKojiJePritisnut] = 1;
                 veza1[elementKojiJePritisnut] = 2;
                 veza2[elementKojiJePritisnut] = 4;
-                break;
+                return;
             case 1:
                 element[elementKojiJePritisnut] = 0;
                 veza1[elementKojiJePritisnut] = 1;
                 veza2[elementKojiJePritisnut] = 3;
-                break;
+                return;
 
             case 2:
                 element[elementKojiJePritisnut] = 3;
                 veza1[elementKojiJePritisnut] = 2;
                 veza2[elementKojiJePritisnut] = 3;
-                break;
+                return;
 
             case 3:
                 element[elementKojiJePritisnut] = 4;
                 veza1[elementKojiJePritisnut] = 3;
                 veza2[elementKojiJePritisnut] = 4;
-                break;
+                return;
 
             case 4:
                 element[elementKojiJePritisnut] = 5;
                 veza1[elementKojiJePritisnut] = 4;
                 veza2[elementKojiJePritisnut] = 1;
-                break;
+                return;
 
             // This wraps the corner cycle. After four taps a corner is back in its first
             // orientation.
@@ -940,12 +940,9 @@ public partial class MiniGame01 : MonoBehaviour
                 element[elementKojiJePritisnut] = 2;
                 veza1[elementKojiJePritisnut] = 1;
                 veza2[elementKojiJePritisnut] = 2;
-                break;
+                return;
 
         }
-
-        // The board is redrawn and the path from the entrance traced again after every turn.
-        PrikaziElemente();
     }
 
 }

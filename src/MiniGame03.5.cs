@@ -648,8 +648,12 @@ public partial class MiniGame03 : MonoBehaviour {
 				powerElementiParticle[i].SetActive(true);
 			}
 		}
-		// The tapped tile is removed and becomes the first entry of the group list, so the refill
-		// and scoring steps treat it as cleared.
+		// The tapped tile is removed and starts the group list anew (the cells of an earlier move
+		// are cleared from it), so the refill and scoring steps treat it as cleared.
+		for(int i = 0; i < BROJ_ELEMENATA; i++)
+		{
+			indexiVezanihElemenata[i] = -100;
+		}
 		elementPostoji[indexAktivnogElementa] = false;
 		miniGameElementi[indexAktivnogElementa].SetActive(false);
 		indexiVezanihElemenata[0] = indexAktivnogElementa;

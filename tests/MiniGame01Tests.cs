@@ -81,6 +81,7 @@ public class MiniGame01Tests
             int pressed = game.PritisnutoDugme(piece);
             Assert.Equal(cell, pressed);
             game.PreurediElementKojiJePritisnut(pressed);
+            game.PrikaziElemente();
         }
         Assert.Equal(code, Get<int[]>(game, "element")[cell]);
     }
@@ -123,5 +124,24 @@ public class MiniGame01Tests
         Assert.False(game.LevelCompleted());
         Assert.All(path.Take(path.Count - 1), p => Assert.Equal(Green, ColourOf(game, p.cell)));
         Assert.Equal(Color.white, ColourOf(game, 52));
+    }
+
+    [Fact]
+    public void ARoundStartedFromTheMapEndsWhenItsPathJoins()
+    {
+        Igra.Pokreni((20, "119"));
+        Igra.NaMapu();
+        Igra.Igraj(2);
+        MiniGame01 game = GameManager.instance.miniGame01Script;
+        GameObject[] pieces = Get<GameObject[]>(game, "miniGameElementi");
+
+        foreach (var (cell, code) in Plan(Get<int[]>(game, "tipElemenata")))
+            for (int n = 0; n < 4 && Get<int[]>(game, "element")[cell] != code; n++)
+                Igra.Klik(pieces[cell].transform.localPosition);
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_LEVEL_FADE_OUT, Igra.Stanje);
+
+        Igra.Komanda("wait 1");
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_MAPA_CEKA, Igra.Stanje);
+        Assert.False(pieces[3].activeSelf);
     }
 }
