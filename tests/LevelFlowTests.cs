@@ -126,6 +126,11 @@ public class LevelFlowTests
         Assert.Equal(4, mapa.currentPlayerIzabraniLevel);
     }
 
+    static string Muzika()
+    {
+        return SoundManager.instance.GetComponent<AudioSource>().clip.name;
+    }
+
     [Fact]
     public void EachMarkerStartsTheScriptThatListsIt()
     {
@@ -142,10 +147,12 @@ public class LevelFlowTests
             Igra.Igraj(b);
             Assert.Equal(enumStanjeIgre.STANJE_IGRE_LEVEL_IGRA, Igra.Stanje);
             Assert.Equal(b, ((dynamic)script).brojLevela);
+            Assert.Equal(b % 2 == 1 ? "backgroundMusicLevel" : "backgroundMusicMiniGame", Muzika());
             Igra.Komanda("click 928 -544");
             Igra.Komanda("wait 1");
             Igra.Komanda("click -135 -160");
             Igra.Komanda("wait 2");
+            Assert.Equal("backgroundMusicMenu", Muzika());
         }
         // The mini games whose play is not in the sources: Play does nothing.
         Igra.Igraj(10);

@@ -115,4 +115,31 @@ public class MiniGame03Tests
         Assert.Equal(drvo, Drvo());
         Assert.Equal(score, GameManager.instance.miniGame03Script.textScore.text);
     }
+
+    [Fact]
+    public void APowerPieceAfterAGroupMovesOnlyTheCellsAboveItsRow()
+    {
+        // A saved round 6 (kinds: a checkerboard of 0 and 1; rows 5 and 6 one group of kind 2; a
+        // power piece of kind 6 on row 0, column 3), all wood.
+        string ploca = string.Concat(Enumerable.Range(0, 84).Select(i =>
+            "11" + (i >= 60 ? 2 : i == 3 ? 6 : (i / 12 + i % 12) % 2) + "00"));
+        Igra.Pokreni((6, "1"), (20, "005"), (23, "006"), (33, "1000"), (41, "006"), (3000, ploca));
+        Igra.NaMapu();
+        Igra.Komanda("click -291 -64");
+        Igra.Komanda("wait 1");
+        Igra.Komanda("click 0 -170");
+        Igra.Komanda("wait 1");
+
+        // The group falls away and every column drops two rows: the power piece is on row 2.
+        Igra.Komanda("click -704 -384");
+        Igra.Komanda("wait 3");
+        GameObject[] komadi = Komadi();
+        string[] ispod = komadi.Where(go => go.transform.localPosition.y < 384 - 2 * 128).Select(Slika).ToArray();
+        Assert.Equal(48, ispod.Length);
+
+        Igra.Komanda("click -320 128");
+        Igra.Komanda("wait 3");
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_LEVEL_IGRA, Igra.Stanje);
+        Assert.Equal(ispod, komadi.Where(go => go.transform.localPosition.y < 384 - 2 * 128).Select(Slika));
+    }
 }

@@ -121,7 +121,6 @@ namespace UnityEngine.StandIn
                 loading = null;
                 LoadScene(loadingIndex, loadingMode);
                 op.progress = 1f;
-                op.isDone = true;
             }
         }
 

@@ -59,8 +59,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
-        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
-
         internal virtual Component CloneTo(GameObject owner)
         {
             Component copy = (Component)MemberwiseClone();
@@ -105,8 +103,6 @@ namespace UnityEngine
         internal int sceneOrder;
 
         public Transform transform { get; }
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {

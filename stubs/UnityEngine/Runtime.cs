@@ -41,7 +41,6 @@ namespace UnityEngine
     {
         public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
-        public bool isDone { get; internal set; }
     }
 }
 
