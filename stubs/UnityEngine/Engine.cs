@@ -25,7 +25,7 @@ namespace UnityEngine.StandIn
         private static readonly List<Toggle> toggles = new List<Toggle>();
         private static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         private static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
-        private static readonly Dictionary<Type, MethodInfo> updates = new Dictionary<Type, MethodInfo>();
+        private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
         private static List<MonoBehaviour> pendingAwake;
         private static AsyncOperation loading;
         private static int loadingIndex;
@@ -127,16 +127,8 @@ namespace UnityEngine.StandIn
         private static void Call(MonoBehaviour b, string message)
         {
             Type type = b.GetType();
-            MethodInfo method;
-            if (message == "Update")
-            {
-                if (!updates.TryGetValue(type, out method))
-                    updates[type] = method = type.GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            }
-            else
-            {
-                method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            }
+            if (!messages.TryGetValue((type, message), out MethodInfo method))
+                messages[(type, message)] = method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (method == null) return;
             try
             {
@@ -160,8 +152,6 @@ namespace UnityEngine.StandIn
             if (go.inScene && go.activeInHierarchy && go.GetComponent<Collider2D>() != null) activeColliders.Add(go);
             else activeColliders.Remove(go);
         }
-
-        internal static void PutInScene(GameObject go) { ActiveChanged(go); }
 
         internal static void ComponentAdded(Component c, bool cloned = false)
         {

@@ -179,8 +179,6 @@ namespace UnityEngine
                 clone.components.Add(copy);
                 Engine.ComponentAdded(copy, true);
             }
-            clone.active = true;
-            Engine.PutInScene(clone);
             return clone;
         }
 
