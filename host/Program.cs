@@ -32,10 +32,12 @@ public static class Program
         switch (w[0])
         {
             case "click":
+                Frame(n[0], n[1], false);
                 Frame(n[0], n[1], true);
                 Frame(n[0], n[1], false);
                 break;
             case "drag":
+                Frame(n[0], n[1], false);
                 Frame(n[0], n[1], true);
                 for (int i = 1; i <= DRAG_FRAMES; i++)
                     Frame(n[0] + (n[2] - n[0]) * i / DRAG_FRAMES, n[1] + (n[3] - n[1]) * i / DRAG_FRAMES, true);

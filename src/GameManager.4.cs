@@ -47,7 +47,7 @@ public partial class GameManager : MonoBehaviour
                 // The last found item and its points finish their flight before the round is
                 // summed up.
                 AnimirajLevel();
-                if (!JeHiddenObject() || (!lvl.animiranjeNadjenogPredmeta && !lvl.animiranjePoena))
+                if (aktivniLevel == miniGame01Script || (!lvl.animiranjePoena && !(JeHiddenObject() && lvl.animiranjeNadjenogPredmeta)))
                     OtvoriLevelFinished();
                 break;
 

@@ -245,7 +245,7 @@ public partial class MiniGame03 : MonoBehaviour
 	private const float UKUPNO_VREME_ANIMIRANJA_POEN = 1;
 	private const float UKUPAN_POMERAJ_POENA = 120;
 
-	bool animiranjePoena;
+	public bool animiranjePoena;
 	bool animiranjeScore;
 	float timeOfAnimationScore;
 

@@ -111,6 +111,36 @@ public class LevelFlowTests
     }
 
     [Fact]
+    public void ZoomedInADragPansThePictureAndAClickOnAnItemFindsIt()
+    {
+        Igra.Pokreni((3, "1"), (20, "119"));
+        Igra.NaMapu();
+        Igra.Igraj(13);
+        Level07 level = GameManager.instance.level07Script;
+        Igra.Komanda("click 928 -480");
+        Igra.Komanda("wait 1");
+        Transform slika = Igra.Objekti("mustraPozadina(Clone)")[0].transform;
+        Vector3 pre = slika.localPosition;
+
+        Igra.Komanda("drag 0 0 200 100");
+        var posle = (pre.x + 200, pre.y + 100);
+        Assert.Equal(posle, (slika.localPosition.x, slika.localPosition.y));
+
+        for (int k = 0; k < 60 && level.textScore.text == "0"; k++)
+            foreach (GameObject go in Igra.Objekti("mustraPredmeti[" + k + "](Clone)"))
+            {
+                Vector3 p = go.transform.localPosition;
+                if (Mathf.Abs(p.x) < 950 && p.y > -380 && p.y < 540 && level.textScore.text == "0")
+                {
+                    Igra.Klik(p);
+                    Igra.Komanda("wait 2");
+                    Assert.Equal(posle, (slika.localPosition.x, slika.localPosition.y));
+                }
+            }
+        Assert.NotEqual("0", level.textScore.text);
+    }
+
+    [Fact]
     public void AClickIsAPressAndAReleaseOnTheSameButtonADragIsNone()
     {
         Igra.Pokreni((20, "119"));

@@ -48,8 +48,6 @@ namespace UnityEngine
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.dontDestroyOnLoad = true;
         }
-
-        public override string ToString() { return name; }
     }
 
     public class Component : Object

@@ -23,7 +23,6 @@ namespace UnityEngine
         public Material material
         {
             get { return ownMaterial ?? (ownMaterial = new Material { name = name }); }
-            set { ownMaterial = value; }
         }
 
         internal override Component CloneTo(GameObject owner)
