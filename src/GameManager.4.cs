@@ -37,10 +37,8 @@ public partial class GameManager : MonoBehaviour
                 AnimirajLevel();
                 if (JeHiddenObject())
                     LevelIgra();
-                else if (aktivniLevel == miniGame03Script)
-                    MiniGame03Igra();
                 else
-                    MiniGame01Igra();
+                    MiniGameIgra();
                 break;
 
             case enumStanjeIgre.STANJE_IGRE_LEVEL_ZAVRSEN:
@@ -192,9 +190,8 @@ public partial class GameManager : MonoBehaviour
         }
         else
         {
-            // MiniGame01 holds no save writer, so it has nothing to continue.
             lvl.PostaviBrojLevelaIOstaleParametre(brojLevelaUIgri);
-            lvl.LevelAktiviraj(nastavi && aktivniLevel == miniGame03Script);
+            lvl.LevelAktiviraj(nastavi);
         }
         lvl.LevelZatamni();
         lvl.SetTimeOfAnimationFadeInToZero();
@@ -204,11 +201,11 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// After the entry fade: the first-time tutorial of Level01 and MiniGame03, else play.
+    /// After the entry fade: the first-time tutorial of Level01 and the mini games, else play.
     /// </summary>
     private void PosleUlaska()
     {
-        if ((aktivniLevel == level01Script || aktivniLevel == miniGame03Script) && !aktivniLevel.ObjasnjenoUputstvoZaPrviNivo(indexAktivnogIgraca))
+        if ((aktivniLevel == level01Script || !JeHiddenObject()) && !aktivniLevel.ObjasnjenoUputstvoZaPrviNivo(indexAktivnogIgraca))
             OtvoriDijalog(enumDijalog.OBJASNJENJE_PRVI_NIVO, false);
         else
             PromeniStanje(enumStanjeIgre.STANJE_IGRE_LEVEL_IGRA);
@@ -341,10 +338,12 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// MiniGame03 in play: a click on a piece blows up its group (or sweeps with a power piece),
-    /// a click on nothing shows the click marker; back (109) and skip (102) open their dialogs.
+    /// A mini game in play: back (109) and skip (102) open their dialogs. In MiniGame03 a click on
+    /// a piece blows up its group (or sweeps with a power piece) and a click on nothing shows the
+    /// click marker; in MiniGame01 a click on a piece turns it, and the round ends when the path
+    /// joins.
     /// </summary>
-    private void MiniGame03Igra()
+    private void MiniGameIgra()
     {
         dynamic lvl = aktivniLevel;
 
@@ -362,7 +361,20 @@ public partial class GameManager : MonoBehaviour
                 OtvoriDijalog(enumDijalog.SKIP, false);
                 return;
             }
-            if (kod == -10)
+            if (aktivniLevel == miniGame01Script)
+            {
+                if (kod >= 0 && kod < 100)
+                {
+                    lvl.PreurediElementKojiJePritisnut(kod);
+                    lvl.PrikaziElemente();
+                    if (lvl.LevelCompleted())
+                    {
+                        PromeniStanje(enumStanjeIgre.STANJE_IGRE_LEVEL_ZAVRSEN);
+                        return;
+                    }
+                }
+            }
+            else if (kod == -10)
             {
                 lvl.PostaviPocetneVrednostiZaAnimiranjeKlikaUPrazno();
             }
@@ -410,33 +422,6 @@ public partial class GameManager : MonoBehaviour
         {
             PromeniStanje(enumStanjeIgre.STANJE_IGRE_LEVEL_IGRA);
         }
-    }
-
-    /// <summary>
-    /// MiniGame01 in play: a click on a piece turns it; once the path joins, or on back (109), the
-    /// round fades out to the map.
-    /// </summary>
-    private void MiniGame01Igra()
-    {
-        dynamic lvl = aktivniLevel;
-
-        Hover(go => lvl.MouseOver(go), () => lvl.MouseNotOver());
-        if (Klik(go => lvl.PritisnutoDugme(go), -10, ref miniGamePressedButtonDown, ref miniGamePressedButtonUp))
-        {
-            int kod = miniGamePressedButtonUp;
-            if (kod == 109)
-            {
-                IzadjiIzLevela();
-                return;
-            }
-            if (kod >= 0 && kod < 100)
-            {
-                lvl.PreurediElementKojiJePritisnut(kod);
-                lvl.PrikaziElemente();
-            }
-        }
-        if (lvl.LevelCompleted())
-            IzadjiIzLevela();
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ public partial class GameManager : MonoBehaviour
     private void OtvoriDijalog(enumDijalog dijalog, bool zatamni)
     {
         dynamic lvl = aktivniLevel;
-        bool miniGame = aktivniLevel == miniGame03Script;
+        bool miniGame = !JeHiddenObject();
 
         otvoreniDijalog = dijalog;
         izborUDijalogu = 0;
@@ -46,7 +46,7 @@ public partial class GameManager : MonoBehaviour
                 break;
             case enumDijalog.OBJASNJENJE_PRVI_NIVO:
                 // GameManager names no font size for the tutorials: those of the other dialogs.
-                lvl.AktivirajObjasnjenjePrviNivo(miniGame ? stringoviZaObjasnjenjeMiniGame03PrviNivo : stringoviZaObjasnjenjePrviNivo, 60, 48);
+                lvl.AktivirajObjasnjenjePrviNivo(aktivniLevel == miniGame03Script ? stringoviZaObjasnjenjeMiniGame03PrviNivo : miniGame ? stringoviZaObjasnjenjeMiniGame01PrviNivo : stringoviZaObjasnjenjePrviNivo, 60, 48);
                 lvl.ZatamniObjasnjenjePrviNivo();
                 lvl.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
                 if (!miniGame)
@@ -152,7 +152,7 @@ public partial class GameManager : MonoBehaviour
                 }
                 break;
             case enumDijalog.OBJASNJENJE_PRVI_NIVO:
-                if (aktivniLevel != miniGame03Script)
+                if (JeHiddenObject())
                     lvl.AnimirajStrelicuObjasnjenjePrviNivo();
                 Hover(go => lvl.MouseOverObjasnjenjePrviNivo(go), () => lvl.MouseNotOverObjasnjenjePrviNivo());
                 kliknuto = Klik(go => lvl.PritisnutoDugmeObjasnjenjePrviNivo(go), 0, ref objasnjenjePrviNivoPressedButtonDown, ref objasnjenjePrviNivoPressedButtonUp) && objasnjenjePrviNivoPressedButtonUp != 0;

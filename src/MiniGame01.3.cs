@@ -249,6 +249,13 @@ public partial class MiniGame01 : MonoBehaviour
 			levelTimedRelaxedModeToggle.isOn = true;
 		}
 
+		// The pieces: 56 records of two digits from 3000, the code (element), then the kind.
+		for (int i = 0; i < BROJ_ELEMENATA; i++)
+		{
+			element[i] = (int)(stringSaJavnogDelaNiza[3000 + 2 * i]) - 48;
+			tipElemenata[i] = (int)(stringSaJavnogDelaNiza[3000 + 2 * i + 1]) - 48;
+		}
+
 		// The star digit of level b is at 300 + b - 1.
 		currentPlayerOsvojenBrojZvezdica = (int)(stringSaJavnogDelaNiza[300 + brojLevela - 1]) - 48;
 	}

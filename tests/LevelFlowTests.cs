@@ -164,7 +164,7 @@ public class LevelFlowTests
     [Fact]
     public void EachMarkerStartsTheScriptThatListsIt()
     {
-        Igra.Pokreni((3, "1001"), (20, "119"));
+        Igra.Pokreni((3, "1101"), (20, "119"));
         Igra.NaMapu();
         GameManager gm = GameManager.instance;
         var ends = new (int b, MonoBehaviour script)[]

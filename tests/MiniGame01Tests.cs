@@ -126,22 +126,92 @@ public class MiniGame01Tests
         Assert.Equal(Color.white, ColourOf(game, 52));
     }
 
-    [Fact]
-    public void ARoundStartedFromTheMapEndsWhenItsPathJoins()
+    // Turns the pieces of the path of the round in play into place, clicking them as a user does.
+    static MiniGame01 Solve()
     {
-        Igra.Pokreni((20, "119"));
-        Igra.NaMapu();
-        Igra.Igraj(2);
         MiniGame01 game = GameManager.instance.miniGame01Script;
         GameObject[] pieces = Get<GameObject[]>(game, "miniGameElementi");
-
         foreach (var (cell, code) in Plan(Get<int[]>(game, "tipElemenata")))
             for (int n = 0; n < 4 && Get<int[]>(game, "element")[cell] != code; n++)
                 Igra.Klik(pieces[cell].transform.localPosition);
-        Assert.Equal(enumStanjeIgre.STANJE_IGRE_LEVEL_FADE_OUT, Igra.Stanje);
+        return game;
+    }
 
+    [Fact]
+    public void FinishingARoundFromTheMapSavesItAndUnlocksTheNextMarker()
+    {
+        // A new player who has finished Level01: the first time, the tutorial; its OK writes that
+        // it was seen.
+        Igra.Pokreni((3, "1"), (20, "001"), (41, "001"));
+        Igra.NaMapu();
+        Igra.Igraj(2);
+        Assert.Single(Igra.Objekti("mustraObjasnjenjePrviNivoOK[0](Clone)"));
+        Igra.Komanda("click 0 -270");
         Igra.Komanda("wait 1");
+        Assert.Equal('1', Igra.Fajl()[4]);
+
+        Solve();
+        Igra.Komanda("wait 25");
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_LEVEL_FINISHED_CEKA, Igra.Stanje);
+        Igra.Komanda("click 0 -190");
+        Igra.Komanda("wait 2");
+
         Assert.Equal(enumStanjeIgre.STANJE_IGRE_MAPA_CEKA, Igra.Stanje);
-        Assert.False(pieces[3].activeSelf);
+        string fajl = Igra.Fajl();
+        Assert.Equal("002000", fajl.Substring(20, 6));
+        Assert.NotEqual('0', fajl[301]);
+        Assert.Equal(2, GameManager.instance.mapaScript.currentPlayerMaksimalniOdigraniLevel);
+    }
+
+    [Fact]
+    public void SkipWritesTheRoundAsPassed()
+    {
+        Igra.Pokreni((4, "1"), (20, "011"), (301, "2"));
+        Igra.NaMapu();
+        Igra.Igraj(12);
+        Igra.Komanda("click 0 544");
+        Igra.Komanda("wait 1");
+        Igra.Komanda("click 0 -100");
+        Igra.Komanda("wait 2");
+
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_MAPA_CEKA, Igra.Stanje);
+        string fajl = Igra.Fajl();
+        Assert.Equal("0120000000000", fajl.Substring(20, 13));
+        Assert.Equal("0000000000", fajl.Substring(1110, 10));
+        Assert.Equal('0', fajl[311]);
+        Assert.Equal('2', fajl[301]);
+    }
+
+    [Fact]
+    public void LeavingSavesThePiecesAndContinueRestoresThem()
+    {
+        Igra.Pokreni((4, "1"), (20, "119"));
+        Igra.NaMapu();
+        Igra.Igraj(22);
+        MiniGame01 game = GameManager.instance.miniGame01Script;
+        GameObject[] pieces = Get<GameObject[]>(game, "miniGameElementi");
+        for (int cell = 3; cell < 10; cell++) Igra.Klik(pieces[cell].transform.localPosition);
+        int[] element = (int[])Get<int[]>(game, "element").Clone();
+
+        Igra.Komanda("click 928 -544");
+        Igra.Komanda("wait 1");
+        Igra.Komanda("click -135 -160");
+        Igra.Komanda("wait 2");
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_MAPA_CEKA, Igra.Stanje);
+        Assert.Equal("022", Igra.Fajl().Substring(23, 3));
+        int time = game.currentPlayerPreostaloVreme;
+
+        // The game is started again: Continue brings the pieces back from the file.
+        Scenes.Start();
+        Igra.Komanda("wait 1");
+        Igra.NaMapu();
+        Igra.Igraj(22);
+        Igra.Komanda("click 0 -170");
+        Igra.Komanda("wait 1");
+
+        game = GameManager.instance.miniGame01Script;
+        Assert.Equal(enumStanjeIgre.STANJE_IGRE_LEVEL_IGRA, Igra.Stanje);
+        Assert.Equal(element, Get<int[]>(game, "element"));
+        Assert.InRange(game.currentPlayerPreostaloVreme, time - 1, time);
     }
 }
