@@ -46,9 +46,9 @@ public partial class Alrivo : MonoBehaviour
 			}
 			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - prebaceniBrojPoenaKojiSePrikazujuUTime;
 
-			// When this frame empties the time display, the final chunk is subtracted but not
-			// converted to points and no wait slot is queued.
-			if(vremeKojeSePrikazujeUTime > 0)
+			// Every non-empty chunk, including the one that empties the time display, is
+			// converted to points and queued in a wait slot.
+			if(prebaceniBrojPoenaKojiSePrikazujuUTime > 0)
 			{
 				prebaceniBrojPoenaKojiSePrikazujuUScore = prebaceniBrojPoenaKojiSePrikazujuUTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + prebaceniBrojPoenaKojiSePrikazujuUScore;
