@@ -45,7 +45,7 @@ public partial class Level01 : MonoBehaviour {
 				preostaloVremeGledamoDaPreadem = vremeKojeSePrikazujeUTime;
 			}
 			vremeKojeSePrikazujeUTime -= preostaloVremeGledamoDaPreadem;
-			if (vremeKojeSePrikazujeUTime > 0)
+			if (preostaloVremeGledamoDaPreadem > 0)
 			{
 				brojPoenaKojiGledamoDaPreadem = preostaloVremeGledamoDaPreadem * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaKojiGledamoDaPreadem;
