@@ -48,7 +48,7 @@ public partial class Level02 : MonoBehaviour
 				vremeKojeSePrikazujeUTime -= delta2;
 			
 				//=============== Timed/Time AND Timed/LevelCompleted ================
-				if (vremeKojeSePrikazujeUTime > 0){
+				if (delta2 > 0){
 					delta1 = delta2 * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 					ukupanPrebaceniBrojPoena += delta1;
 					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = delta1;
