@@ -701,7 +701,7 @@ public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePosta
 		{
 		animacijaUTokuPoeni[i]=false;
 		timeOfAnimationPoeni[i]=0;
-		prikazPoena[i].SetActive(true);
+		prikazPoena[i].SetActive(false);
 		prikazPoena[i].transform.localScale=new Vector3(vrednostZumiranja,vrednostZumiranja,1);
 		}
 	//END OF DEO 2 PREKID ANIMACIJE ISPISA POENA ZA SVE NADJENE PREDMETE PARAMETRI ANIMACIJE ISPISA POENA
@@ -714,7 +714,7 @@ public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePosta
 			{
 			timeOfAnimationZvezdicaPoen[i]=0;
 			animacijaUTokuZvezdicaPoen[i]=false;
-			prikazZvezdicaPoen[i].SetActive(true);
+			prikazZvezdicaPoen[i].SetActive(false);
 			prikazZvezdicaPoen[i].transform.localScale=new Vector3(vrednostZumiranja,vrednostZumiranja,1);
 			}
 
