@@ -163,9 +163,9 @@ public partial class Level03 : MonoBehaviour
 			 sveSto700PrebaceniPreostaliTimeUSekunda = vremeKojeSePrikazujeUTime;
 
 			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - sveSto700PrebaceniPreostaliTimeUSekunda;
-			// Converted seconds are credited only while the displayed time stays above zero after
-			// this frame's subtraction.
-			if(vremeKojeSePrikazujeUTime > 0)
+			// Converted seconds are credited whenever any were converted this frame, including the
+			// frame that drains the displayed time to zero.
+			if(sveSto700PrebaceniPreostaliTimeUSekunda > 0)
 			{
 				sveSto700PrebaceniPoeni = sveSto700PrebaceniPreostaliTimeUSekunda * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena               = ukupanPrebaceniBrojPoena + sveSto700PrebaceniPoeni;

@@ -30,12 +30,12 @@ public class Level03Tests
         while (!level.LevelFinishedAnimirajPrebacivanjePoena() && ++frames < 60 * 60);
         level.UpdateFileOAktivnomIgracu(0, 1);
 
-        // No item found, 900 s left at 15 points a second, 6 s a frame; the seconds of the frame
-        // that empties the clock are not credited: 894 * 15 = 13410 points, three stars.
+        // No item found, 900 s left at 15 points a second, the frame that empties the clock
+        // included: 900 * 15 = 13500 points, three stars.
         string file = File.ReadAllText(Scene.PlayerFile(0));
         Assert.Equal("005", file.Substring(20, 3));
         Assert.Equal("000", file.Substring(23, 3));
         Assert.Equal('3', file[300 + 5 - 1]);
-        Assert.Equal("0013410", file.Substring(1000 + 10 * (5 - 1), 7));
+        Assert.Equal("0013500", file.Substring(1000 + 10 * (5 - 1), 7));
     }
 }
