@@ -416,7 +416,7 @@ public partial class Level04 : MonoBehaviour {
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0f;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
 
@@ -425,7 +425,7 @@ public partial class Level04 : MonoBehaviour {
         {
             timeOfAnimationZvezdicaPoen[i] = 0f;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
 
