@@ -109,7 +109,7 @@ public partial class Level04 : MonoBehaviour
 					// The orbit goes on while the star fades.
 					trenutnaPozicijaXZvezdiceZaHint [i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin (2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint [i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos (2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					float currentAlpha =  alphaZvezdiceZaHint [i] - (timeOfAnimationHint3[0] - 5) / 2.0f;  // t3 pocinje preskokom tacno sa t2 na 5.0f (ne sa 0)
+					float currentAlpha =  alphaZvezdiceZaHint [i] - (timeOfAnimationHint3[i] - 5) / 2.0f;  // t3 pocinje preskokom tacno sa t2 na 5.0f (ne sa 0)
 				
 					// Alpha is kept from going below zero for the colour.
 					if (currentAlpha <= 0)
