@@ -312,7 +312,7 @@ public partial class Level04 : MonoBehaviour
          brojPoenaPredmeta[59] = 500;
          PREDMET_KOORDINATA_X[59] =  960.0f;
          // 131 is 1080 minus 949, so this Y was taken from a top-left pixel measurement and
-         // flipped into the centred, upward Y axis.
+         // flipped to count upward from the bottom edge.
          PREDMET_KOORDINATA_Y[59] =  131.0f; /* 1080.0f-949.0f = 131.0f*/
 
 
