@@ -77,9 +77,9 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - Pretpostavljen_broj_preostalog_vremena_za_prebacivanje;	
 			
 
-			// This is tested after the subtraction. The last chunk, the one that takes the time to
-			// exactly zero, gets no slot, so it never reaches the result.
-			if (vremeKojeSePrikazujeUTime > 0)
+			// This tests the chunk moved this frame. The last chunk, the one that takes the time to
+			// exactly zero, also gets a slot, so it reaches the result.
+			if (Pretpostavljen_broj_preostalog_vremena_za_prebacivanje > 0)
 			{			
 				// pokrecemo zvezdice koje odlaze na samu zvezdicu na 10 tackica
 				
