@@ -138,12 +138,11 @@ public partial class Level05 : MonoBehaviour {
 			// Each chunk waits one star flight plus this frame before it counts, so the completed
 			// total rises roughly as the star lands rather than when it leaves.
 			vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + realDeltaTime;
-			brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] = doliko4000DoKrajaIzScore;
+			brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] += doliko4000DoKrajaIzScore;
 			uTokuVremeZaCekanjeZaPrikazPoena [indexZaCekanje] = true;
-			// One slot is used per frame that moves anything. It is reset only in
-			// PostaviPocetneVrednostiPromenljivihZaAnimiranjeLevelFinished, and the queue has 1000
-			// slots.
-			indexZaCekanje++;
+			// One slot is used per frame that moves anything. The index wraps within the 1000
+			// slots, and a slot still pending when reused keeps its earlier points.
+			indexZaCekanje = (indexZaCekanje + 1) % MAX_BROJ_FREJMOVA_ZA_CEKANJE;
 		} else {
 
 
@@ -151,7 +150,6 @@ public partial class Level05 : MonoBehaviour {
 			// Remaining time is converted only after the score is fully drained, and only when
 			// currentPlayerTimedRelaxedMode is 0.
 			if(currentPlayerTimedRelaxedMode == 0){
-				vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + realDeltaTime;
 				// Time drains at 400 units per second, and each unit is worth
 				// BROJ_POENA_ZA_JEDNU_SEKUNDU points.
 				int doliko400DoKrajaIzTime = (int)(400 * realDeltaTime);
@@ -159,12 +157,13 @@ public partial class Level05 : MonoBehaviour {
 					doliko400DoKrajaIzTime = vremeKojeSePrikazujeUTime;
 				}
 				vremeKojeSePrikazujeUTime -= doliko400DoKrajaIzTime;
-				if (vremeKojeSePrikazujeUTime > 0) {
+				if (doliko400DoKrajaIzTime > 0) {
+					vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + realDeltaTime;
 					doliko4000DoKrajaIzScore = doliko400DoKrajaIzTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 					ukupanPrebaceniBrojPoena += doliko4000DoKrajaIzScore;
-					brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] = doliko4000DoKrajaIzScore;
+					brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] += doliko4000DoKrajaIzScore;
 					uTokuVremeZaCekanjeZaPrikazPoena [indexZaCekanje] = true;
-					indexZaCekanje++;
+					indexZaCekanje = (indexZaCekanje + 1) % MAX_BROJ_FREJMOVA_ZA_CEKANJE;
 				}
 
 			}
