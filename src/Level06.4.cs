@@ -334,7 +334,7 @@ public partial class Level06 : MonoBehaviour {
 
             timeOfAnimationPoeni[i] = 0f;
 
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
 
@@ -342,7 +342,7 @@ public partial class Level06 : MonoBehaviour {
         for (i = 0; i < 3000; i++) {
             timeOfAnimationZvezdicaPoen[i] = 0f;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
 
