@@ -84,7 +84,7 @@ public partial class Level06 : MonoBehaviour
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     // In phase 3 the alpha drops by 0.5 per second after the 5-second mark and is
                     // clamped at 0. The star is switched off when its timer reaches 7.
-                    float alphaZvezdiceZaHintTemp = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float alphaZvezdiceZaHintTemp = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (alphaZvezdiceZaHintTemp <= 0.0f)
                     {
                         alphaZvezdiceZaHintTemp = 0.0f;
