@@ -58,8 +58,8 @@ public partial class Level06 : MonoBehaviour
 
                 vremeKojeSePrikazujeUTime -= ostingTimePoeni;
 
-                // A chunk is queued only while time is still left after subtracting it.
-                if (vremeKojeSePrikazujeUTime > 0)
+                // A chunk is queued whenever this frame moves some time.
+                if (ostingTimePoeni > 0)
                 {
                     ostingScorePoeni = ostingTimePoeni * BROJ_POENA_ZA_JEDNU_SEKUNDU;
                     ukupanPrebaceniBrojPoena += ostingScorePoeni;
