@@ -47,7 +47,7 @@ public partial class Level07 : MonoBehaviour
                 timeCemoPrebacitiUPoene = vremeKojeSePrikazujeUTime;
             vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - timeCemoPrebacitiUPoene;
 
-            if (vremeKojeSePrikazujeUTime > 0)
+            if (timeCemoPrebacitiUPoene > 0)
             {
                 brojPoenaKojiCemoSadaPrebaciUPoeneLevel = timeCemoPrebacitiUPoene * BROJ_POENA_ZA_JEDNU_SEKUNDU;
                 ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaKojiCemoSadaPrebaciUPoeneLevel;
