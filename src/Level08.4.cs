@@ -365,9 +365,9 @@ for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
 {
 animacijaUTokuPoeni[ii] = false;
 timeOfAnimationPoeni[ii] = 0.0f;
-// Point displays and stars are made active here with their flags off. They stay wherever they were
+// Point displays and stars are hidden here with their flags off. They stay wherever they were
 // last placed.
-prikazPoena[ii].SetActive(true);
+prikazPoena[ii].SetActive(false);
 prikazPoena[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
 }
 animiranjeZvezdicaPoen = false;
@@ -375,7 +375,7 @@ for (int ii = 0; ii < 3000; ii++)
 {
 timeOfAnimationZvezdicaPoen[ii] = 0.0f;
 animacijaUTokuZvezdicaPoen[ii] = false;
-prikazZvezdicaPoen[ii].SetActive(true);
+prikazZvezdicaPoen[ii].SetActive(false);
 prikazZvezdicaPoen[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
 }
 for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
