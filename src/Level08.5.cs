@@ -95,7 +95,7 @@ public partial class Level08 : MonoBehaviour {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint -  vrednostZumiranja * 50.0f * Mathf.Sin(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint -  vrednostZumiranja * 50.0f * Mathf.Cos(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
                     // Alpha drops by 1 per 2 s after the 5 s mark and is clamped at 0 below.
-                    float currentalphaZvezdiceZaHint = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) / 2.0f;
+                    float currentalphaZvezdiceZaHint = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2.0f;
                     if (currentalphaZvezdiceZaHint<=0)
                     {
                         currentalphaZvezdiceZaHint = 0;
