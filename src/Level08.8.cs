@@ -52,9 +52,9 @@ public partial class Level08 : MonoBehaviour {
 
 				vremeKojeSePrikazujeUTime -= brojVremenaPrebacivanjaUFrame;
 
-				// This check runs after the subtraction, so the frame that brings the shown time
-				// to exactly zero queues no bonus for the units it removed.
-				if (vremeKojeSePrikazujeUTime > 0) {
+				// Any units removed this frame are queued as bonus, including the frame that
+				// brings the shown time to exactly zero.
+				if (brojVremenaPrebacivanjaUFrame > 0) {
 					brojPoenaPrebacivanjaUFrame = brojVremenaPrebacivanjaUFrame * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 
 					ukupanPrebaceniBrojPoena += brojPoenaPrebacivanjaUFrame;
