@@ -40,8 +40,8 @@ public partial class Level09 : MonoBehaviour {
                 vreme = vremeKojeSePrikazujeUTime;
 
             vremeKojeSePrikazujeUTime -= vreme;
-            // Points are queued only while some time is still left after this frame's subtraction.
-            if (vremeKojeSePrikazujeUTime > 0)
+            // Points are queued whenever some time was drained in this frame.
+            if (vreme > 0)
             {
                 brojPoenaKojiSeDodajeSad = vreme * BROJ_POENA_ZA_JEDNU_SEKUNDU;
                 ukupanPrebaceniBrojPoena += brojPoenaKojiSeDodajeSad;
