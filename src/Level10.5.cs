@@ -84,7 +84,7 @@ public partial class Level10 : MonoBehaviour
 				{
 					trenutnaPozicijaXZvezdiceZaHint[i]=krajnjaPozicijaXHint-vrednostZumiranja*50.0f*Mathf.Sin(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i]=krajnjaPozicijaYHint-vrednostZumiranja*50.0f*Mathf.Cos(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
-					float valueAlpha=alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[0]-5.0f)/2.0f;
+					float valueAlpha=alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[i]-5.0f)/2.0f;
 					if(valueAlpha<=0.0f)
 					{
 						valueAlpha=0.0f;
