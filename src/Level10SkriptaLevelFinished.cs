@@ -146,7 +146,7 @@ public partial class Level10 : MonoBehaviour {
 				brojSekundiKojiSePrebacujeUOvomFrameu = vremeKojeSePrikazujeUTime;
 			}
 			vremeKojeSePrikazujeUTime -= brojSekundiKojiSePrebacujeUOvomFrameu;
-			if(vremeKojeSePrikazujeUTime > 0){
+			if(brojSekundiKojiSePrebacujeUOvomFrameu > 0){
 				brojPoenaKojiSePrebacujuUOvomFrameu = brojSekundiKojiSePrebacujeUOvomFrameu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena += brojPoenaKojiSePrebacujuUOvomFrameu;
 				brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] = brojPoenaKojiSePrebacujuUOvomFrameu;
