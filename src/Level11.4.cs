@@ -462,7 +462,7 @@ public void MouseNotOver()
 
             timeOfAnimationPoeni[i] = 0f;
 
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
 
@@ -473,7 +473,7 @@ public void MouseNotOver()
         {
             timeOfAnimationZvezdicaPoen[i] = 0f;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 
         }
