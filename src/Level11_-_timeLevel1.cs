@@ -42,8 +42,8 @@ public partial class Level11 : MonoBehaviour
 			
 			vremeKojeSePrikazujeUTime -= brojPoenaIzTimeKojiSePrikazujeUScore;
 			
-			// A time chunk is queued only while time is still left after the subtraction.
-			if ( vremeKojeSePrikazujeUTime > 0 )
+			// A time chunk is queued whenever it moved some time, including the last one.
+			if ( brojPoenaIzTimeKojiSePrikazujeUScore > 0 )
 			{
 				// Each time unit is worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
 				// ukupanPrebaceniBrojPoena grows now, which decides where the stars fly, while the
