@@ -187,7 +187,7 @@ public partial class Level12
 
 				vremeKojeSePrikazujeUTime -= prebacujemoOvaKolikoSekundiUFrame;
 				
-				if(vremeKojeSePrikazujeUTime > 0)
+				if(prebacujemoOvaKolikoSekundiUFrame > 0)
 				{
 					prebacujemoOvolikoPoenaUFrame = prebacujemoOvaKolikoSekundiUFrame * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 					
