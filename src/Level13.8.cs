@@ -52,10 +52,9 @@ public partial class Level13 : MonoBehaviour
 				brojOduzetihSekundi = vremeKojeSePrikazujeUTime;
 			
 			vremeKojeSePrikazujeUTime -= brojOduzetihSekundi;
-			// The check comes after the subtraction, so the batch that brings the time to exactly
-			// zero is not credited or queued, even though its delay was already written into this
-			// slot.
-			if (vremeKojeSePrikazujeUTime > 0)
+			// Every non-empty batch is credited and queued, including the one that brings the
+			// time to exactly zero.
+			if (brojOduzetihSekundi > 0)
 			{
 				brojPrebacenihPoena = brojOduzetihSekundi * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena += brojPrebacenihPoena;
