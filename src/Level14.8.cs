@@ -38,7 +38,7 @@ public partial class Level14 : MonoBehaviour {
                 brojPoenaKojiIdeNaScoreSaTime = vremeKojeSePrikazujeUTime;
             }
             vremeKojeSePrikazujeUTime -= brojPoenaKojiIdeNaScoreSaTime;
-            if (vremeKojeSePrikazujeUTime > 0) {
+            if (brojPoenaKojiIdeNaScoreSaTime > 0) {
                 // Each time unit is converted into BROJ_POENA_ZA_JEDNU_SEKUNDU points before it
                 // joins the running total.
                 brojPoenaKojiIdeNaScoreSaTimeeba = brojPoenaKojiIdeNaScoreSaTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
