@@ -378,7 +378,7 @@ public partial class Level15 : MonoBehaviour {
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
 			animacijaUTokuPoeni [i] = false;
 			timeOfAnimationPoeni [i] = 0.0f;
-			prikazPoena [i].SetActive (true);
+			prikazPoena [i].SetActive (false);
 			prikazPoena [i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1);
 		}
 		//zvezdice poen
@@ -387,7 +387,7 @@ public partial class Level15 : MonoBehaviour {
 		for (int i=0; i<3000; i++) {
 			timeOfAnimationZvezdicaPoen [i] = 0.0f;
 			animacijaUTokuZvezdicaPoen [i] = false;
-			prikazZvezdicaPoen [i].SetActive (true);
+			prikazZvezdicaPoen [i].SetActive (false);
 			prikazZvezdicaPoen [i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1);
 		}
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
