@@ -403,7 +403,7 @@ public partial class Level16 : MonoBehaviour
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0.0F;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1.0F);
         }
 
@@ -413,7 +413,7 @@ public partial class Level16 : MonoBehaviour
         {
             timeOfAnimationZvezdicaPoen[i] = 0.0F;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1.0F);
         }
 
