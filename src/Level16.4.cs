@@ -80,7 +80,7 @@ public partial class Level16 : MonoBehaviour
 					this.trenutnaPozicijaYZvezdiceZaHint [i] = this.krajnjaPozicijaYHint- vrednostZumiranja * 50 * Mathf.Cos (2.0f * this.timeOfAnimationHint3  [i]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// The fade starts at 5 s and drops alpha by 1 over the next 2 s. It is clamped
 					// at 0 below.
-					float fr = this.alphaZvezdiceZaHint [i] - ((this.timeOfAnimationHint3 [0]-5.0f)/2.0f);
+					float fr = this.alphaZvezdiceZaHint [i] - ((this.timeOfAnimationHint3 [i]-5.0f)/2.0f);
 					if (fr <= 0.0f) {
 						fr = 0.0f;
 					}
