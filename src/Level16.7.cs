@@ -69,8 +69,8 @@ public partial class Level16 : MonoBehaviour {
                 vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - dinTs;
 
                 // The check happens after the subtraction. The frame that brings the time to
-                // exactly 0 queues no points for the units it removed.
-                if (vremeKojeSePrikazujeUTime > 0) {
+                // exactly 0 still queues points for the units it removed.
+                if ((vremeKojeSePrikazujeUTime > 0) || (dinTs > 0)) {
                     din = dinTs * BROJ_POENA_ZA_JEDNU_SEKUNDU;
                     ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + din;
                     brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = din;
