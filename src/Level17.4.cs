@@ -457,7 +457,7 @@ public void AnimirajZvezdicePoena()
         {
 			animacijaUTokuPoeni[i] = false;
 			timeOfAnimationPoeni[i] = 0;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
         }
         
@@ -467,7 +467,7 @@ public void AnimirajZvezdicePoena()
         {
         	timeOfAnimationZvezdicaPoen[i] = 0;
         	animacijaUTokuZvezdicaPoen[i] = false;
-        	prikazZvezdicaPoen[i].SetActive(true);
+        	prikazZvezdicaPoen[i].SetActive(false);
         	prikazZvezdicaPoen[i].transform.localScale = new Vector3 (vrednostZumiranja,vrednostZumiranja,1);
         }
         
