@@ -59,9 +59,9 @@ public partial class Level17: MonoBehaviour
 				brojPoenaKojiSePrenosiUTime = vremeKojeSePrikazujeUTime; 
 			}
 			vremeKojeSePrikazujeUTime -= brojPoenaKojiSePrenosiUTime; 
-			// Points are queued only while some time is still shown after this subtraction; the
-			// chunk that brings the time to zero queues none.
-			if ( vremeKojeSePrikazujeUTime >0)
+			// Points are queued for every nonzero chunk, including the one that brings the time
+			// to zero.
+			if ( brojPoenaKojiSePrenosiUTime >0)
 			{
 				// This converted amount is added to the transferred total here, because the score
 				// branch above added only zero.
