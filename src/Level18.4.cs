@@ -383,7 +383,7 @@ public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePosta
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0f;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
         animiranjeZvezdicaPoen = false;
@@ -391,7 +391,7 @@ public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePosta
         {
             timeOfAnimationZvezdicaPoen[i] = 0f;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
