@@ -44,9 +44,9 @@ public partial class Level18 : MonoBehaviour {
 				
 				vremeKojeSePrikazujeUTime -= brSekundiUThisFrame;
 												
-				// A wait slot is armed only while time is still left after this subtraction. The
-				// timer set above is then rewritten on the next armed frame.
-				if (vremeKojeSePrikazujeUTime > 0) {
+				// A wait slot is armed only when some seconds moved this frame. The timer set
+				// above is otherwise rewritten on the next armed frame.
+				if (brSekundiUThisFrame > 0) {
 					
 					// The seconds moved this frame become points. For example, 6 seconds times
 					// BROJ_POENA_ZA_JEDNU_SEKUNDU.
