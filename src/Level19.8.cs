@@ -47,9 +47,8 @@ public partial class Level19 : MonoBehaviour
 				vremeZaPrikazUFrameuUSekundama = vremeKojeSePrikazujeUTime;
 			}
 			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - vremeZaPrikazUFrameuUSekundama;
-			// A batch is queued only while some displayed time is still left after this frame's
-			// subtraction.
-			if (vremeKojeSePrikazujeUTime >	0)
+			// A batch is queued whenever this frame's subtraction removed some displayed time.
+			if (vremeZaPrikazUFrameuUSekundama > 0)
 			{
 				brojPoenaZaPrikazUFrameu = vremeZaPrikazUFrameuUSekundama * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaZaPrikazUFrameu;
