@@ -436,7 +436,7 @@ public int PritisnutoDugme(GameObject xxx)
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0.0f;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(1.0f*vrednostZumiranja, 1.0f * vrednostZumiranja, 1.0f);
         }
  
@@ -445,7 +445,7 @@ public int PritisnutoDugme(GameObject xxx)
         {
             timeOfAnimationZvezdicaPoen[i] = 0.0f;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(1.0f*vrednostZumiranja, 1.0f * vrednostZumiranja, 1.0f);
         }
  
