@@ -32,13 +32,13 @@ public partial class Level20 : MonoBehaviour {
 		
 		// Each portion is parked in a waiting slot for one star's flight time, so the
 		// completed-level total grows when its star lands rather than when it is launched.
-		// indexZaCekanje only grows and is never reset here, so more than 1000 portions would run
-		// past the slot arrays.
+		// indexZaCekanje wraps at the MAX_BROJ_FREJMOVA_ZA_CEKANJE-slot array length, reusing
+		// slots that were credited long before.
 		if (porcija > 0) {
 			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = porcija;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
-			indexZaCekanje++;
+			indexZaCekanje = (indexZaCekanje + 1) % MAX_BROJ_FREJMOVA_ZA_CEKANJE;
 		}	
 		else {
 			if (currentPlayerTimedRelaxedMode == (int)TIMED_RELAXED_MODE.TIMED) {
@@ -52,14 +52,14 @@ public partial class Level20 : MonoBehaviour {
 				if (vremePrebaceno > vremeKojeSePrikazujeUTime) 
 					vremePrebaceno = vremeKojeSePrikazujeUTime;
 				vremeKojeSePrikazujeUTime -= vremePrebaceno;
-		        // The check comes after the subtraction, so the portion that brings the time to
-		        // exactly 0 is removed from the display but never turned into points.
-		        if (vremeKojeSePrikazujeUTime > 0) {
+		        // Every portion that moves some time is turned into points, including the one
+		        // that brings the time to exactly 0.
+		        if (vremePrebaceno > 0) {
 					porcija = vremePrebaceno * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 					ukupanPrebaceniBrojPoena += porcija;
         	        brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = porcija;
 					uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
-					indexZaCekanje++;
+					indexZaCekanje = (indexZaCekanje + 1) % MAX_BROJ_FREJMOVA_ZA_CEKANJE;
 			    }
 			}
 		}
