@@ -442,7 +442,7 @@ public partial class Level21 : MonoBehaviour
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 
         }
@@ -452,7 +452,7 @@ public partial class Level21 : MonoBehaviour
         {
             timeOfAnimationZvezdicaPoen[i] = 0f;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
         }
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
