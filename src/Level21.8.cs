@@ -41,7 +41,7 @@ public partial class Level21 : MonoBehaviour
 			int prebaciVremeNaLevelCompleted = (int)(400.0f * timeProlazak);
 			if (prebaciVremeNaLevelCompleted > vremeKojeSePrikazujeUTime) prebaciVremeNaLevelCompleted = vremeKojeSePrikazujeUTime;
 			vremeKojeSePrikazujeUTime -= prebaciVremeNaLevelCompleted;
-			if (vremeKojeSePrikazujeUTime > 0)
+			if (prebaciVremeNaLevelCompleted > 0)
 			{
 				// Each time unit converted is worth BROJ_POENA_ZA_JEDNU_SEKUNDU points in the
 				// final total.
