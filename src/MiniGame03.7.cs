@@ -180,8 +180,8 @@ public partial class MiniGame03 : MonoBehaviour
 		cifra5=pomocniBroj/10000;
 		pomocniBroj=pomocniBroj%10000;
 		
-		cifra4=pomocniBroj/MAX_BROJ_FREJMOVA_ZA_CEKANJE;
-		pomocniBroj=pomocniBroj%MAX_BROJ_FREJMOVA_ZA_CEKANJE;
+		cifra4=pomocniBroj/1000;
+		pomocniBroj=pomocniBroj%1000;
 
 		cifra3=pomocniBroj/100;
 		pomocniBroj=pomocniBroj%100;
