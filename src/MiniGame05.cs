@@ -201,10 +201,10 @@ public partial class MiniGame05 : MonoBehaviour {
 			UKUPNO_VREME_IGRANJA_TIMED_MODE = 540;
 		}
 		
-		// This branch sets only the time, so the element count stays whatever an earlier call or
-		// the field default left.
+		// This branch sets 5 different elements and 540 seconds, like the levels around it.
 		if (brLevela == MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED) {
 			brojLevela = MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED;
+			TRENUTNI_BROJ_RAZLICITIH_ELEMENATA = 5;
 			
 			UKUPNO_VREME_IGRANJA_TIMED_MODE = 540;
 		}
