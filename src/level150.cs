@@ -55,9 +55,9 @@ public partial class Level15 : MonoBehaviour {
 
 				vremeKojeSePrikazujeUTime -= poenaSaVremena;
 
-				// The last chunk that brings the time to exactly 0 sets no batch and adds nothing
-				// to the total, though its wait time above has already been written into the slot.
-				if (vremeKojeSePrikazujeUTime > 0){
+				// A chunk that moves no time sets no batch and adds nothing to the total, though
+				// its wait time above has already been written into the slot.
+				if (poenaSaVremena > 0){
 
 					int transformedPoenaSaVremena = poenaSaVremena * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 
