@@ -105,7 +105,7 @@ public partial class Alrivo : MonoBehaviour {
 
                     // The fade runs over 2 seconds. For example, at 6 seconds the alpha is the
                     // base alpha minus 0.5. It is clamped to 0 just below.
-                    float alphaZvezdicaZaHint2 = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5)/2;
+                    float alphaZvezdicaZaHint2 = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5)/2;
                     if (alphaZvezdicaZaHint2 <= 0f)
                     {
                         alphaZvezdicaZaHint2 = 0f;

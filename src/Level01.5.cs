@@ -245,7 +245,7 @@ public partial class Level01 : MonoBehaviour
 
                     // Alpha starts at the base value and drops by 0.5 each second after 5 s. It is
                     // clamped at 0 so the colour never gets a negative alpha.
-                    float pomocniAlpha = this.alphaZvezdiceZaHint[brojac] - (this.timeOfAnimationHint3[0] - 5.0f) / 2;
+                    float pomocniAlpha = this.alphaZvezdiceZaHint[brojac] - (this.timeOfAnimationHint3[brojac] - 5.0f) / 2;
                     if (pomocniAlpha <= 0.0f)
                     {
                         pomocniAlpha = 0.0f;

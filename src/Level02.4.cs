@@ -98,7 +98,7 @@ public partial class Level02 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin((2 * timeOfAnimationHint3[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos((2 * timeOfAnimationHint3[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     // Alpha drops by 0.5 per second after t = 5 and is clamped at 0 below.
-                    var tempAlpha = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[0] - 5) / 2);
+                    var tempAlpha = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5) / 2);
 
                     if(tempAlpha <= 0)
                     {

@@ -181,7 +181,7 @@ public partial class Level03 : MonoBehaviour {
 						trenutnaPozicijaXZvezdiceZaHint[index] = krajnjaPozicijaXHint-vrednostZumiranja*50f*Mathf.Sin(2f* timeOfAnimationHint3[index]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 						trenutnaPozicijaYZvezdiceZaHint[index] = krajnjaPozicijaYHint-vrednostZumiranja*50f*Mathf.Cos(2f* timeOfAnimationHint3[index]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 						
-						float alpha = alphaZvezdiceZaHint[index] - (timeOfAnimationHint3[0]-5f)/2f;
+						float alpha = alphaZvezdiceZaHint[index] - (timeOfAnimationHint3[index]-5f)/2f;
 						// Clamped so the colour never gets a negative alpha.
 						if(alpha<=0f) {
 							alpha = 0f;

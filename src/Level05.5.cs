@@ -80,9 +80,9 @@ public partial class Level05 : MonoBehaviour {
 				} else if(animacija3HintUToku[i]) {
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					// The fade follows star 0's clock. Alpha drops by 0.5 per second from 5 s and
+					// The fade follows the star's own clock. Alpha drops by 0.5 per second from 5 s and
 					// is clamped at 0 from 5 + 2*alpha seconds.
-					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
 					if(alpha <= 0f) {
 						alpha = 0f;
 					}

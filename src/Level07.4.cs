@@ -98,7 +98,7 @@ public partial class Level07 : MonoBehaviour {
 						trenutnaPozicijaYZvezdiceZaHint[i]=krajnjaPozicijaYHint-vrednostZumiranja*50f*Mathf.Cos(2*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 						// Alpha falls by 0.5 per second after five seconds; a starting alpha of 1
 						// reaches 0 at seven seconds, the same time phase 3 ends.
-						float alpha1=(alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[0]-5)/2);
+						float alpha1=(alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[i]-5)/2);
 						
 						if(alpha1<=0f)
 						{

@@ -275,7 +275,7 @@ public partial class Level09 : MonoBehaviour {
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja*50.0f*Mathf.Cos(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 
 					// Postavljam alpha parametar zvezdice...
-					float alphaZvezdice = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f)/2.0f;
+					float alphaZvezdice = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f)/2.0f;
 					if (alphaZvezdice <= 0.0) {alphaZvezdice = 0.0f;}
 										
 					// Sad kad su promenljive podesene, podesavam realne vrednosti za zvezdicu...

@@ -120,10 +120,10 @@ public partial class Level11 : MonoBehaviour {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - (vrednostZumiranja) * (50 * Mathf.Sin(2.0f * timeOfAnimationHint3[i] / (VREME_OKRETANJA_ZVEZDICE_HINT2)));
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - (vrednostZumiranja) * (50 * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / (VREME_OKRETANJA_ZVEZDICE_HINT2)));
 
-                    // Every star fades by star 0's phase 3 timer, so the fade begins and ends
-                    // together for the whole trail. At timer 6 the opacity is its base alpha minus
+                    // Every star fades by its own phase 3 timer, so each fades over its own 2
+                    // seconds along the trail. At timer 6 the opacity is its base alpha minus
                     // 0.5, and it is clamped at 0 below.
-                    float opacity3 = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float opacity3 = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
 
                     if (opacity3 <= 0)
                         opacity3 = 0;

@@ -97,9 +97,9 @@ public partial class Level12 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-                    // The fade uses star 0's timer for every star, so all stars fade together.
+                    // Each star fades by its own timer, over 2 seconds.
                     // Alpha drops by 0.5 per second from 5 seconds on and is clamped at 0.
-                    float tempAlpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float tempAlpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (tempAlpha <= 0.0f)
                         tempAlpha = 0.0f;
                     

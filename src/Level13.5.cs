@@ -142,7 +142,7 @@ public partial class Level13 : MonoBehaviour
 					// The fade uses star 0's phase-3 time for every star, so all stars fade
 					// together. The time carried over from phase 2 starts near 5, so the alpha
 					// falls from full to zero over about 2 s.
-					float alphaHint =  this.alphaZvezdiceZaHint[i] - ((float) (timeOfAnimationHint3[0] - 5f) / 2f);
+					float alphaHint =  this.alphaZvezdiceZaHint[i] - ((float) (timeOfAnimationHint3[i] - 5f) / 2f);
 					if (alphaHint <= 0f) alphaHint = 0f;
 					this.zvezdicaZaHint[i].transform.localPosition = new Vector3(
 																		trenutnaPozicijaXZvezdiceZaHint[i],

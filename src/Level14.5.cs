@@ -102,9 +102,8 @@ public partial class Level14 : MonoBehaviour {
 			trenutnaPozicijaYZvezdiceZaHint[i] =  krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 				
 			float alpha;
-			// The fade uses star 0's clock, so all stars fade together, reaching zero 2 seconds
-			// after their fade begins.
-			alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) / 2.0f;
+			// Each star fades by its own clock, reaching zero 2 seconds after its fade begins.
+			alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2.0f;
 
 			if (alpha <= 0)
 			{

@@ -104,10 +104,10 @@ public partial class Level15 : MonoBehaviour
         {
           trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50F * Mathf.Sin(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
           trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50F * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-          // The fade uses star 0's clock for every star, so all stars fade together. Alpha reaches
+          // Each star fades by its own clock. Alpha reaches
           // 0 once that clock reaches 5 + 2 * alphaZvezdiceZaHint. For example, a base alpha of 1
           // gives 0 at 7 s.
-          float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) / 2;
+          float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2;
           if (alpha <= 0)
             alpha = 0;
 

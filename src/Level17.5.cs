@@ -66,7 +66,7 @@ public partial class Level17 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2*timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos (2*timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					
-					float alphaKoriguje = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0]-5) / 2;
+					float alphaKoriguje = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i]-5) / 2;
 					if(alphaKoriguje <= 0){
 						alphaKoriguje = 0;
 					}

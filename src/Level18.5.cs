@@ -73,10 +73,9 @@ public partial class Level18 : MonoBehaviour {
 				} else if(animacija3HintUToku[i]) {
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					// The fade is driven by star 0's phase-3 clock, so all stars fade on the same
-					// timer. Alpha reaches 0 at t = 5 + 2 * base alpha. For example, a base alpha
+					// The fade is driven by the star's own phase-3 clock. Alpha reaches 0 at t = 5 + 2 * base alpha. For example, a base alpha
 					// of 1 reaches 0 at t = 7.
-					float alphaLocalVariable = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) / 2;
+					float alphaLocalVariable = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2;
 					if(alphaLocalVariable <= 0) {
 						alphaLocalVariable = 0;
 					}

@@ -84,9 +84,9 @@ public partial class Level19 : MonoBehaviour {
 				{
 					trenutnaPozicijaXZvezdiceZaHint[j] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin (2f * timeOfAnimationHint3[j]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[j] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos (2f * timeOfAnimationHint3[j]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
-					// Fading uses star 0's phase-three clock for every star, so all reach zero
-					// alpha together two seconds after 5 s.
-					float fTemp = alphaZvezdiceZaHint[j] - (timeOfAnimationHint3[0] - 5.0f) / 2f;
+					// Each star fades by its own phase-three clock, reaching zero alpha two seconds
+					// after 5 s.
+					float fTemp = alphaZvezdiceZaHint[j] - (timeOfAnimationHint3[j] - 5.0f) / 2f;
 					if (fTemp <= 0f)
 					{
 						fTemp = 0;

@@ -104,7 +104,7 @@ public partial class Level20 : MonoBehaviour {
                     // The fade starts at 5 seconds and takes away half a unit of alpha per second.
                     // Negative values are clamped to 0, because Color alpha is meant to stay in
                     // 0..1.
-                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
                     if (alpha <= 0f) alpha = 0f;
 
                     zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0f);

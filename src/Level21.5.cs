@@ -88,7 +88,7 @@ public partial class Level21 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[i]	= krajnjaPozicijaXHint	- vrednostZumiranja*50*Mathf.Sin((2*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2));
 					trenutnaPozicijaYZvezdiceZaHint[i]	= krajnjaPozicijaYHint	- vrednostZumiranja*50*Mathf.Cos((2*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2));
 					// Alpha falls by 0.5 per second after the 5 s mark and is clamped at 0 below.
-					float alpha	 =	alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5)/2;
+					float alpha	 =	alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5)/2;
 					if (alpha <= 0) {
 						alpha = 0;
 					}

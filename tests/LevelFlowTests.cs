@@ -141,6 +141,39 @@ public class LevelFlowTests
     }
 
     [Fact]
+    public void AHintsStarsEachFadeFromTheirOwnAlphaWithoutAJump()
+    {
+        Igra.Pokreni((3, "1"), (20, "119"));
+        Igra.NaMapu();
+        Igra.Igraj(5);
+        Igra.Komanda("wait 92");
+        Igra.Klik(new Vector3(-927, -512, 0));
+        Igra.Komanda("wait 1");
+
+        GameObject[] zvezdice = Igra.Objekti("mustraZvezdicaZaHint(Clone)");
+        Assert.Equal(8, zvezdice.Length);
+        float?[] pre = new float?[8];
+        float najveciPad = 0f;
+        bool videne = false;
+        for (int frame = 0; frame < 12 * 60; frame++)
+        {
+            Igra.Komanda("wait 0.0167");
+            for (int i = 0; i < 8; i++)
+            {
+                if (!zvezdice[i].activeInHierarchy) { pre[i] = null; continue; }
+                float alpha = zvezdice[i].GetComponent<Renderer>().material.color.a;
+                if (pre[i] != null) najveciPad = System.Math.Max(najveciPad, pre[i].Value - alpha);
+                pre[i] = alpha;
+                videne = true;
+            }
+        }
+        // A smooth fade loses about 0.01 a frame; the trailing stars must not drop to nothing.
+        Assert.True(videne);
+        Assert.True(najveciPad < 0.1f, "alpha dropped by " + najveciPad + " in one frame");
+        Assert.DoesNotContain(zvezdice, go => go.activeInHierarchy);
+    }
+
+    [Fact]
     public void AClickIsAPressAndAReleaseOnTheSameButtonADragIsNone()
     {
         Igra.Pokreni((20, "119"));
