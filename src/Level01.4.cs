@@ -1051,7 +1051,7 @@ public partial class Level01 : MonoBehaviour
             timeOfAnimationPoeni[i] = 0f;
 
 
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
 
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 
@@ -1080,7 +1080,7 @@ public partial class Level01 : MonoBehaviour
             animacijaUTokuZvezdicaPoen[i] = false;
 
 
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
 
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 

@@ -472,7 +472,7 @@ public partial class Level02 : MonoBehaviour
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0;
 
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
         }
 
@@ -482,7 +482,7 @@ public partial class Level02 : MonoBehaviour
             timeOfAnimationZvezdicaPoen[i] = 0;
             animacijaUTokuZvezdicaPoen[i] = false;
 
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
         }
 

@@ -424,7 +424,7 @@ public partial class Level05 : MonoBehaviour
         for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
 			animacijaUTokuPoeni[i] = false; 
 		    timeOfAnimationPoeni[i] = 0.0f;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1.0f);
 
 		}
@@ -434,7 +434,7 @@ public partial class Level05 : MonoBehaviour
 		for (int i=0;i<3000;i++){
 			timeOfAnimationZvezdicaPoen[i] = 0.0f;
 		    animacijaUTokuZvezdicaPoen[i] = false; 
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1.0f);
 
 		}

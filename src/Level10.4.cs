@@ -411,7 +411,7 @@ public partial class Level10 : MonoBehaviour
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			animacijaUTokuPoeni[i] = false;
 			timeOfAnimationPoeni[i] = 0;
-			prikazPoena[i].SetActive(true);
+			prikazPoena[i].SetActive(false);
 
 			prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
 		}
@@ -421,7 +421,7 @@ public partial class Level10 : MonoBehaviour
 		for (int i = 0; i < 3000; i++) {
 			timeOfAnimationZvezdicaPoen[i] = 0;
 			animacijaUTokuZvezdicaPoen[i] = false;
-			prikazZvezdicaPoen[i].SetActive(true);
+			prikazZvezdicaPoen[i].SetActive(false);
 			prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {

@@ -119,8 +119,8 @@ Vector3 temp = new Vector3(vrednostZumiranja*scaleZvezdicaPoen[i],vrednostZumira
 
 	public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(bool cheatOn){
 		animiranjeNadjenogPredmeta = false;for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){animacija1UToku[i] = false;animacija2UToku[i] = false;timeOfAnimation1[i] = 0.0f;timeOfAnimation2[i]=0.0f;predmeti[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1f);}
-		animiranjePoena = false;for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){animacijaUTokuPoeni[i] = false;timeOfAnimationPoeni[i]=0.0f;prikazPoena[i].SetActive(true);prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1f);}
-		animiranjeZvezdicaPoen = false;for (int i=0;i<3000;i++){timeOfAnimationZvezdicaPoen[i]=0f;animacijaUTokuZvezdicaPoen[i]=false;prikazZvezdicaPoen[i].SetActive(true);prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1.0f);}
+		animiranjePoena = false;for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){animacijaUTokuPoeni[i] = false;timeOfAnimationPoeni[i]=0.0f;prikazPoena[i].SetActive(false);prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1f);}
+		animiranjeZvezdicaPoen = false;for (int i=0;i<3000;i++){timeOfAnimationZvezdicaPoen[i]=0f;animacijaUTokuZvezdicaPoen[i]=false;prikazZvezdicaPoen[i].SetActive(false);prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1.0f);}
 		for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i]=0f;timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i]=0f;indexRednogBrojaZvezdice[i]=0;}
 		animiranjeScore = false;timeOfAnimationScore=0.0f;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {animacijaUTokuPoeni[i] = false; timeOfAnimationPoeni[i] = 0.0f;

@@ -416,7 +416,7 @@ public partial class Level14 : MonoBehaviour
 		{
 			animacijaUTokuPoeni[i] = false;
 			timeOfAnimationPoeni [i] = 0.0f;
-			prikazPoena [i].SetActive (true);
+			prikazPoena [i].SetActive (false);
 			prikazPoena [i].transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1.0f);
 		}
 
@@ -428,7 +428,7 @@ public partial class Level14 : MonoBehaviour
 		{
 			timeOfAnimationZvezdicaPoen [i] = 0.0f;
 			animacijaUTokuZvezdicaPoen[i] = false;
-			prikazZvezdicaPoen[i].SetActive (true);
+			prikazZvezdicaPoen[i].SetActive (false);
 			prikazZvezdicaPoen[i].transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1.0f);
 		}
 

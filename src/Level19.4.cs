@@ -404,7 +404,7 @@ public partial class Level19 : MonoBehaviour
 
     /// <summary>
     /// Stops every found-item, points, sparkle and score animation. It leaves all points labels and
-    /// sparkle objects active at base zoom scale and the score font at 40.
+    /// sparkle objects hidden at base zoom scale and the score font at 40.
     /// </summary>
     public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(bool cheatOn)
     {
@@ -428,7 +428,7 @@ public partial class Level19 : MonoBehaviour
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0;
-            prikazPoena[i].SetActive(true);
+            prikazPoena[i].SetActive(false);
             prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja * 1.0f, vrednostZumiranja * 1.0f, 1);
         }
 
@@ -440,7 +440,7 @@ public partial class Level19 : MonoBehaviour
         {
             timeOfAnimationZvezdicaPoen[i] = 0;
             animacijaUTokuZvezdicaPoen[i] = false;
-            prikazZvezdicaPoen[i].SetActive(true);
+            prikazZvezdicaPoen[i].SetActive(false);
             prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja * 1.0f, vrednostZumiranja * 1.0f, 1);
         }
 
