@@ -1047,7 +1047,7 @@ public partial class MiniGame01 : MonoBehaviour
 				if( brojPrebacivanjaVreme > vremeKojeSePrikazujeUTime )
 					brojPrebacivanjaVreme = vremeKojeSePrikazujeUTime;
 				vremeKojeSePrikazujeUTime -= brojPrebacivanjaVreme;
-				if( vremeKojeSePrikazujeUTime > 0 )
+				if( brojPrebacivanjaVreme > 0 )
 				{
 					brojPrebacivanja = brojPrebacivanjaVreme * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 					ukupanPrebaceniBrojPoena += brojPrebacivanja;
