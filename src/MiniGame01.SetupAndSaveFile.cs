@@ -48,7 +48,7 @@ public partial class MiniGame01 : MonoBehaviour
 	// Neighbouring cells are 140 apart, both across and down.
 	private const int OFFSET_ELEMENATA = 140;
 
-	// The level tables in MiniGame01.2.cs use these four as the cell indexes 15, 30, 47 and 50.
+	// The level tables in MiniGame01.Pieces.cs use these four as the cell indexes 15, 30, 47 and 50.
 	private const int BROJ_POENA_ZA_JEDNU_SEKUNDU = 15;
 	const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 30;
 	const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 70;
