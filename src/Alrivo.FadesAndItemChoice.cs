@@ -703,14 +703,14 @@ public partial class Alrivo : MonoBehaviour
             // Splits the remaining time with integer division and remainder into two two-digit
             // groups, joined by ":". Each group is then split again into tens and ones using
             // UKUPAN_BROJ_REDOVA_U_MENIJU as the base.
-            int jedinice = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int stotineIDeseticeBroja = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int deseticaStotineIDeseticeBroja = stotineIDeseticeBroja % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int jedinicaStotineIDeseticeBroja = stotineIDeseticeBroja / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int jueniciJedinice = jedinice % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int jueniciStotine = jedinice / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + Convert.ToString(jueniciStotine) + Convert.ToString(jueniciJedinice) + ":" + Convert.ToString(jedinicaStotineIDeseticeBroja) + Convert.ToString(deseticaStotineIDeseticeBroja);
+            textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
 
         }
 
@@ -801,14 +801,14 @@ public partial class Alrivo : MonoBehaviour
         else
         {
 
-            int jedinice = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int stotineIDeseticeBroja = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int deseticaStotineIDeseticeBroja = stotineIDeseticeBroja % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int jedinicaStotineIDeseticeBroja = stotineIDeseticeBroja / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int jueniciJedinice = jedinice % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int jueniciStotine = jedinice / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + Convert.ToString(jueniciStotine) + Convert.ToString(jueniciJedinice) + ":" + Convert.ToString(jedinicaStotineIDeseticeBroja) + Convert.ToString(deseticaStotineIDeseticeBroja);
+            textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
 
 
         }
@@ -864,22 +864,22 @@ public partial class Alrivo : MonoBehaviour
     /// Returns true when the pointer is over an item that is sought and not yet found, or over a
     /// usable button, and swaps button sprites for the hover highlight.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
 
-        int pom = 0;
+        int pomeraj = 0;
 
-        // pom picks which pair of zoom sprites to use: indices 0/1 when zoom is off, and 2/3 when
-        // it is on. The odd index is the highlighted one.
+        // pomeraj picks which pair of zoom sprites to use: indices 0/1 when zoom is off, and 2/3
+        // when it is on. The odd index is the highlighted one.
         if (zumiranjeUkljuceno == true)
         {
-            pom = 2;
+            pomeraj = 2;
         }
 
         bool ret = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && ((currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)))
+            if (predmeti[i] == objekatPodKursorom && ((currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)))
             {
                 ret = true;
             }
@@ -887,25 +887,25 @@ public partial class Alrivo : MonoBehaviour
 
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
 
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pom].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
             ret = true;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
 
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pom + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             ret = true;
         }
 
-        if (hintHint == xxx)
+        if (hintHint == objekatPodKursorom)
         {
 
             // The hint highlights only when a hint exists in the room and the charge time is full.
@@ -922,7 +922,7 @@ public partial class Alrivo : MonoBehaviour
                 }
 
                 backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-                zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pom].GetComponent<SpriteRenderer>().sprite;
+                zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
             }
         }
 

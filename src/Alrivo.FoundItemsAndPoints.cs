@@ -12,12 +12,12 @@ public partial class Alrivo : MonoBehaviour {
     zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[index].GetComponent<SpriteRenderer>().sprite;             // za dugme zoomIn
     hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;                 // za dugme hint			
   }
-  public bool MouseOverZoomIn(GameObject xxx) {
+  public bool MouseOverZoomIn(GameObject objekatPodKursorom) {
     int index = 0;
     if (zumiranjeUkljuceno)
       index = 2;
     bool ret = false;
-    if (zoomIn == xxx) {
+    if (zoomIn == objekatPodKursorom) {
       // Highlight is the sprite right after the current state's normal one; the other buttons are
       // reset so only one is lit.
       zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[index + 1].GetComponent<SpriteRenderer>().sprite;
@@ -36,19 +36,19 @@ public partial class Alrivo : MonoBehaviour {
     zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[index].GetComponent<SpriteRenderer>().sprite;             // za dugme zoomIn
     hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;                 // za dugme hint									    
   }
-  public int PritisnutoDugme(GameObject xxx) {
+  public int PritisnutoDugme(GameObject kliknutiObjekat) {
     // Later checks overwrite earlier ones, so a tapped item wins over a button; -10 means nothing
     // usable was tapped.
     int i = -10; // moze da bude 101 za hint, 102 za zumiranje, 109 za BackToMainMenu, index za nadjeni predmet 
     // The hint answers only when there is a hint available in the room.
-    if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+    if (hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji())
       i = 101;
-    if (backToMainMenu == xxx)
+    if (backToMainMenu == kliknutiObjekat)
       i = 109;
-    if (zoomIn == xxx)
+    if (zoomIn == kliknutiObjekat)
       i = 102;
     for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++)
-      if (predmeti[j] == xxx && currentPlayerDaLiSeTraziDatiPredmet[j] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[j] == 0) {
+      if (predmeti[j] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[j] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[j] == 0) {
         i = j;
       }
     return i;
@@ -98,15 +98,15 @@ public partial class Alrivo : MonoBehaviour {
           animacija1UToku[i] = false;
           animacija2UToku[i] = true;
           timeOfAnimation2[i] = 0;
-          float y11 = (1f * vrednostZumiranja);
-          predmeti[i].transform.localScale = new Vector3(y11, y11, 1);
+          float skala = (1f * vrednostZumiranja);
+          predmeti[i].transform.localScale = new Vector3(skala, skala, 1);
         }
         else {
-          float y11;
+          float skala;
           // First phase: scale grows linearly from 1 to 1 + PROCENAT_UVECANJA_ANIMACIJA_1 times
           // the zoom; with 0.5 it is 1.25 times the zoom at half the time.
-          y11 = (1 + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
-          predmeti[i].transform.localScale = new Vector3(y11, y11, 1);
+          skala = (1 + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
+          predmeti[i].transform.localScale = new Vector3(skala, skala, 1);
         }
       }
       if (animacija2UToku[i]) {
@@ -122,16 +122,16 @@ public partial class Alrivo : MonoBehaviour {
           PostaviParametreZaPocetakAnimacijePoena(i);
         }
         else {
-          float y21;
+          float skala;
           // Second phase: the item shrinks from the enlarged size to zero while spinning 1500
           // degrees per second.
-          float y20 = (1 + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
-          y21 = y20 - y20 * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
-          predmeti[i].transform.localScale = new Vector3(y21, y21, 1);
+          float najvecaSkala = (1 + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+          skala = najvecaSkala - najvecaSkala * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
+          predmeti[i].transform.localScale = new Vector3(skala, skala, 1);
 
 
-          float fi21 = timeOfAnimation2[i] * 1500;
-          predmeti[i].transform.localEulerAngles = new Vector3(0, 0, fi21);
+          float ugao = timeOfAnimation2[i] * 1500;
+          predmeti[i].transform.localEulerAngles = new Vector3(0, 0, ugao);
 
 
 
@@ -215,19 +215,19 @@ public partial class Alrivo : MonoBehaviour {
 
         }
         else {
-          float x_pocetak = -647f;
-          float x_put = aktuelnaPozicijaXPoen[i];
+          float krajnjaPozicijaX = -647f;
+          float pocetnaPozicijaX = aktuelnaPozicijaXPoen[i];
 
-          float y_pocetak = 534f;
-          float y_put = aktuelnaPozicijaYPoen[i];
+          float krajnjaPozicijaY = 534f;
+          float pocetnaPozicijaY = aktuelnaPozicijaYPoen[i];
 
           // The points label moves in a straight line from the item's spot to (-647, 534),
           // reaching it when timeOfAnimationPoeni equals vremeAnimiranjaPoena; halfway through the
           // time it is halfway along.
-          float x_put1 = x_put + (x_pocetak - x_put) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-          float y_put1 = y_put + (y_pocetak - y_put) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+          float aktuelnaPozicijaX = pocetnaPozicijaX + (krajnjaPozicijaX - pocetnaPozicijaX) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+          float aktuelnaPozicijaY = pocetnaPozicijaY + (krajnjaPozicijaY - pocetnaPozicijaY) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
           prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
-          prikazPoena[i].transform.localPosition = new Vector3(x_put1, y_put1, 1);
+          prikazPoena[i].transform.localPosition = new Vector3(aktuelnaPozicijaX, aktuelnaPozicijaY, 1);
 
           // A new star drops every MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN plus a
           // random 0 to 0.1 s, at the points label's current position, so the stars trail behind
@@ -242,8 +242,8 @@ public partial class Alrivo : MonoBehaviour {
             if (indexRednogBrojaZvezdice[i] <= 49) {
               scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = (0.3f + UnityEngine.Random.Range(0f, 0.3f));
               animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
-              aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = x_put1 + UnityEngine.Random.Range(-20f, 20f);
-              aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = y_put1 + UnityEngine.Random.Range(-20f, 0f);
+              aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = aktuelnaPozicijaX + UnityEngine.Random.Range(-20f, 20f);
+              aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = aktuelnaPozicijaY + UnityEngine.Random.Range(-20f, 0f);
               ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1;
               prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
               prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], 1);
@@ -285,9 +285,9 @@ public partial class Alrivo : MonoBehaviour {
             ZVEZDICA_POEN_ALPHA[i] = 0;
 
 
-          float x_put1 = aktuelnaPozicijaXZvezdicaPoen[i];
-          float y_put1 = aktuelnaPozicijaYZvezdicaPoen[i] - 10 * timeOfAnimationZvezdicaPoen[i];
-          prikazZvezdicaPoen[i].transform.localPosition = new Vector3(x_put1, y_put1, 1);
+          float pozicijaX = aktuelnaPozicijaXZvezdicaPoen[i];
+          float pozicijaY = aktuelnaPozicijaYZvezdicaPoen[i] - 10 * timeOfAnimationZvezdicaPoen[i];
+          prikazZvezdicaPoen[i].transform.localPosition = new Vector3(pozicijaX, pozicijaY, 1);
           prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[i], vrednostZumiranja * scaleZvezdicaPoen[i], 1);
           prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1, 1, 1, ZVEZDICA_POEN_ALPHA[i]);
         }
@@ -404,15 +404,15 @@ public partial class Alrivo : MonoBehaviour {
         // The float keeps the fractions between frames; the int copy truncates it for display.
         currentPlayerFloatPreostaloVreme -= Time.deltaTime;
         currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
-        int sekunde = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-        int sekundeOstatak = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+        int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+        int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-        int sekundeDesetineOstatak = sekundeOstatak % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int sekundeJediniceOstatak = sekundeOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        int sekundeDesetine = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int sekundeJedinice = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        textTime.text = "Time:   " + Convert.ToString(sekundeJedinice) + Convert.ToString(sekundeDesetine) + ":" + Convert.ToString(sekundeJediniceOstatak) + Convert.ToString(sekundeDesetineOstatak);
+        int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
       }
     }
   }
@@ -420,18 +420,18 @@ public partial class Alrivo : MonoBehaviour {
   public void PostaviPocetneVrednostiZaZanimacijuLeptir() {
     // Range with int bounds excludes 100, so the draw is 0 to 99 and picks which of the two
     // butterflies flies.
-    int promenljiva = UnityEngine.Random.Range(0, 100);
+    int randomBroj = UnityEngine.Random.Range(0, 100);
 
     zanimacijaUTokuLeptir = true; timeOfAnimationZanimacijeLeptir = 0; protekloVremeOdPrethodneZanimacijeLeptir = 0; scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-    if (promenljiva < MAX_BROJ_ZVEZDICA_PO_POENU) {
+    if (randomBroj < MAX_BROJ_ZVEZDICA_PO_POENU) {
       // The first butterfly crosses from x 1300 to -1300, the blue one the other way.
       redniBrojZanimacijeLeptir = 1; protekloVremeNakonPromeneSmeraLeptira = 0; pocetnaPozicijaXZanimacijeLeptir = 1300; pocetnaPozicijaYZanimacijeLeptir = 0;
       trenutnaPozicijaXZanimacijeLeptir = 1300; trenutnaPozicijaYZanimacijeLeptir = 0; krajnjaPozicijaXZanimacijeLeptir = -1300; krajnjaPozicijaYZanimacijeLeptir = 0;
       zanimacijaLeptir.SetActive(true); zanimacijaLeptir.transform.localPosition = new Vector3(trenutnaPozicijaXZanimacijeLeptir, trenutnaPozicijaYZanimacijeLeptir, 0);
       zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1);
     }
-    if (promenljiva >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+    if (randomBroj >= MAX_BROJ_ZVEZDICA_PO_POENU) {
       redniBrojZanimacijeLeptir = 2; protekloVremeNakonPromeneSmeraLeptira = 0; pocetnaPozicijaXZanimacijeLeptir = -1300; pocetnaPozicijaYZanimacijeLeptir = 0;
       trenutnaPozicijaXZanimacijeLeptir = -1300; trenutnaPozicijaYZanimacijeLeptir = 0; krajnjaPozicijaXZanimacijeLeptir = 1300;
       zanimacijaLeptirBlue.SetActive(true); zanimacijaLeptirBlue.transform.localPosition = new Vector3(trenutnaPozicijaXZanimacijeLeptir, trenutnaPozicijaYZanimacijeLeptir, 0);

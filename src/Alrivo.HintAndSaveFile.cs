@@ -362,8 +362,8 @@ public partial class Alrivo : MonoBehaviour {
         // stored value above brojLevela is kept. The -48 turns an ASCII digit into its value.
         if (tmpLevelZavrsen == 1)
         {
-            int tmp1 = 100 * (sve[20] - 48) + 10 * (sve[21] - 48) + 1 * (sve[22] - 48);
-            if (tmp1 > brojLevela)
+            int maxLevelIzFajla = 100 * (sve[20] - 48) + 10 * (sve[21] - 48) + 1 * (sve[22] - 48);
+            if (maxLevelIzFajla > brojLevela)
             {
                 progressFile += sve[20];
                 progressFile += sve[21];
@@ -565,10 +565,10 @@ public partial class Alrivo : MonoBehaviour {
         {
             if (i == brojLevela - 1 && tmpLevelZavrsen == 1)
             {
-                int tmpNjihovaSlicica = (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i] - 48)*1000000 + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1] - 48)*100000 + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2] - 48) * 10000
+                int najboljiBrojPoenaIzFajla = (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i] - 48)*1000000 + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1] - 48)*100000 + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2] - 48) * 10000
                     + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3] - 48) * 1000 + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4] - 48) * 100 + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5] - 48) * 10
                     + (sve[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6] - 48);
-                if (currentPlayerBrojPoena > tmpNjihovaSlicica)
+                if (currentPlayerBrojPoena > najboljiBrojPoenaIzFajla)
                 {
                     tmp = currentPlayerBrojPoena;
                     tmpMilionPoena = tmp / 1000000;

@@ -624,8 +624,8 @@ public partial class Alrivo : MonoBehaviour
 				maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 234;
 			}
 			
-			float rastojanjeOdCentraDoObjektaSaPredmetomNaKojiSePokazujeHintXOsa = (float) System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-			float rastojanjeOdCentraDoObjektaSaPredmetomNaKojiSePokazujeHintYOsa = (float) System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+			float rastojanjeOdCentraDoObjektaSaPredmetomNaKojiSePokazujeHintXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+			float rastojanjeOdCentraDoObjektaSaPredmetomNaKojiSePokazujeHintYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 			
 			if(rastojanjeOdCentraDoObjektaSaPredmetomNaKojiSePokazujeHintXOsa>maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
 			{

@@ -67,13 +67,14 @@ public partial class Alrivo : MonoBehaviour
 		}
 	}
 
-	public bool MouseOverLeaveCurrentLevel( GameObject xxx )
+	public bool MouseOverLeaveCurrentLevel( GameObject objekatPodKursorom )
 	{
 		bool vratiTačno = false;
 
 		// Hovering one button shows frame 1 for it and frame 0 for the other, so at most one
-		// button is highlighted. The method returns true only when xxx is one of the two buttons.
-		if( leaveCurrentLevelYes == xxx )
+		// button is highlighted. The method returns true only when objekatPodKursorom is one of
+		// the two buttons.
+		if( leaveCurrentLevelYes == objekatPodKursorom )
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[ 1 ].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[ 0 ].GetComponent<SpriteRenderer>().sprite;
@@ -81,7 +82,7 @@ public partial class Alrivo : MonoBehaviour
 			vratiTačno = true;
 		}
 
-		if( leaveCurrentLevelNo == xxx )
+		if( leaveCurrentLevelNo == objekatPodKursorom )
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[ 1 ].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[ 0 ].GetComponent<SpriteRenderer>().sprite;
@@ -102,18 +103,18 @@ public partial class Alrivo : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Returns 0 when xxx is neither button, 1 for yes and 2 for no.
+	/// Returns 0 when kliknutiObjekat is neither button, 1 for yes and 2 for no.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel( GameObject xxx )
+	public int PritisnutoDugmeLeaveCurrentLevel( GameObject kliknutiObjekat )
 	{
 		int vrati = 0;
 
-		if( leaveCurrentLevelYes == xxx )
+		if( leaveCurrentLevelYes == kliknutiObjekat )
 		{
 			vrati = 1;
 		}
 
-		if( leaveCurrentLevelNo == xxx )
+		if( leaveCurrentLevelNo == kliknutiObjekat )
 		{
 			vrati = 2;
 		}
@@ -299,13 +300,13 @@ public partial class Alrivo : MonoBehaviour
 		}
 	}
 
-	public bool MouseOverTimesUp( GameObject xxx )
+	public bool MouseOverTimesUp( GameObject objekatPodKursorom )
 	{
 		bool vratiTačno = false;
 		
 		// There is only one button, so hovering it just sets frame 1 and MouseNotOverTimesUp
 		// restores frame 0.
-		if( timesUpTryAgain == xxx )
+		if( timesUpTryAgain == objekatPodKursorom )
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[ 1 ].GetComponent<SpriteRenderer>().sprite;
 			
@@ -323,11 +324,11 @@ public partial class Alrivo : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for try again and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp( GameObject xxx )
+	public int PritisnutoDugmeTimesUp( GameObject kliknutiObjekat )
 	{
 		int vrati = 0;
 		
-		if( timesUpTryAgain == xxx )
+		if( timesUpTryAgain == kliknutiObjekat )
 		{
 			vrati = 1;
 		}
@@ -485,11 +486,11 @@ public partial class Alrivo : MonoBehaviour
 		}
 	}
 
-	public bool MouseOverLevelFinished( GameObject xxx )
+	public bool MouseOverLevelFinished( GameObject objekatPodKursorom )
 	{
 		bool vratiTačno = false;
 		
-		if( levelFinishedContinue == xxx )
+		if( levelFinishedContinue == objekatPodKursorom )
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[ 1 ].GetComponent<SpriteRenderer>().sprite;
 			
@@ -507,11 +508,11 @@ public partial class Alrivo : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for continue and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished( GameObject xxx )
+	public int PritisnutoDugmeLevelFinished( GameObject kliknutiObjekat )
 	{
 		int vrati = 0;
 		
-		if( levelFinishedContinue == xxx )
+		if( levelFinishedContinue == kliknutiObjekat )
 		{
 			vrati = 1;
 		}
@@ -766,7 +767,7 @@ public partial class Alrivo : MonoBehaviour
 		indexPoslednjeIspusteneZvezdiceTime = 0;
 		
 		// This needs the three per-frame arrays to hold at least 1000 entries.
-		for( int i = 0; i < 1000; i++ )
+		for( int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++ )
 		{
 			vremeCekanjaZaPrikazPoena[ i ] = 0;
 			uTokuVremeZaCekanjeZaPrikazPoena[ i ] = false;

@@ -13,7 +13,7 @@ public partial class Alrivo : MonoBehaviour
 		// capped at what is left; for example at deltaTime 0.016 that is (int)64 points. A very
 		// short frame can truncate this to zero, which then drops into the time branch below even
 		// though score remains.
-		int prebaceniBrojPoenaKojiSePrikazujuUScore = (int) (4000f * deltaTime);
+		int prebaceniBrojPoenaKojiSePrikazujuUScore = (int) (BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 		if(prebaceniBrojPoenaKojiSePrikazujuUScore > brojPoenaKojiSePrikazujuUScore)
 		{
 			prebaceniBrojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore;
@@ -39,18 +39,18 @@ public partial class Alrivo : MonoBehaviour
 			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 			// Timed mode only: once the score is drained, leftover time drains at 400 units per
 			// second of frame time, each unit worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-			int prebaceniBrojPoenaKojiSePrikazujuUTime = (int) (400f * deltaTime);
-			if(prebaceniBrojPoenaKojiSePrikazujuUTime > vremeKojeSePrikazujeUTime)
+			int prebacenoVremeKojeSePrikazujeUTime = (int) (VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
+			if(prebacenoVremeKojeSePrikazujeUTime > vremeKojeSePrikazujeUTime)
 			{
-				prebaceniBrojPoenaKojiSePrikazujuUTime = vremeKojeSePrikazujeUTime;
+				prebacenoVremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime;
 			}
-			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - prebaceniBrojPoenaKojiSePrikazujuUTime;
+			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - prebacenoVremeKojeSePrikazujeUTime;
 
 			// Every non-empty chunk, including the one that empties the time display, is
 			// converted to points and queued in a wait slot.
-			if(prebaceniBrojPoenaKojiSePrikazujuUTime > 0)
+			if(prebacenoVremeKojeSePrikazujeUTime > 0)
 			{
-				prebaceniBrojPoenaKojiSePrikazujuUScore = prebaceniBrojPoenaKojiSePrikazujuUTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+				prebaceniBrojPoenaKojiSePrikazujuUScore = prebacenoVremeKojeSePrikazujeUTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + prebaceniBrojPoenaKojiSePrikazujuUScore;
 				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = prebaceniBrojPoenaKojiSePrikazujuUScore;
 				uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
@@ -60,7 +60,7 @@ public partial class Alrivo : MonoBehaviour
 		// Counts down every pending transfer; when a wait expires its points are added to
 		// brojPoenaIgracaLevelCompleted exactly once, because the slot is cleared in the same
 		// step.
-		for(int i = 0; i < 1000; i++)
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i] == TRUE)
 			{
@@ -392,7 +392,7 @@ public partial class Alrivo : MonoBehaviour
 		}
 
 		cekamoPrikazPoena = FALSE;
-		for(int i = 0; i < 1000; i++)
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i] == TRUE)
 			{
@@ -406,13 +406,13 @@ public partial class Alrivo : MonoBehaviour
 		// UKUPAN_BROJ_PREDMETA is used as seconds per minute and UKUPAN_BROJ_REDOVA_U_MENIJU as
 		// the decimal base, so the time text is MM:SS only while those constants hold those
 		// values.
-		int unitsOfSecund = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int tensOfSecund = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-		int unitsOfSecundForDisplay = tensOfSecund % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int tensOfSecundForDisplay = tensOfSecund / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int unitsOfSecundForDisplay = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int tensOfSecundForDisplay = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
-		int unitsOfMinForDisplay = unitsOfSecund % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int tensOfMinForDisplay = unitsOfSecund / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int unitsOfMinForDisplay = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int tensOfMinForDisplay = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
 		textTime.text = "Time:   " + Convert.ToString (tensOfMinForDisplay) + Convert.ToString(unitsOfMinForDisplay) + ":" + Convert.ToString(tensOfSecundForDisplay) + Convert.ToString (unitsOfSecundForDisplay);
 		
@@ -462,18 +462,18 @@ public partial class Alrivo : MonoBehaviour
 	}
 
 //watch out
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom)
 	{
 		// Only the watch-out OK button reacts; any other object leaves its sprite unchanged and
 		// returns false.
-		bool nastavitEZadatomOpcijom = FALSE;
+		bool misJeIznadDugmeta = FALSE;
 		
-		if(watchOutOK == xxx)
+		if(watchOutOK == objekatPodKursorom)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-			nastavitEZadatomOpcijom = TRUE;
+			misJeIznadDugmeta = TRUE;
 		}
-		return nastavitEZadatomOpcijom;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverWatchOut()
@@ -481,12 +481,12 @@ public partial class Alrivo : MonoBehaviour
 		watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
 	{
 		// Returns 1 for the OK button and 0 for anything else.
 		int typeOfMenu = 0;
 		
-		if(watchOutOK == xxx)
+		if(watchOutOK == kliknutiObjekat)
 		{
 			typeOfMenu = 1;
 		}
@@ -664,16 +664,16 @@ public partial class Alrivo : MonoBehaviour
 	}
 	
 //relaxed
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
 	{
-		bool nastavitEZadatomOpcijom = FALSE;
+		bool misJeIznadDugmeta = FALSE;
 		
-		if(relaxedModeOK == xxx)
+		if(relaxedModeOK == objekatPodKursorom)
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-			nastavitEZadatomOpcijom = TRUE;
+			misJeIznadDugmeta = TRUE;
 		}
-		return nastavitEZadatomOpcijom;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverRelaxedMode()
@@ -681,11 +681,11 @@ public partial class Alrivo : MonoBehaviour
 		relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
 	{
 		int typeOfMenu = 0;
 		
-		if(relaxedModeOK == xxx)
+		if(relaxedModeOK == kliknutiObjekat)
 		{
 			typeOfMenu = 1;
 		}

@@ -19,13 +19,13 @@ public partial class Alrivo : MonoBehaviour
 
         // Visibility falls linearly from 1 to 0 over 0.25 seconds, e.g. 0.1 s elapsed gives 1 -
         // 0.1/0.25 = 0.6, and is clamped at 0 afterwards.
-        float primenjenaVidljivostU = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
-        if (primenjenaVidljivostU < 0.0f)
+        float primenjenaVidljivost = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
+        if (primenjenaVidljivost < 0.0f)
         {
-            primenjenaVidljivostU = 0.0f;
+            primenjenaVidljivost = 0.0f;
         }
 
-        var transparent = primenjenaVidljivostU;
+        var vidljivost = primenjenaVidljivost;
 
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
@@ -35,18 +35,18 @@ public partial class Alrivo : MonoBehaviour
 
         // Colour channels are scaled along with alpha, so the overlay darkens toward black while
         // it turns transparent.
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(primenjenaVidljivostU, primenjenaVidljivostU, primenjenaVidljivostU, transparent);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(primenjenaVidljivostU, primenjenaVidljivostU, primenjenaVidljivostU, transparent);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(primenjenaVidljivost, primenjenaVidljivost, primenjenaVidljivost, vidljivost);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(primenjenaVidljivost, primenjenaVidljivost, primenjenaVidljivost, vidljivost);
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (Image image in images)
         {
-            image.color = new Color(primenjenaVidljivostU, primenjenaVidljivostU, primenjenaVidljivostU, transparent);
+            image.color = new Color(primenjenaVidljivost, primenjenaVidljivost, primenjenaVidljivost, vidljivost);
         }
         {
-            var r = zavrsniColorNaslov.r * primenjenaVidljivostU;
-            var g = zavrsniColorNaslov.g * primenjenaVidljivostU;
-            var b = zavrsniColorNaslov.b * primenjenaVidljivostU;
-            var a = zavrsniColorNaslov.a * transparent;
+            var r = zavrsniColorNaslov.r * primenjenaVidljivost;
+            var g = zavrsniColorNaslov.g * primenjenaVidljivost;
+            var b = zavrsniColorNaslov.b * primenjenaVidljivost;
+            var a = zavrsniColorNaslov.a * vidljivost;
 
             textUMeniju[0].color = new Color(r, g, b, a);
 
@@ -54,10 +54,10 @@ public partial class Alrivo : MonoBehaviour
             // text colour.
             for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
             {
-                r = zavrsniKolorText.r * primenjenaVidljivostU;
-                g = zavrsniKolorText.g * primenjenaVidljivostU;
-                b = zavrsniKolorText.b * primenjenaVidljivostU;
-                a = zavrsniKolorText.a * transparent;
+                r = zavrsniKolorText.r * primenjenaVidljivost;
+                g = zavrsniKolorText.g * primenjenaVidljivost;
+                b = zavrsniKolorText.b * primenjenaVidljivost;
+                a = zavrsniKolorText.a * vidljivost;
 
                 textUMeniju[i].color = new Color(r, g, b, a);
 
@@ -226,12 +226,12 @@ public partial class Alrivo : MonoBehaviour
             }
             var vidljivost = primenjenaVidljivost;
 
-            float primeneinaVeliciana = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-            if (primeneinaVeliciana < 0.0f)
+            float primenjenaVelicina = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+            if (primenjenaVelicina < 0.0f)
             {
-                primeneinaVeliciana = 0.0f;
+                primenjenaVelicina = 0.0f;
             }
-            var veliciana = primeneinaVeliciana;
+            var velicina = primenjenaVelicina;
 
             // Do odabranog vremena traje animacija, a onda se postavlja 
             // vreme animacije 0.0f i animacijaUTokuKlikUPrazno = false; i neaktivira se slika klikUPrazno.
@@ -244,7 +244,7 @@ public partial class Alrivo : MonoBehaviour
             else
             {
                 klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0.0f);
-                klikUPrazno.transform.localScale = new Vector3(veliciana, veliciana, 1.0f);
+                klikUPrazno.transform.localScale = new Vector3(velicina, velicina, 1.0f);
                 klikUPrazno.GetComponent<Renderer>().material.color = new Color(primenjenaVidljivost, primenjenaVidljivost, primenjenaVidljivost, vidljivost);
             }
         }

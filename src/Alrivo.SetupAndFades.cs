@@ -129,9 +129,9 @@ public partial class Alrivo : MonoBehaviour {
 
 
 	/* zanimacije za prikaz score-a - 18.05.2020 */
-	private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
-	bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-	float[] vremeCekanjaZaPrikazPoena = new float[1000];
+	private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	/* zanimacije za prikaz score-a - 18.05.2020 */
 	
 	//for 18.05.2020
@@ -191,11 +191,9 @@ public partial class Alrivo : MonoBehaviour {
 		{
 			// Each hint star starts a little more transparent than the one before it. Alpha goes
 			// 1.0, 0.92, 0.84 and so on, down to 0.44 for index 7.
-			float alphaPostaviDaZvezdiceNestanuPrenego = 0.08f * i;
-			
 			trenutnaPozicijaXZvezdiceZaHint[i] = -927f;
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512f;
-			alphaZvezdiceZaHint[i] = 1f - alphaPostaviDaZvezdiceNestanuPrenego;
+			alphaZvezdiceZaHint[i] = 1f - 0.08f * i;
 		}
 
 	    sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;

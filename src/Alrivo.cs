@@ -409,7 +409,7 @@ public partial class Alrivo : MonoBehaviour
     private const float VREME_IZMEDJU_SUSEDNIH_ZVEZDICA = 0.1f;  // kasnjenje u sekundama izmedju 2 susedne zvezdice score-a
     private const int BROJ_POENA_JEDNA_ZVEZDICA = 1000;
     /// <summary>
-    /// An item is worth 1, 2 or 5 of these: 50, 100 or 250 points, the values of the sibling levels.
+    /// An item is worth 1, 2 or 5 of these: 50, 100 or 250 points.
     /// </summary>
     private const int BROJ_POENA_ZA_JEDNU_ZVEZDICU = 50;
     private const bool TRUE = true;

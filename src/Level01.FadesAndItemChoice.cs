@@ -135,7 +135,7 @@ public partial class Level01 : MonoBehaviour {
 		/// Callers must zero that timer before each fade, because all the fade methods share it.
 		/// </summary>
 		public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost){
-			bool returnZaLevelZavrsenU01 = false;
+			bool fadeInEnded = false;
 			
 			bool bCheatOn = cheatOn;
 			float c,alpha;
@@ -155,7 +155,7 @@ public partial class Level01 : MonoBehaviour {
 			
 			if(timeOfAnimationFadeIn > 0.25f)
 			{
-				returnZaLevelZavrsenU01 = true;	
+				fadeInEnded = true;	
 			}
 			
 			pozadina.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
@@ -225,11 +225,11 @@ public partial class Level01 : MonoBehaviour {
 			zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			
-			return returnZaLevelZavrsenU01;
+			return fadeInEnded;
 		}
 		
 		public bool LevelFadeInSveElementeOsimImenaPredmeta(bool cheatOn){
-			bool returnZaLevelZavrsenU01 = false;
+			bool fadeInEnded = false;
 			float c;
 			timeOfAnimationFadeIn += Time.deltaTime;
 			
@@ -242,7 +242,7 @@ public partial class Level01 : MonoBehaviour {
 			
 			if(timeOfAnimationFadeIn > 0.25f)
 			{
-				returnZaLevelZavrsenU01 = true;	
+				fadeInEnded = true;	
 			}		
 			pozadina.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			podlogaZaHint.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
@@ -279,7 +279,7 @@ public partial class Level01 : MonoBehaviour {
 			zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			
-			return returnZaLevelZavrsenU01;
+			return fadeInEnded;
 		}
 
 		
@@ -289,7 +289,7 @@ public partial class Level01 : MonoBehaviour {
 		/// SetTimeOfAnimationFadeInToZero, or the zoom continues from the old values.
 		/// </summary>
 		public bool LevelFadeInImenaPredmeta(bool cheatOn){
-			bool returnZaLevelZavrsenU01 = false;		
+			bool fadeInEnded = false;		
 			float[] c = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 			
 			bool bCheatOn = cheatOn;
@@ -320,7 +320,7 @@ public partial class Level01 : MonoBehaviour {
 			// Slot n-1 starts at (n-1) * delay, so this adds one extra delay of slack.
 			if(timeOfAnimationFadeIn > UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA + KASNJENJE_ISPISA_SLEDECEG_PREDMETA*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
 			{
-				returnZaLevelZavrsenU01 = true;
+				fadeInEnded = true;
 			}
 			
 
@@ -340,7 +340,7 @@ public partial class Level01 : MonoBehaviour {
 			}
 			// When the animation finishes, every name is forced to scale 1 so no overshoot is left
 			// on screen.
-			if(returnZaLevelZavrsenU01)
+			if(fadeInEnded)
 			{
 				for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 					zumiranjeIspisaPredmeta[i] = 1;
@@ -374,12 +374,12 @@ public partial class Level01 : MonoBehaviour {
 				}
 			}
 			
-			return returnZaLevelZavrsenU01;
+			return fadeInEnded;
 		}
 		
 		public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
 		{
-			bool returnZaLevelZavrsenU01 = false;
+			bool fadeOutEnded = false;
 			
 			bool bCheatOn = cheatOn;
 			float c,alpha;
@@ -398,7 +398,7 @@ public partial class Level01 : MonoBehaviour {
 			
 			if(timeOfAnimationFadeIn > 0.25f)
 			{
-				returnZaLevelZavrsenU01 = true;	
+				fadeOutEnded = true;	
 			}
 			
 			pozadina.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
@@ -470,7 +470,7 @@ public partial class Level01 : MonoBehaviour {
 			zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color (c, c, c, alpha);
 			
-			return returnZaLevelZavrsenU01;
+			return fadeOutEnded;
 		}
 		
 		/// <summary>
@@ -502,11 +502,11 @@ public partial class Level01 : MonoBehaviour {
 				
 				//****
 				int brojac = 0;
-				int[] nizWorker = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+				int[] odabraniPredmeti = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 				for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 					// -100 marks an empty slot and can never equal an index from Random.Range(0,
 					// UKUPAN_BROJ_PREDMETA), so it never blocks a real draw.
-					nizWorker[i] = -100;
+					odabraniPredmeti[i] = -100;
 				}
 				
 				// This loop draws random indices until it has UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE
@@ -515,14 +515,14 @@ public partial class Level01 : MonoBehaviour {
 				while(brojac < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE) {
 					// With the int overload the upper bound is exclusive, so indices run from 0 to
 					// UKUPAN_BROJ_PREDMETA - 1.
-					int radnoZaRandomGeneratePonovoniPogodakIndexaPredmetaKojiSeTraze = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
+					int randomPredmet = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
 					
-					bool cheAdds = true;
+					bool noviPredmet = true;
 					for(int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
-						if(nizWorker[j] == radnoZaRandomGeneratePonovoniPogodakIndexaPredmetaKojiSeTraze) cheAdds = false;
+						if(odabraniPredmeti[j] == randomPredmet) noviPredmet = false;
 					}
-					if(cheAdds) {
-						nizWorker[brojac] = radnoZaRandomGeneratePonovoniPogodakIndexaPredmetaKojiSeTraze;
+					if(noviPredmet) {
+						odabraniPredmeti[brojac] = randomPredmet;
 						brojac++;
 					}
 				}
@@ -531,7 +531,7 @@ public partial class Level01 : MonoBehaviour {
 					currentPlayerDaLiSeTraziDatiPredmet[i] = 0;	// currentPlayerIndex promena globalne promenljive currentPlayerDaLiSeTraziDatiPredmet
 					currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 					for(int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
-						if(i == nizWorker[j]) currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
+						if(i == odabraniPredmeti[j]) currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 					}
 				}
 			}
@@ -605,12 +605,12 @@ public partial class Level01 : MonoBehaviour {
 				// Minute and second digits are split with UKUPAN_BROJ_REDOVA_U_MENIJU as the base,
 				// so the shown time has the usual tens and ones digits only while that constant is
 				// 10. With 10 and 125 seconds left: minuti 2, sekunde 5, shown as "02:05".
-				int desetineSekundi = sekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int sekundaZaIspis = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int desetineMinut = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int minutaZaIspis = minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jediniceSekundi = sekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int desetineSekundi = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jediniceMinuta = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int desetineMinuta = minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
 				
-				textTime.text = Convert.ToString("Time:\u0020\u0020\u0020") + Convert.ToString(minutaZaIspis) + Convert.ToString(desetineMinut) + ":" + Convert.ToString(sekundaZaIspis) + Convert.ToString(desetineSekundi);      // \u0020 je space
+				textTime.text = Convert.ToString("Time:\u0020\u0020\u0020") + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);      // \u0020 je space
 			}
 			
 			textScore.text = Convert.ToString(currentPlayerBrojPoena);

@@ -148,20 +148,20 @@ public partial class Level01 : MonoBehaviour
         else
         {
             
-        int relaxVreme = currentPlayerPreostaloVreme / 60;
-        int sekundeRelax = currentPlayerPreostaloVreme % 60;
+        int minuti = currentPlayerPreostaloVreme / 60;
+        int sekunde = currentPlayerPreostaloVreme % 60;
 
         // The quotient is printed before the remainder, so each field shows two digits only while
         // the minutes or seconds stay below the square of UKUPAN_BROJ_REDOVA_U_MENIJU. For
         // example, 125 seconds first splits into 2 minutes and 5 seconds, then each part splits
         // into its two digits.
-        int brojacSekundeDesetice = sekundeRelax % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int brojacSekundeJedinice = sekundeRelax / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        int brojacMinuteDesetice = relaxVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int brojacMinuteJedinice = relaxVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        textTime.text = "Time:   " + System.Convert.ToString(brojacMinuteJedinice) + System.Convert.ToString(brojacMinuteDesetice) + ":" + System.Convert.ToString(brojacSekundeJedinice) + System.Convert.ToString(brojacSekundeDesetice);
+        textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
 
         }
 
@@ -216,7 +216,7 @@ public partial class Level01 : MonoBehaviour
 
     }
 
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject gameObjectNaKojeJeKursor)
     {
 
         int brojac;
@@ -240,7 +240,7 @@ public partial class Level01 : MonoBehaviour
         {
 
             // A sought, not-yet-found item counts as hovered without any sprite change.
-            if (predmeti[brojac] == xxx && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0)
+            if (predmeti[brojac] == gameObjectNaKojeJeKursor && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0)
             {
 
                 vratiDaLiUopste = true;
@@ -250,7 +250,7 @@ public partial class Level01 : MonoBehaviour
         }
 
         // Each branch sets the other buttons back to idle, so only one is highlighted at a time.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == gameObjectNaKojeJeKursor)
         {
 
             //set the graphic to be used
@@ -263,7 +263,7 @@ public partial class Level01 : MonoBehaviour
         }
 
         //white icon magnifier as indication that the mouse is over it
-        if (zoomIn == xxx)
+        if (zoomIn == gameObjectNaKojeJeKursor)
         {
 
             //set the graphic to be used
@@ -276,7 +276,7 @@ public partial class Level01 : MonoBehaviour
         }
 
         //white icon lightbulb as indication that the mouse is over it
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == gameObjectNaKojeJeKursor && DaLiPostojiHintUProstoriji())
         {
 
             // The bulb highlights and counts as hovered only once its charge time is full. The
@@ -319,7 +319,7 @@ public partial class Level01 : MonoBehaviour
 
     }
 
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject gameObjectNaKojeJeKursor)
     {
         int dopuna = 0;
 
@@ -336,7 +336,7 @@ public partial class Level01 : MonoBehaviour
 
 
         //white icon magnifier as indication that the mouse is over it
-        if (zoomIn == xxx)
+        if (zoomIn == gameObjectNaKojeJeKursor)
         {
 
             //set the graphic to be used
@@ -371,7 +371,7 @@ public partial class Level01 : MonoBehaviour
 
     //check which button or item was pressed
 
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
 
         // Returns -10 for nothing, 101 for hint, 109 for back, 102 for zoom, or the item index.
@@ -379,28 +379,28 @@ public partial class Level01 : MonoBehaviour
         // codes.
         int brojac;
 
-        // set node to impossible number
-        int nodeToSet = -10;
+        // set to an impossible value
+        int pritisnutoDugme = -10;
 
         //check for hint
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji())
         {
 
-            nodeToSet = 101;
+            pritisnutoDugme = 101;
         }
 
         //check for backToMainMenu
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == kliknutiObjekat)
         {
 
-            nodeToSet = 109;
+            pritisnutoDugme = 109;
         }
 
         //Check if the mouse was clicked over the magnifier
-        if (zoomIn == xxx)
+        if (zoomIn == kliknutiObjekat)
         {
 
-            nodeToSet = 102;
+            pritisnutoDugme = 102;
         }
 
         // check for items, match mouse entry with each
@@ -408,16 +408,16 @@ public partial class Level01 : MonoBehaviour
         {
 
             //Check if the mouse was clicked over any item
-            if (predmeti[brojac] == xxx && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0)
+            if (predmeti[brojac] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0)
             {
 
-                nodeToSet = brojac;
+                pritisnutoDugme = brojac;
 
             }
 
         }
 
-        return nodeToSet;
+        return pritisnutoDugme;
 
     }
 
@@ -437,10 +437,10 @@ public partial class Level01 : MonoBehaviour
         // Counts sought items up to and including i, starting from -1, so the result is i's slot
         // in the name list. This matches the order the level setup fills ispisPredmeta. If i is
         // not sought, the slot belongs to an earlier item, or is -1 when none comes before it.
-        for (int bojac = 0; bojac <= i; bojac++)
+        for (int brojac = 0; brojac <= i; brojac++)
         {
 
-            if (currentPlayerDaLiSeTraziDatiPredmet[bojac] == 1)
+            if (currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1)
             {
 
                 noviBrojac++;
@@ -529,9 +529,9 @@ public partial class Level01 : MonoBehaviour
 
                     timeOfAnimation2[i] = 0f;
 
-                    float racunajVelicinuPom3 = 1f * vrednostZumiranja;
+                    float skala = 1f * vrednostZumiranja;
                     
-                    predmeti[i].transform.localScale = new Vector3(racunajVelicinuPom3, racunajVelicinuPom3, 1f);
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1f);
 
 
                 }
@@ -541,11 +541,11 @@ public partial class Level01 : MonoBehaviour
 
                     // Grows linearly from 1 to 1 + PROCENAT_UVECANJA_ANIMACIJA_1 times the zoom.
                     // With a percentage of 0.5, the scale halfway through is 1.25 × zoom.
-                    float racunajVelicinuPom3 = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
+                    float skala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
 
 
 
-                    predmeti[i].transform.localScale = new Vector3(racunajVelicinuPom3, racunajVelicinuPom3, 1f);
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1f);
 
 
                 }
@@ -586,11 +586,11 @@ public partial class Level01 : MonoBehaviour
 
 
                     float adjustScale;
-                    float pomocnaPromenljivaZvecaj = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+                    float najvecaSkala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
 
                     // Shrinks linearly from the phase-one peak to zero over
                     // UKUPNO_VREME_ANIMIRANJA_2, while spinning at 1500 degrees per second.
-                    adjustScale = pomocnaPromenljivaZvecaj - pomocnaPromenljivaZvecaj * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
+                    adjustScale = najvecaSkala - najvecaSkala * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
 
                     //Izmena skaliranja
 
@@ -1196,12 +1196,12 @@ public partial class Level01 : MonoBehaviour
 
                     //Pulsiranje velicine score-a
 
-                    float newValueSir = 1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
+                    float procenat = 1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
 
                     // The pulse lasts 0.5 s. At 0.25 s the sine peaks and the size is 1.5 ×
                     // WATCH_OUT_TRECI_RED_KOORDINATA_Y, truncated to an int. 3.14 stands in for
                     // pi, so at the end the size is just above the base.
-                    textScore.fontSize = (int)(newValueSir*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                    textScore.fontSize = (int)(procenat*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
 
                     
 
@@ -1251,21 +1251,21 @@ public partial class Level01 : MonoBehaviour
 
 
 
-                int vremeRelax = currentPlayerPreostaloVreme / 60;
-                int secRelax = currentPlayerPreostaloVreme % 60;
+                int minuti = currentPlayerPreostaloVreme / 60;
+                int sekunde = currentPlayerPreostaloVreme % 60;
 
 
-                int brojacSekundeDesetice = secRelax % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int brojacSekundeJedinice = secRelax / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-                int brojacMinuteDesetice = vremeRelax % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int brojacMinuteJedinice = vremeRelax / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
 
-                textTime.text = "Time:   " + System.Convert.ToString(brojacMinuteJedinice) + 
-                    System.Convert.ToString(brojacMinuteDesetice) + ":" + 
-                    System.Convert.ToString(brojacSekundeJedinice) + 
-                    System.Convert.ToString(brojacSekundeDesetice);
+                textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + 
+                    System.Convert.ToString(jediniceMinuta) + ":" + 
+                    System.Convert.ToString(desetineSekundi) + 
+                    System.Convert.ToString(jediniceSekundi);
             }
 
         }

@@ -504,7 +504,7 @@ public partial class Level01 : MonoBehaviour
     {
         int completedLevel = levelZavrsen;
         string preuzetString;
-        string ustajatiString = "A2";
+        string progressFile = "A2";
         docpath = Application.persistentDataPath;
         // The file name comes from activePlayerIndex, not the index parameter. Player index 0 maps
         // to "Player1.text".
@@ -512,7 +512,7 @@ public partial class Level01 : MonoBehaviour
         //Postavi uvek ono sto ti treba i sto se nece menjati a menja se od prosledjenih vrednosti
         for (int brojac = 2; brojac < 20; brojac++)
         {
-            ustajatiString = ustajatiString + preuzetString[brojac];
+            progressFile = progressFile + preuzetString[brojac];
         }
 
         //uzmi broj lvl i pretvori u stringove
@@ -535,23 +535,23 @@ public partial class Level01 : MonoBehaviour
             //ukoliko je level koji je zavrsen veci od levela prosledjenog efunkciji postavi da se sacuvava max level a nece se sacuvati level manji od onog koji korisnik vec navodno zavrsi
             if (maxLevelIzFajla > this.brojLevela)
             {
-                ustajatiString = ustajatiString + preuzetString[20];
-                ustajatiString = ustajatiString + preuzetString[21];
-                ustajatiString = ustajatiString + preuzetString[22];
+                progressFile = progressFile + preuzetString[20];
+                progressFile = progressFile + preuzetString[21];
+                progressFile = progressFile + preuzetString[22];
             }
             else
             {
-                ustajatiString = ustajatiString + Convert.ToString(stoticaBrojLevela);
-                ustajatiString = ustajatiString + Convert.ToString(desetica);
-                ustajatiString = ustajatiString + Convert.ToString(jedinica);
+                progressFile = progressFile + Convert.ToString(stoticaBrojLevela);
+                progressFile = progressFile + Convert.ToString(desetica);
+                progressFile = progressFile + Convert.ToString(jedinica);
             }
 
         }
         else
         {
-            ustajatiString = ustajatiString + preuzetString[20];
-            ustajatiString = ustajatiString + preuzetString[21];
-            ustajatiString = ustajatiString + preuzetString[22];
+            progressFile = progressFile + preuzetString[20];
+            progressFile = progressFile + preuzetString[21];
+            progressFile = progressFile + preuzetString[22];
         }
 
         // se ponovo isti broj lvl i pretvori u stringove
@@ -566,52 +566,52 @@ public partial class Level01 : MonoBehaviour
         // played is saved so it can be resumed.
         if (completedLevel == 1)
         {
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
         }
         else
         {
-            ustajatiString = ustajatiString + Convert.ToString(stoticaBrojLevela);
-            ustajatiString = ustajatiString + Convert.ToString(desetica);
-            ustajatiString = ustajatiString + Convert.ToString(jedinica);
+            progressFile = progressFile + Convert.ToString(stoticaBrojLevela);
+            progressFile = progressFile + Convert.ToString(desetica);
+            progressFile = progressFile + Convert.ToString(jedinica);
         }
 
         //uzmi trenutni broj poena u levelu
         int brojPoenaUInteger = this.currentPlayerBrojPoena;
-        int stotineHiljaradeBrojPoena = brojPoenaUInteger / 1000000;
+        int milioniBrojPoena = brojPoenaUInteger / 1000000;
         brojPoenaUInteger = brojPoenaUInteger % 1000000;
-        int desetineHiljadeBrojPoena = brojPoenaUInteger / 100000;
+        int stotineHiljadaBrojPoena = brojPoenaUInteger / 100000;
         brojPoenaUInteger = brojPoenaUInteger % 100000;
-        int hiljadeBrojPoena = brojPoenaUInteger / 10000;
+        int desetineHiljadaBrojPoena = brojPoenaUInteger / 10000;
         brojPoenaUInteger = brojPoenaUInteger % 10000;
-        int stoticeBrojPoena = brojPoenaUInteger / 1000;
+        int hiljadeBrojPoena = brojPoenaUInteger / 1000;
         brojPoenaUInteger = brojPoenaUInteger % 1000;
-        int deseticeBrojPoena = brojPoenaUInteger / 100;
+        int stotineBrojPoena = brojPoenaUInteger / 100;
         brojPoenaUInteger = brojPoenaUInteger % 100;
-        int jediniceBrojPoena = brojPoenaUInteger / 10;
+        int deseticeBrojPoena = brojPoenaUInteger / 10;
         brojPoenaUInteger = brojPoenaUInteger % 10;
-        int stotineJedinice = brojPoenaUInteger;
+        int jediniceBrojPoena = brojPoenaUInteger;
 
         if (completedLevel == 1)
         {
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
-            ustajatiString = ustajatiString + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
+            progressFile = progressFile + Convert.ToString(0);
         }
         else
         {
-            ustajatiString = ustajatiString + Convert.ToString(stotineHiljaradeBrojPoena);
-            ustajatiString = ustajatiString + Convert.ToString(desetineHiljadeBrojPoena);
-            ustajatiString = ustajatiString + Convert.ToString(hiljadeBrojPoena);
-            ustajatiString = ustajatiString + Convert.ToString(stoticeBrojPoena);
-            ustajatiString = ustajatiString + Convert.ToString(deseticeBrojPoena);
-            ustajatiString = ustajatiString + Convert.ToString(jediniceBrojPoena);
-            ustajatiString = ustajatiString + Convert.ToString(stotineJedinice);
+            progressFile = progressFile + Convert.ToString(milioniBrojPoena);
+            progressFile = progressFile + Convert.ToString(stotineHiljadaBrojPoena);
+            progressFile = progressFile + Convert.ToString(desetineHiljadaBrojPoena);
+            progressFile = progressFile + Convert.ToString(hiljadeBrojPoena);
+            progressFile = progressFile + Convert.ToString(stotineBrojPoena);
+            progressFile = progressFile + Convert.ToString(deseticeBrojPoena);
+            progressFile = progressFile + Convert.ToString(jediniceBrojPoena);
         }
 
 
@@ -644,19 +644,19 @@ public partial class Level01 : MonoBehaviour
         int jediniceSekundi = sekundeUInteger;
 
 
-        ustajatiString = ustajatiString + Convert.ToString(desetineMinuta);
-        ustajatiString = ustajatiString + Convert.ToString(jediniceMinuta);
-        ustajatiString = ustajatiString + Convert.ToString(desetineSekundi);
-        ustajatiString = ustajatiString + Convert.ToString(jediniceSekundi);
+        progressFile = progressFile + Convert.ToString(desetineMinuta);
+        progressFile = progressFile + Convert.ToString(jediniceMinuta);
+        progressFile = progressFile + Convert.ToString(desetineSekundi);
+        progressFile = progressFile + Convert.ToString(jediniceSekundi);
 
         vremeIzKodaUInteger = this.currentPlayerTimedRelaxedMode;
 
         // The mode value must be a single digit, or later offsets shift.
-        ustajatiString = ustajatiString + Convert.ToString(vremeIzKodaUInteger);
+        progressFile = progressFile + Convert.ToString(vremeIzKodaUInteger);
 
-        ustajatiString = ustajatiString + preuzetString[38];
-        ustajatiString = ustajatiString + preuzetString[39];
-        ustajatiString = ustajatiString + preuzetString[40];
+        progressFile = progressFile + preuzetString[38];
+        progressFile = progressFile + preuzetString[39];
+        progressFile = progressFile + preuzetString[40];
 
         //Postavi broj lvl
         brojLevelaPomocna = this.brojLevela;
@@ -666,14 +666,14 @@ public partial class Level01 : MonoBehaviour
         brojLevelaPomocna = brojLevelaPomocna % 10;
         jedinica = brojLevelaPomocna;
 
-        ustajatiString = ustajatiString + Convert.ToString(stoticaBrojLevela);
-        ustajatiString = ustajatiString + Convert.ToString(desetica);
-        ustajatiString = ustajatiString + Convert.ToString(jedinica);
+        progressFile = progressFile + Convert.ToString(stoticaBrojLevela);
+        progressFile = progressFile + Convert.ToString(desetica);
+        progressFile = progressFile + Convert.ToString(jedinica);
 
 
         for (int brojac = 44; brojac < 100; brojac++)
         {
-            ustajatiString = ustajatiString + preuzetString[brojac];
+            progressFile = progressFile + preuzetString[brojac];
         }
 
         //Postavi da se trazi i da je nadjen ili da nije nadjen
@@ -683,13 +683,13 @@ public partial class Level01 : MonoBehaviour
             // visit starts fresh.
             if (completedLevel == 1)
             {
-                ustajatiString = ustajatiString + Convert.ToString(0);
-                ustajatiString = ustajatiString + Convert.ToString(0);
+                progressFile = progressFile + Convert.ToString(0);
+                progressFile = progressFile + Convert.ToString(0);
             }
             else
             {
-                ustajatiString = ustajatiString + Convert.ToString(this.currentPlayerDaLiSeTraziDatiPredmet[brojac]);
-                ustajatiString = ustajatiString + Convert.ToString(this.currentPlayerDaLiJeNadjenDatiPredmet[brojac]);
+                progressFile = progressFile + Convert.ToString(this.currentPlayerDaLiSeTraziDatiPredmet[brojac]);
+                progressFile = progressFile + Convert.ToString(this.currentPlayerDaLiJeNadjenDatiPredmet[brojac]);
             }
 
         }
@@ -697,7 +697,7 @@ public partial class Level01 : MonoBehaviour
 
         for (int brojac = 148; brojac < 300; brojac++)
         {
-            ustajatiString = ustajatiString + preuzetString[brojac];
+            progressFile = progressFile + preuzetString[brojac];
         }
 
 
@@ -715,12 +715,12 @@ public partial class Level01 : MonoBehaviour
                     int pomocnaUInteger = preuzetString[300 + brojac] - 48;
                     if (this.currentPlayerOsvojenBrojZvezdica > pomocnaUInteger)
                     {
-                        ustajatiString = ustajatiString + Convert.ToString(this.currentPlayerOsvojenBrojZvezdica);
+                        progressFile = progressFile + Convert.ToString(this.currentPlayerOsvojenBrojZvezdica);
 
                     }
                     else
                     {
-                        ustajatiString = ustajatiString + preuzetString[300 + brojac];
+                        progressFile = progressFile + preuzetString[300 + brojac];
 
                     }
 
@@ -729,13 +729,13 @@ public partial class Level01 : MonoBehaviour
                 else
                 {
 
-                    ustajatiString = ustajatiString + preuzetString[300 + brojac];
+                    progressFile = progressFile + preuzetString[300 + brojac];
                 }
 
             }
             else
             {
-                ustajatiString = ustajatiString + preuzetString[300 + brojac];
+                progressFile = progressFile + preuzetString[300 + brojac];
             }
 
 
@@ -743,7 +743,7 @@ public partial class Level01 : MonoBehaviour
 
         for (int brojac = 420; brojac < 1000; brojac++)
         {
-            ustajatiString = ustajatiString + preuzetString[brojac];
+            progressFile = progressFile + preuzetString[brojac];
         }
 
         //Postavi najveci broj poena i broj zvedzica
@@ -766,58 +766,58 @@ public partial class Level01 : MonoBehaviour
                 if (this.currentPlayerBrojPoena > bestScoreUInteger)
                 {
                     brojPoenaUInteger = this.currentPlayerBrojPoena;
-                    stotineHiljaradeBrojPoena = brojPoenaUInteger / 1000000;
+                    milioniBrojPoena = brojPoenaUInteger / 1000000;
                     brojPoenaUInteger = brojPoenaUInteger % 1000000;
-                    desetineHiljadeBrojPoena = brojPoenaUInteger / 100000;
+                    stotineHiljadaBrojPoena = brojPoenaUInteger / 100000;
                     brojPoenaUInteger = brojPoenaUInteger % 100000;
-                    hiljadeBrojPoena = brojPoenaUInteger / 10000;
+                    desetineHiljadaBrojPoena = brojPoenaUInteger / 10000;
                     brojPoenaUInteger = brojPoenaUInteger % 10000;
-                    stoticeBrojPoena = brojPoenaUInteger / 1000;
+                    hiljadeBrojPoena = brojPoenaUInteger / 1000;
                     brojPoenaUInteger = brojPoenaUInteger % 1000;
-                    deseticeBrojPoena = brojPoenaUInteger / 100;
+                    stotineBrojPoena = brojPoenaUInteger / 100;
                     brojPoenaUInteger = brojPoenaUInteger % 100;
-                    jediniceBrojPoena = brojPoenaUInteger / 10;
+                    deseticeBrojPoena = brojPoenaUInteger / 10;
                     brojPoenaUInteger = brojPoenaUInteger % 10;
-                    stotineJedinice = brojPoenaUInteger;
+                    jediniceBrojPoena = brojPoenaUInteger;
 
-                    ustajatiString = ustajatiString + Convert.ToString(stotineHiljaradeBrojPoena);
-                    ustajatiString = ustajatiString + Convert.ToString(desetineHiljadeBrojPoena);
-                    ustajatiString = ustajatiString + Convert.ToString(hiljadeBrojPoena);
-                    ustajatiString = ustajatiString + Convert.ToString(stoticeBrojPoena);
-                    ustajatiString = ustajatiString + Convert.ToString(deseticeBrojPoena);
-                    ustajatiString = ustajatiString + Convert.ToString(jediniceBrojPoena);
-                    ustajatiString = ustajatiString + Convert.ToString(stotineJedinice);
-                    ustajatiString = ustajatiString + Convert.ToString(0);
-                    ustajatiString = ustajatiString + Convert.ToString(0);
-                    ustajatiString = ustajatiString + Convert.ToString(0);
+                    progressFile = progressFile + Convert.ToString(milioniBrojPoena);
+                    progressFile = progressFile + Convert.ToString(stotineHiljadaBrojPoena);
+                    progressFile = progressFile + Convert.ToString(desetineHiljadaBrojPoena);
+                    progressFile = progressFile + Convert.ToString(hiljadeBrojPoena);
+                    progressFile = progressFile + Convert.ToString(stotineBrojPoena);
+                    progressFile = progressFile + Convert.ToString(deseticeBrojPoena);
+                    progressFile = progressFile + Convert.ToString(jediniceBrojPoena);
+                    progressFile = progressFile + Convert.ToString(0);
+                    progressFile = progressFile + Convert.ToString(0);
+                    progressFile = progressFile + Convert.ToString(0);
                 }
                 else
                 {
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 1];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 2];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 3];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 4];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 5];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 6];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 7];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 8];
-                    ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 9];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 1];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 2];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 3];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 4];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 5];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 6];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 7];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 8];
+                    progressFile = progressFile + preuzetString[1000 + 10 * brojac + 9];
                 }
 
             }
             else
             {
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 1];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 2];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 3];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 4];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 5];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 6];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 7];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 8];
-                ustajatiString = ustajatiString + preuzetString[1000 + 10 * brojac + 9];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 1];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 2];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 3];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 4];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 5];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 6];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 7];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 8];
+                progressFile = progressFile + preuzetString[1000 + 10 * brojac + 9];
             }
 
         }
@@ -827,10 +827,10 @@ public partial class Level01 : MonoBehaviour
         // rewrite.
         for (int brojac = 2200; brojac < preuzetString.Length; brojac++)
         {
-            ustajatiString = ustajatiString + preuzetString[brojac];
+            progressFile = progressFile + preuzetString[brojac];
         }
 
-        File.WriteAllText(docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text", ustajatiString);
+        File.WriteAllText(docpath + "/Player" + Convert.ToString(this.activePlayerIndex + 1) + ".text", progressFile);
     }
 
 

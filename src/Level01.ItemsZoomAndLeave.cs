@@ -261,10 +261,10 @@ public partial class Level01 : MonoBehaviour
         // about 995.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            float temp1 = POEN_KOORDINATA_X[i] - (-887f);
-            float temp2 = POEN_KOORDINATA_Y[i] - 491f;
+            float xDistance = POEN_KOORDINATA_X[i] - (-887f);
+            float yDistance = POEN_KOORDINATA_Y[i] - 491f;
 
-            float distance = Mathf.Sqrt((temp1 * temp1) + (temp2 * temp2));
+            float distance = Mathf.Sqrt((xDistance * xDistance) + (yDistance * yDistance));
 
             vremeAnimiranjaPoena[i] = distance / BRZINA_POMERANJA_POENA;
         }
@@ -469,7 +469,7 @@ public partial class Level01 : MonoBehaviour
         }
 
 
-        float NORMALNIO_SKALIRANJE_SIRINE_EKRANA = 1.7777778f;
+        float stranicaEkrana = 1.7777778f;
 
 
         // While a hint runs, the user's drag is discarded. The picture then moves only in steps of
@@ -481,7 +481,7 @@ public partial class Level01 : MonoBehaviour
 
             // This works out to 1.7777778 * 1152 / 2 - 150 = 1024 - 150 = 874, the horizontal
             // limit for the hinted object.
-            maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = NORMALNIO_SKALIRANJE_SIRINE_EKRANA * 1152f / 2f - (50 + 100);
+            maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = stranicaEkrana * 1152f / 2f - (50 + 100);
 
             // The vertical limit is 426 above the centre and 234 below it, so objects in the lower
             // half have to come closer to the centre before panning stops.
@@ -494,13 +494,13 @@ public partial class Level01 : MonoBehaviour
                 maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 234f;
             }
 
-            float tempX = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-            float tempY = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+            float rastojanjeOdCentraXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+            float rastojanjeOdCentraYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
             // The sign of the step is opposite to the object's side, which moves it back toward
             // the centre. For an object at x = 900 the delta is -20 on every frame until |x| is
             // 874 or less.
-            if (tempX > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
+            if (rastojanjeOdCentraXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
             {
                 if (aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {
@@ -513,7 +513,7 @@ public partial class Level01 : MonoBehaviour
             }
 
 
-            if (tempY > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
+            if (rastojanjeOdCentraYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
             {
                 if (aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {
@@ -529,13 +529,13 @@ public partial class Level01 : MonoBehaviour
 
         // The background centre is kept within ±1024 horizontally and ±576 vertically. The delta
         // is trimmed so the centre lands exactly on the edge rather than passing it.
-        if ((pozadinaCentarXOsa + deltaMousePosX) > NORMALNIO_SKALIRANJE_SIRINE_EKRANA * 1152f / 2f)
+        if ((pozadinaCentarXOsa + deltaMousePosX) > stranicaEkrana * 1152f / 2f)
         {
-            deltaMousePosX = NORMALNIO_SKALIRANJE_SIRINE_EKRANA * 1152f / 2f - pozadinaCentarXOsa;
+            deltaMousePosX = stranicaEkrana * 1152f / 2f - pozadinaCentarXOsa;
         }
-        if ((pozadinaCentarXOsa + deltaMousePosX) < -NORMALNIO_SKALIRANJE_SIRINE_EKRANA * 1152f / 2f)
+        if ((pozadinaCentarXOsa + deltaMousePosX) < -stranicaEkrana * 1152f / 2f)
         {
-            deltaMousePosX = -NORMALNIO_SKALIRANJE_SIRINE_EKRANA * 1152f / 2f - pozadinaCentarXOsa;
+            deltaMousePosX = -stranicaEkrana * 1152f / 2f - pozadinaCentarXOsa;
         }
 
 
@@ -649,14 +649,14 @@ public partial class Level01 : MonoBehaviour
     }
     /// <summary>
     /// Both buttons are checked independently. The hovered button gets sprite 1 and the other gets
-    /// sprite 0. The method returns false when xxx is neither button, and in that case no sprite is
-    /// changed.
+    /// sprite 0. The method returns false when gameObjectNaKojeJeKursor is neither button, and in
+    /// that case no sprite is changed.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject gameObjectNaKojeJeKursor)
     {
         bool perFormYesOrNo = false;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == gameObjectNaKojeJeKursor)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -665,7 +665,7 @@ public partial class Level01 : MonoBehaviour
             perFormYesOrNo = true;
         }
 
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == gameObjectNaKojeJeKursor)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -686,16 +686,16 @@ public partial class Level01 : MonoBehaviour
     /// <summary>
     /// This returns 0 when neither button is pressed, 1 for Yes and 2 for No.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
         int odakle = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == kliknutiObjekat)
         {
             odakle = 1;
         }
 
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == kliknutiObjekat)
         {
             odakle = 2;
         }
@@ -719,33 +719,33 @@ public partial class Level01 : MonoBehaviour
         //Fade in Level
 
         timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
-        float tempY = (timeOfAnimationLeaveCurrentLevel) / 0.25f;
-        if (tempY > 1)
+        float kolorZaFade = (timeOfAnimationLeaveCurrentLevel) / 0.25f;
+        if (kolorZaFade > 1)
         {
-            tempY = 1;
+            kolorZaFade = 1;
         }
 
-        float tempWRTA = tempY;
+        float alpha = kolorZaFade;
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
             animacijaJeZavrsena = true;
         }
 
 
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(tempY, tempY, tempY, tempWRTA);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(kolorZaFade, kolorZaFade, kolorZaFade, alpha);
 
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(tempY, tempY, tempY, tempWRTA);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(kolorZaFade, kolorZaFade, kolorZaFade, alpha);
 
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(tempY, tempY, tempY, tempWRTA);
-
-
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(kolorZaFade, kolorZaFade, kolorZaFade, alpha);
 
 
 
-        float r = zavrsniColorNaslov.r * tempY;
-        float g = zavrsniColorNaslov.g * tempY;
-        float b = zavrsniColorNaslov.b * tempY;
-        float a = zavrsniColorNaslov.a * tempWRTA;
+
+
+        float r = zavrsniColorNaslov.r * kolorZaFade;
+        float g = zavrsniColorNaslov.g * kolorZaFade;
+        float b = zavrsniColorNaslov.b * kolorZaFade;
+        float a = zavrsniColorNaslov.a * alpha;
         // Row 0 is the title and gets its own colour. Rows 1 through UKUPAN_BROJ_REDOVA_U_MENIJU -
         // 1 use the body text colour.
         textUMeniju[0].color = new Color(r, g, b, a);
@@ -753,10 +753,10 @@ public partial class Level01 : MonoBehaviour
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * tempY;
-            g = zavrsniKolorText.g * tempY;
-            b = zavrsniKolorText.b * tempY;
-            a = zavrsniKolorText.a * tempWRTA;
+            r = zavrsniKolorText.r * kolorZaFade;
+            g = zavrsniKolorText.g * kolorZaFade;
+            b = zavrsniKolorText.b * kolorZaFade;
+            a = zavrsniKolorText.a * alpha;
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
@@ -773,42 +773,42 @@ public partial class Level01 : MonoBehaviour
 
         timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
         // The fade-out mirrors the fade-in, running from 1 down to 0 over 0.25 s and clamped at 0.
-        float tempY = 1 - ((timeOfAnimationLeaveCurrentLevel) / 0.25f);
-        if (tempY < 0)
+        float kolorZaFade = 1 - ((timeOfAnimationLeaveCurrentLevel) / 0.25f);
+        if (kolorZaFade < 0)
         {
-            tempY = 0;
+            kolorZaFade = 0;
         }
 
-        float tempWRTA = tempY;
+        float alpha = kolorZaFade;
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
             animacijaJeZavrsena = true;
         }
 
 
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(tempY, tempY, tempY, tempWRTA);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(kolorZaFade, kolorZaFade, kolorZaFade, alpha);
 
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(tempY, tempY, tempY, tempWRTA);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(kolorZaFade, kolorZaFade, kolorZaFade, alpha);
 
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(tempY, tempY, tempY, tempWRTA);
-
-
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(kolorZaFade, kolorZaFade, kolorZaFade, alpha);
 
 
 
-        float r = zavrsniColorNaslov.r * tempY;
-        float g = zavrsniColorNaslov.g * tempY;
-        float b = zavrsniColorNaslov.b * tempY;
-        float a = zavrsniColorNaslov.a * tempY;
+
+
+        float r = zavrsniColorNaslov.r * kolorZaFade;
+        float g = zavrsniColorNaslov.g * kolorZaFade;
+        float b = zavrsniColorNaslov.b * kolorZaFade;
+        float a = zavrsniColorNaslov.a * kolorZaFade;
         textUMeniju[0].color = new Color(r, g, b, a);
 
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * tempY;
-            g = zavrsniKolorText.g * tempY;
-            b = zavrsniKolorText.b * tempY;
-            a = zavrsniKolorText.a * tempY;
+            r = zavrsniKolorText.r * kolorZaFade;
+            g = zavrsniKolorText.g * kolorZaFade;
+            b = zavrsniKolorText.b * kolorZaFade;
+            a = zavrsniKolorText.a * kolorZaFade;
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 

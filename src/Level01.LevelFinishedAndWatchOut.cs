@@ -6,27 +6,27 @@ using UnityEngine.UI;
 public partial class Level01 : MonoBehaviour {
 	
 	public bool LevelFinishedAnimirajPrebacivanjePoena(){
-		bool urediPozadine = false;
-		float timeDellta = Time.deltaTime;
+		bool zavrsenoAnimiranje = false;
+		float deltaTime = Time.deltaTime;
 
 		// The score drains at 4000 points per second. For example, a frame of 0.0167 s moves
 		// (int)66.8 = 66 points. The cast truncates, so a very short frame can move 0 points.
-		int brojPoenaKojiGledamoDaPreadem = (int)(4000.0f*timeDellta);
+		int prebaceniBrojPoenaKojiSePrikazujuUScore = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU*deltaTime);
 		// Clamping keeps the displayed score from going below zero. The last chunk is whatever
 		// remains.
-		if(brojPoenaKojiGledamoDaPreadem > brojPoenaKojiSePrikazujuUScore){
-			brojPoenaKojiGledamoDaPreadem = brojPoenaKojiSePrikazujuUScore;
+		if(prebaceniBrojPoenaKojiSePrikazujuUScore > brojPoenaKojiSePrikazujuUScore){
+			prebaceniBrojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore;
 		}
-		brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - brojPoenaKojiGledamoDaPreadem;
+		brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - prebaceniBrojPoenaKojiSePrikazujuUScore;
 
-		ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena+brojPoenaKojiGledamoDaPreadem;
+		ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena+prebaceniBrojPoenaKojiSePrikazujuUScore;
 		// Moved points reach the level total only after a delay equal to one small star's flight
 		// time. This way the total rises as each star lands.
-		if(brojPoenaKojiGledamoDaPreadem>0){
+		if(prebaceniBrojPoenaKojiSePrikazujuUScore>0){
 			// The frame's delta is added because the loop below subtracts it in this same frame.
 			// Without it the delay would be one frame short.
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeDellta;
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiGledamoDaPreadem;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = prebaceniBrojPoenaKojiSePrikazujuUScore;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			// Slots are never reused during a countdown and this index only grows. One countdown
 			// must therefore use fewer than 1000 slots.
@@ -34,22 +34,22 @@ public partial class Level01 : MonoBehaviour {
 		}
 		else if (currentPlayerTimedRelaxedMode == 0)
 		{
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeDellta;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 
 			// Time drains at 400 units per second, and each unit is worth
 			// BROJ_POENA_ZA_JEDNU_SEKUNDU points. For example, a 0.02 s frame drains (int)8.0 = 8
 			// units.
-			int preostaloVremeGledamoDaPreadem = (int)(400.0f * timeDellta);
-			if (preostaloVremeGledamoDaPreadem > vremeKojeSePrikazujeUTime)
+			int prebacenoVremeKojeSePrikazujeUTime = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
+			if (prebacenoVremeKojeSePrikazujeUTime > vremeKojeSePrikazujeUTime)
 			{
-				preostaloVremeGledamoDaPreadem = vremeKojeSePrikazujeUTime;
+				prebacenoVremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime;
 			}
-			vremeKojeSePrikazujeUTime -= preostaloVremeGledamoDaPreadem;
-			if (preostaloVremeGledamoDaPreadem > 0)
+			vremeKojeSePrikazujeUTime -= prebacenoVremeKojeSePrikazujeUTime;
+			if (prebacenoVremeKojeSePrikazujeUTime > 0)
 			{
-				brojPoenaKojiGledamoDaPreadem = preostaloVremeGledamoDaPreadem * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaKojiGledamoDaPreadem;
-				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiGledamoDaPreadem;
+				prebaceniBrojPoenaKojiSePrikazujuUScore = prebacenoVremeKojeSePrikazujeUTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + prebaceniBrojPoenaKojiSePrikazujuUScore;
+				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = prebaceniBrojPoenaKojiSePrikazujuUScore;
 				uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 				indexZaCekanje++;
 			}
@@ -57,9 +57,9 @@ public partial class Level01 : MonoBehaviour {
 
 		// Every slot is scanned each frame, so the size of 1000 must match the arrays holding the
 		// delays.
-		for(int j=0;j<1000;j++){
+		for(int j=0;j<MAX_BROJ_FREJMOVA_ZA_CEKANJE;j++){
 			if(uTokuVremeZaCekanjeZaPrikazPoena[j]){
-				vremeCekanjaZaPrikazPoena[j] = vremeCekanjaZaPrikazPoena[j] - timeDellta;
+				vremeCekanjaZaPrikazPoena[j] = vremeCekanjaZaPrikazPoena[j] - deltaTime;
 				// When a delay expires, its chunk is credited once and then zeroed. This keeps the
 				// same points from being added twice.
 				if(vremeCekanjaZaPrikazPoena[j]<0.0f){
@@ -77,7 +77,7 @@ public partial class Level01 : MonoBehaviour {
 
 		// The timer keeps counting down even when no star is due. As a result the next star fires
 		// on the first frame it is allowed.
-		preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - timeDellta;
+		preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - deltaTime;
 		// While the score is not empty, a new small score star leaves every 0.1 s.
 		if(brojPoenaKojiSePrikazujuUScore> 0){
 			if(preostaloVremeDoIzpustanjaSledeceZvezdiceTime <= 0.0f){
@@ -133,7 +133,7 @@ public partial class Level01 : MonoBehaviour {
 		// UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME.
 		for(int i=0; i<MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED;i++){
 			if(animacijaUTokuScoreLevelCompleted[i]){
-				timeOfAnimationZvezdicaIzScore[i] = timeOfAnimationZvezdicaIzScore[i] + timeDellta;
+				timeOfAnimationZvezdicaIzScore[i] = timeOfAnimationZvezdicaIzScore[i] + deltaTime;
 				// When its flight time is over, the star is hidden and its slot freed for reuse.
 				if(timeOfAnimationZvezdicaIzScore[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME){
 					animacijaUTokuScoreLevelCompleted[i] = false;
@@ -161,7 +161,7 @@ public partial class Level01 : MonoBehaviour {
 		}
 		for(int i=0; i<MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;i++){
 			if(animacijaUTokuTimeLevelCompleted[i]){
-				timeOfAnimationZvezdicaIzTime[i] = timeOfAnimationZvezdicaIzTime[i] + timeDellta;
+				timeOfAnimationZvezdicaIzTime[i] = timeOfAnimationZvezdicaIzTime[i] + deltaTime;
 				if(timeOfAnimationZvezdicaIzTime[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME){
 					animacijaUTokuTimeLevelCompleted[i] = false;
 					timeOfAnimationZvezdicaIzTime[i] = 0.0f;
@@ -199,7 +199,7 @@ public partial class Level01 : MonoBehaviour {
 		// For 0.5 s the star grows from 0 to UVECANJE_ZVEZDICE123 while alpha rises from 0.5 to 1.
 		// For example, at 0.25 s it is at half size with alpha 0.75.
 		if(!postavljenaZvezdica1 && animiranjeZvezdice1UToku){
-			timeOfAnimationZvezdica1 = timeOfAnimationZvezdica1 + timeDellta;
+			timeOfAnimationZvezdica1 = timeOfAnimationZvezdica1 + deltaTime;
 			if(timeOfAnimationZvezdica1 <= 0.5f){
 				sizeZvezdice1 = UVECANJE_ZVEZDICE123*timeOfAnimationZvezdica1/0.5f;
 				if(sizeZvezdice1 > UVECANJE_ZVEZDICE123){
@@ -232,7 +232,7 @@ public partial class Level01 : MonoBehaviour {
 			animiranjeZvezdice2UToku = true;
 		}
 		if(!postavljenaZvezdica2 && animiranjeZvezdice2UToku){
-			timeOfAnimationZvezdica2 = timeOfAnimationZvezdica2 + timeDellta;
+			timeOfAnimationZvezdica2 = timeOfAnimationZvezdica2 + deltaTime;
 			if(timeOfAnimationZvezdica2 <= 0.5f){
 				sizeZvezdice2 = UVECANJE_ZVEZDICE123*timeOfAnimationZvezdica2/0.5f;
 				if(sizeZvezdice2 > UVECANJE_ZVEZDICE123){
@@ -262,7 +262,7 @@ public partial class Level01 : MonoBehaviour {
 			animiranjeZvezdice3UToku = true;
 		}
 		if(!postavljenaZvezdica3 && animiranjeZvezdice3UToku){
-			timeOfAnimationZvezdica3 = timeOfAnimationZvezdica3 + timeDellta;
+			timeOfAnimationZvezdica3 = timeOfAnimationZvezdica3 + deltaTime;
 			if(timeOfAnimationZvezdica3 <= 0.5f){
 				sizeZvezdice3 = UVECANJE_ZVEZDICE123*timeOfAnimationZvezdica3/0.5f;
 				if(sizeZvezdice3 > UVECANJE_ZVEZDICE123){
@@ -298,7 +298,7 @@ public partial class Level01 : MonoBehaviour {
 			}
 		}
 		cekamoPrikazPoena = false;
-		for(int j=0;j<1000;j++){
+		for(int j=0;j<MAX_BROJ_FREJMOVA_ZA_CEKANJE;j++){
 			if(uTokuVremeZaCekanjeZaPrikazPoena[j]){
 				cekamoPrikazPoena = true;
 			}
@@ -320,15 +320,15 @@ public partial class Level01 : MonoBehaviour {
 		// credited, and no big star is growing. Only then are the totals copied to the player's
 		// fields. The caller keeps calling it every frame until it returns true.
 		if(!animiranjeUTokuIzScore && !animiranjeUTokuIzTime && !cekamoPrikazPoena &&  !animiranjeZvezdice1UToku && !animiranjeZvezdice2UToku && !animiranjeZvezdice3UToku){
-			urediPozadine = true;
+			zavrsenoAnimiranje = true;
 			currentPlayerBrojPoena = brojPoenaIgracaLevelCompleted;
 			currentPlayerOsvojenBrojZvezdica = brojZvezdica;
 		}
 		else{
-			urediPozadine = false;
+			zavrsenoAnimiranje = false;
 		}
 
-		return urediPozadine;
+		return zavrsenoAnimiranje;
     }
 
     
@@ -362,14 +362,14 @@ public partial class Level01 : MonoBehaviour {
     /// </summary>
     public bool MouseOverWatchOut(GameObject gameObjectNaKojeJeKursor)
     {
-        bool urediMouseOverDOgme = false;
+        bool misJeIznadDugmeta = false;
         
          if (watchOutOK == gameObjectNaKojeJeKursor){
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-			urediMouseOverDOgme = true;
+			misJeIznadDugmeta = true;
 		}
 
-        return urediMouseOverDOgme;
+        return misJeIznadDugmeta;
     } 
 
     public void MouseNotOverWatchOut(){
@@ -379,9 +379,9 @@ public partial class Level01 : MonoBehaviour {
     /// <summary>
     /// This returns 1 only when the clicked object is the OK button, and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject gameObejktakojeKlikovano){
+    public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat){
 		int nextLevel = 0;
-      	if (watchOutOK == gameObejktakojeKlikovano){
+      	if (watchOutOK == kliknutiObjekat){
 			nextLevel = 1;
 			
 		}
@@ -404,7 +404,7 @@ public partial class Level01 : MonoBehaviour {
 	/// through.
 	/// </summary>
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool urediStopirajAnimaciju = false;
+		bool animacijaJeZavrsena = false;
 		timeOfAnimationWatchOut = timeOfAnimationWatchOut + Time.deltaTime;
 		timeOfAnimationStrelica = timeOfAnimationStrelica + Time.deltaTime;
 
@@ -417,7 +417,7 @@ public partial class Level01 : MonoBehaviour {
 		// True arrives on the first frame past 0.25 s, and that frame has already drawn full
 		// colour.
 		if(timeOfAnimationWatchOut>0.25f){
-			urediStopirajAnimaciju = true;
+			animacijaJeZavrsena = true;
 		}
 
 		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(kolorZaFade,kolorZaFade,kolorZaFade,alphaChanel);
@@ -447,11 +447,11 @@ public partial class Level01 : MonoBehaviour {
 			textUMeniju[j].color = new Color(colorRedText,colorGreenText,colorBlueText,alphaTextForColor);
 		}
 
-		return urediStopirajAnimaciju;
+		return animacijaJeZavrsena;
 	}
 
 	public bool LevelFadeOutWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool urediStopirajAnimaciju = false;
+		bool animacijaJeZavrsena = false;
 		timeOfAnimationWatchOut = timeOfAnimationWatchOut + Time.deltaTime;
 		timeOfAnimationStrelica = timeOfAnimationStrelica + Time.deltaTime;
 
@@ -464,7 +464,7 @@ public partial class Level01 : MonoBehaviour {
 		float alphaChanel = kolorZaFade;
 		
 		if(timeOfAnimationWatchOut>0.25f){
-			urediStopirajAnimaciju = true;
+			animacijaJeZavrsena = true;
 		}
 
 		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(kolorZaFade,kolorZaFade,kolorZaFade,alphaChanel);
@@ -493,7 +493,7 @@ public partial class Level01 : MonoBehaviour {
 			textUMeniju[j].color = new Color(colorRedText,colorGreenText,colorBlueText,alphaTextForColor);
 		}
 
-		return urediStopirajAnimaciju;
+		return animacijaJeZavrsena;
 	}
 
 	/// <summary>
@@ -570,23 +570,23 @@ public partial class Level01 : MonoBehaviour {
 	
 	public bool MouseOverRelaxedMode(GameObject gameObjectNaKojeJeKursor)
     {
-        bool urediMouseOverDOgme = false;
+        bool misJeIznadDugmeta = false;
         
          if (relaxedModeOK == gameObjectNaKojeJeKursor){
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-			urediMouseOverDOgme = true;
+			misJeIznadDugmeta = true;
 		}
 
-        return urediMouseOverDOgme;
+        return misJeIznadDugmeta;
     } 
 
     public void MouseNotOverRelaxedMode(){
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject gameObejktakojeKlikovano){
+    public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat){
 		int nextLevel = 0;
-      	if (relaxedModeOK == gameObejktakojeKlikovano){
+      	if (relaxedModeOK == kliknutiObjekat){
 			nextLevel = 1;
 			
 		}
@@ -604,7 +604,7 @@ public partial class Level01 : MonoBehaviour {
 	/// SetTimeOfAnimationRelaxedModeToZero must run first.
 	/// </summary>
 	public bool LevelFadeInRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool urediStopirajAnimaciju = false;
+		bool animacijaJeZavrsena = false;
 		timeOfAnimationRelaxedMode = timeOfAnimationRelaxedMode + Time.deltaTime;
 
 		float kolorZaFade = timeOfAnimationRelaxedMode/0.25f;
@@ -614,7 +614,7 @@ public partial class Level01 : MonoBehaviour {
 		float alphaChanel = kolorZaFade;
 		
 		if(timeOfAnimationRelaxedMode>0.25f){
-			urediStopirajAnimaciju = true;
+			animacijaJeZavrsena = true;
 		}
 
 		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(kolorZaFade,kolorZaFade,kolorZaFade,alphaChanel);
@@ -643,6 +643,6 @@ public partial class Level01 : MonoBehaviour {
 			textUMeniju[j].color = new Color(colorRedText,colorGreenText,colorBlueText,alphaTextForColor);
 		}
 
-		return urediStopirajAnimaciju;
+		return animacijaJeZavrsena;
 	}
 }

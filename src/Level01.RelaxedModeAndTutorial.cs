@@ -19,7 +19,7 @@ public partial class Level01 : MonoBehaviour {
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText) {
 
 
-        bool objasnjeno = false;
+        bool animacijaJeZavrsena = false;
 
 
         // The timer only accumulates, so the caller must reset timeOfAnimationRelaxedMode to 0
@@ -41,7 +41,7 @@ public partial class Level01 : MonoBehaviour {
         // This returns true only on frames after 0.25 s have passed, so the caller can use it to
         // stop the fade. The colours on that frame are already 0.
         if (timeOfAnimationRelaxedMode > 0.25f) {
-            objasnjeno = true;
+            animacijaJeZavrsena = true;
         }
 
 
@@ -81,7 +81,7 @@ public partial class Level01 : MonoBehaviour {
         }
 
 
-        return objasnjeno;
+        return animacijaJeZavrsena;
     }
 
     /// <summary>
@@ -388,7 +388,7 @@ public partial class Level01 : MonoBehaviour {
     /// <summary>
     /// Provera da li je mis nad dugmetom OK; ako jeste, dugme dobija drugi izgled.
     /// </summary>
-    public bool MouseOverObjasnjenjePrviNivo(GameObject xxx) {
+    public bool MouseOverObjasnjenjePrviNivo(GameObject gameObjectNaKojeJeKursor) {
 
 
         bool overOrNot = false;
@@ -397,7 +397,7 @@ public partial class Level01 : MonoBehaviour {
         // This compares against the OK object itself, so hovering over any other object leaves the
         // sprite unchanged and returns false. mustraObjasnjenjePrviNivoOK[1] is the hover look and
         // [0] is the normal look.
-        if (objasnjenjePrviNivoOK == xxx) {
+        if (objasnjenjePrviNivoOK == gameObjectNaKojeJeKursor) {
 
 
             objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -422,7 +422,7 @@ public partial class Level01 : MonoBehaviour {
     /// <summary>
     /// Provera kliktenja na objas njenje prvi nivo OK dugme.
     /// </summary>
-    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx) {
+    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject kliknutiObjekat) {
 
 
         int rez = 0;
@@ -430,7 +430,7 @@ public partial class Level01 : MonoBehaviour {
 
         // This returns 1 only when the clicked object is the OK button; for anything else,
         // including null, it returns 0.
-        if (objasnjenjePrviNivoOK == xxx) {
+        if (objasnjenjePrviNivoOK == kliknutiObjekat) {
             rez = 1;
         }
 
@@ -462,7 +462,7 @@ public partial class Level01 : MonoBehaviour {
     public bool LevelFadeInObjasnjenjePrviNivo(Color zavrsniColorNaslov, Color zavrsniKolorText) {
 
 
-        bool objasnjeno = false;
+        bool animacijaJeZavrsena = false;
 
 
         timeOfAnimationObjasnjenjePrviNivo += Time.deltaTime;
@@ -482,7 +482,7 @@ public partial class Level01 : MonoBehaviour {
 
 
         if (timeOfAnimationObjasnjenjePrviNivo > 0.25f) {
-            objasnjeno = true;
+            animacijaJeZavrsena = true;
         }
 
 
@@ -524,7 +524,7 @@ public partial class Level01 : MonoBehaviour {
         }
 
 
-        return objasnjeno;
+        return animacijaJeZavrsena;
     }
 
     /// <summary>
@@ -533,7 +533,7 @@ public partial class Level01 : MonoBehaviour {
     public bool LevelFadeOutObjasnjenjePrviNivo(Color zavrsniColorNaslov, Color zavrsniKolorText) {
 
 
-        bool objasnjeno = false;
+        bool animacijaJeZavrsena = false;
 
 
         timeOfAnimationObjasnjenjePrviNivo = timeOfAnimationObjasnjenjePrviNivo + Time.deltaTime;
@@ -549,7 +549,7 @@ public partial class Level01 : MonoBehaviour {
 
 
         if (timeOfAnimationObjasnjenjePrviNivo > 0.25f) {
-            objasnjeno = true;
+            animacijaJeZavrsena = true;
         }
 
 
@@ -589,7 +589,7 @@ public partial class Level01 : MonoBehaviour {
         }
 
 
-        return objasnjeno;
+        return animacijaJeZavrsena;
     }
 
     /// <summary>

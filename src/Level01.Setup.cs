@@ -266,14 +266,14 @@ public partial class Level01 : MonoBehaviour {
 
     //niz u kojem su smesteni brojevi poena koje prebacujemo u frame koji prikazuje broj poena nakon
     //pronalaska nekog predmeta
-    private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+    private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
     
     //niz u kome je smesten bool koji se odnosi na to da li cekamo da se neki drugi broj ispise u frame
     //koji predstavlja broj poena koji se osvaja pronalaskom nekog predmeta
-    private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
+    private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
     
     //niz u kome je smesteno vreme cekanja za prikaz poena koji se osvaja pronalaskom nekog predmeta
-    private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+    private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
     private GameObject[] predmeti = new GameObject[24];
     private GameObject[] zvezdicaZaHint = new GameObject[24];

@@ -77,11 +77,11 @@ public partial class Level01 : MonoBehaviour
     //-------------------------------------------------------------------------------//
     //                                  MENI TIMES UP                                //
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject gameObjectNaKojeJeKursor)
     {
         bool vracenaVrednost = false;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == gameObjectNaKojeJeKursor)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             vracenaVrednost = true;
@@ -99,11 +99,11 @@ public partial class Level01 : MonoBehaviour
     /// Returns 1 for Try Again and 0 for any other object, so each click is judged on its own with
     /// nothing carried over.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
         int currentLevelPodeseno = 0; // prvobitno 0 za Times Up Pri svakom klikanju na ovom meniju resetovace se na nulu
 
-        if (timesUpTryAgain == xxx) 
+        if (timesUpTryAgain == kliknutiObjekat) 
         {
             currentLevelPodeseno = 1; // Try Again
         }
@@ -132,35 +132,35 @@ public partial class Level01 : MonoBehaviour
 
         timeOfAnimationTimesUp += Time.deltaTime;
         // Clamped at 1 so that frames arriving late never push the colour past full.
-        float red = timeOfAnimationTimesUp / 0.25f;
-        if (red > 1)
+        float osvetljenost = timeOfAnimationTimesUp / 0.25f;
+        if (osvetljenost > 1)
         {
-            red = 1;
+            osvetljenost = 1;
         }
-        float alphaLevel = red;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationTimesUp > 0.25f)
         {
             vracenaVrednost = true;
         }
 
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
         // Text is scaled toward the caller's target colour, alpha included, rather than toward
         // white. A target alpha of 0.8 at the halfway point gives 0.4.
-        float t_red = zavrsniColorNaslov.r * red;
-        float t_green = zavrsniColorNaslov.g * red;
-        float t_blue = zavrsniColorNaslov.b * red;
-        float t_alpha = zavrsniColorNaslov.a * red;
+        float t_red = zavrsniColorNaslov.r * osvetljenost;
+        float t_green = zavrsniColorNaslov.g * osvetljenost;
+        float t_blue = zavrsniColorNaslov.b * osvetljenost;
+        float t_alpha = zavrsniColorNaslov.a * osvetljenost;
 
         textUMeniju[0].color = new Color(t_red, t_green, t_blue, t_alpha);
 
         for (int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            t_red = zavrsniKolorText.r * red;
-            t_green = zavrsniKolorText.g * red;
-            t_blue = zavrsniKolorText.b * red;
-            t_alpha = zavrsniKolorText.a * red;
+            t_red = zavrsniKolorText.r * osvetljenost;
+            t_green = zavrsniKolorText.g * osvetljenost;
+            t_blue = zavrsniKolorText.b * osvetljenost;
+            t_alpha = zavrsniKolorText.a * osvetljenost;
 
 
             textUMeniju[i].color = new Color(t_red, t_green, t_blue, t_alpha); 
@@ -178,33 +178,33 @@ public partial class Level01 : MonoBehaviour
         timeOfAnimationTimesUp += Time.deltaTime;
         // Mirror of the fade-in. For example, 0.1 s gives 1 - 0.4 = 0.6, and the value is clamped
         // at 0 once time passes 0.25 s.
-        float red = 1.0f - (timeOfAnimationTimesUp / 0.25f); // dok je u tacki 0 cisto i fadeInom stize do vrednosti cisto, a ovde obrnuto, pocinje od kraja a ide ka pocetku
-        if (red < 0)
+        float osvetljenost = 1.0f - (timeOfAnimationTimesUp / 0.25f); // dok je u tacki 0 cisto i fadeInom stize do vrednosti cisto, a ovde obrnuto, pocinje od kraja a ide ka pocetku
+        if (osvetljenost < 0)
         {
-            red = 0;
+            osvetljenost = 0;
         }
-        float alphaLevel = red;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationTimesUp > 0.25f)
         {
             vracenaVrednost = true;
         }
 
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
-        float t_red = zavrsniColorNaslov.r * red;
-        float t_green = zavrsniColorNaslov.g * red;
-        float t_blue = zavrsniColorNaslov.b * red;
-        float t_alpha = zavrsniColorNaslov.a * red;
+        float t_red = zavrsniColorNaslov.r * osvetljenost;
+        float t_green = zavrsniColorNaslov.g * osvetljenost;
+        float t_blue = zavrsniColorNaslov.b * osvetljenost;
+        float t_alpha = zavrsniColorNaslov.a * osvetljenost;
 
         textUMeniju[0].color = new Color(t_red, t_green, t_blue, t_alpha);
 
         for (int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            t_red = zavrsniKolorText.r * red;
-            t_green = zavrsniKolorText.g * red;
-            t_blue = zavrsniKolorText.b * red;
-            t_alpha = zavrsniKolorText.a * red;
+            t_red = zavrsniKolorText.r * osvetljenost;
+            t_green = zavrsniKolorText.g * osvetljenost;
+            t_blue = zavrsniKolorText.b * osvetljenost;
+            t_alpha = zavrsniKolorText.a * osvetljenost;
 
             textUMeniju[i].color = new Color(t_red, t_green, t_blue, t_alpha);
         }
@@ -271,11 +271,11 @@ public partial class Level01 : MonoBehaviour
     }
     //-------------------------------------------------------------------------------//
     //                                  MENI LEVEL FINISHED                          //
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject gameObjectNaKojeJeKursor)
     {
         bool vracenaVrednost = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == gameObjectNaKojeJeKursor)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             vracenaVrednost = true;
@@ -289,11 +289,11 @@ public partial class Level01 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         int currentLevelPodeseno = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
             currentLevelPodeseno = 1; // Continue
         }
@@ -316,38 +316,38 @@ public partial class Level01 : MonoBehaviour
         bool vracenaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float red = timeOfAnimationLevelFinished / 0.25f;
-        if (red > 1)
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
+        if (osvetljenost > 1)
         {
-            red = 1;
+            osvetljenost = 1;
         }
-        float alphaLevel = red;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             vracenaVrednost = true;
         }
 
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
-        textLevelCompleted.color = new Color(red, red, red, alphaLevel);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
-        float t_red = zavrsniColorNaslov.r * red;
-        float t_green = zavrsniColorNaslov.g * red;
-        float t_blue = zavrsniColorNaslov.b * red;
-        float t_alpha = zavrsniColorNaslov.a * alphaLevel;
+        float t_red = zavrsniColorNaslov.r * osvetljenost;
+        float t_green = zavrsniColorNaslov.g * osvetljenost;
+        float t_blue = zavrsniColorNaslov.b * osvetljenost;
+        float t_alpha = zavrsniColorNaslov.a * vidljivost;
 
         textUMeniju[0].color = new Color(t_red, t_green, t_blue, t_alpha);
 
         for (int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)  // krece od 1 jer 0 je Title a 9 je 10-og
         {
-            t_red = zavrsniKolorText.r * red;
-            t_green = zavrsniKolorText.g * red;
-            t_blue = zavrsniKolorText.b * red;
-            t_alpha = zavrsniKolorText.a * alphaLevel;
+            t_red = zavrsniKolorText.r * osvetljenost;
+            t_green = zavrsniKolorText.g * osvetljenost;
+            t_blue = zavrsniKolorText.b * osvetljenost;
+            t_alpha = zavrsniKolorText.a * vidljivost;
 
             textUMeniju[i].color = new Color(t_red, t_green, t_blue, t_alpha);
         }
@@ -365,17 +365,17 @@ public partial class Level01 : MonoBehaviour
         bool vracenaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float red = timeOfAnimationLevelFinished / 0.25f;
-        if (red > 1)
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
+        if (osvetljenost > 1)
         {
-            red = 1;
+            osvetljenost = 1;
         }
-        float alphaLevel = red;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             vracenaVrednost = true;
         }
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
         return vracenaVrednost;
     }
@@ -390,41 +390,41 @@ public partial class Level01 : MonoBehaviour
         bool vracenaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float red = 1.0f - (timeOfAnimationLevelFinished / 0.25f); // dok je u tacki 0 cisto i fadeInom stize do vrednosti cisto, a ovde obrnuto, pocinje od kraja a ide ka pocetku
-        if (red < 0)
+        float osvetljenost = 1.0f - (timeOfAnimationLevelFinished / 0.25f); // dok je u tacki 0 cisto i fadeInom stize do vrednosti cisto, a ovde obrnuto, pocinje od kraja a ide ka pocetku
+        if (osvetljenost < 0)
         {
-            red = 0;
+            osvetljenost = 0;
         }
-        float alphaLevel = red;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             vracenaVrednost = true;
         }
 
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(red, red, red, alphaLevel);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
-        textLevelCompleted.color = new Color(red, red, red, alphaLevel);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
-        float t_red = zavrsniColorNaslov.r * red;
-        float t_green = zavrsniColorNaslov.g * red;
-        float t_blue = zavrsniColorNaslov.b * red;
-        float t_alpha = zavrsniColorNaslov.a * alphaLevel;
+        float t_red = zavrsniColorNaslov.r * osvetljenost;
+        float t_green = zavrsniColorNaslov.g * osvetljenost;
+        float t_blue = zavrsniColorNaslov.b * osvetljenost;
+        float t_alpha = zavrsniColorNaslov.a * vidljivost;
 
         textUMeniju[0].color = new Color(t_red, t_green, t_blue, t_alpha);
                 
         for (int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            t_red = zavrsniKolorText.r * red;
-            t_green = zavrsniKolorText.g * red;
-            t_blue = zavrsniKolorText.b * red;
-            t_alpha = zavrsniKolorText.a * alphaLevel;
+            t_red = zavrsniKolorText.r * osvetljenost;
+            t_green = zavrsniKolorText.g * osvetljenost;
+            t_blue = zavrsniKolorText.b * osvetljenost;
+            t_alpha = zavrsniKolorText.a * vidljivost;
 
             textUMeniju[i].color = new Color(t_red, t_green, t_blue, t_alpha);
         }
@@ -551,7 +551,7 @@ public partial class Level01 : MonoBehaviour
 
         // The three per-frame buffers are cleared over a fixed 1000 slots, so each must hold at
         // least 1000 entries.
-        for (int i=0; i<1000; i++) 
+        for (int i=0; i<MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) 
         {
             vremeCekanjaZaPrikazPoena[i] = 0;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

@@ -54,7 +54,7 @@ public partial class Level02 : MonoBehaviour
 		bool cheatOnTemp = cheatOn;
 		bool levelZatamnjenjeIsZavrseno = false;
 		float tempRGBmaterialColor;
-		float tempATOmaterialColor;
+		float tempAlphaMaterialColor;
 		float pocetnaVrednostTemp = pocetnaVrednost;
 		float krajnjaVrednostTemp = krajnjaVrednost;
 
@@ -66,43 +66,43 @@ public partial class Level02 : MonoBehaviour
 		if (tempRGBmaterialColor > 1) tempRGBmaterialColor = 1;
 		// Alpha follows the colour value, so elements brighten from black and become opaque at the
 		// same rate.
-		tempATOmaterialColor = tempRGBmaterialColor;
+		tempAlphaMaterialColor = tempRGBmaterialColor;
 		if (timeOfAnimationFadeIn > 0.25f)
 		{
 			levelZatamnjenjeIsZavrseno = true;
 		}
 
-		pozadina.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		podlogaZaHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		hintHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		zoomIn.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		score.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		time.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+		pozadina.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		hintHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		zoomIn.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		score.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		time.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			predmeti[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			predmeti[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 		}
 
 		images = slikaZaHint.gameObject.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
-		image.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
+		image.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
 
 		// Text keeps a white colour and only its alpha fades.
-		textScore.color = new Color(1,1,1,tempATOmaterialColor);
-		textTime.color = new Color(1,1,1,tempATOmaterialColor);
+		textScore.color = new Color(1,1,1,tempAlphaMaterialColor);
+		textTime.color = new Color(1,1,1,tempAlphaMaterialColor);
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
-			prikazPoena[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 
 		for(int i = 0; i < 8; i++)
 		{
 			// Each hint star keeps its own alpha ratio, scaled by the fade, so stars dimmed
 			// elsewhere stay proportionally dimmer.
-			float pomAlfa = tempATOmaterialColor * alphaZvezdiceZaHint[i];
+			float pomAlfa = tempAlphaMaterialColor * alphaZvezdiceZaHint[i];
 			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,pomAlfa);
 		}
 
@@ -115,12 +115,12 @@ public partial class Level02 : MonoBehaviour
 			{
 				if(currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
-					ispisPredmeta[i].color = new Color(1.0f,0.0f,0.0f,tempATOmaterialColor);
+					ispisPredmeta[i].color = new Color(1.0f,0.0f,0.0f,tempAlphaMaterialColor);
 					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[i],1,1);
 				}
 				else
 				{
-					ispisPredmeta[i].color = new Color(1,1,1,tempATOmaterialColor);
+					ispisPredmeta[i].color = new Color(1,1,1,tempAlphaMaterialColor);
 					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[i],1,1);
 				}
 			}
@@ -133,14 +133,14 @@ public partial class Level02 : MonoBehaviour
 				}
 				else
 				{
-					ispisPredmeta[i].color = new Color(1,1,1,tempATOmaterialColor);
+					ispisPredmeta[i].color = new Color(1,1,1,tempAlphaMaterialColor);
 					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[i],1,1);
 				}
 			}
 		}
 
-        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
-        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
+        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
+        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
 
         return levelZatamnjenjeIsZavrseno;
 	}
@@ -154,50 +154,50 @@ public partial class Level02 : MonoBehaviour
 	{
 		bool levelZatamnjenjeIsZavrseno = false;
 		float tempRGBmaterialColor;
-		float tempATOmaterialColor;
+		float tempAlphaMaterialColor;
 		
 		timeOfAnimationFadeIn += Time.deltaTime;
 		tempRGBmaterialColor = (timeOfAnimationFadeIn / 0.25f);
 		if (tempRGBmaterialColor > 1) tempRGBmaterialColor = 1;
-		tempATOmaterialColor = tempRGBmaterialColor;
+		tempAlphaMaterialColor = tempRGBmaterialColor;
 		if (timeOfAnimationFadeIn > 0.25f)
 		{
 			levelZatamnjenjeIsZavrseno = true;
 		}
 		
-		pozadina.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		podlogaZaHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		hintHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		zoomIn.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		score.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		time.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+		pozadina.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		hintHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		zoomIn.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		score.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		time.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 		
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			predmeti[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			predmeti[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 		}
 		
 		images = slikaZaHint.gameObject.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
-		image.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
+		image.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
 		
-		textScore.color = new Color(1,1,1,tempATOmaterialColor);
-		textTime.color = new Color(1,1,1,tempATOmaterialColor);
+		textScore.color = new Color(1,1,1,tempAlphaMaterialColor);
+		textTime.color = new Color(1,1,1,tempAlphaMaterialColor);
 		
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
-			prikazPoena[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 		
 		for(int i = 0; i < 8; i++)
 		{
-			float pomAlfa = tempATOmaterialColor * alphaZvezdiceZaHint[i];
+			float pomAlfa = tempAlphaMaterialColor * alphaZvezdiceZaHint[i];
 			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,pomAlfa);
 		}
 
-        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
-        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
+        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
+        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
 
 		return levelZatamnjenjeIsZavrseno;
 	}
@@ -315,7 +315,7 @@ public partial class Level02 : MonoBehaviour
 		bool cheatOnTemp = cheatOn;
 		bool levelZatamnjenjeIsZavrseno = false;
 		float tempRGBmaterialColor;
-		float tempATOmaterialColor;
+		float tempAlphaMaterialColor;
 		float pocetnaVrednostZatamnjenjaTemp = pocetnaVrednostZatamnjenja;
 		float krajnjaVrednostZatamnjenjaTemp = krajnjaVrednostZatamnjenja;
 
@@ -324,36 +324,36 @@ public partial class Level02 : MonoBehaviour
 		tempRGBmaterialColor = pocetnaVrednostZatamnjenjaTemp - ((pocetnaVrednostZatamnjenjaTemp - krajnjaVrednostZatamnjenjaTemp) * timeOfAnimationFadeIn / 0.25f);
 		if (tempRGBmaterialColor < krajnjaVrednostZatamnjenjaTemp) tempRGBmaterialColor = krajnjaVrednostZatamnjenjaTemp;
 		if (tempRGBmaterialColor < 0) tempRGBmaterialColor = 0;
-		tempATOmaterialColor = tempRGBmaterialColor;
+		tempAlphaMaterialColor = tempRGBmaterialColor;
 		if (timeOfAnimationFadeIn > 0.25f)
 		{
 			levelZatamnjenjeIsZavrseno = true;
 		}
 
-		pozadina.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		podlogaZaHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		hintHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		zoomIn.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		score.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
-		time.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+		pozadina.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		hintHint.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		zoomIn.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		score.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
+		time.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			predmeti[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			predmeti[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 			// Cheat circles are faded only for items that are searched for and not yet found; the
 			// other circles keep their current colour.
 			if(cheatOnTemp && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
-				krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+				krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 		}
 
 		images = slikaZaHint.gameObject.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
-		image.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
+		image.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
 
 		for(int i = 0; i < 8; i++)
-			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
@@ -361,11 +361,11 @@ public partial class Level02 : MonoBehaviour
 			{
 				if(currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
-					ispisPredmeta[i].color = new Color(1.0f,0.0f,0.0f,tempATOmaterialColor);
+					ispisPredmeta[i].color = new Color(1.0f,0.0f,0.0f,tempAlphaMaterialColor);
 				}
 				else
 				{
-					ispisPredmeta[i].color = new Color(1,1,1,tempATOmaterialColor);
+					ispisPredmeta[i].color = new Color(1,1,1,tempAlphaMaterialColor);
 				}
 			}
 			else
@@ -376,30 +376,30 @@ public partial class Level02 : MonoBehaviour
 				}
 				else
 				{
-					ispisPredmeta[i].color = new Color(1,1,1,tempATOmaterialColor);
+					ispisPredmeta[i].color = new Color(1,1,1,tempAlphaMaterialColor);
 				}
 			}
 		}
 
-		textScore.color = new Color(1,1,1,tempATOmaterialColor);
-		textTime.color = new Color(1,1,1,tempATOmaterialColor);
+		textScore.color = new Color(1,1,1,tempAlphaMaterialColor);
+		textTime.color = new Color(1,1,1,tempAlphaMaterialColor);
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
-			prikazPoena[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor);
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor);
 
 		// The bound of 1200 is fixed; prikazZvezdicaPoen and ZVEZDICA_POEN_ALPHA must each hold at
 		// least 1200 entries. Each star's alpha is scaled by its own factor.
 		for(int i = 0; i < 1200; i++)
-			prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempATOmaterialColor * ZVEZDICA_POEN_ALPHA[i]);
+			prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,tempAlphaMaterialColor * ZVEZDICA_POEN_ALPHA[i]);
 
 		for(int i = 0; i < 8; i++)
 		{
-			float pomAlfa = tempATOmaterialColor * alphaZvezdiceZaHint[i];
+			float pomAlfa = tempAlphaMaterialColor * alphaZvezdiceZaHint[i];
 			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor,tempRGBmaterialColor,tempRGBmaterialColor,pomAlfa);
 		}
 
-        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
-        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempATOmaterialColor);
+        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
+        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(tempRGBmaterialColor, tempRGBmaterialColor, tempRGBmaterialColor, tempAlphaMaterialColor);
 
         return levelZatamnjenjeIsZavrseno;
 	}
@@ -439,11 +439,11 @@ public partial class Level02 : MonoBehaviour
 				while(pomBrPredmetaOdabranZaTrazenje < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
 				{
 					int pomPredmetZaTrazenje = UnityEngine.Random.Range(0,UKUPAN_BROJ_PREDMETA);
-					bool pomBool = true;
+					bool noviPredmet = true;
 					for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 						if(pomNizIndexaDaLiSeTraziDatiPredmet[i] == pomPredmetZaTrazenje)
-							pomBool = false;
-					if(pomBool)
+							noviPredmet = false;
+					if(noviPredmet)
 					{
 						pomNizIndexaDaLiSeTraziDatiPredmet[pomBrPredmetaOdabranZaTrazenje] = pomPredmetZaTrazenje;
 						pomBrPredmetaOdabranZaTrazenje++;
@@ -491,27 +491,27 @@ public partial class Level02 : MonoBehaviour
 		}
 
 		// Name slots are filled in ascending item order, not in the order the items were picked.
-		int pomStoParaIzRed = 0;
+		int brojacIspisa = 0;
 		for(int ix = 0; ix < UKUPAN_BROJ_PREDMETA; ix++)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[ix] == 1)
 			{
-				ispisPredmeta[pomStoParaIzRed].text = imenaSvihPredmeta[ix];
-				ispisPredmeta[pomStoParaIzRed].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[pomStoParaIzRed],TEXT_PREDMETA_KOORDINATA_Y[pomStoParaIzRed],0);
-				ispisPredmeta[pomStoParaIzRed].transform.localScale = new Vector3(scaleIspisaPredmeta[pomStoParaIzRed],1,1);
-				pomStoParaIzRed++;
+				ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[ix];
+				ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa],TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa],0);
+				ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa],1,1);
+				brojacIspisa++;
 			}
 		}
 
 		// Builds the slot-to-item map used by the fade methods; its order must match the name
 		// filling above.
-		pomStoParaIzRed = 0;
+		brojacIspisa = 0;
 		for(int ix = 0; ix < UKUPAN_BROJ_PREDMETA; ix++)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[ix] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[pomStoParaIzRed] = ix;
-				pomStoParaIzRed++;
+				nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = ix;
+				brojacIspisa++;
 			}
 		}
 
@@ -597,25 +597,25 @@ public partial class Level02 : MonoBehaviour
 			}
 		}
 		
-		int pomStoParaIzRed = 0;
+		int brojacIspisa = 0;
 		for(int ix = 0; ix < UKUPAN_BROJ_PREDMETA; ix++)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[ix] == 1)
 			{
-				ispisPredmeta[pomStoParaIzRed].text = imenaSvihPredmeta[ix];
-				ispisPredmeta[pomStoParaIzRed].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[pomStoParaIzRed],TEXT_PREDMETA_KOORDINATA_Y[pomStoParaIzRed],0);
-				ispisPredmeta[pomStoParaIzRed].transform.localScale = new Vector3(scaleIspisaPredmeta[pomStoParaIzRed],1,1);
-				ispisPredmeta[pomStoParaIzRed].color = new Color(1,1,1,1);
-				pomStoParaIzRed++;
+				ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[ix];
+				ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa],TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa],0);
+				ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa],1,1);
+				ispisPredmeta[brojacIspisa].color = new Color(1,1,1,1);
+				brojacIspisa++;
 			}
 		}
-		pomStoParaIzRed = 0;
+		brojacIspisa = 0;
 		for(int ix = 0; ix < UKUPAN_BROJ_PREDMETA; ix++)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[ix] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[pomStoParaIzRed] = ix;
-				pomStoParaIzRed++;
+				nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = ix;
+				brojacIspisa++;
 			}
 		}
 		

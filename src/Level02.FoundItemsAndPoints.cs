@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public partial class Level02 : MonoBehaviour
 {
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
         int ZOOM_IN_DEO = 0;
         // An offset of 2 selects the zoomed pair of zoom-button sprites, and + 1 within a pair is
@@ -14,46 +14,46 @@ public partial class Level02 : MonoBehaviour
             ZOOM_IN_DEO = 2;
         }
 
-        bool nadjenPredmet = false;
+        bool misJeIznadObjekta = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Only items that are on the search list and not yet found count as hover targets.
-            if ((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if ((predmeti[i] == objekatPodKursorom) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
             {
-                nadjenPredmet = true;
+                misJeIznadObjekta = true;
             }
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[ZOOM_IN_DEO].GetComponent<SpriteRenderer>().sprite;
-            nadjenPredmet = true;
+            misJeIznadObjekta = true;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[ZOOM_IN_DEO + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            nadjenPredmet = true;
+            misJeIznadObjekta = true;
         }
 
         // The hint reports a hit only when fully charged. Hovering it still sets the other two
         // buttons to idle.
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji())
+        if ((hintHint == objekatPodKursorom) && DaLiPostojiHintUProstoriji())
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
                 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-                nadjenPredmet = true;
+                misJeIznadObjekta = true;
             }
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[ZOOM_IN_DEO].GetComponent<SpriteRenderer>().sprite;
         }
 
-        return nadjenPredmet;
+        return misJeIznadObjekta;
     }
 
     /// <summary>
@@ -74,7 +74,7 @@ public partial class Level02 : MonoBehaviour
     }
 ///////////////////////
 
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject objekatPodKursorom)
     {
         int ZOOM_IN_DEO = 0;
         if (zumiranjeUkljuceno)
@@ -82,17 +82,17 @@ public partial class Level02 : MonoBehaviour
             ZOOM_IN_DEO = 2;
         }
 
-        bool nadjenPredmet = false;
+        bool misJeIznadDugmeta = false;
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[ZOOM_IN_DEO + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            nadjenPredmet = true;
+            misJeIznadDugmeta = true;
         }
 
-        return nadjenPredmet;
+        return misJeIznadDugmeta;
     }
 
     public void MouseNotOverZoomIn()
@@ -109,21 +109,21 @@ public partial class Level02 : MonoBehaviour
     }
 
     //////////////////////////////////////
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
         int index = -10;
 
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji())
+        if ((hintHint == kliknutiObjekat) && DaLiPostojiHintUProstoriji())
         {
             index = 101;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == kliknutiObjekat)
         {
             index = 109;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == kliknutiObjekat)
         {
             index = 102;
         }
@@ -133,7 +133,7 @@ public partial class Level02 : MonoBehaviour
         // hit.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if ((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if ((predmeti[i] == kliknutiObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
             {
                 index = i;
             }
@@ -245,12 +245,12 @@ public partial class Level02 : MonoBehaviour
 
                     // Phase 2 starts from the phase-1 peak and shrinks linearly to zero while
                     // spinning at 1500 degrees per second.
-                    float xxx = (1 + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
-                    currentScale = xxx - xxx * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
+                    float najvecaSkala = (1 + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+                    currentScale = najvecaSkala - najvecaSkala * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
                     predmeti[i].transform.localScale = new Vector3(currentScale, currentScale, 1);
 
-                    float yyy = timeOfAnimation2[i] * 1500;
-                    predmeti[i].transform.localEulerAngles = new Vector3(0, 0, yyy);
+                    float ugao = timeOfAnimation2[i] * 1500;
+                    predmeti[i].transform.localEulerAngles = new Vector3(0, 0, ugao);
                 }
             }
         }
@@ -528,8 +528,8 @@ public partial class Level02 : MonoBehaviour
             {
                 // This is a half-sine pulse over 0.5 s. The factor rises from 1 to 1.5 at 0.25 s
                 // and returns to 1, and the font size is then restored to the resting 40.
-                float novaFontSize = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(novaFontSize * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                float procenat = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
+                textScore.fontSize = (int)(procenat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
             }
         }
     } // void AnimirajScore

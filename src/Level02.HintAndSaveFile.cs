@@ -38,13 +38,13 @@ public partial class Level02 : MonoBehaviour
                         // orbit begins (sin 0 = 0, cos 0 = 1), so the hand-over has no jump.
                         trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[i] - (i * KASNJENJE_ZVEZDICE)) / 2) + vrednostZumiranja * 50 * Mathf.Sin((6 * Mathf.PI * (timeOfAnimationHint1[i] - (i * KASNJENJE_ZVEZDICE))) / 2);
                         var tempAlpha = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.30f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (i*KASNJENJE_ZVEZDICE))));
-                        var currentPlayerHint = zvezdicaZaHint[i];
+                        var zvezdica = zvezdicaZaHint[i];
 
-                        currentPlayerHint.SetActive(true);
-                        currentPlayerHint.transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
-                        currentPlayerHint.transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
-                        currentPlayerHint.transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
-                        currentPlayerHint.GetComponent<Renderer>().material.color = new Color(1, 1, 1, tempAlpha);
+                        zvezdica.SetActive(true);
+                        zvezdica.transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
+                        zvezdica.transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
+                        zvezdica.transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
+                        zvezdica.GetComponent<Renderer>().material.color = new Color(1, 1, 1, tempAlpha);
 
 
                     }
@@ -73,13 +73,13 @@ public partial class Level02 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin((2 * timeOfAnimationHint2[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos((2 * timeOfAnimationHint2[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     var tempAlpha = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.30f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (i * KASNJENJE_ZVEZDICE))));
-                    var currentPlayerHint = zvezdicaZaHint[i];
+                    var zvezdica = zvezdicaZaHint[i];
 
-                    currentPlayerHint.SetActive(true);
-                    currentPlayerHint.transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
-                    currentPlayerHint.transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
-                    currentPlayerHint.transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
-                    currentPlayerHint.GetComponent<Renderer>().material.color = new Color(1, 1, 1, tempAlpha);
+                    zvezdica.SetActive(true);
+                    zvezdica.transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
+                    zvezdica.transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
+                    zvezdica.transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
+                    zvezdica.GetComponent<Renderer>().material.color = new Color(1, 1, 1, tempAlpha);
                     timeOfAnimationHint2[i] += Time.deltaTime;
 
                     if (timeOfAnimationHint2[i] > 5)
@@ -105,12 +105,12 @@ public partial class Level02 : MonoBehaviour
                         tempAlpha = 0;
                     }
 
-                    var currentPlayerHint = zvezdicaZaHint[i];
+                    var zvezdica = zvezdicaZaHint[i];
 
-                    currentPlayerHint.transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
-                    currentPlayerHint.transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
-                    currentPlayerHint.transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
-                    currentPlayerHint.GetComponent<Renderer>().material.color = new Color(1, 1, 1, tempAlpha);
+                    zvezdica.transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
+                    zvezdica.transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
+                    zvezdica.transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
+                    zvezdica.GetComponent<Renderer>().material.color = new Color(1, 1, 1, tempAlpha);
 
                     timeOfAnimationHint3[i] += Time.deltaTime;
 
@@ -118,7 +118,7 @@ public partial class Level02 : MonoBehaviour
                     // its end clears hintUToku for the whole trail.
                     if (timeOfAnimationHint3[i] >= 7)
                     {
-                        currentPlayerHint.SetActive(false);
+                        zvezdica.SetActive(false);
 
                         if (i == 7)
                         {
@@ -337,7 +337,7 @@ public partial class Level02 : MonoBehaviour
     /// </summary>
     public void UpdateFileOAktivnomIgracu(int index,int levelZavrsen)
     {
-        var desiloSeDaJeNadjendDatiItem = levelZavrsen;
+        var completedLevel = levelZavrsen;
 
         string tempString;
         // Offsets 0-1 are always rewritten as "A2"; the copy from the old file starts at offset 2.
@@ -353,32 +353,32 @@ public partial class Level02 : MonoBehaviour
         }
 
         int tempBrojLevela;
-        int tempPreosatliBrojLevel01;
-        int tempPreosatliBrojLevel02;
-        int tempPreosatliBrojLevel03;
-        int tempPreobrojLevelIzBaze;
+        int stoticeBrojaLevela;
+        int deseticeBrojaLevela;
+        int jediniceBrojaLevela;
+        int maxLevelIzFajla;
 
         tempBrojLevela = brojLevela;
         // Splits brojLevela into three decimal digits. For example, 7 gives 0, 0, 7 and is written
         // as "007". A value of 1000 or more would make the first digit longer than one character
         // and break the layout.
-        tempPreosatliBrojLevel01 = tempBrojLevela / 100;
+        stoticeBrojaLevela = tempBrojLevela / 100;
         tempBrojLevela = tempBrojLevela % 100;
-        tempPreosatliBrojLevel02 = tempBrojLevela / 10;
+        deseticeBrojaLevela = tempBrojLevela / 10;
         tempBrojLevela = tempBrojLevela % 10;
-        tempPreosatliBrojLevel03 = tempBrojLevela;
+        jediniceBrojaLevela = tempBrojLevela;
 
-        if (desiloSeDaJeNadjendDatiItem == 1)
+        if (completedLevel == 1)
         {
 
             
             // Offsets 20-22 hold the highest level reached as three ASCII digits; subtracting 48
             // turns '0'..'9' into 0..9. For example, "012" reads as 12.
-            tempPreobrojLevelIzBaze = 100 * (tempString[20] - 48) + 10 * (tempString[21] - 48) + (tempString[22] - 48);
+            maxLevelIzFajla = 100 * (tempString[20] - 48) + 10 * (tempString[21] - 48) + (tempString[22] - 48);
 
             // The stored highest level is only ever raised here, never lowered, when the current
             // level is finished.
-            if (tempPreobrojLevelIzBaze > brojLevela)
+            if (maxLevelIzFajla > brojLevela)
             {
 
 
@@ -391,9 +391,9 @@ public partial class Level02 : MonoBehaviour
             {
 
 
-                tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel01);
-                tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel02);
-                tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel03);
+                tempUpdateString = tempUpdateString + Convert.ToString(stoticeBrojaLevela);
+                tempUpdateString = tempUpdateString + Convert.ToString(deseticeBrojaLevela);
+                tempUpdateString = tempUpdateString + Convert.ToString(jediniceBrojaLevela);
 
             }
         }
@@ -409,16 +409,16 @@ public partial class Level02 : MonoBehaviour
 
         tempBrojLevela = brojLevela;
 
-        tempPreosatliBrojLevel01 = tempBrojLevela / 100;
+        stoticeBrojaLevela = tempBrojLevela / 100;
         tempBrojLevela = tempBrojLevela % 100;
-        tempPreosatliBrojLevel02 = tempBrojLevela / 10;
+        deseticeBrojaLevela = tempBrojLevela / 10;
         tempBrojLevela = tempBrojLevela % 10;
-        tempPreosatliBrojLevel03 = tempBrojLevela;
+        jediniceBrojaLevela = tempBrojLevela;
 
 
         // Offsets 23-25 hold the level in progress. A finished level stores "000", so nothing is
         // resumed from it.
-        if (desiloSeDaJeNadjendDatiItem == 1)
+        if (completedLevel == 1)
         {
             tempUpdateString = tempUpdateString + "0";
             tempUpdateString = tempUpdateString + "0";
@@ -426,9 +426,9 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel01);
-            tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel02);
-            tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel03);
+            tempUpdateString = tempUpdateString + Convert.ToString(stoticeBrojaLevela);
+            tempUpdateString = tempUpdateString + Convert.ToString(deseticeBrojaLevela);
+            tempUpdateString = tempUpdateString + Convert.ToString(jediniceBrojaLevela);
 
         }
 
@@ -452,7 +452,7 @@ public partial class Level02 : MonoBehaviour
         tempBrojLevela = tempBrojLevela % 10;
         var tempPreostaliBrojPoenaSedmaCifraLevel = tempBrojLevela;
 
-        if (desiloSeDaJeNadjendDatiItem == 1)
+        if (completedLevel == 1)
         {
             tempUpdateString = tempUpdateString + "0000000";
         }
@@ -470,7 +470,7 @@ public partial class Level02 : MonoBehaviour
 
         // A finished level stores the full timed-mode allowance, so the next attempt starts fresh.
         // Otherwise the time still left is stored.
-        if (desiloSeDaJeNadjendDatiItem == 1)
+        if (completedLevel == 1)
         {
             tempBrojLevela = UKUPNO_VREME_IGRANJA_TIMED_MODE;
         }
@@ -515,17 +515,17 @@ public partial class Level02 : MonoBehaviour
         tempUpdateString = tempUpdateString + tempString[40];
 
         tempBrojLevela = brojLevela;
-        tempPreosatliBrojLevel01 = tempBrojLevela / 100;
+        stoticeBrojaLevela = tempBrojLevela / 100;
         tempBrojLevela = tempBrojLevela % 100;
 
-        tempPreosatliBrojLevel02 = tempBrojLevela / 10;
+        deseticeBrojaLevela = tempBrojLevela / 10;
         tempBrojLevela = tempBrojLevela % 10;
 
-        tempPreosatliBrojLevel03 = tempBrojLevela;
+        jediniceBrojaLevela = tempBrojLevela;
 
-        tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel01);
-        tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel02);
-        tempUpdateString = tempUpdateString + Convert.ToString(tempPreosatliBrojLevel03);
+        tempUpdateString = tempUpdateString + Convert.ToString(stoticeBrojaLevela);
+        tempUpdateString = tempUpdateString + Convert.ToString(deseticeBrojaLevela);
+        tempUpdateString = tempUpdateString + Convert.ToString(jediniceBrojaLevela);
 
         // Offsets 44-99 are copied unchanged.
         for (int i = 44; i < 100; i++)
@@ -537,7 +537,7 @@ public partial class Level02 : MonoBehaviour
         // starting at 148 assumes exactly 24 items here.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (desiloSeDaJeNadjendDatiItem == 1)
+            if (completedLevel == 1)
             {
                 tempUpdateString = tempUpdateString + "0";
                 tempUpdateString = tempUpdateString + "0";
@@ -564,7 +564,7 @@ public partial class Level02 : MonoBehaviour
         {
             if (i == brojLevela - 1)
             {
-                if (desiloSeDaJeNadjendDatiItem == 1)
+                if (completedLevel == 1)
                 {
                     int temPreviousNumberOfStars = tempString[300 + i] - 48; 
                     if (currentPlayerOsvojenBrojZvezdica > temPreviousNumberOfStars)
@@ -602,7 +602,7 @@ public partial class Level02 : MonoBehaviour
         // strictly higher score. The copy resuming at 2200 assumes 120 levels.
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            if (i == brojLevela - 1 && desiloSeDaJeNadjendDatiItem == 1)
+            if (i == brojLevela - 1 && completedLevel == 1)
             {
                 int temPreviousNumberOfPoints = 1000000 * (tempString[1000 + (i * 10) + 0] - 48) + 100000 * (tempString[1000 + (i * 10) + 1] - 48) +
                 10000 * (tempString[1000 + (i * 10) + 2] - 48) + 1000 * (tempString[1000 + (i * 10) + 3] - 48) +

@@ -84,13 +84,13 @@ public partial class Level02 : MonoBehaviour
     /// </summary>
     public int PritisnutoDugmeLevelFinished(GameObject obj)
     {
-        int vrednostKojaSeVratiJeError = 0;
+        int pritisnutoDugme = 0;
         if (levelFinishedContinue == obj)
         {
-            vrednostKojaSeVratiJeError = 1;
+            pritisnutoDugme = 1;
         }
 
-        return vrednostKojaSeVratiJeError;
+        return pritisnutoDugme;
     }
     /// <summary>
     /// All three fade methods add to the same timeOfAnimationLevelFinished, so this must run before
@@ -108,16 +108,16 @@ public partial class Level02 : MonoBehaviour
 
         // Linear ramp over 0.25 seconds: after 0.1 s the factor is 0.1 / 0.25 = 0.4, giving colour
         // (0.4, 0.4, 0.4, 0.4). From 0.25 s on it stays at 1.
-        float fadeInTameJace = timeOfAnimationLevelFinished / 0.25f;
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
 
-        if (fadeInTameJace > 1.0f)
+        if (osvetljenost > 1.0f)
         {
-            fadeInTameJace = 1.0f;
+            osvetljenost = 1.0f;
         }
 
         // Alpha uses the same factor as brightness, so everything fades from transparent black up
         // to its full colour.
-        float fadeInBelog = fadeInTameJace;
+        float vidljivost = osvetljenost;
 
         // The fade counts as finished only once the timer passes 0.25 s, so the frame that returns
         // true has already drawn the clamped end value.
@@ -126,27 +126,27 @@ public partial class Level02 : MonoBehaviour
             animacijaJeZavrsena = true;
         }
 
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
         // Only the ghost stars fade in here; the solid big stars are not touched by this method.
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        textLevelCompleted.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
         // The title and the other rows reach the passed target colours only when the factor is 1.
         // Rows from 1 on all share zavrsniKolorText.
-        float r = zavrsniColorNaslov.r * fadeInTameJace;
-        float g = zavrsniColorNaslov.g * fadeInTameJace;
-        float b = zavrsniColorNaslov.b * fadeInTameJace;
-        float a = zavrsniColorNaslov.a * fadeInBelog;
+        float r = zavrsniColorNaslov.r * osvetljenost;
+        float g = zavrsniColorNaslov.g * osvetljenost;
+        float b = zavrsniColorNaslov.b * osvetljenost;
+        float a = zavrsniColorNaslov.a * vidljivost;
         textUMeniju[0].color = new Color(r, g, b, a);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * fadeInTameJace;
-            g = zavrsniKolorText.g * fadeInTameJace;
-            b = zavrsniKolorText.b * fadeInTameJace;
-            a = zavrsniKolorText.a * fadeInBelog;
+            r = zavrsniKolorText.r * osvetljenost;
+            g = zavrsniKolorText.g * osvetljenost;
+            b = zavrsniKolorText.b * osvetljenost;
+            a = zavrsniKolorText.a * vidljivost;
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
@@ -158,14 +158,14 @@ public partial class Level02 : MonoBehaviour
 
         timeOfAnimationLevelFinished += Time.deltaTime;
 
-        float fadeInTameJace = timeOfAnimationLevelFinished / 0.25f;
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
 
-        if (fadeInTameJace > 1.0f)
+        if (osvetljenost > 1.0f)
         {
-            fadeInTameJace = 1.0f;
+            osvetljenost = 1.0f;
         }
 
-        float fadeInBelog = fadeInTameJace;
+        float vidljivost = osvetljenost;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -173,7 +173,7 @@ public partial class Level02 : MonoBehaviour
         }
 
         //LevelFinished
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
         return animacijaJeZavrsena;
     }
@@ -185,14 +185,14 @@ public partial class Level02 : MonoBehaviour
 
         // Mirror of the fade-in: after 0.1 s the factor is 1 - 0.4 = 0.6, and from 0.25 s on it is
         // held at 0.
-        float fadeInTameJace = 1 - timeOfAnimationLevelFinished / 0.25f;
+        float osvetljenost = 1 - timeOfAnimationLevelFinished / 0.25f;
 
-        if (fadeInTameJace < 0.0f)
+        if (osvetljenost < 0.0f)
         {
-            fadeInTameJace = 0.0f;
+            osvetljenost = 0.0f;
         }
 
-        float fadeInBelog = fadeInTameJace;
+        float vidljivost = osvetljenost;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -201,31 +201,31 @@ public partial class Level02 : MonoBehaviour
 
         // The fade-out also covers the solid stars and the continue button, which the panel
         // fade-in leaves alone.
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
         //LevelFinished
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
-        textLevelCompleted.color = new Color(fadeInTameJace, fadeInTameJace, fadeInTameJace, fadeInBelog);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
 
-        float r = zavrsniColorNaslov.r * fadeInTameJace;
-        float g = zavrsniColorNaslov.g * fadeInTameJace;
-        float b = zavrsniColorNaslov.b * fadeInTameJace;
-        float a = zavrsniColorNaslov.a * fadeInBelog;
+        float r = zavrsniColorNaslov.r * osvetljenost;
+        float g = zavrsniColorNaslov.g * osvetljenost;
+        float b = zavrsniColorNaslov.b * osvetljenost;
+        float a = zavrsniColorNaslov.a * vidljivost;
         textUMeniju[0].color = new Color(r, g, b, a);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * fadeInTameJace;
-            g = zavrsniKolorText.g * fadeInTameJace;
-            b = zavrsniKolorText.b * fadeInTameJace;
-            a = zavrsniKolorText.a * fadeInBelog;
+            r = zavrsniKolorText.r * osvetljenost;
+            g = zavrsniKolorText.g * osvetljenost;
+            b = zavrsniKolorText.b * osvetljenost;
+            a = zavrsniKolorText.a * vidljivost;
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 

@@ -10,25 +10,25 @@ public partial class Level02 : MonoBehaviour
 	public bool LevelFinishedAnimirajPrebacivanjePoena(){
 		
 		bool daLiJeEndLevelAnimacijaZavrsena = false;
-		float time = Time.deltaTime;
+		float deltaTime = Time.deltaTime;
 		// Score drains at about 4000 points per second. At 60 fps deltaTime is about 0.0167, so
 		// roughly 66 points move per frame. The clamp below keeps the score display from going
 		// negative.
-		int delta1 = (int)(4000f * time);
-		if(delta1 > brojPoenaKojiSePrikazujuUScore){
-			delta1 = brojPoenaKojiSePrikazujuUScore;
+		int prebaceniBrojPoenaKojiSePrikazujuUScore = (int)(4000f * deltaTime);
+		if(prebaceniBrojPoenaKojiSePrikazujuUScore > brojPoenaKojiSePrikazujuUScore){
+			prebaceniBrojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore;
 		}
-		brojPoenaKojiSePrikazujuUScore -= delta1;
-		ukupanPrebaceniBrojPoena += delta1;
+		brojPoenaKojiSePrikazujuUScore -= prebaceniBrojPoenaKojiSePrikazujuUScore;
+		ukupanPrebaceniBrojPoena += prebaceniBrojPoenaKojiSePrikazujuUScore;
 
         //============ LevelCompleted/Score AND LevelCompleted/Time=============
 		//animiraj letenje brojeva iz Score u LevelCompleted
-		if(delta1 > 0){
+		if(prebaceniBrojPoenaKojiSePrikazujuUScore > 0){
 			// The chunk is credited to the results total only after one star flight has elapsed,
 			// so the number grows as stars land. This frame's time is added because the loop below
 			// subtracts it in this same call.
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + time;
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = delta1;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = prebaceniBrojPoenaKojiSePrikazujuUScore;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			indexZaCekanje++;
         }
@@ -37,21 +37,21 @@ public partial class Level02 : MonoBehaviour
         {
 			if (currentPlayerTimedRelaxedMode == 0) //prebacivi preostalo vreme u level completed samo u Timed
             {
-				vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + time;
+				vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 				// Time drains at about 400 seconds per second, about 6 per frame at 60 fps. Each
 				// second is converted to points with BROJ_POENA_ZA_JEDNU_SEKUNDU. For example, 6
 				// seconds times 10 points gives 60.
-				int delta2 = (int)(400f * time);
-				if (delta2 > vremeKojeSePrikazujeUTime){
-					delta2 = vremeKojeSePrikazujeUTime;
+				int prebacenoVremeKojeSePrikazujeUTime = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
+				if (prebacenoVremeKojeSePrikazujeUTime > vremeKojeSePrikazujeUTime){
+					prebacenoVremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime;
 				}
-				vremeKojeSePrikazujeUTime -= delta2;
+				vremeKojeSePrikazujeUTime -= prebacenoVremeKojeSePrikazujeUTime;
 			
 				//=============== Timed/Time AND Timed/LevelCompleted ================
-				if (delta2 > 0){
-					delta1 = delta2 * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-					ukupanPrebaceniBrojPoena += delta1;
-					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = delta1;
+				if (prebacenoVremeKojeSePrikazujeUTime > 0){
+					prebaceniBrojPoenaKojiSePrikazujuUScore = prebacenoVremeKojeSePrikazujeUTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+					ukupanPrebaceniBrojPoena += prebaceniBrojPoenaKojiSePrikazujuUScore;
+					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = prebaceniBrojPoenaKojiSePrikazujuUScore;
 					uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 					indexZaCekanje++;
 				}
@@ -62,7 +62,7 @@ public partial class Level02 : MonoBehaviour
 		// and is never wrapped here.
 		for(int i=0; i<1000; i++){
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i] == true){
-				vremeCekanjaZaPrikazPoena[i] -= time;
+				vremeCekanjaZaPrikazPoena[i] -= deltaTime;
 				if(vremeCekanjaZaPrikazPoena[i] < 0){
 					vremeCekanjaZaPrikazPoena[i] = 0.0f;
 					uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
@@ -73,7 +73,7 @@ public partial class Level02 : MonoBehaviour
 		}
 		
 		//u malom zurimo iz Time Score i LevelCompleted
-		preostaloVremeDoIzpustanjaSledeceZvezdiceTime -= time;
+		preostaloVremeDoIzpustanjaSledeceZvezdiceTime -= deltaTime;
 		
 		//za letenje iz LevelCompleted
 		if(brojPoenaKojiSePrikazujuUScore > 0 ) //samo jednom u 0.1sec
@@ -128,7 +128,7 @@ public partial class Level02 : MonoBehaviour
 				
 		for(int i=0; i<MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++){
 			if(animacijaUTokuScoreLevelCompleted[i] == true){
-				timeOfAnimationZvezdicaIzScore[i] += time;
+				timeOfAnimationZvezdicaIzScore[i] += deltaTime;
 				if(timeOfAnimationZvezdicaIzScore[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME){
 					animacijaUTokuScoreLevelCompleted[i] = false;
 					timeOfAnimationZvezdicaIzScore[i] = 0.0f;
@@ -163,7 +163,7 @@ public partial class Level02 : MonoBehaviour
 		
 		for(int i=0; i<MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++){
 			if(animacijaUTokuTimeLevelCompleted[i] == true){
-				timeOfAnimationZvezdicaIzTime[i] += time;
+				timeOfAnimationZvezdicaIzTime[i] += deltaTime;
 				if(timeOfAnimationZvezdicaIzTime[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME ){
 					animacijaUTokuTimeLevelCompleted[i] = false;
 					timeOfAnimationZvezdicaIzTime[i] = 0.0f;
@@ -196,7 +196,7 @@ public partial class Level02 : MonoBehaviour
 			animiranjeZvezdice1UToku = true;
 		} 
 		if(postavljenaZvezdica1 == false && animiranjeZvezdice1UToku){
-			timeOfAnimationZvezdica1 += time;
+			timeOfAnimationZvezdica1 += deltaTime;
 			if(timeOfAnimationZvezdica1 <= 0.5f){
 				// The star grows from 0 to UVECANJE_ZVEZDICE123 over 0.5 s while alpha rises from
 				// 0.5 to 1. At 0.25 s it is at half size and alpha 0.75.
@@ -230,7 +230,7 @@ public partial class Level02 : MonoBehaviour
 			animiranjeZvezdice2UToku = true;
 		} 
 		if(postavljenaZvezdica2 == false && animiranjeZvezdice2UToku){
-			timeOfAnimationZvezdica2 += time;
+			timeOfAnimationZvezdica2 += deltaTime;
 			if(timeOfAnimationZvezdica2 <= 0.5f){
 				sizeZvezdice2 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica2/0.5f;
 				if(sizeZvezdice2 > UVECANJE_ZVEZDICE123){
@@ -260,7 +260,7 @@ public partial class Level02 : MonoBehaviour
 			animiranjeZvezdice3UToku = true;
 		} 
 		if(postavljenaZvezdica3 == false && animiranjeZvezdice3UToku){
-			timeOfAnimationZvezdica3 += time;
+			timeOfAnimationZvezdica3 += deltaTime;
 			if(timeOfAnimationZvezdica3 <= 0.5f){
 				sizeZvezdice3 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica3/0.5f;
 				if(sizeZvezdice3 > UVECANJE_ZVEZDICE123){
@@ -359,25 +359,25 @@ public partial class Level02 : MonoBehaviour
     //=========================================================================
     //								WATCH OUT
     //=========================================================================
-	public bool MouseOverWatchOut(GameObject xxx){
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom){
 		// This returns true only when the object under the pointer is watchOutOK. The lighter
 		// sprite stays until MouseNotOverWatchOut is called.
-		bool mouseOverToggleFirstLevelTimedRelaxedModeRacunaTezinskiCentarULevelu = false;
-		if(watchOutOK == xxx){
+		bool misJeIznadDugmeta = false;
+		if(watchOutOK == objekatPodKursorom){
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite; //svetliji sprite
-			mouseOverToggleFirstLevelTimedRelaxedModeRacunaTezinskiCentarULevelu = true;
+			misJeIznadDugmeta = true;
 		}
-		return mouseOverToggleFirstLevelTimedRelaxedModeRacunaTezinskiCentarULevelu;
+		return misJeIznadDugmeta;
 	}
 	//MouseNotOver - da stavi razlicit Sprite of ToggleFirst
 	public void MouseNotOverWatchOut(){
 		watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite; //tamniji sprite
 	}
 	//PritisnutoDugme - da menja i da vraca koji je pritisnut
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat){
 		// Returns 1 if the given object is the OK button, otherwise 0.
 		int daLiJePritisnutDugme = 0;
-		if(watchOutOK == xxx){
+		if(watchOutOK == kliknutiObjekat){
 			daLiJePritisnutDugme = 1;
 		}
 		return daLiJePritisnutDugme;
@@ -393,7 +393,7 @@ public partial class Level02 : MonoBehaviour
 	//level fade in animation
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
 		
-		bool daLiJeFinishedLevelFadeInAnimationU25sekundi = false;
+		bool animacijaJeZavrsena = false;
 		// The fade and arrow timers are separate. Resetting only the fade timer lets the arrow
 		// keep bobbing smoothly between fade-in, the idle state and fade-out.
 		timeOfAnimationWatchOut += Time.deltaTime;
@@ -407,7 +407,7 @@ public partial class Level02 : MonoBehaviour
 		}
 		float alphaLinija = alpha;
 		if(timeOfAnimationWatchOut > 0.25f){
-			daLiJeFinishedLevelFadeInAnimationU25sekundi = true;
+			animacijaJeZavrsena = true;
 		}
 		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaLinija);  //prozirni black prati alpha  
 		watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaLinija);
@@ -431,12 +431,12 @@ public partial class Level02 : MonoBehaviour
 			alpha2 = zavrsniKolorText.a * alphaLinija;  //teorijski na alpha2 postavi unity na max u zavrsnica boji tekstova
 			textUMeniju[i].color = new Color(red, green, blue, alpha2);
 		}
-		return(daLiJeFinishedLevelFadeInAnimationU25sekundi);
+		return(animacijaJeZavrsena);
 	}
 	//level fade out animation
 	public bool LevelFadeOutWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
 		
-		bool daLiSeObcilnoZavrsiloTeorijskiU25sekundi = false;
+		bool animacijaJeZavrsena = false;
 		// The timer keeps accumulating, so SetTimeOfAnimationWatchOutToZero must be called before
 		// fade-out. Otherwise alpha starts at 0 and the notice vanishes at once.
 		timeOfAnimationWatchOut += Time.deltaTime;
@@ -448,7 +448,7 @@ public partial class Level02 : MonoBehaviour
 		}
 		float alphaLinija = alpha;
 		if(timeOfAnimationWatchOut > 0.25f){
-			daLiSeObcilnoZavrsiloTeorijskiU25sekundi = true;
+			animacijaJeZavrsena = true;
 		}
         watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaLinija);  //prozirni black prati alpha
 		watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaLinija);
@@ -470,7 +470,7 @@ public partial class Level02 : MonoBehaviour
 			alpha2 = zavrsniKolorText.a * alphaLinija;  //teorijski na alpha2 postavi unity na max u zavrsnica boji tekstova
 			textUMeniju[i].color = new Color(red, green, blue, alpha2);
 		}
-		return(daLiSeObcilnoZavrsiloTeorijskiU25sekundi);
+		return(animacijaJeZavrsena);
 	}
 	//poruka na pocetku level-a
     public void AktivirajWatchOut(string[] stringoviZaWatchOut, int fontSizeNaslov, int fontSizeText){
@@ -534,11 +534,11 @@ public partial class Level02 : MonoBehaviour
     //=========================================================================
     //					RELAXED MODE NOTIFICATION W GAME
     //=========================================================================
-    public bool MouseOverRelaxedMode(GameObject xxx){
+    public bool MouseOverRelaxedMode(GameObject objekatPodKursorom){
 		bool daLiJeMOuseOverRelaxedModeOK = false;
 		// This returns true only for relaxedModeOK. MouseNotOverRelaxedMode restores the darker
 		// sprite.
-		if(relaxedModeOK == xxx){
+		if(relaxedModeOK == objekatPodKursorom){
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite; //svetliji sprite
 			daLiJeMOuseOverRelaxedModeOK = true;
 		}
@@ -549,9 +549,9 @@ public partial class Level02 : MonoBehaviour
 		relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite; //tamniji sprite
 	}
 	//PritisnutoDugme - da menja i da vraca koji je pritisnut
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx){
+	public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat){
 		int daLiJePritisnutDugmeRelaxedMode = 0;
-		if(relaxedModeOK == xxx){
+		if(relaxedModeOK == kliknutiObjekat){
 			daLiJePritisnutDugmeRelaxedMode = 1;
 		}
 		return daLiJePritisnutDugmeRelaxedMode;
@@ -563,7 +563,7 @@ public partial class Level02 : MonoBehaviour
 	//level fade in animation
 	public bool LevelFadeInRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText){
 		
-		bool daLiJeFinishedLevelFadeInAnimationU25sekundiRelaxedMode = false;
+		bool animacijaJeZavrsena = false;
 		timeOfAnimationRelaxedMode += Time.deltaTime;
 		// This is the same 0.25 s linear fade as the watch-out notice, with RGB scaled by alpha.
 		float alpha = (timeOfAnimationRelaxedMode / 0.25f); 	
@@ -572,7 +572,7 @@ public partial class Level02 : MonoBehaviour
 		}
 		float alphaLinija = alpha;
 		if(timeOfAnimationRelaxedMode > 0.25f){
-			daLiJeFinishedLevelFadeInAnimationU25sekundiRelaxedMode = true;
+			animacijaJeZavrsena = true;
 		}
 		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaLinija);  //prozirni black prati alpha  
 		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaLinija);
@@ -595,7 +595,7 @@ public partial class Level02 : MonoBehaviour
 			alpha2 = zavrsniKolorText.a * alphaLinija;  //teorijski na alpha2 postavi unity na max u zavrsnica boji tekstova
 			textUMeniju[i].color = new Color(red, green, blue, alpha2);
 		}
-		return(daLiJeFinishedLevelFadeInAnimationU25sekundiRelaxedMode);
+		return(animacijaJeZavrsena);
 	}
 	//=========================================================================
     //=========================================================================

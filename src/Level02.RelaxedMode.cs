@@ -45,7 +45,7 @@ public partial class Level02 : MonoBehaviour
 		{
 			alpha = 0;
 		}
-		float boja = alpha;
+		float vidljivost = alpha;
 		// True is returned once the whole fade has run, so the caller can stop calling and hide
 		// the menu.
 		if (timeOfAnimationRelaxedMode > 0.25f)
@@ -54,21 +54,21 @@ public partial class Level02 : MonoBehaviour
 		}
 
 		//Pozadina i OK ispred meni
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, boja);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, boja);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, vidljivost);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, vidljivost);
 
 		//Slika za level
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
 		{
-			image.color = new Color(alpha, alpha, alpha, boja);
+			image.color = new Color(alpha, alpha, alpha, vidljivost);
 		}
 
 		//Text
 		float r = zavrsniColorNaslov.r * alpha;
 		float g = zavrsniColorNaslov.g * alpha;
 		float b = zavrsniColorNaslov.b * alpha;
-		float a = zavrsniColorNaslov.a * boja;
+		float a = zavrsniColorNaslov.a * vidljivost;
 		textUMeniju[0].color = new Color(r, g, b, a);
 
 		// Rows start at 1 because row 0 is the title. textUMeniju and the array passed in must
@@ -78,7 +78,7 @@ public partial class Level02 : MonoBehaviour
 			r = zavrsniKolorText.r * alpha;
 			g = zavrsniKolorText.g * alpha;
 			b = zavrsniKolorText.b * alpha;
-			a = zavrsniKolorText.a * boja;
+			a = zavrsniKolorText.a * vidljivost;
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}
 
@@ -170,32 +170,32 @@ public partial class Level02 : MonoBehaviour
 		docpath = Application.persistentDataPath;
 		// The save file is named by a one-based number, so index 0 reads and writes
 		// "Player1.text". It must hold at least 37 characters, or the copy loop below throws.
-		string txt = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
-		string txt1 = string.Empty;
+		string playerStats = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
+		string rezPlayerStats = string.Empty;
 		for (int i = 0; i < 37; i++) //idi do karaktera 37 i od tog karaktera od novog fajla da se radi
 		{
-			txt1 = txt1 + txt[i];
+			rezPlayerStats = rezPlayerStats + playerStats[i];
 		}
 
 		// 0 is stored as '0' and every other value as '1', so the slot is always a single
 		// character.
 		if (currentPlayerTimedRelaxedMode == 0)
 		{
-			txt1 = txt1 + '0';
+			rezPlayerStats = rezPlayerStats + '0';
 		}
 		else
 		{
-			txt1 = txt1 + '1';
+			rezPlayerStats = rezPlayerStats + '1';
 		}
 
 		// Character 37 holds the mode and is replaced, so the copy resumes at 38. A 37-character
 		// file simply gets the mode appended.
-		for (int i = 38; i < txt.Length; i++)
+		for (int i = 38; i < playerStats.Length; i++)
 		{
-			txt1 = txt1 + txt[i];
+			rezPlayerStats = rezPlayerStats + playerStats[i];
 		}
 
-		File.WriteAllText(Application.persistentDataPath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", txt1);
+		File.WriteAllText(Application.persistentDataPath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", rezPlayerStats);
 	}
 
 	public void PostaviPocetneVrednostiZaAnimiranjeKlikaUPrazno()
@@ -227,7 +227,7 @@ public partial class Level02 : MonoBehaviour
 			{
 				alpha = 0;
 			}
-			float boja = alpha;
+			float vidljivost = alpha;
 			float scale = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 			if (scale < 0)
 			{
@@ -245,7 +245,7 @@ public partial class Level02 : MonoBehaviour
 			{
 				klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
 				klikUPrazno.transform.localScale = new Vector3(scale, scale, 1);
-				klikUPrazno.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, boja);
+				klikUPrazno.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, vidljivost);
 			}
 		}
 	}

@@ -45,14 +45,14 @@ public partial class Level02 : MonoBehaviour
 			aktuelnaPozicijaYPoen[i]=POEN_KOORDINATA_Y[i];
 
 		}
-		for(int xxx=0;xxx<UKUPAN_BROJ_PREDMETA;xxx++){
+		for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
 			// Each score's travel time is its straight-line distance to the point (-887, 491)
 			// divided by BRZINA_POMERANJA_POENA. For example, a score at (-587, 91) is 500 away,
 			// so at a speed of 1000 it animates for 0.5 s.
-			float vektorX2=POEN_KOORDINATA_X[xxx]-(-887f);
-			float vektorY2=POEN_KOORDINATA_Y[xxx]-491f;
+			float vektorX2=POEN_KOORDINATA_X[i]-(-887f);
+			float vektorY2=POEN_KOORDINATA_Y[i]-491f;
 			float vektorDuzina2=Mathf.Sqrt(vektorX2*vektorX2+vektorY2*vektorY2);
-			vremeAnimiranjaPoena[xxx]=vektorDuzina2/BRZINA_POMERANJA_POENA;
+			vremeAnimiranjaPoena[i]=vektorDuzina2/BRZINA_POMERANJA_POENA;
 		}
 
 		for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
@@ -162,20 +162,20 @@ public partial class Level02 : MonoBehaviour
 	}
 
 	public void PomeriElementeZbogZumiranja(){
-		Vector3 pom;
+		Vector3 vrednostMisa;
 		// While the left button is held, the previous position is kept, so the difference gives
 		// the drag distance for this frame. Without the button, old and new are made equal, so
 		// nothing moves.
 		if(Input.GetMouseButton(0)){
 			oldMousePosX=mousePosX;
 			oldMousePosY=mousePosY;
-			pom=Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			mousePosX=pom.x;
-			mousePosY=pom.y;
+			vrednostMisa=Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			mousePosX=vrednostMisa.x;
+			mousePosY=vrednostMisa.y;
 		}else{
-			pom=Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			mousePosX=pom.x;
-			mousePosY=pom.y;
+			vrednostMisa=Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			mousePosX=vrednostMisa.x;
+			mousePosY=vrednostMisa.y;
 			oldMousePosX=mousePosX;
 			oldMousePosY=mousePosY;
 		}
@@ -313,20 +313,20 @@ public partial class Level02 : MonoBehaviour
 	/// Returns true only when the object is one of the two buttons. The hovered button is
 	/// highlighted and the other is set back to normal, so only one is ever lit.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx){
-		bool xxx1=false;	
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom){
+		bool misJeIznadDugmeta=false;	
 
-		if(leaveCurrentLevelYes==xxx){
+		if(leaveCurrentLevelYes==objekatPodKursorom){
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite=mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite=mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
-			xxx1=true;
+			misJeIznadDugmeta=true;
 		}
-		if(leaveCurrentLevelNo==xxx){
+		if(leaveCurrentLevelNo==objekatPodKursorom){
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite=mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite=mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
-			xxx1=true;
+			misJeIznadDugmeta=true;
 		}
-		return xxx1;
+		return misJeIznadDugmeta;
 	}
 
 	public void MouseNotOverLeaveCurrentLevel(){
@@ -337,16 +337,16 @@ public partial class Level02 : MonoBehaviour
 	/// <summary>
 	/// 0 means neither button, 1 means yes, and 2 means no.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx){
-		int xxx1=0;
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat){
+		int pritisnutoDugme=0;
 
-		if(leaveCurrentLevelYes==xxx){
-			xxx1=1;
+		if(leaveCurrentLevelYes==kliknutiObjekat){
+			pritisnutoDugme=1;
 		}
-		if(leaveCurrentLevelNo==xxx){
-			xxx1=2;
+		if(leaveCurrentLevelNo==kliknutiObjekat){
+			pritisnutoDugme=2;
 		}
-		return xxx1;
+		return pritisnutoDugme;
 	}
 
 
@@ -359,81 +359,81 @@ public partial class Level02 : MonoBehaviour
 
 
 	public bool LevelFadeInLeaveCurrentLevel(Color zavrsniColorNaslov,Color zavrsniKolorText){
-		bool xxx=false;
+		bool animacijaJeZavrsena=false;
 		timeOfAnimationLeaveCurrentLevel+=Time.deltaTime;
-		float yyy1;
+		float osvetljenost;
 		// The fade lasts 0.25 s, with brightness and alpha equal. For example, at 0.1 s both are
 		// 0.4.
-		yyy1=timeOfAnimationLeaveCurrentLevel/0.25f;
-		if(yyy1>1f){
-			yyy1=1f;
+		osvetljenost=timeOfAnimationLeaveCurrentLevel/0.25f;
+		if(osvetljenost>1f){
+			osvetljenost=1f;
 		}
-		float xxx1=yyy1;
+		float vidljivost=osvetljenost;
 
 		// The finished flag is raised only after 0.25 s has passed, so the frame that does so
 		// already shows full colour.
 		if(timeOfAnimationLeaveCurrentLevel>0.25f){
-			xxx=true;
+			animacijaJeZavrsena=true;
 		}
-		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
-		leaveCurrentLevelYes.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
-		leaveCurrentLevelNo.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
+		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
+		leaveCurrentLevelYes.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
+		leaveCurrentLevelNo.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
 
 		// The title and the other rows are scaled toward the colours passed in, starting from
 		// transparent black.
-		float red=zavrsniColorNaslov.r*yyy1;
-		float green=zavrsniColorNaslov.g*yyy1;
-		float blue=zavrsniColorNaslov.b*yyy1;
-		float alpha=zavrsniColorNaslov.a*xxx1;
+		float red=zavrsniColorNaslov.r*osvetljenost;
+		float green=zavrsniColorNaslov.g*osvetljenost;
+		float blue=zavrsniColorNaslov.b*osvetljenost;
+		float alpha=zavrsniColorNaslov.a*vidljivost;
 		textUMeniju[0].color=new Color(red,green,blue,alpha);
 
 		for(int i=1;i<UKUPAN_BROJ_REDOVA_U_MENIJU;i++){
-				red=zavrsniKolorText.r*yyy1;
-				green=zavrsniKolorText.g*yyy1;
-				blue=zavrsniKolorText.b*yyy1;
-				alpha=zavrsniKolorText.a*xxx1;
+				red=zavrsniKolorText.r*osvetljenost;
+				green=zavrsniKolorText.g*osvetljenost;
+				blue=zavrsniKolorText.b*osvetljenost;
+				alpha=zavrsniKolorText.a*vidljivost;
 				textUMeniju[i].color=new Color(red,green,blue,alpha);
 		}
-		return xxx;
+		return animacijaJeZavrsena;
 	}
 
 	public bool LevelFadeOutLeaveCurrentLevel(Color zavrsniColorNaslov,Color zavrsniKolorText){
-		bool xxx=false;
+		bool animacijaJeZavrsena=false;
 
 		timeOfAnimationLeaveCurrentLevel+=Time.deltaTime;
-		float yyy1;
+		float osvetljenost;
 
 		// This is the reverse fade: from 1 at 0 s down to 0 at 0.25 s. For example, at 0.1 s the
 		// value is 0.6.
-		yyy1=1-timeOfAnimationLeaveCurrentLevel/0.25f;
+		osvetljenost=1-timeOfAnimationLeaveCurrentLevel/0.25f;
 
-		if(yyy1<0){
-			yyy1=0;
+		if(osvetljenost<0){
+			osvetljenost=0;
 		}
-		float xxx1=yyy1;
+		float vidljivost=osvetljenost;
 
 		if(timeOfAnimationLeaveCurrentLevel>0.25f){
-			xxx=true;
+			animacijaJeZavrsena=true;
 		}
 		
-		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
-		leaveCurrentLevelYes.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
-		leaveCurrentLevelNo.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
+		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
+		leaveCurrentLevelYes.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
+		leaveCurrentLevelNo.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
 		
-		float red=zavrsniColorNaslov.r*yyy1;
-		float green=zavrsniColorNaslov.g*yyy1;
-		float blue=zavrsniColorNaslov.b*yyy1;
-		float alpha=zavrsniColorNaslov.a*yyy1;
+		float red=zavrsniColorNaslov.r*osvetljenost;
+		float green=zavrsniColorNaslov.g*osvetljenost;
+		float blue=zavrsniColorNaslov.b*osvetljenost;
+		float alpha=zavrsniColorNaslov.a*osvetljenost;
 		textUMeniju[0].color=new Color(red,green,blue,alpha);
 		
 		for(int i=1;i<UKUPAN_BROJ_REDOVA_U_MENIJU;i++){ 
-			red=zavrsniKolorText.r*yyy1;
-			green=zavrsniKolorText.g*yyy1;
-			blue=zavrsniKolorText.b*yyy1;
-			alpha=zavrsniKolorText.a*yyy1;
+			red=zavrsniKolorText.r*osvetljenost;
+			green=zavrsniKolorText.g*osvetljenost;
+			blue=zavrsniKolorText.b*osvetljenost;
+			alpha=zavrsniKolorText.a*osvetljenost;
 			textUMeniju[i].color=new Color(red,green,blue,alpha);
 		}
-		return xxx;
+		return animacijaJeZavrsena;
 	}
 
 	/// <summary>
@@ -486,14 +486,14 @@ public partial class Level02 : MonoBehaviour
 	}
 
 
-	public bool MouseOverTimesUp(GameObject xxx){
-		bool xxx1=false;	
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom){
+		bool misJeIznadDugmeta=false;	
 		// This menu has a single button, so only that button is highlighted.
-		if(timesUpTryAgain==xxx){
+		if(timesUpTryAgain==objekatPodKursorom){
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite=mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
-			xxx1=true;
+			misJeIznadDugmeta=true;
 		}
-		return xxx1;
+		return misJeIznadDugmeta;
 	}
 
 	public void MouseNotOverTimesUp(){
@@ -503,12 +503,12 @@ public partial class Level02 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for the try-again button and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx){
-		int xxx1=0;	
-		if(timesUpTryAgain==xxx){
-			xxx1=1;
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat){
+		int pritisnutoDugme=0;	
+		if(timesUpTryAgain==kliknutiObjekat){
+			pritisnutoDugme=1;
 		}
-		return xxx1;
+		return pritisnutoDugme;
 	}
 
 
@@ -519,66 +519,66 @@ public partial class Level02 : MonoBehaviour
 
 
 	public bool LevelFadeInTimesUp(Color zavrsniColorNaslov,Color zavrsniKolorText){
-		bool xxx=false;
+		bool animacijaJeZavrsena=false;
 		timeOfAnimationTimesUp+=Time.deltaTime;
-		float yyy1;
+		float osvetljenost;
 		// Same 0.25 s fade as the leave menu, using its own timer.
-		yyy1=timeOfAnimationTimesUp/0.25f;
-		if(yyy1>1f){
-			yyy1=1f;
+		osvetljenost=timeOfAnimationTimesUp/0.25f;
+		if(osvetljenost>1f){
+			osvetljenost=1f;
 		}
-		float xxx1=yyy1;
+		float vidljivost=osvetljenost;
 		if(timeOfAnimationTimesUp>0.25f){
-			xxx=true;
+			animacijaJeZavrsena=true;
 		}
-		timesUpPozadina.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
-		timesUpTryAgain.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
+		timesUpPozadina.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
+		timesUpTryAgain.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
 
-		float red=zavrsniColorNaslov.r*yyy1;
-		float green=zavrsniColorNaslov.g*yyy1;
-		float blue=zavrsniColorNaslov.b*yyy1;
-		float alpha=zavrsniColorNaslov.a*yyy1;
+		float red=zavrsniColorNaslov.r*osvetljenost;
+		float green=zavrsniColorNaslov.g*osvetljenost;
+		float blue=zavrsniColorNaslov.b*osvetljenost;
+		float alpha=zavrsniColorNaslov.a*osvetljenost;
 		textUMeniju[0].color=new Color(red,green,blue,alpha);
 
 		for(int i=1;i<UKUPAN_BROJ_REDOVA_U_MENIJU;i++){ 
-				red=zavrsniKolorText.r*yyy1;
-				green=zavrsniKolorText.g*yyy1;
-				blue=zavrsniKolorText.b*yyy1;
-				alpha=zavrsniKolorText.a*yyy1;
+				red=zavrsniKolorText.r*osvetljenost;
+				green=zavrsniKolorText.g*osvetljenost;
+				blue=zavrsniKolorText.b*osvetljenost;
+				alpha=zavrsniKolorText.a*osvetljenost;
 				textUMeniju[i].color=new Color(red,green,blue,alpha);
 		}
-		return xxx;
+		return animacijaJeZavrsena;
 	}
 
 	public bool LevelFadeOutTimesUp(Color zavrsniColorNaslov,Color zavrsniKolorText){
-		bool xxx=false;
+		bool animacijaJeZavrsena=false;
 
 		timeOfAnimationTimesUp+=Time.deltaTime;
-		float yyy1;
-		yyy1=1-timeOfAnimationTimesUp/0.25f;
-		if(yyy1<0){
-			yyy1=0;
+		float osvetljenost;
+		osvetljenost=1-timeOfAnimationTimesUp/0.25f;
+		if(osvetljenost<0){
+			osvetljenost=0;
 		}
-		float xxx1=yyy1;
+		float vidljivost=osvetljenost;
 		if(timeOfAnimationTimesUp>0.25f){
-			xxx=true;
+			animacijaJeZavrsena=true;
 		}
-		timesUpPozadina.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
-		timesUpTryAgain.GetComponent<Renderer>().material.color=new Color(yyy1,yyy1,yyy1,xxx1);
+		timesUpPozadina.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
+		timesUpTryAgain.GetComponent<Renderer>().material.color=new Color(osvetljenost,osvetljenost,osvetljenost,vidljivost);
 
-		float red=zavrsniColorNaslov.r*yyy1;
-		float green=zavrsniColorNaslov.g*yyy1;
-		float blue=zavrsniColorNaslov.b*yyy1;
-		float alpha=zavrsniColorNaslov.a*yyy1;
+		float red=zavrsniColorNaslov.r*osvetljenost;
+		float green=zavrsniColorNaslov.g*osvetljenost;
+		float blue=zavrsniColorNaslov.b*osvetljenost;
+		float alpha=zavrsniColorNaslov.a*osvetljenost;
 		textUMeniju[0].color=new Color(red,green,blue,alpha);
 
 		for(int i=1;i<UKUPAN_BROJ_REDOVA_U_MENIJU;i++){ 
-			red=zavrsniKolorText.r*yyy1;
-			green=zavrsniKolorText.g*yyy1;
-			blue=zavrsniKolorText.b*yyy1;
-			alpha=zavrsniKolorText.a*yyy1;
+			red=zavrsniKolorText.r*osvetljenost;
+			green=zavrsniKolorText.g*osvetljenost;
+			blue=zavrsniKolorText.b*osvetljenost;
+			alpha=zavrsniKolorText.a*osvetljenost;
 			textUMeniju[i].color=new Color(red,green,blue,alpha);
 		}
-		return xxx;
+		return animacijaJeZavrsena;
 	}
 }

@@ -364,10 +364,9 @@ animacija2HintUToku[i] = false;
 animacija3HintUToku[i] = false;
 }
 for(int i = 0; i < 8; i++) {
-float pomocniKoeficijent = i * 0.08f;
 trenutnaPozicijaXZvezdiceZaHint[i] = -927;
 trenutnaPozicijaYZvezdiceZaHint[i] = -512;
-alphaZvezdiceZaHint[i] = 1 - pomocniKoeficijent;
+alphaZvezdiceZaHint[i] = 1 - i * 0.08f;
 }
 sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
 sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
@@ -486,17 +485,17 @@ zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZve
 // Each item's point value picks which points prefab to show. Any value that matches none of the
 // three checks falls back to prefab 0.
 for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-int nizIndexa = 0;
+int indexZaPoene = 0;
 if(brojPoenaPredmeta[i] == 100) {
-nizIndexa = 0;
+indexZaPoene = 0;
 }
 if(brojPoenaPredmeta[i] == 250) {
-nizIndexa = 1;
+indexZaPoene = 1;
 }
 if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
-nizIndexa = 2;
+indexZaPoene = 2;
 }
-prikazPoena[i] = (GameObject)Instantiate(mustraPrikazPoena[nizIndexa], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
+prikazPoena[i] = (GameObject)Instantiate(mustraPrikazPoena[indexZaPoene], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
 }
 
 for(int i = 0; i < 1200; i++) {

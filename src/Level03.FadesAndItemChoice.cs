@@ -282,10 +282,10 @@ public partial class Level03 : MonoBehaviour
 	public bool LevelFadeInImenaPredmeta(bool cheatOn)
 	{
 		bool animacijazavrsena = false;
-		bool cheatOn2 = cheatOn;
+		bool cheatOnLokal = cheatOn;
 		float[] vrednost = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 		float[] vrednostAlpha = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
-		float[] scaleIspina = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+		float[] zumiranjeIspisaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 		timeOfAnimationFadeIn += Time.deltaTime;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
@@ -315,7 +315,7 @@ public partial class Level03 : MonoBehaviour
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			scaleIspina[i] = 1.0f;
+			zumiranjeIspisaPredmeta[i] = 1.0f;
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
@@ -324,15 +324,15 @@ public partial class Level03 : MonoBehaviour
 			// below 1.
 			if (timeZaIspisImenaPredmeta[i] < (UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA * 0.6f))
 			{
-				scaleIspina[i] = 0.8f + 0.5f * timeZaIspisImenaPredmeta[i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+				zumiranjeIspisaPredmeta[i] = 0.8f + 0.5f * timeZaIspisImenaPredmeta[i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 			}
 			else
 			{
-				scaleIspina[i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta[i] - (UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA * 0.6f))
+				zumiranjeIspisaPredmeta[i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta[i] - (UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA * 0.6f))
 					                 / (UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA / 3.0f)
 					                 / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
-				if (scaleIspina[i] < 1.0f)
-					scaleIspina[i] = 1.0f;
+				if (zumiranjeIspisaPredmeta[i] < 1.0f)
+					zumiranjeIspisaPredmeta[i] = 1.0f;
 			}
 		}
 		// Forces every name to exactly scale 1 at the end, so no label is left slightly enlarged.
@@ -340,24 +340,24 @@ public partial class Level03 : MonoBehaviour
 		{
 			for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 			{
-				scaleIspina[i] = 1.0f;
+				zumiranjeIspisaPredmeta[i] = 1.0f;
 			}
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			if (cheatOn2 == true)
+			if (cheatOnLokal == true)
 			{
 				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
 					ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, vrednostAlpha[i]);
 					// The horizontal scale is multiplied by the per-slot width factor, while the
 					// vertical scale uses only the pop value.
-					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspina[i]*scaleIspisaPredmeta[i], scaleIspina[i], 1.0f);
+					ispisPredmeta[i].transform.localScale = new Vector3(zumiranjeIspisaPredmeta[i]*scaleIspisaPredmeta[i], zumiranjeIspisaPredmeta[i], 1.0f);
 				}
 				else
 				{
 					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, vrednostAlpha[i]);
-					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspina[i]*scaleIspisaPredmeta[i], scaleIspina[i], 1.0f);
+					ispisPredmeta[i].transform.localScale = new Vector3(zumiranjeIspisaPredmeta[i]*scaleIspisaPredmeta[i], zumiranjeIspisaPredmeta[i], 1.0f);
 				}
 			}
 			else
@@ -365,12 +365,12 @@ public partial class Level03 : MonoBehaviour
 				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
 					ispisPredmeta[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
-					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspina[i]*scaleIspisaPredmeta[i], scaleIspina[i], 1.0f);
+					ispisPredmeta[i].transform.localScale = new Vector3(zumiranjeIspisaPredmeta[i]*scaleIspisaPredmeta[i], zumiranjeIspisaPredmeta[i], 1.0f);
 				}
 				else
 				{
 					ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, vrednostAlpha[i]);
-					ispisPredmeta[i].transform.localScale = new Vector3(scaleIspina[i]*scaleIspisaPredmeta[i], scaleIspina[i], 1.0f);
+					ispisPredmeta[i].transform.localScale = new Vector3(zumiranjeIspisaPredmeta[i]*scaleIspisaPredmeta[i], zumiranjeIspisaPredmeta[i], 1.0f);
 				}
 			}
 		}
@@ -483,8 +483,8 @@ public partial class Level03 : MonoBehaviour
 	{
 		// Reads the timed or relaxed setting for the active player before anything else, because
 		// the time label at the end of this method depends on it.
-		bool cheatOn2 = cheatOn;
-		int cheatOnSwitch2 = cheatOnSwitch;
+		bool cheatOnLokal = cheatOn;
+		int cheatOnSwitchLokal = cheatOnSwitch;
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		if (uzetiSnimljenePodatke == true)
 		{
@@ -492,7 +492,7 @@ public partial class Level03 : MonoBehaviour
 			// so neither reset branch below runs.
 			UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);
 		}
-		else if (cheatOn2 == false)
+		else if (cheatOnLokal == false)
 		{
 			// A new random game starts with score, stars and full timed-mode time reset, whichever
 			// mode is active.
@@ -557,8 +557,8 @@ public partial class Level03 : MonoBehaviour
 			// Test mode takes a fixed consecutive block, e.g. switch 2 with twelve items marks
 			// indices 24 to 35. (cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE must not
 			// exceed UKUPAN_BROJ_PREDMETA, or the array index runs out of range.
-			for (int i = cheatOnSwitch2 * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
-				i < (cheatOnSwitch2+1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
+			for (int i = cheatOnSwitchLokal * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
+				i < (cheatOnSwitchLokal+1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
 				i++)
 			{
 				currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
@@ -604,12 +604,12 @@ public partial class Level03 : MonoBehaviour
 			// UKUPAN_BROJ_REDOVA_U_MENIJU.
 			int min = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA; 
 			int sek = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA; 
-			int jed1 = sek % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int des1 = (sek - jed1) / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int jed2 = min % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int des2 = (min - jed2) / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + System.Convert.ToString(des2) + System.Convert.ToString(jed2) + ":" +
-				System.Convert.ToString(des1) + System.Convert.ToString(jed1);
+			int jediniceSekundi = sek % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int desetineSekundi = (sek - jediniceSekundi) / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int jediniceMinuta = min % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int desetineMinuta = (min - jediniceMinuta) / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" +
+				System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
 		}
 		// DODATNA PODEŠAVANJA
 		textScore.text = System.Convert.ToString(currentPlayerBrojPoena);

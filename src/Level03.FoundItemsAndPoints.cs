@@ -154,7 +154,7 @@ public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton (int cheatOnSwitch)
 /// Returns true when the cursor is over a sought, unfound item or over a button. Hovering one
 /// button puts the other two back to their normal sprite.
 /// </summary>
-public bool MouseOver(GameObject xxx)
+public bool MouseOver(GameObject objekatPodKursorom)
 	{
 
  	// Zoom sprites come in pairs: 0/1 when zoom is off and 2/3 when it is on. The second of each
@@ -171,7 +171,7 @@ public bool MouseOver(GameObject xxx)
 	
 	for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
-		if(predmeti[i]==xxx && currentPlayerDaLiSeTraziDatiPredmet[i]==1 && currentPlayerDaLiJeNadjenDatiPredmet[i]==0)
+		if(predmeti[i]==objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet[i]==1 && currentPlayerDaLiJeNadjenDatiPredmet[i]==0)
 			{
 			MouseOverIndikator=true;
 			}
@@ -179,7 +179,7 @@ public bool MouseOver(GameObject xxx)
 
 
 
-	if(backToMainMenu== xxx)
+	if(backToMainMenu== objekatPodKursorom)
 		{
 		backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 		hintHint.GetComponent<SpriteRenderer>().sprite=mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -188,7 +188,7 @@ public bool MouseOver(GameObject xxx)
 		}	
 
 
-	if(zoomIn== xxx)
+	if(zoomIn== objekatPodKursorom)
 		{
 		zoomIn.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[zoomingClosenessIndicator+1].GetComponent<SpriteRenderer>().sprite;
 		backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -201,7 +201,7 @@ public bool MouseOver(GameObject xxx)
 
 	// The hint button counts as hovered only when the room has a hint and the charge time has been
 	// reached. Otherwise it stays unhighlighted.
-	if(hintHint== xxx  && DaLiPostojiHintUProstoriji()==true)
+	if(hintHint== objekatPodKursorom  && DaLiPostojiHintUProstoriji()==true)
 		{
 		if(trenutnoVremePunjenjaHint>=UKUPNO_VREME_PUNJENJA_HINT )
 			{hintHint.GetComponent<SpriteRenderer>().sprite=mustraHint[1].GetComponent<SpriteRenderer>().sprite;
@@ -233,7 +233,7 @@ public void MouseNotOver()
 
 
 
-public bool MouseOverZoomIn(GameObject xxx)
+public bool MouseOverZoomIn(GameObject objekatPodKursorom)
 	{
 
  	int zoomingClosenessIndicator=0;
@@ -248,7 +248,7 @@ public bool MouseOverZoomIn(GameObject xxx)
 	
 	
 
-	if(zoomIn== xxx)
+	if(zoomIn== objekatPodKursorom)
 		{
 		zoomIn.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[zoomingClosenessIndicator+1].GetComponent<SpriteRenderer>().sprite;
 		backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -279,27 +279,27 @@ public void MouseNotOverZoomIn()
 	}
 
 	
-public int PritisnutoDugme(GameObject xxx)
+public int PritisnutoDugme(GameObject kliknutiObjekat)
 	{
 	
 	// Return codes: -10 for nothing, 101 for hint, 109 for back, 102 for zoom, otherwise the index
 	// of the clicked item. Later checks overwrite earlier ones.
 	int IndikatorPritisnutogDugmeta=-10;
 
-	if(hintHint== xxx && DaLiPostojiHintUProstoriji()==true)
+	if(hintHint== kliknutiObjekat && DaLiPostojiHintUProstoriji()==true)
 		{IndikatorPritisnutogDugmeta=101;}
 
-	if(backToMainMenu== xxx)
+	if(backToMainMenu== kliknutiObjekat)
 		{IndikatorPritisnutogDugmeta=109;}
 	
 
-	if(zoomIn== xxx)
+	if(zoomIn== kliknutiObjekat)
 		{IndikatorPritisnutogDugmeta=102;}
 	
 
 	for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
-		if(predmeti[i]==xxx && currentPlayerDaLiSeTraziDatiPredmet[i]==1 && currentPlayerDaLiJeNadjenDatiPredmet[i]==0)
+		if(predmeti[i]==kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i]==1 && currentPlayerDaLiJeNadjenDatiPredmet[i]==0)
 			{
 			IndikatorPritisnutogDugmeta=i;	
 			}
@@ -317,7 +317,7 @@ public int PritisnutoDugme(GameObject xxx)
 //*************DEO 3 Animacija nadjenog predmeta
 public void PostaviParametreZaPocetakAnimacije(int i,bool cheatOn)
 	{
-	var cheatOnSwitch=cheatOn;
+	var cheatOnLokal=cheatOn;
 
 	// Marks the item found before the name lookup. brojac counts sought items up to and including
 	// i, which gives i's name slot. For example, if items 2, 5 and 9 are sought and i is 5, brojac
@@ -332,7 +332,7 @@ public void PostaviParametreZaPocetakAnimacije(int i,bool cheatOn)
 
 
 
-if(cheatOnSwitch==true)
+if(cheatOnLokal==true)
 	{
 	// With cheating on, the name turns red and its circle is hidden. Otherwise the name is made
 	// fully transparent.
@@ -417,14 +417,14 @@ public void AnimirajNadjenePredmete()
 			else
 				{
 				float valueOfScale;
-				float valueHelper=(1+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;
+				float najvecaSkala=(1+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;
 				// Shrinks from the stage-1 peak to 0 over UKUPNO_VREME_ANIMIRANJA_2 while spinning
 				// 1500 degrees per second.
-				valueOfScale=valueHelper-valueHelper*timeOfAnimation2[j]/UKUPNO_VREME_ANIMIRANJA_2;
+				valueOfScale=najvecaSkala-najvecaSkala*timeOfAnimation2[j]/UKUPNO_VREME_ANIMIRANJA_2;
 				predmeti[j].transform.localScale=new Vector3(valueOfScale,valueOfScale,1);
 				
-				float roatation = timeOfAnimation2[j]*1500;
-				predmeti[j].transform.localEulerAngles =new Vector3 (0,0,roatation );
+				float ugao = timeOfAnimation2[j]*1500;
+				predmeti[j].transform.localEulerAngles =new Vector3 (0,0,ugao );
 				}
 			}
 
@@ -547,14 +547,12 @@ public void AnimirajPoene()
 			else
 				{
 	
-				float xx=-647;
 				float xPocetnaKoordinata=aktuelnaPozicijaXPoen[j];
-				float xKrajnjaKoordinata=xx;
+				float xKrajnjaKoordinata=-647;
 				float xTrenutnaKoordinata=xPocetnaKoordinata+(xKrajnjaKoordinata-xPocetnaKoordinata)*(timeOfAnimationPoeni[j]/vremeAnimiranjaPoena[j]);
 				
-				float yy=+534;
 				float yPocetnaKoordinata=aktuelnaPozicijaYPoen[j];
-				float yKrajnjaKoordinata=yy;
+				float yKrajnjaKoordinata=+534;
 				float yTrenutnaKoordinata=yPocetnaKoordinata+(yKrajnjaKoordinata-yPocetnaKoordinata)*(timeOfAnimationPoeni[j]/vremeAnimiranjaPoena[j]);
 				
 				prikazPoena[j].transform.localScale=new Vector3(vrednostZumiranja,vrednostZumiranja,1);
@@ -832,12 +830,12 @@ public void PostaviPocetneVrednostiZaZanimacijuLeptir()
 	{
 	// A roll from 0 to 99 chooses the direction. Below the threshold, zanimacijaLeptir crosses
 	// right to left from 1300 to -1300. Otherwise zanimacijaLeptirBlue crosses left to right.
-	int rndPsssrendom = UnityEngine.Random.Range(0,100);
+	int randomBroj = UnityEngine.Random.Range(0,100);
 	zanimacijaUTokuLeptir=true;
 	timeOfAnimationZanimacijeLeptir=0;
 	protekloVremeOdPrethodneZanimacijeLeptir=0;
 	scaleLeptir=SCALE_NORMAL_LEPTIR*vrednostZumiranja;
-		if(rndPsssrendom<MAX_BROJ_ZVEZDICA_PO_POENU)
+		if(randomBroj<MAX_BROJ_ZVEZDICA_PO_POENU)
 		   {
 			   redniBrojZanimacijeLeptir=1;
 			   protekloVremeNakonPromeneSmeraLeptira=0;
@@ -856,7 +854,7 @@ public void PostaviPocetneVrednostiZaZanimacijuLeptir()
 
 		   }
 
-       if(rndPsssrendom>=MAX_BROJ_ZVEZDICA_PO_POENU)
+       if(randomBroj>=MAX_BROJ_ZVEZDICA_PO_POENU)
 		   {
 			   redniBrojZanimacijeLeptir=2;
 			   protekloVremeNakonPromeneSmeraLeptira=0;

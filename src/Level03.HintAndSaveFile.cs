@@ -250,7 +250,7 @@ public partial class Level03 : MonoBehaviour {
 			pocetnaPozicijaYHint = -512f;
 			
 			int brojAktivnihHintova=0;
-			int pomBrojac=0;
+			int brojacPredmeta=0;
 			int[] niz = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 			
 			// trenutni juzer trazi preticaj predmet
@@ -258,17 +258,17 @@ public partial class Level03 : MonoBehaviour {
 				// Collects the indices of items that are sought and not yet found. At most
 				// UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE of them fit in niz.
 				if(currentPlayerDaLiSeTraziDatiPredmet[i]==1 && currentPlayerDaLiJeNadjenDatiPredmet[i]==0) {
-					niz[pomBrojac] = i;
-					pomBrojac++;
+					niz[brojacPredmeta] = i;
+					brojacPredmeta++;
 					brojAktivnihHintova++;
 				}
 			}
 			
 			// sad se nasumce bira jedan aktivan hint
-			int pomNumber = Random.Range(0,brojAktivnihHintova);
-			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[niz[pomNumber]];
-			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[niz[pomNumber]];
-			redniBrojPredmetaNaKojiPokazujeHint = niz[pomNumber];
+			int random = Random.Range(0,brojAktivnihHintova);
+			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[niz[random]];
+			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[niz[random]];
+			redniBrojPredmetaNaKojiPokazujeHint = niz[random];
 			
 			
 			for(int i=0;i<8;i++) {
@@ -367,7 +367,7 @@ public partial class Level03 : MonoBehaviour {
 		
 		int zavrsenLevel = levelZavrsen;
 		string readText;
-		string pomString = "A2";
+		string progressFile = "A2";
 		// 2 bajta
 		docpath = Application.persistentDataPath;
 		// The file must exist and be at least 2200 characters long, because fixed offsets up to
@@ -377,150 +377,150 @@ public partial class Level03 : MonoBehaviour {
 		// Offsets 0-19 are kept as read, except the first two characters, which are always written
 		// as "A2".
 		for(int i=2;i<20;i++) {
-			pomString= pomString+readText[i];
+			progressFile= progressFile+readText[i];
 		}
 		int prviZadnjiOtkljucanLevel = brojLevela;
 		
-		int pom1; // prvi broj
-		int pom2; // drugi broj 
-		int pom3;
+		int stoticeBrojaLevela; // prvi broj
+		int deseticeBrojaLevela; // drugi broj 
+		int jediniceBrojaLevela;
 		// Splits brojLevela into three decimal digits, e.g. 754 gives 7, 5, 4. A value of 1000 or
-		// more makes pom1 two digits and shifts every later field.
-		pom1 = prviZadnjiOtkljucanLevel/100; // celobrojno deljenje
+		// more makes stoticeBrojaLevela two digits and shifts every later field.
+		stoticeBrojaLevela = prviZadnjiOtkljucanLevel/100; // celobrojno deljenje
 		prviZadnjiOtkljucanLevel = prviZadnjiOtkljucanLevel%100;
-		pom2 = prviZadnjiOtkljucanLevel/10;
+		deseticeBrojaLevela = prviZadnjiOtkljucanLevel/10;
 		prviZadnjiOtkljucanLevel = prviZadnjiOtkljucanLevel%10;
-		pom3 = prviZadnjiOtkljucanLevel;
+		jediniceBrojaLevela = prviZadnjiOtkljucanLevel;
 		
-		int drugiZadnjiOtkljucanLevel;
+		int maxLevelIzFajla;
 		
 		// level zavrsen 2: 20, 21, 22
 		if(zavrsenLevel == 1) {
-			 drugiZadnjiOtkljucanLevel = (readText[20]-48)*100+(readText[21]-48)*10+(readText[22]-48);
-			if(drugiZadnjiOtkljucanLevel > brojLevela ) {
-				pomString= pomString+readText[20];
+			 maxLevelIzFajla = (readText[20]-48)*100+(readText[21]-48)*10+(readText[22]-48);
+			if(maxLevelIzFajla > brojLevela ) {
+				progressFile= progressFile+readText[20];
 			
-				pomString= pomString+readText[21];
+				progressFile= progressFile+readText[21];
 			
 			
-				pomString= pomString+readText[22];
+				progressFile= progressFile+readText[22];
 			
 			} else {
-				pomString= pomString+System.Convert.ToString(pom1);
-				pomString= pomString+System.Convert.ToString(pom2);
-				pomString= pomString+System.Convert.ToString(pom3);
+				progressFile= progressFile+System.Convert.ToString(stoticeBrojaLevela);
+				progressFile= progressFile+System.Convert.ToString(deseticeBrojaLevela);
+				progressFile= progressFile+System.Convert.ToString(jediniceBrojaLevela);
 			}
 		} else {
-			pomString= pomString+readText[20];
+			progressFile= progressFile+readText[20];
 			
-			pomString= pomString+readText[21];
+			progressFile= progressFile+readText[21];
 			
-			pomString= pomString+readText[22];
+			progressFile= progressFile+readText[22];
 		}
 		
 		prviZadnjiOtkljucanLevel = brojLevela;
 		
-		pom1 = prviZadnjiOtkljucanLevel/100; // celobrojno deljenje
+		stoticeBrojaLevela = prviZadnjiOtkljucanLevel/100; // celobrojno deljenje
 		prviZadnjiOtkljucanLevel = prviZadnjiOtkljucanLevel%100;
-		pom2 = prviZadnjiOtkljucanLevel/10;
+		deseticeBrojaLevela = prviZadnjiOtkljucanLevel/10;
 		prviZadnjiOtkljucanLevel = prviZadnjiOtkljucanLevel%10;
-		pom3 = prviZadnjiOtkljucanLevel;
+		jediniceBrojaLevela = prviZadnjiOtkljucanLevel;
 		// Offsets 23-25 are "000" on a win, and brojLevela otherwise.
 		if(zavrsenLevel == 1) {
-			pomString = pomString+"0";
-			pomString = pomString+"0";
-			pomString = pomString+"0";
+			progressFile = progressFile+"0";
+			progressFile = progressFile+"0";
+			progressFile = progressFile+"0";
 		} else {
-			pomString = pomString+System.Convert.ToString(pom1);
-			pomString = pomString+System.Convert.ToString(pom2);
-			pomString = pomString+System.Convert.ToString(pom3);
+			progressFile = progressFile+System.Convert.ToString(stoticeBrojaLevela);
+			progressFile = progressFile+System.Convert.ToString(deseticeBrojaLevela);
+			progressFile = progressFile+System.Convert.ToString(jediniceBrojaLevela);
 		}
 		
 		
-		int v1;
-		int v2;
-		int v3;
-		int v4;
-		int v5;
-		int v6;
-		int v7;
+		int milioniBrojaPoena;
+		int stotineHiljadaBrojaPoena;
+		int desetineHiljadaBrojaPoena;
+		int hiljadeBrojaPoena;
+		int stoticeBrojaPoena;
+		int deseticeBrojaPoena;
+		int jediniceBrojaPoena;
 		// Offsets 26-32 hold the points as seven digits, the same ones
 		// UzmiPodatkeOProgresuIgracaIzFajla reads. On a win they are zeroed. Points of 10,000,000
-		// or more would make v1 two digits.
+		// or more would make milioniBrojaPoena two digits.
 		int BrojPoena = currentPlayerBrojPoena; // 7 karaktera
-		v1 = BrojPoena/1000000; 
+		milioniBrojaPoena = BrojPoena/1000000; 
 		BrojPoena = BrojPoena%1000000;
-		v2 = BrojPoena/100000;
+		stotineHiljadaBrojaPoena = BrojPoena/100000;
 		BrojPoena = BrojPoena%100000;
-		v3 = BrojPoena/10000;
+		desetineHiljadaBrojaPoena = BrojPoena/10000;
 		BrojPoena = BrojPoena%10000;
-		v4 = BrojPoena/1000;
+		hiljadeBrojaPoena = BrojPoena/1000;
 		BrojPoena = BrojPoena%1000;
-		v5 = BrojPoena/100;
+		stoticeBrojaPoena = BrojPoena/100;
 		BrojPoena = BrojPoena%100;
-		v6 = BrojPoena/10;
+		deseticeBrojaPoena = BrojPoena/10;
 		BrojPoena = BrojPoena%10;
-		v7 = BrojPoena;
+		jediniceBrojaPoena = BrojPoena;
 		if(zavrsenLevel == 1) {
-			pomString = pomString+"0000000";
+			progressFile = progressFile+"0000000";
 		} else {
-			pomString = pomString+System.Convert.ToString(v1);
-			pomString = pomString+System.Convert.ToString(v2);
-			pomString = pomString+System.Convert.ToString(v3);
-			pomString = pomString+System.Convert.ToString(v4);
-			pomString = pomString+System.Convert.ToString(v5);
-			pomString = pomString+System.Convert.ToString(v6);
-			pomString = pomString+System.Convert.ToString(v7);
+			progressFile = progressFile+System.Convert.ToString(milioniBrojaPoena);
+			progressFile = progressFile+System.Convert.ToString(stotineHiljadaBrojaPoena);
+			progressFile = progressFile+System.Convert.ToString(desetineHiljadaBrojaPoena);
+			progressFile = progressFile+System.Convert.ToString(hiljadeBrojaPoena);
+			progressFile = progressFile+System.Convert.ToString(stoticeBrojaPoena);
+			progressFile = progressFile+System.Convert.ToString(deseticeBrojaPoena);
+			progressFile = progressFile+System.Convert.ToString(jediniceBrojaPoena);
 		}
 		
 		
-		int MilisecundeIgranjaUTimeMode;
+		int sekundeIgranjaUTimeMode;
 		if(zavrsenLevel == 1) {
-			MilisecundeIgranjaUTimeMode = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			sekundeIgranjaUTimeMode = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		} else {
-			MilisecundeIgranjaUTimeMode = currentPlayerPreostaloVreme;
+			sekundeIgranjaUTimeMode = currentPlayerPreostaloVreme;
 		}
 		// vremeIgranjaTimeMode 4 bajta
-		int o2 = MilisecundeIgranjaUTimeMode%60;
-		int o1 = MilisecundeIgranjaUTimeMode/60;
-		int q1 = o1/10;
-		o1 = o1%10;
-		int q2 = o2/10;
-		o2 = o2%10;
-		pomString = pomString+System.Convert.ToString(q1);
-		pomString = pomString+System.Convert.ToString(o1);
-		pomString = pomString+System.Convert.ToString(q2);
-		pomString = pomString+System.Convert.ToString(o2);
+		int sekunde = sekundeIgranjaUTimeMode%60;
+		int minuti = sekundeIgranjaUTimeMode/60;
+		int desetineMinuta = minuti/10;
+		minuti = minuti%10;
+		int desetineSekundi = sekunde/10;
+		sekunde = sekunde%10;
+		progressFile = progressFile+System.Convert.ToString(desetineMinuta);
+		progressFile = progressFile+System.Convert.ToString(minuti);
+		progressFile = progressFile+System.Convert.ToString(desetineSekundi);
+		progressFile = progressFile+System.Convert.ToString(sekunde);
 		// vremeIgranjaTimeMode 4 bajta
 		
 		
-		pomString = pomString+System.Convert.ToString(currentPlayerTimedRelaxedMode);
+		progressFile = progressFile+System.Convert.ToString(currentPlayerTimedRelaxedMode);
 		// Offsets 38-40 are kept as read. Offsets 41-43 then always get brojLevela.
-		pomString = pomString+readText[38];
-		pomString = pomString+readText[39];
-		pomString = pomString+readText[40];
+		progressFile = progressFile+readText[38];
+		progressFile = progressFile+readText[39];
+		progressFile = progressFile+readText[40];
 		
 		prviZadnjiOtkljucanLevel = brojLevela;
-		pom1 = prviZadnjiOtkljucanLevel/100; // celobrojno deljenje
+		stoticeBrojaLevela = prviZadnjiOtkljucanLevel/100; // celobrojno deljenje
 		prviZadnjiOtkljucanLevel = prviZadnjiOtkljucanLevel%100;
-		pom2 = prviZadnjiOtkljucanLevel/10;
+		deseticeBrojaLevela = prviZadnjiOtkljucanLevel/10;
 		prviZadnjiOtkljucanLevel = prviZadnjiOtkljucanLevel%10;
-		pom3 = prviZadnjiOtkljucanLevel;
-		pomString = pomString+System.Convert.ToString(pom1);
-		pomString = pomString+System.Convert.ToString(pom2);
-		pomString = pomString+System.Convert.ToString(pom3);
+		jediniceBrojaLevela = prviZadnjiOtkljucanLevel;
+		progressFile = progressFile+System.Convert.ToString(stoticeBrojaLevela);
+		progressFile = progressFile+System.Convert.ToString(deseticeBrojaLevela);
+		progressFile = progressFile+System.Convert.ToString(jediniceBrojaLevela);
 		
 		// 44-100
 		for(int i=44;i<100;i++) {
-			pomString= pomString+readText[i];
+			progressFile= progressFile+readText[i];
 		}
 		// 100-220
 		for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++) {
 			if(zavrsenLevel == 1) {
-				pomString = pomString + "00"; // da bi prvi i drugi broj bili 00
+				progressFile = progressFile + "00"; // da bi prvi i drugi broj bili 00
 			} else {
-				pomString = pomString+System.Convert.ToString(currentPlayerDaLiSeTraziDatiPredmet[i]);
-				pomString = pomString+System.Convert.ToString(currentPlayerDaLiJeNadjenDatiPredmet[i]);
+				progressFile = progressFile+System.Convert.ToString(currentPlayerDaLiSeTraziDatiPredmet[i]);
+				progressFile = progressFile+System.Convert.ToString(currentPlayerDaLiJeNadjenDatiPredmet[i]);
 			}
 		}
 		
@@ -529,7 +529,7 @@ public partial class Level03 : MonoBehaviour {
 		
 		// 220-300
 		for(int i=220;i<300;i++) {
-			pomString= pomString+readText[i];
+			progressFile= progressFile+readText[i];
 		}
 		
 		// 300-420
@@ -540,76 +540,76 @@ public partial class Level03 : MonoBehaviour {
 					// replaced only when the new count is higher.
 					int NumOfStars = readText[300+i]-48;
 					if(currentPlayerOsvojenBrojZvezdica > NumOfStars) {
-						pomString = pomString+System.Convert.ToString(currentPlayerOsvojenBrojZvezdica);
+						progressFile = progressFile+System.Convert.ToString(currentPlayerOsvojenBrojZvezdica);
 					} else {
-						pomString= pomString+readText[300+i];
+						progressFile= progressFile+readText[300+i];
 					}
 				} else {
-					pomString= pomString+readText[300+i];
+					progressFile= progressFile+readText[300+i];
 				}
 			} else {
-				pomString= pomString+readText[300+i];
+				progressFile= progressFile+readText[300+i];
 			}
 		}
 		// 420-1000
 		for(int i=420;i<1000;i++) {
-			pomString= pomString+readText[i];
+			progressFile= progressFile+readText[i];
 		}
 		// 1000-2200
 		for(int i=0;i<UKUPAN_BROJ_NIVOA;i++) {
 			
 			if(i==brojLevela-1 && levelZavrsen == 1) {
 				
-				int drugiBrojPoenaUFajlu = 1000000*(readText[1000+10*i]-48)+100000*(readText[1000+10*i+1]-48)+10000*(readText[1000+10*i+2]-48)+1000*(readText[1000+10*i+3]-48)+100*(readText[1000+10*i+4]-48)+10*(readText[1000+10*i+5]-48)+1*(readText[1000+10*i+6]-48);
-				if(currentPlayerBrojPoena > drugiBrojPoenaUFajlu) {
+				int najboljiBrojPoenaIzFajla = 1000000*(readText[1000+10*i]-48)+100000*(readText[1000+10*i+1]-48)+10000*(readText[1000+10*i+2]-48)+1000*(readText[1000+10*i+3]-48)+100*(readText[1000+10*i+4]-48)+10*(readText[1000+10*i+5]-48)+1*(readText[1000+10*i+6]-48);
+				if(currentPlayerBrojPoena > najboljiBrojPoenaIzFajla) {
 					BrojPoena = currentPlayerBrojPoena; // 7 karaktera
-					v1 = BrojPoena/1000000; 
+					milioniBrojaPoena = BrojPoena/1000000; 
 					BrojPoena = BrojPoena%1000000;
-					v2 = BrojPoena/100000;
+					stotineHiljadaBrojaPoena = BrojPoena/100000;
 					BrojPoena = BrojPoena%100000;
-					v3 = BrojPoena/10000;
+					desetineHiljadaBrojaPoena = BrojPoena/10000;
 					BrojPoena = BrojPoena%10000;
-					v4 = BrojPoena/1000;
+					hiljadeBrojaPoena = BrojPoena/1000;
 					BrojPoena = BrojPoena%1000;
-					v5 = BrojPoena/100;
+					stoticeBrojaPoena = BrojPoena/100;
 					BrojPoena = BrojPoena%100;
-					v6 = BrojPoena/10;
+					deseticeBrojaPoena = BrojPoena/10;
 					BrojPoena = BrojPoena%10;
-					v7 = BrojPoena;
+					jediniceBrojaPoena = BrojPoena;
 					
-					pomString = pomString+System.Convert.ToString(v1);
-					pomString = pomString+System.Convert.ToString(v2);
-					pomString = pomString+System.Convert.ToString(v3);
-					pomString = pomString+System.Convert.ToString(v4);
-					pomString = pomString+System.Convert.ToString(v5);
-					pomString = pomString+System.Convert.ToString(v6);
-					pomString = pomString+System.Convert.ToString(v7);
-					pomString = pomString+"000";
+					progressFile = progressFile+System.Convert.ToString(milioniBrojaPoena);
+					progressFile = progressFile+System.Convert.ToString(stotineHiljadaBrojaPoena);
+					progressFile = progressFile+System.Convert.ToString(desetineHiljadaBrojaPoena);
+					progressFile = progressFile+System.Convert.ToString(hiljadeBrojaPoena);
+					progressFile = progressFile+System.Convert.ToString(stoticeBrojaPoena);
+					progressFile = progressFile+System.Convert.ToString(deseticeBrojaPoena);
+					progressFile = progressFile+System.Convert.ToString(jediniceBrojaPoena);
+					progressFile = progressFile+"000";
 					
 				} else {
-					pomString= pomString+readText[1000+10*i];
-					pomString= pomString+readText[1000+10*i+1];
-					pomString= pomString+readText[1000+10*i+2];
-					pomString= pomString+readText[1000+10*i+3];
-					pomString= pomString+readText[1000+10*i+4];
-					pomString= pomString+readText[1000+10*i+5];
-					pomString= pomString+readText[1000+10*i+6];
-					pomString= pomString+readText[1000+10*i+7];
-					pomString= pomString+readText[1000+10*i+8];
-					pomString= pomString+readText[1000+10*i+9];
+					progressFile= progressFile+readText[1000+10*i];
+					progressFile= progressFile+readText[1000+10*i+1];
+					progressFile= progressFile+readText[1000+10*i+2];
+					progressFile= progressFile+readText[1000+10*i+3];
+					progressFile= progressFile+readText[1000+10*i+4];
+					progressFile= progressFile+readText[1000+10*i+5];
+					progressFile= progressFile+readText[1000+10*i+6];
+					progressFile= progressFile+readText[1000+10*i+7];
+					progressFile= progressFile+readText[1000+10*i+8];
+					progressFile= progressFile+readText[1000+10*i+9];
 				}
 				
 			} else { // levelZavrsen == 0 i levelZavrsen == 1
-				pomString= pomString+readText[1000+10*i];
-				pomString= pomString+readText[1000+10*i+1];
-				pomString= pomString+readText[1000+10*i+2];
-				pomString= pomString+readText[1000+10*i+3];
-				pomString= pomString+readText[1000+10*i+4];
-				pomString= pomString+readText[1000+10*i+5];
-				pomString= pomString+readText[1000+10*i+6];
-				pomString= pomString+readText[1000+10*i+7];
-				pomString= pomString+readText[1000+10*i+8];
-				pomString= pomString+readText[1000+10*i+9];
+				progressFile= progressFile+readText[1000+10*i];
+				progressFile= progressFile+readText[1000+10*i+1];
+				progressFile= progressFile+readText[1000+10*i+2];
+				progressFile= progressFile+readText[1000+10*i+3];
+				progressFile= progressFile+readText[1000+10*i+4];
+				progressFile= progressFile+readText[1000+10*i+5];
+				progressFile= progressFile+readText[1000+10*i+6];
+				progressFile= progressFile+readText[1000+10*i+7];
+				progressFile= progressFile+readText[1000+10*i+8];
+				progressFile= progressFile+readText[1000+10*i+9];
 			}
 			
 			
@@ -618,10 +618,10 @@ public partial class Level03 : MonoBehaviour {
 		}
 		// 2200-kraj
 		for(int i=2200;i<readText.Length;i++) {
-			pomString= pomString+readText[i];
+			progressFile= progressFile+readText[i];
 		}
 		
-		File.WriteAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex+1) + ".text", pomString);
+		File.WriteAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex+1) + ".text", progressFile);
 	}
 	
 	

@@ -17,12 +17,12 @@ public partial class Level03 : MonoBehaviour {
 
         // ReadAllText throws if the profile file does not exist, so the profile must already have
         // been written for this player.
-        string cityas = System.IO.File.ReadAllText(fullPath);
+        string readText = System.IO.File.ReadAllText(fullPath);
 
         // The mode is a single digit at a fixed character offset 37 in the profile text. A file
         // shorter than 38 characters throws, and a non-digit character there yields a value other
         // than 0 or 1.
-        currentPlayerTimedRelaxedMode = cityas[37] - '0';
+        currentPlayerTimedRelaxedMode = readText[37] - '0';
 
         // Only 0 turns the toggle off; any other value read from the file, including garbage,
         // turns it on.

@@ -128,20 +128,20 @@ public partial class Level03 : MonoBehaviour
 		// Score drains at a rate tied to frame time rather than frame count, e.g. dt = 0.016 moves
 		// (int)64 points this frame; the clamp keeps the displayed score from going below zero on
 		// the last frame.
-		int sveSto700PrebaceniPoeni = (int)(4000.0f*dt);
-		if(sveSto700PrebaceniPoeni > brojPoenaKojiSePrikazujuUScore)
-		 sveSto700PrebaceniPoeni = brojPoenaKojiSePrikazujuUScore;
+		int brojPoenaUFrejmu = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU*dt);
+		if(brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore)
+		 brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
 
 		// Points leave the displayed score at once, but reach the result total only after the
 		// matching wait slot expires below, so the result grows when the stars arrive, not when
 		// they leave.
-		brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - sveSto700PrebaceniPoeni;
-		ukupanPrebaceniBrojPoena       = ukupanPrebaceniBrojPoena + sveSto700PrebaceniPoeni;
+		brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - brojPoenaUFrejmu;
+		ukupanPrebaceniBrojPoena       = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
 
-		if(sveSto700PrebaceniPoeni > 0)
+		if(brojPoenaUFrejmu > 0)
 		{
 			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + dt; // postavljamo sa +dt zato se u ovom frejmu smanjuje za dt
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje]   = sveSto700PrebaceniPoeni;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje]   = brojPoenaUFrejmu;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			// Each frame that moves points takes a fresh wait slot, so the number of slots bounds
 			// how many transferring frames can be pending at once.
@@ -158,18 +158,18 @@ public partial class Level03 : MonoBehaviour
 
 			// Remaining time drains at 400 seconds per second of frame time, e.g. dt = 0.02
 			// converts (int)8 seconds, each worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-			int sveSto700PrebaceniPreostaliTimeUSekunda = (int)(400.0f*dt);
-			if(sveSto700PrebaceniPreostaliTimeUSekunda > vremeKojeSePrikazujeUTime)
-			 sveSto700PrebaceniPreostaliTimeUSekunda = vremeKojeSePrikazujeUTime;
+			int brojSekundiUFrejmu = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU*dt);
+			if(brojSekundiUFrejmu > vremeKojeSePrikazujeUTime)
+			 brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
 
-			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - sveSto700PrebaceniPreostaliTimeUSekunda;
+			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - brojSekundiUFrejmu;
 			// Converted seconds are credited whenever any were converted this frame, including the
 			// frame that drains the displayed time to zero.
-			if(sveSto700PrebaceniPreostaliTimeUSekunda > 0)
+			if(brojSekundiUFrejmu > 0)
 			{
-				sveSto700PrebaceniPoeni = sveSto700PrebaceniPreostaliTimeUSekunda * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-				ukupanPrebaceniBrojPoena               = ukupanPrebaceniBrojPoena + sveSto700PrebaceniPoeni;
-				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = sveSto700PrebaceniPoeni;
+				brojPoenaUFrejmu = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+				ukupanPrebaceniBrojPoena               = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
+				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
 				uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 				indexZaCekanje++;
 			}
@@ -458,12 +458,12 @@ public partial class Level03 : MonoBehaviour
 
 		// Remaining time is split into minutes and seconds, then each into tens and units digits,
 		// so the label always shows two digits on each side of the colon.
-		int preosotloVremeMinuta = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int preostaloVremeMinuta = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
 		int preostaloVremeSekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
 		int jedinicaSekundi = preostaloVremeSekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
 		int deseticeSekundi = preostaloVremeSekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int jedinicaMinuta = preosotloVremeMinuta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int deseticeMinuta = preosotloVremeMinuta / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jedinicaMinuta = preostaloVremeMinuta % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int deseticeMinuta = preostaloVremeMinuta / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
 		textTime.text = "Time:   " + System.Convert.ToString(deseticeMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString(deseticeSekundi) + System.Convert.ToString(jedinicaSekundi);
 
@@ -513,13 +513,13 @@ public partial class Level03 : MonoBehaviour
 		alphaZvezdice3 = 1.0f;
 	}
 
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom)
 	{
 		bool mouseOver = false;
 
 		// Only the OK button has a hover state; index 1 of the pattern array holds the hover
 		// sprite and index 0 the normal one.
-		if(watchOutOK == xxx) // ovde provera koje je dugme overeno
+		if(watchOutOK == objekatPodKursorom) // ovde provera koje je dugme overeno
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
@@ -536,14 +536,14 @@ public partial class Level03 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when the pressed object is the OK button and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
 	{
-		int xRetVal = 0;
+		int pritisnutoDugme = 0;
 
-		if(watchOutOK == xxx)
-		xRetVal = 1;
+		if(watchOutOK == kliknutiObjekat)
+		pritisnutoDugme = 1;
 
-		return xRetVal;
+		return pritisnutoDugme;
 	}
 
 	public void	SetTimeOfAnimationWatchOutToZero()
@@ -590,24 +590,24 @@ public partial class Level03 : MonoBehaviour
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20.0f*Mathf.Sin(10.0f*timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1.0f);
 
-		float xColor, yColor, zColor, alpha;
-		xColor = zavrsniColorNaslov.r * bojaKojaSePostavlja;
-		yColor = zavrsniColorNaslov.g * bojaKojaSePostavlja;
-		zColor = zavrsniColorNaslov.b * bojaKojaSePostavlja;
+		float crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alpha;
+		crvenaKomponentaBoje = zavrsniColorNaslov.r * bojaKojaSePostavlja;
+		zelenaKomponentaBoje = zavrsniColorNaslov.g * bojaKojaSePostavlja;
+		plavaKomponentaBoje = zavrsniColorNaslov.b * bojaKojaSePostavlja;
 		alpha  = zavrsniColorNaslov.a * alphaKojiSePostavlja;
 
 		// Row 0 of the menu text is the title and takes the title colour; every other row takes
 		// the text colour, both scaled by the fade factor.
-		textUMeniju[0].color = new Color(xColor, yColor, zColor, alpha);
+		textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alpha);
 
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			xColor = zavrsniKolorText.r * bojaKojaSePostavlja;
-			yColor = zavrsniKolorText.g * bojaKojaSePostavlja;
-			zColor = zavrsniKolorText.b * bojaKojaSePostavlja;
+			crvenaKomponentaBoje = zavrsniKolorText.r * bojaKojaSePostavlja;
+			zelenaKomponentaBoje = zavrsniKolorText.g * bojaKojaSePostavlja;
+			plavaKomponentaBoje = zavrsniKolorText.b * bojaKojaSePostavlja;
 			alpha  = zavrsniKolorText.a * alphaKojiSePostavlja;
 
-			textUMeniju[i].color = new Color(xColor, yColor, zColor, alpha);
+			textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alpha);
 		}
 
 		return retVal;
@@ -642,22 +642,22 @@ public partial class Level03 : MonoBehaviour
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20.0f*Mathf.Sin(10.0f*timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1.0f);
 
-		float xColor, yColor, zColor, alpha;
-		xColor = zavrsniColorNaslov.r * bojaKojaSePostavlja;
-		yColor = zavrsniColorNaslov.g * bojaKojaSePostavlja;
-		zColor = zavrsniColorNaslov.b * bojaKojaSePostavlja;
+		float crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alpha;
+		crvenaKomponentaBoje = zavrsniColorNaslov.r * bojaKojaSePostavlja;
+		zelenaKomponentaBoje = zavrsniColorNaslov.g * bojaKojaSePostavlja;
+		plavaKomponentaBoje = zavrsniColorNaslov.b * bojaKojaSePostavlja;
 		alpha  = zavrsniColorNaslov.a * alphaKojiSePostavlja;
 
-		textUMeniju[0].color = new Color(xColor, yColor, zColor, alpha);
+		textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alpha);
 
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			xColor = zavrsniKolorText.r * bojaKojaSePostavlja;
-			yColor = zavrsniKolorText.g * bojaKojaSePostavlja;
-			zColor = zavrsniKolorText.b * bojaKojaSePostavlja;
+			crvenaKomponentaBoje = zavrsniKolorText.r * bojaKojaSePostavlja;
+			zelenaKomponentaBoje = zavrsniKolorText.g * bojaKojaSePostavlja;
+			plavaKomponentaBoje = zavrsniKolorText.b * bojaKojaSePostavlja;
 			alpha  = zavrsniKolorText.a * alphaKojiSePostavlja;
 
-			textUMeniju[i].color = new Color(xColor, yColor, zColor, alpha);
+			textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alpha);
 		}
          
 		return retVal;

@@ -57,11 +57,11 @@ public partial class Level03 : MonoBehaviour {
 			trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f * Mathf.Sin (10f * timeOfAnimationStrelica);
 			watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1f);
 		}
-		public bool MouseOverRelaxedMode(GameObject xxx){
+		public bool MouseOverRelaxedMode(GameObject objekatPodKursorom){
 			bool vracam = false;
 	
 
-			if (relaxedModeOK == xxx) {
+			if (relaxedModeOK == objekatPodKursorom) {
 				// Sprite pattern 1 is the hover look, and MouseNotOverRelaxedMode restores pattern
 				// 0. The method returns true only when the hovered object is the OK button.
 				relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -73,11 +73,11 @@ public partial class Level03 : MonoBehaviour {
 		public void MouseNotOverRelaxedMode(){
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 		}
-		public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+		public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat) {
 			int intVraceno = 0;
 
 			// This returns 1 only for the OK button and 0 for any other object, including null.
-			if (relaxedModeOK == xxx) {
+			if (relaxedModeOK == kliknutiObjekat) {
 				intVraceno = 1;
 			}
 			
@@ -93,12 +93,12 @@ public partial class Level03 : MonoBehaviour {
 			// The fade-in lasts 0.25 s. At 0.1 s the opacity is 0.4, and it is clamped to 1 after
 			// that. The RGB channels are scaled too, so the sprites brighten from black while they
 			// gain alpha.
-			float pomNaOpacity = timeOfAnimationRelaxedMode / 0.25f;
+			float osvetljenost = timeOfAnimationRelaxedMode / 0.25f;
 			
-			if (pomNaOpacity > 1f)
-				pomNaOpacity = 1f;
+			if (osvetljenost > 1f)
+				osvetljenost = 1f;
 
-			float countredOpacity = pomNaOpacity;
+			float vidljivost = osvetljenost;
 
 			// The check uses a strict greater-than, so the frame that first passes 0.25 s still
 			// draws at full opacity before reporting done. Callers should reset the timer with
@@ -106,28 +106,28 @@ public partial class Level03 : MonoBehaviour {
 			if(timeOfAnimationRelaxedMode > 0.25f)
 				zavrseno = true;
 			
-			relaxedModePozadina.GetComponent<Renderer>().material.color =  new Color (pomNaOpacity, pomNaOpacity, pomNaOpacity, countredOpacity);
-			relaxedModeOK.GetComponent<Renderer>().material.color =  new Color (pomNaOpacity, pomNaOpacity, pomNaOpacity, countredOpacity);
+			relaxedModePozadina.GetComponent<Renderer>().material.color =  new Color (osvetljenost, osvetljenost, osvetljenost, vidljivost);
+			relaxedModeOK.GetComponent<Renderer>().material.color =  new Color (osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
 			// The Image list is fetched again every frame. Images on inactive children are not
 			// included, so AktivirajRelaxedMode must run before fading.
 			images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 
 			foreach (Image image in images) {
-				image.color = new Color (pomNaOpacity, pomNaOpacity, pomNaOpacity, countredOpacity);
+				image.color = new Color (osvetljenost, osvetljenost, osvetljenost, vidljivost);
 			}
 	
 
-			float crvenaKomponentaBoje = zavrsniColorNaslov.r * pomNaOpacity;
-			float zelenaKomponentaBoje = zavrsniColorNaslov.g * pomNaOpacity;
-			float plavaKomponentaBoje = zavrsniColorNaslov.b * pomNaOpacity;
-			float alfaKomponentaBoje= zavrsniColorNaslov.a * countredOpacity;
+			float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+			float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+			float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+			float alfaKomponentaBoje= zavrsniColorNaslov.a * vidljivost;
 			textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
 			for(int i = 1; i<UKUPAN_BROJ_REDOVA_U_MENIJU;i++){
-				crvenaKomponentaBoje = zavrsniKolorText.r * pomNaOpacity;
-				zelenaKomponentaBoje = zavrsniKolorText.g * pomNaOpacity;
-				plavaKomponentaBoje = zavrsniKolorText.b * pomNaOpacity;
-				alfaKomponentaBoje= zavrsniKolorText.a * countredOpacity;
+				crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+				zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+				plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+				alfaKomponentaBoje= zavrsniKolorText.a * vidljivost;
 				textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
 			}
 			return zavrseno;
@@ -140,35 +140,35 @@ public partial class Level03 : MonoBehaviour {
 			
 			// This mirrors the fade-in. Opacity falls from 1 to 0 over 0.25 s, so at 0.1 s it is
 			// 0.6, and it is clamped at 0 once the time passes 0.25 s.
-			float pomNaOpacity = 1f - timeOfAnimationRelaxedMode / 0.25f;
+			float osvetljenost = 1f - timeOfAnimationRelaxedMode / 0.25f;
 			
-			if (pomNaOpacity < 0f)
-				pomNaOpacity = 0f;
+			if (osvetljenost < 0f)
+				osvetljenost = 0f;
 
-			float countredOpacity = pomNaOpacity;
+			float vidljivost = osvetljenost;
 			
 			if(timeOfAnimationRelaxedMode > 0.25f)
 				zavrseno = true;
 			
-			relaxedModePozadina.GetComponent<Renderer>().material.color =  new Color (pomNaOpacity, pomNaOpacity, pomNaOpacity, countredOpacity);
-			relaxedModeOK.GetComponent<Renderer>().material.color =  new Color (pomNaOpacity, pomNaOpacity, pomNaOpacity, countredOpacity);
+			relaxedModePozadina.GetComponent<Renderer>().material.color =  new Color (osvetljenost, osvetljenost, osvetljenost, vidljivost);
+			relaxedModeOK.GetComponent<Renderer>().material.color =  new Color (osvetljenost, osvetljenost, osvetljenost, vidljivost);
 
 			images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 			
 			foreach (Image image in images) {
-				image.color = new Color (pomNaOpacity, pomNaOpacity, pomNaOpacity, countredOpacity);
+				image.color = new Color (osvetljenost, osvetljenost, osvetljenost, vidljivost);
 			}
 
-			float crvenaKomponentaBoje = zavrsniColorNaslov.r * pomNaOpacity;
-			float zelenaKomponentaBoje = zavrsniColorNaslov.g * pomNaOpacity;
-			float plavaKomponentaBoje = zavrsniColorNaslov.b * pomNaOpacity;
-			float alfaKomponentaBoje= zavrsniColorNaslov.a * countredOpacity;
+			float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+			float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+			float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+			float alfaKomponentaBoje= zavrsniColorNaslov.a * vidljivost;
 			textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
 			for(int i = 1; i<UKUPAN_BROJ_REDOVA_U_MENIJU;i++){
-				crvenaKomponentaBoje = zavrsniKolorText.r * pomNaOpacity;
-				zelenaKomponentaBoje = zavrsniKolorText.g * pomNaOpacity;
-				plavaKomponentaBoje = zavrsniKolorText.b * pomNaOpacity;
-				alfaKomponentaBoje= zavrsniKolorText.a * countredOpacity;
+				crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+				zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+				plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+				alfaKomponentaBoje= zavrsniKolorText.a * vidljivost;
 				textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
 			}
 			return zavrseno;
@@ -240,30 +240,30 @@ public partial class Level03 : MonoBehaviour {
 			// throws. Only the character at index 37 is replaced, with '0' for timed or '1' for
 			// relaxed, and all other characters are copied unchanged. For example, "…X…" with X at
 			// index 37 becomes "…1…" when relaxed mode is chosen.
-			string temp = File.ReadAllText(docpath +"/Player"+ System.Convert.ToString(activePlayerIndex+1) +".text");
-			string tempString = string.Empty;
+			string playerStats = File.ReadAllText(docpath +"/Player"+ System.Convert.ToString(activePlayerIndex+1) +".text");
+			string rezPlayerStats = string.Empty;
 			
 			// This copies indices 0 through 36. Index 37 is skipped on purpose, because the next
 			// step writes the new mode character there.
 			for(int i = 0; i<37; i++){
-				tempString = tempString + temp[i];
+				rezPlayerStats = rezPlayerStats + playerStats[i];
 			}
 			
 			if(currentPlayerTimedRelaxedMode == 0){
-				tempString = tempString + '0';
+				rezPlayerStats = rezPlayerStats + '0';
 			}
 			else{
-				tempString = tempString + '1';
+				rezPlayerStats = rezPlayerStats + '1';
 			}
 			
 			// Starting at 38 keeps the file length the same, so other fields at fixed positions
 			// keep their offsets.
-			for(int i = 38; i<temp.Length;i++){
-				tempString = tempString + temp[i];
+			for(int i = 38; i<playerStats.Length;i++){
+				rezPlayerStats = rezPlayerStats + playerStats[i];
 			}
 			
 			
-			File.WriteAllText(docpath +"/Player"+ System.Convert.ToString(activePlayerIndex+1) +".text", tempString);
+			File.WriteAllText(docpath +"/Player"+ System.Convert.ToString(activePlayerIndex+1) +".text", rezPlayerStats);
 			
 		}
 
@@ -300,7 +300,7 @@ public partial class Level03 : MonoBehaviour {
 				if(opacity<0){	
 					opacity = 0f;
 				}
-				float countredOpacity = opacity;
+				float vidljivost = opacity;
 
 				float scale;
 				scale = Mathf.Sin (3.14159f * timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
@@ -321,7 +321,7 @@ public partial class Level03 : MonoBehaviour {
 				else{
 					klikUPrazno.transform.localPosition = new Vector3 (klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
 					klikUPrazno.transform.localScale = new Vector3 (scale, scale, 1f);
-					klikUPrazno.GetComponent<Renderer> ().material.color = new Color (opacity, opacity, opacity, countredOpacity);
+					klikUPrazno.GetComponent<Renderer> ().material.color = new Color (opacity, opacity, opacity, vidljivost);
 				}
 			}
 			

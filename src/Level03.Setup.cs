@@ -109,9 +109,9 @@ public partial class Level03 : MonoBehaviour
     float[] timeOfAnimationZvezdicaIzTime = new float[70];
     bool[] animacijaUTokuTimeLevelCompleted = new bool[70];
 
-    int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
-    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-    float[] vremeCekanjaZaPrikazPoena = new float[1000];
+    int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
     #region deklaracije-varijabli-pomocnih-za-grafiku
 
@@ -190,12 +190,11 @@ public partial class Level03 : MonoBehaviour
         {
             // Transparency falls with the index: star 0 has alpha 1 and star 7 has 1 - 7 * 0.08 =
             // 0.44. This gives a fading trail.
-            var varIOverMaxBrojZvezdica = (float)i * 0.08f;
             // All hint stars start on the hint button position, the same point used for
             // podlogaZaHint and slikaZaHint.
             trenutnaPozicijaXZvezdiceZaHint[i] = -927;
             trenutnaPozicijaYZvezdiceZaHint[i] = -512;
-            alphaZvezdiceZaHint[i] = 1 - varIOverMaxBrojZvezdica;
+            alphaZvezdiceZaHint[i] = 1 - i * 0.08f;
         }            
 
         sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;

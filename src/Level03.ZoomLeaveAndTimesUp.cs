@@ -147,8 +147,8 @@ public partial class Level03 : MonoBehaviour
     {
         vrednostZumiranja = 1.0f;
         zumiranjeUkljuceno = false;
-        int xxx;
-        xxx = 0;
+        int zoomingClosenessIndicator;
+        zoomingClosenessIndicator = 0;
         InicijalizujPromenljiveZaAnimaciju();
         InicijalizujPromenljiveZaPoene();
         PreuzmiPocetnePozicijePredmeta();
@@ -158,7 +158,7 @@ public partial class Level03 : MonoBehaviour
         pozadina.transform.localPosition = new Vector3(pozadinaCentarXOsa, pozadinaCentarYOsa, 1.0f);
         pozadina.transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1.0f);
 
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[xxx].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomingClosenessIndicator].GetComponent<SpriteRenderer>().sprite;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             predmeti[i].transform.localPosition = new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 1.0f);
@@ -190,19 +190,19 @@ public partial class Level03 : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns true when xxx is either button. The hovered button gets sprite 1 and the other is
-    /// forced to sprite 0, so only one is highlighted at a time.
+    /// Returns true when objekatPodKursorom is either button. The hovered button gets sprite 1 and
+    /// the other is forced to sprite 0, so only one is highlighted at a time.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
     {
         bool result = false;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == objekatPodKursorom)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             result = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == objekatPodKursorom)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -220,14 +220,14 @@ public partial class Level03 : MonoBehaviour
     /// <summary>
     /// 0 means no button was hit, 1 means Yes, 2 means No.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
         int result = 0;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == kliknutiObjekat)
         {
             result = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == kliknutiObjekat)
         {
             result = 2;
         }
@@ -249,33 +249,33 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
-        float bOld = timeOfAnimationLeaveCurrentLevel / 0.25f;
-        if (bOld > 1.0f)
+        float osvetljenost = timeOfAnimationLeaveCurrentLevel / 0.25f;
+        if (osvetljenost > 1.0f)
         {
-            bOld = 1.0f;
+            osvetljenost = 1.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
             result = true;
         }
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
         // Text colours are the target colour scaled by the factor, so the text reaches exactly the
         // passed colour when the fade finishes.
-        float rRazlikaOld = zavrsniColorNaslov.r * bOld;
-        float gRazlikaOld = zavrsniColorNaslov.g * bOld;
-        float bRazlikaOld = zavrsniColorNaslov.b * bOld;
-        float aRazlikaOld = zavrsniColorNaslov.a * bNew;
-        textUMeniju[0].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+        float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+        float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+        float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+        float alfaKomponentaBoje = zavrsniColorNaslov.a * vidljivost;
+        textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            rRazlikaOld = zavrsniKolorText.r * bOld;
-            gRazlikaOld = zavrsniKolorText.g * bOld;
-            bRazlikaOld = zavrsniKolorText.b * bOld;
-            aRazlikaOld = zavrsniKolorText.a * bNew;
-            textUMeniju[i].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+            crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+            zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+            plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+            alfaKomponentaBoje = zavrsniKolorText.a * vidljivost;
+            textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         }
 
         return result;
@@ -289,31 +289,31 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
-        float bOld = 1 - (timeOfAnimationLeaveCurrentLevel / 0.25f);
-        if (bOld < 0.0f)
+        float osvetljenost = 1 - (timeOfAnimationLeaveCurrentLevel / 0.25f);
+        if (osvetljenost < 0.0f)
         {
-            bOld = 0.0f;
+            osvetljenost = 0.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
             result = true;
         }
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        float rRazlikaOld = zavrsniColorNaslov.r * bOld;
-        float gRazlikaOld = zavrsniColorNaslov.g * bOld;
-        float bRazlikaOld = zavrsniColorNaslov.b * bOld;
-        float aRazlikaOld = zavrsniColorNaslov.a * bOld;
-        textUMeniju[0].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+        float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+        float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+        float alfaKomponentaBoje = zavrsniColorNaslov.a * osvetljenost;
+        textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            rRazlikaOld = zavrsniKolorText.r * bOld;
-            gRazlikaOld = zavrsniKolorText.g * bOld;
-            bRazlikaOld = zavrsniKolorText.b * bOld;
-            aRazlikaOld = zavrsniKolorText.a * bOld;
-            textUMeniju[i].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+            crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+            zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+            plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+            alfaKomponentaBoje = zavrsniKolorText.a * osvetljenost;
+            textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         }
         return result;
     }
@@ -380,10 +380,10 @@ public partial class Level03 : MonoBehaviour
         }
     }
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom)
     {
         bool result = false;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == objekatPodKursorom)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             result = true;
@@ -396,10 +396,10 @@ public partial class Level03 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
         int result = 0;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == kliknutiObjekat)
         {
             result = 1;
         }
@@ -418,30 +418,30 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationTimesUp += Time.deltaTime;
-        float bOld = timeOfAnimationTimesUp / 0.25f;
-        if (bOld > 1.0f)
+        float osvetljenost = timeOfAnimationTimesUp / 0.25f;
+        if (osvetljenost > 1.0f)
         {
-            bOld = 1.0f;
+            osvetljenost = 1.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationTimesUp > 0.25f)
         {
             result = true;
         }
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        float rRazlikaOld = zavrsniColorNaslov.r * bOld;
-        float gRazlikaOld = zavrsniColorNaslov.g * bOld;
-        float bRazlikaOld = zavrsniColorNaslov.b * bOld;
-        float aRazlikaOld = zavrsniColorNaslov.a * bOld;
-        textUMeniju[0].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+        float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+        float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+        float alfaKomponentaBoje = zavrsniColorNaslov.a * osvetljenost;
+        textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            rRazlikaOld = zavrsniKolorText.r * bOld;
-            gRazlikaOld = zavrsniKolorText.g * bOld;
-            bRazlikaOld = zavrsniKolorText.b * bOld;
-            aRazlikaOld = zavrsniKolorText.a * bOld;
-            textUMeniju[i].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+            crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+            zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+            plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+            alfaKomponentaBoje = zavrsniKolorText.a * osvetljenost;
+            textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         }
 
         return result;
@@ -451,30 +451,30 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationTimesUp += Time.deltaTime;
-        float bOld = 1 - (timeOfAnimationTimesUp / 0.25f);
-        if (bOld < 0.0f)
+        float osvetljenost = 1 - (timeOfAnimationTimesUp / 0.25f);
+        if (osvetljenost < 0.0f)
         {
-            bOld = 0.0f;
+            osvetljenost = 0.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationTimesUp > 0.25f)
         {
             result = true;
         }
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        float rRazlikaOld = zavrsniColorNaslov.r * bOld;
-        float gRazlikaOld = zavrsniColorNaslov.g * bOld;
-        float bRazlikaOld = zavrsniColorNaslov.b * bOld;
-        float aRazlikaOld = zavrsniColorNaslov.a * bOld;
-        textUMeniju[0].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+        float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+        float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+        float alfaKomponentaBoje = zavrsniColorNaslov.a * osvetljenost;
+        textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            rRazlikaOld = zavrsniKolorText.r * bOld;
-            gRazlikaOld = zavrsniKolorText.g * bOld;
-            bRazlikaOld = zavrsniKolorText.b * bOld;
-            aRazlikaOld = zavrsniKolorText.a * bOld;
-            textUMeniju[i].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+            crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+            zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+            plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+            alfaKomponentaBoje = zavrsniKolorText.a * osvetljenost;
+            textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         }
         return result;
     }
@@ -528,10 +528,10 @@ public partial class Level03 : MonoBehaviour
         }
     }
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool result = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             result = true;
@@ -544,10 +544,10 @@ public partial class Level03 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         int result = 0;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
             result = 1;
         }
@@ -568,33 +568,33 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float bOld = timeOfAnimationLevelFinished / 0.25f;
-        if (bOld > 1.0f)
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
+        if (osvetljenost > 1.0f)
         {
-            bOld = 1.0f;
+            osvetljenost = 1.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             result = true;
         }
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        textLevelCompleted.color = new Color(bOld, bOld, bOld, bNew);
-        float rRazlikaOld = zavrsniColorNaslov.r * bOld;
-        float gRazlikaOld = zavrsniColorNaslov.g * bOld;
-        float bRazlikaOld = zavrsniColorNaslov.b * bOld;
-        float aRazlikaOld = zavrsniColorNaslov.a * bNew;
-        textUMeniju[0].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+        float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+        float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+        float alfaKomponentaBoje = zavrsniColorNaslov.a * vidljivost;
+        textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            rRazlikaOld = zavrsniKolorText.r * bOld;
-            gRazlikaOld = zavrsniKolorText.g * bOld;
-            bRazlikaOld = zavrsniKolorText.b * bOld;
-            aRazlikaOld = zavrsniKolorText.a * bNew;
-            textUMeniju[i].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+            crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+            zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+            plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+            alfaKomponentaBoje = zavrsniKolorText.a * vidljivost;
+            textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         }
 
         return result;
@@ -604,17 +604,17 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float bOld = timeOfAnimationLevelFinished / 0.25f;
-        if (bOld > 1.0f)
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
+        if (osvetljenost > 1.0f)
         {
-            bOld = 1.0f;
+            osvetljenost = 1.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             result = true;
         }
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
         return result;
     }
 
@@ -626,37 +626,37 @@ public partial class Level03 : MonoBehaviour
     {
         bool result = false;
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float bOld = 1 - (timeOfAnimationLevelFinished / 0.25f);
-        if (bOld < 0.0f)
+        float osvetljenost = 1 - (timeOfAnimationLevelFinished / 0.25f);
+        if (osvetljenost < 0.0f)
         {
-            bOld = 0.0f;
+            osvetljenost = 0.0f;
         }
-        float bNew = bOld;
+        float vidljivost = osvetljenost;
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             result = true;
         }
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(bOld, bOld, bOld, bNew);
-        textLevelCompleted.color = new Color(bOld, bOld, bOld, bNew);
-        float rRazlikaOld = zavrsniColorNaslov.r * bOld;
-        float gRazlikaOld = zavrsniColorNaslov.g * bOld;
-        float bRazlikaOld = zavrsniColorNaslov.b * bOld;
-        float aRazlikaOld = zavrsniColorNaslov.a * bNew;
-        textUMeniju[0].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        float crvenaKomponentaBoje = zavrsniColorNaslov.r * osvetljenost;
+        float zelenaKomponentaBoje = zavrsniColorNaslov.g * osvetljenost;
+        float plavaKomponentaBoje = zavrsniColorNaslov.b * osvetljenost;
+        float alfaKomponentaBoje = zavrsniColorNaslov.a * vidljivost;
+        textUMeniju[0].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            rRazlikaOld = zavrsniKolorText.r * bOld;
-            gRazlikaOld = zavrsniKolorText.g * bOld;
-            bRazlikaOld = zavrsniKolorText.b * bOld;
-            aRazlikaOld = zavrsniKolorText.a * bNew;
-            textUMeniju[i].color = new Color(rRazlikaOld, gRazlikaOld, bRazlikaOld, aRazlikaOld);
+            crvenaKomponentaBoje = zavrsniKolorText.r * osvetljenost;
+            zelenaKomponentaBoje = zavrsniKolorText.g * osvetljenost;
+            plavaKomponentaBoje = zavrsniKolorText.b * osvetljenost;
+            alfaKomponentaBoje = zavrsniKolorText.a * vidljivost;
+            textUMeniju[i].color = new Color(crvenaKomponentaBoje, zelenaKomponentaBoje, plavaKomponentaBoje, alfaKomponentaBoje);
         }
         return result;
     }

@@ -69,25 +69,26 @@ public partial class Level04 : MonoBehaviour
     // LevelFadeInAll
     public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
     {
-        bool cheatOn4 = cheatOn;
+        bool cheatOnLokal = cheatOn;
 
-        bool funkcionalnostLeveFadeInAllObavljena = false;
+        bool fadeInEnded = false;
 
 
         float vrednostAlpha1, vrednostAlpha2;
         
 
-        float x1 = pocetnaVrednost; // npr. 0.1f
-        float x2 = krajnjaVrednost; // npr. 1.0f
+        float pocetnaVrednostZatamnjenja = pocetnaVrednost; // npr. 0.1f
+        float krajnjaVrednostZatamnjenja = krajnjaVrednost; // npr. 1.0f
 
         // timeOfAnimationFadeIn is shared by every fade method and is only added to here. The
         // caller must reset it before starting each fade, or the fade jumps straight to its end.
         timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;                                        // uvecaj vreme koje je proteklo od aktiviranja funkcije fadeInMetod
 
-        // This is a linear ramp from x1 toward x2 over 0.25 seconds. For example, with 0.1 and 1
-        // at 0.125 seconds it gives 0.1 + 0.9 * 0.5 = 0.55. The clamp below caps it at 1 and not
-        // at x2, so an x2 under 1 is passed once time exceeds 0.25.
-        vrednostAlpha1 = x1 + (x2 - x1) * timeOfAnimationFadeIn / 0.25f;    // uvecavaj alpha kanal    
+        // This is a linear ramp from the start value toward the end value over 0.25 seconds. For
+        // example, with 0.1 and 1 at 0.125 seconds it gives 0.1 + 0.9 * 0.5 = 0.55. The clamp below
+        // caps it at 1 and not at the end value, so an end value under 1 is passed once time
+        // exceeds 0.25.
+        vrednostAlpha1 = pocetnaVrednostZatamnjenja + (krajnjaVrednostZatamnjenja - pocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / 0.25f;    // uvecavaj alpha kanal    
 
         if (vrednostAlpha1 > 1)                                                                         // kada je vreme isteklo sprijeci da alpha postane veca od 1
         {
@@ -101,7 +102,7 @@ public partial class Level04 : MonoBehaviour
         // are already clamped, so the caller can stop calling it then.
         if (timeOfAnimationFadeIn > 0.25f)
         {
-            funkcionalnostLeveFadeInAllObavljena = true;                                  // prebaci na true ukoliko je funkcija obavila svoj posao
+            fadeInEnded = true;                                  // prebaci na true ukoliko je funkcija obavila svoj posao
         }
 
 
@@ -157,7 +158,7 @@ public partial class Level04 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             // oboji crveno pronadjene predmete ako je cheat on, u slucaju da nema cheat, sakrij pronadjene predmete
-            if (cheatOn4)
+            if (cheatOnLokal)
             {
                 // ispisPredmeta is indexed by slot, while the found flags are indexed by object.
                 // nizIndexaDaLiSeTraziDatiPredmet maps one to the other, so it must be filled by
@@ -197,7 +198,7 @@ public partial class Level04 : MonoBehaviour
         zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(vrednostAlpha1, vrednostAlpha1, vrednostAlpha1, vrednostAlpha2);
 
 
-        return funkcionalnostLeveFadeInAllObavljena;
+        return fadeInEnded;
     }
 
 
@@ -211,7 +212,7 @@ public partial class Level04 : MonoBehaviour
     // LevelFadeInSveElementeOsimImenaPredmeta
     public bool LevelFadeInSveElementeOsimImenaPredmeta(bool cheatOn)
     {
-        bool funkcionalnostLeveFadeInAllObavljena = false;
+        bool fadeInEnded = false;
 
 
         float vrednostAlpha1, vrednostAlpha2;
@@ -233,7 +234,7 @@ public partial class Level04 : MonoBehaviour
 
         if (timeOfAnimationFadeIn > 0.25f)
         {
-            funkcionalnostLeveFadeInAllObavljena = true;                                  // prebaci na true ukoliko je funkcija obavila svoj posao
+            fadeInEnded = true;                                  // prebaci na true ukoliko je funkcija obavila svoj posao
         }
 
 
@@ -286,7 +287,7 @@ public partial class Level04 : MonoBehaviour
         zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(vrednostAlpha1, vrednostAlpha1, vrednostAlpha1, vrednostAlpha2);
 
 
-        return funkcionalnostLeveFadeInAllObavljena;
+        return fadeInEnded;
     }
 
     // LevelFadeInImenaPredmeta
@@ -294,7 +295,7 @@ public partial class Level04 : MonoBehaviour
     {
         bool funkcionalnostLeveFadeInImenaPredmetaObavljena = false;
 
-        bool cheatOn2 = cheatOn;
+        bool cheatOnLokal = cheatOn;
 
 
         float[] vrednostAlpha1 = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -399,7 +400,7 @@ public partial class Level04 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             // oboji crveno pronadjene predmete ako je cheat on, u slucaju da nema cheat, sakrij pronadjene predmete
-            if (cheatOn2)
+            if (cheatOnLokal)
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
@@ -440,27 +441,27 @@ public partial class Level04 : MonoBehaviour
     // LevelFadeOut
     public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
     {
-        bool cheatOn5 = cheatOn;
+        bool cheatOnLokal = cheatOn;
 
-        bool funkcionalnostLeveFadeInAllObavljena = false;
+        bool fadeOutEnded = false;
 
 
         float vrednostAlpha1, vrednostAlpha2;
 
 
-        float x1 = pocetnaVrednostZatamnjenja;   // 1f
-        float x2 = krajnjaVrednostZatamnjenja;   // 0.1f
+        float pocetnaVrednostZatamnjenjaFunkcije = pocetnaVrednostZatamnjenja;   // 1f
+        float krajnjaVrednostZatamnjenjaFunkcije = krajnjaVrednostZatamnjenja;   // 0.1f
 
         timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;                                        // uvecaj vreme koje je proteklo od aktiviranja funkcije fadeInMetod
 
-        // This is a linear fade from x1 down to x2 over 0.25 seconds. For example, with 1 and 0.1
-        // at 0.125 seconds it gives 1 - 0.9 * 0.5 = 0.55. It is clamped to x2 below, and then to 0
-        // in case x2 is negative.
-        vrednostAlpha1 = x1 - (x1 - x2) * timeOfAnimationFadeIn / 0.25f;               // smanjuj alpha kanal    
+        // This is a linear fade from the start value down to the end value over 0.25 seconds. For
+        // example, with 1 and 0.1 at 0.125 seconds it gives 1 - 0.9 * 0.5 = 0.55. It is clamped to
+        // the end value below, and then to 0 in case the end value is negative.
+        vrednostAlpha1 = pocetnaVrednostZatamnjenjaFunkcije - (pocetnaVrednostZatamnjenjaFunkcije - krajnjaVrednostZatamnjenjaFunkcije) * timeOfAnimationFadeIn / 0.25f;               // smanjuj alpha kanal    
 
-        if (vrednostAlpha1 < x2)                                                                         // kada je vreme isteklo sprijeci da alpha postane manja od krajnje vrednosti
+        if (vrednostAlpha1 < krajnjaVrednostZatamnjenjaFunkcije)                                                                         // kada je vreme isteklo sprijeci da alpha postane manja od krajnje vrednosti
         {
-            vrednostAlpha1 = x2;
+            vrednostAlpha1 = krajnjaVrednostZatamnjenjaFunkcije;
         }
 
         if (vrednostAlpha1 < 0)
@@ -473,7 +474,7 @@ public partial class Level04 : MonoBehaviour
 
         if (timeOfAnimationFadeIn > 0.25f)
         {
-            funkcionalnostLeveFadeInAllObavljena = true;                                  // prebaci na true ukoliko je funkcija obavila svoj posao
+            fadeOutEnded = true;                                  // prebaci na true ukoliko je funkcija obavila svoj posao
         }
 
 
@@ -496,7 +497,7 @@ public partial class Level04 : MonoBehaviour
 
             // Only circles for objects that are sought but not found are darkened here, because
             // only those circles are shown while cheats are on.
-            if (cheatOn5 && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (cheatOnLokal && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(vrednostAlpha1, vrednostAlpha1, vrednostAlpha1, vrednostAlpha2);
             }
@@ -528,7 +529,7 @@ public partial class Level04 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             // oboji crveno pronadjene predmete ako je cheat on, u slucaju da nema cheat, sakrij pronadjene predmete
-            if (cheatOn5)
+            if (cheatOnLokal)
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
@@ -582,7 +583,7 @@ public partial class Level04 : MonoBehaviour
         zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(vrednostAlpha1, vrednostAlpha1, vrednostAlpha1, vrednostAlpha2);
         
 
-        return funkcionalnostLeveFadeInAllObavljena;
+        return fadeOutEnded;
     }
 
 
@@ -596,8 +597,8 @@ public partial class Level04 : MonoBehaviour
     // LevelOdaberiKojiPredmetiSeTraze
     public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
     {
-        bool cheatOn1 = cheatOn;
-        int cheatOnSwitch1 = cheatOnSwitch;
+        bool cheatOnLokal = cheatOn;
+        int cheatOnSwitchLokal = cheatOnSwitch;
 
 
         // The timed or relaxed mode is loaded first, because the timer text at the end of this
@@ -616,7 +617,7 @@ public partial class Level04 : MonoBehaviour
         {
 
             // Resetujem poene i zvezdice
-            if (cheatOn1 == false)
+            if (cheatOnLokal == false)
             {
                 currentPlayerBrojPoena = 0;
                 currentPlayerOsvojenBrojZvezdica = 0;
@@ -625,40 +626,40 @@ public partial class Level04 : MonoBehaviour
                 currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
                 currentPlayerFloatPreostaloVreme = (float)currentPlayerPreostaloVreme;
 
-                int brojac1 = 0;
-                int[] RandomBrojPredmeta = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+                int brojac = 0;
+                int[] odabraniPredmeti = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
                 for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                 {
                     // Slots are filled with -100 so that an empty slot can never match a real
                     // index in the duplicate check, because Random.Range with int arguments
                     // returns 0 up to UKUPAN_BROJ_PREDMETA - 1.
-                    RandomBrojPredmeta[i] = -100;
+                    odabraniPredmeti[i] = -100;
                 }
 
 
                 // Random indices are drawn until UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE distinct ones
                 // are found. This only ends if that count does not exceed UKUPAN_BROJ_PREDMETA.
-                while (brojac1 < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
+                while (brojac < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
                 {
-                    int tempBroj = Random.Range(0, UKUPAN_BROJ_PREDMETA);
+                    int randomPredmet = Random.Range(0, UKUPAN_BROJ_PREDMETA);
 
-                    bool jeRandomBrojPridusiSpisku = true;  // prebacuje se na false ukoliko je broj vec u spisku
+                    bool noviPredmet = true;  // prebacuje se na false ukoliko je broj vec u spisku
 
                     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                     {
                         // The duplicate check scans all slots, and the unfilled ones still hold
                         // -100, so it is enough to compare against every slot.
-                        if (RandomBrojPredmeta[i] == tempBroj)
+                        if (odabraniPredmeti[i] == randomPredmet)
                         {
-                            jeRandomBrojPridusiSpisku = false;    // ako je vec dodat ne dodaje se ponovo
+                            noviPredmet = false;    // ako je vec dodat ne dodaje se ponovo
                         }
                     }
 
-                    if (jeRandomBrojPridusiSpisku == true)
+                    if (noviPredmet == true)
                     {
-                        RandomBrojPredmeta[brojac1] = tempBroj;
-                        brojac1++;
+                        odabraniPredmeti[brojac] = randomPredmet;
+                        brojac++;
                     }
                 }
 
@@ -671,7 +672,7 @@ public partial class Level04 : MonoBehaviour
 
                     for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
                     {
-                        if (i == RandomBrojPredmeta[j])
+                        if (i == odabraniPredmeti[j])
                         {
                             currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                         }
@@ -696,7 +697,7 @@ public partial class Level04 : MonoBehaviour
                 }
 
                 // ovde uzmi podatke o krugovima
-                for (int i = cheatOnSwitch1 * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch1 + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+                for (int i = cheatOnSwitchLokal * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitchLokal + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                 {
                     currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                 }
@@ -707,7 +708,7 @@ public partial class Level04 : MonoBehaviour
 
 
         // dodela detalja za ispis
-        int j1 = 0;
+        int brojacIspisa = 0;
         // Slots are filled in ascending object index, so slot order matches object order and not
         // the random draw order. The loop below builds the same mapping again and must keep this
         // same order.
@@ -716,22 +717,22 @@ public partial class Level04 : MonoBehaviour
             if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
             {
                 // upis predmeta koji se pominju
-                ispisPredmeta[j1].text = imenaSvihPredmeta[i];
-                ispisPredmeta[j1].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[j1], TEXT_PREDMETA_KOORDINATA_Y[j1], 0);
-                ispisPredmeta[j1].transform.localScale = new Vector3(scaleIspisaPredmeta[j1], 1, 1);
-                j1++;
+                ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[i];
+                ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa], 0);
+                ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa], 1, 1);
+                brojacIspisa++;
             }
         }
 
-        j1 = 0;
+        brojacIspisa = 0;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
             {
                 // This maps each display slot to its object index. The fade methods use it to look
                 // up the found flag for each shown name.
-                nizIndexaDaLiSeTraziDatiPredmet[j1] = i;
-                j1++;
+                nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = i;
+                brojacIspisa++;
             }
         }
 
@@ -745,18 +746,18 @@ public partial class Level04 : MonoBehaviour
         else
         {
             int preostaloVreme = currentPlayerPreostaloVreme;
-            int minutiINajviseJednaCifra = preostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int minuti = preostaloVreme / UKUPAN_BROJ_PREDMETA;
 
 
-            int preostaliBrojSekudniODRanijihMedjuRezultata = preostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int sekunde = preostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-            int sekunde = preostaliBrojSekudniODRanijihMedjuRezultata % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int desetineSekundi = preostaliBrojSekudniODRanijihMedjuRezultata / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            int minuti = minutiINajviseJednaCifra % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int desetineMinuta = minutiINajviseJednaCifra / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(minuti) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(sekunde);
+            textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
         }
 
 
@@ -781,7 +782,7 @@ public partial class Level04 : MonoBehaviour
     // LevelOdaberiKojiPredmetiSeTrazeRightMouseButton
     public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
     {
-        int cheatOnSwitch1 = cheatOnSwitch;
+        int cheatOnSwitchLokal = cheatOnSwitch;
 
 
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
@@ -826,7 +827,7 @@ public partial class Level04 : MonoBehaviour
         }
 
         // ovde uzmi podatke o krugovima
-        for (int i = cheatOnSwitch1 * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch1 + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+        for (int i = cheatOnSwitchLokal * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitchLokal + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
         }
@@ -834,33 +835,33 @@ public partial class Level04 : MonoBehaviour
 
 
         // dodela detalja za ispis
-        int j1 = 0;
+        int brojacIspisa = 0;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
             {
                 // upis predmeta koji se pominju
-                ispisPredmeta[j1].text = imenaSvihPredmeta[i];
-                ispisPredmeta[j1].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[j1], TEXT_PREDMETA_KOORDINATA_Y[j1], 0);
-                ispisPredmeta[j1].transform.localScale = new Vector3(scaleIspisaPredmeta[j1], 1, 1);
+                ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[i];
+                ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa], 0);
+                ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa], 1, 1);
                 // This path sets the name colour directly to opaque white, because it skips the
                 // name fade-in.
-                ispisPredmeta[j1].color = new Color(1, 1, 1, 1);
+                ispisPredmeta[brojacIspisa].color = new Color(1, 1, 1, 1);
 
-                j1++;
+                brojacIspisa++;
             }
         }
 
 
-        j1 = 0;
+        brojacIspisa = 0;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
             {
 
-                nizIndexaDaLiSeTraziDatiPredmet[j1] = i;
+                nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = i;
 
-                j1++;
+                brojacIspisa++;
             }
         }
 
@@ -875,18 +876,18 @@ public partial class Level04 : MonoBehaviour
         else
         {
             int preostaloVreme = currentPlayerPreostaloVreme;
-            int minutiINajviseJednaCifra = preostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int minuti = preostaloVreme / UKUPAN_BROJ_PREDMETA;
 
 
-            int preostaliBrojSekudniODRanijihMedjuRezultata = preostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int sekunde = preostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-            int sekunde = preostaliBrojSekudniODRanijihMedjuRezultata % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int desetineSekundi = preostaliBrojSekudniODRanijihMedjuRezultata / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            int minuti = minutiINajviseJednaCifra % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int desetineMinuta = minutiINajviseJednaCifra / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(minuti) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(sekunde);
+            textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
         }
 
 
@@ -938,7 +939,7 @@ public partial class Level04 : MonoBehaviour
     /// This returns true when the pointer is over a sought, unfound object or over an active
     /// button, and it swaps button sprites so that only the hovered button looks highlighted.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
         // The zoom sprites come in pairs: normal at an even index and highlighted at the next one.
         // The offset of 2 selects the pair for the zoomed-in state.
@@ -955,14 +956,14 @@ public partial class Level04 : MonoBehaviour
         {
             // Found or unsought objects do not count as hover targets, so the pointer feedback
             // never reveals them.
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 mouseOverSeDesava = true;
             }
         }
 
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite       = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -971,7 +972,7 @@ public partial class Level04 : MonoBehaviour
         }
 
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite                = mustraZoomIn[zumiranjeNaklon + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -979,7 +980,7 @@ public partial class Level04 : MonoBehaviour
             mouseOverSeDesava = true;
         }
 
-        if (hintHint == xxx)
+        if (hintHint == objekatPodKursorom)
         {
             // The hint only reacts if the room has a hint, and it is highlighted only once it has
             // fully recharged. The other buttons are reset even while it is recharging.

@@ -19,7 +19,7 @@ public partial class Level04 : MonoBehaviour {
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public bool MouseOverZoomIn(GameObject x)
+    public bool MouseOverZoomIn(GameObject objekatPodKursorom)
     {
         int scaleIndex = 0;
         if (zumiranjeUkljuceno)
@@ -28,7 +28,7 @@ public partial class Level04 : MonoBehaviour {
         bool mouseOverZoomIn = false;
         // Only the zoom button gets its hover sprite. The other two are put back to normal so that
         // only one button looks highlighted.
-        if (zoomIn == x)
+        if (zoomIn == objekatPodKursorom)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[scaleIndex + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -53,22 +53,22 @@ public partial class Level04 : MonoBehaviour {
     /// Returns -10 when nothing matched, 101 for hint, 109 for back, 102 for zoom, or the item
     /// index. The item loop runs last, so an item match wins over any button code.
     /// </summary>
-    public int PritisnutoDugme(GameObject x)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
         int whichButton = -10;
         // The hint button counts as pressed only when the room still has something to hint at.
         // Otherwise the click falls through as -10.
-        if (hintHint == x && DaLiPostojiHintUProstoriji())
+        if (hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji())
             whichButton = 101;
-        if (backToMainMenu == x)
+        if (backToMainMenu == kliknutiObjekat)
             whichButton = 109;
-        if (zoomIn == x)
+        if (zoomIn == kliknutiObjekat)
             whichButton = 102;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // An item is clickable only if it is on this player's search list and not yet found. A
             // second click on a found item is ignored.
-            if (predmeti[i] == x && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 whichButton = i;
             }
@@ -140,16 +140,16 @@ public partial class Level04 : MonoBehaviour {
                     animacija1UToku[i] = false;
                     animacija2UToku[i] = true;
                     timeOfAnimation2[i] = 0f;
-                    float procenat = (1f) * vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(procenat,
-                                                                   procenat,
+                    float skala = (1f) * vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(skala,
+                                                                   skala,
                                                                    1f);
                 }
                 else
                 {
-                    float procenat = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(procenat,
-                                                                   procenat,
+                    float skala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(skala,
+                                                                   skala,
                                                                    1f);
                 }
             }
@@ -172,18 +172,18 @@ public partial class Level04 : MonoBehaviour {
                 }
                 else
                 {
-                    float procenat;
-                    float a1 = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
-                    procenat = a1 - a1 * timeOfAnimation2[i] / (UKUPNO_VREME_ANIMIRANJA_2);
-                    predmeti[i].transform.localScale = new Vector3(procenat,
-                                                                   procenat,
+                    float skala;
+                    float najvecaSkala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+                    skala = najvecaSkala - najvecaSkala * timeOfAnimation2[i] / (UKUPNO_VREME_ANIMIRANJA_2);
+                    predmeti[i].transform.localScale = new Vector3(skala,
+                                                                   skala,
                                                                    1f);
                     // Rotation is 1500 degrees per second of phase 2. Example: 0.2 s into phase 2
                     // gives 300 degrees.
-                    float a = timeOfAnimation2[i] * 1500f;
+                    float ugao = timeOfAnimation2[i] * 1500f;
                     predmeti[i].transform.localEulerAngles = new Vector3(0f,
                                                                          0f,
-                                                                         a);
+                                                                         ugao);
                 }
             }
         }
@@ -293,19 +293,19 @@ public partial class Level04 : MonoBehaviour {
                 }
                 else
                 {
-                    float a3 = -647f;
-                    float a2 = aktuelnaPozicijaXPoen[i];
-                    float a4 = 534f;
-                    float a1 = aktuelnaPozicijaYPoen[i];
+                    float krajnjaPozicijaX = -647f;
+                    float pocetnaPozicijaX = aktuelnaPozicijaXPoen[i];
+                    float krajnjaPozicijaY = 534f;
+                    float pocetnaPozicijaY = aktuelnaPozicijaYPoen[i];
                     // Linear move from the item's points position to (-647, 534). The fraction t /
                     // vremeAnimiranjaPoena[i] goes from 0 to 1.
-                    float a = a2 + (a3 - a2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-                    float b = a1 + (a4 - a1) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    float aktuelnaPozicijaX = pocetnaPozicijaX + (krajnjaPozicijaX - pocetnaPozicijaX) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    float aktuelnaPozicijaY = pocetnaPozicijaY + (krajnjaPozicijaY - pocetnaPozicijaY) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
                     prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-                    prikazPoena[i].transform.localPosition = new Vector3(a, b, 1f);
+                    prikazPoena[i].transform.localPosition = new Vector3(aktuelnaPozicijaX, aktuelnaPozicijaY, 1f);
 
-                    // Stars are dropped from the current points position (a, b), so they trail
-                    // behind the moving points.
+                    // Stars are dropped from the current points position (aktuelnaPozicijaX,
+                    // aktuelnaPozicijaY), so they trail behind the moving points.
                     if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
                     {
                         timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0f;
@@ -319,12 +319,12 @@ public partial class Level04 : MonoBehaviour {
                         indexRednogBrojaZvezdice[i]++;
                         if (indexRednogBrojaZvezdice[i] > 49)
                             continue;
-                        scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + Convert.ToSingle(UnityEngine.Random.Range(0f, 0.3f));
+                        scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
                         animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
                         aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]
-                            = Convert.ToSingle(a + (UnityEngine.Random.Range(-20f, 20f)));
+                            = aktuelnaPozicijaX + (UnityEngine.Random.Range(-20f, 20f));
                         aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]
-                            = Convert.ToSingle(b + (UnityEngine.Random.Range(-20f, 0f)));
+                            = aktuelnaPozicijaY + (UnityEngine.Random.Range(-20f, 0f));
                         ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1f;
                         prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
                         prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localPosition
@@ -471,9 +471,9 @@ public partial class Level04 : MonoBehaviour {
             }
             else
             {
-                float a3 = 1f + 0.5f
+                float procenat = 1f + 0.5f
                     * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(a3 * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(procenat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
             }
         }
     }
@@ -494,14 +494,14 @@ public partial class Level04 : MonoBehaviour {
                 // copy is used for display.
                 currentPlayerFloatPreostaloVreme -= Time.deltaTime;
                 currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
-                int preostaoSat = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-                int preostaloSekundi = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-                int prviRednogBrojaSekunde = preostaloSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int drugiRednogBroaSekunde = preostaloSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int prviRednogBrojaMinuta = preostaoSat % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int drugiRednogBrojaMinuta = preostaoSat / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                textTime.text = "Time:   " + System.Convert.ToString(drugiRednogBrojaMinuta) + System.Convert.ToString(prviRednogBrojaMinuta)
-                    + ":" + System.Convert.ToString(drugiRednogBroaSekunde) + System.Convert.ToString(prviRednogBrojaSekunde);
+                int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+                int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+                int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta)
+                    + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
             }
         }
     }
@@ -668,7 +668,6 @@ public partial class Level04 : MonoBehaviour {
         {
             trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
         }
-        float a = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
-        buttonZaHint.image.fillAmount = a;
+        buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
     }
 }

@@ -150,17 +150,17 @@ public partial class Level04 : MonoBehaviour
 	public bool DaLiPostojiHintUProstoriji()
 	{
 		bool daLiPostojiHintUProstoriji = false;
-		int currentNumberOfFoundObjectsCounter = 0;
+		int brojNenadjenihPredmeta = 0;
 
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA ; i++)
 		{
 			if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)
 			{
-				currentNumberOfFoundObjectsCounter++;
+				brojNenadjenihPredmeta++;
 			}
 		}
 
-		if (currentNumberOfFoundObjectsCounter > 0)
+		if (brojNenadjenihPredmeta > 0)
 		{
 			daLiPostojiHintUProstoriji = true;
 		}
@@ -194,27 +194,27 @@ public partial class Level04 : MonoBehaviour
 			pocetnaPozicijaYHint = -512;
 
 			//--------------------- trazenje sledeceg trazenog nadjenog objekta -------------------------
-			int indikatorPostojanjaPredmetaKojiSeNeTrazi = 0;
+			int brojNenadjenihPredmeta = 0;
 			// The loop collects the indices of every sought, unfound item. The array must hold at
 			// least that many, or the write goes past its end.
-			int indikatorRednogBrojaPredmetaKojiSeNeTrazi = 0;
+			int brojacPredmeta = 0;
 			int[] nizRednihBrojevaPredmetaKojiSeTrazi = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
-			int i2;
-			for (i2 = 0; i2 < UKUPAN_BROJ_PREDMETA; i2++)
+			int indexPredmeta;
+			for (indexPredmeta = 0; indexPredmeta < UKUPAN_BROJ_PREDMETA; indexPredmeta++)
 			{
-				if (currentPlayerDaLiSeTraziDatiPredmet[i2] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i2] == 0)
+				if (currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [indexPredmeta] == 0)
 				{
-					nizRednihBrojevaPredmetaKojiSeTrazi [indikatorRednogBrojaPredmetaKojiSeNeTrazi] = i2;
-					indikatorRednogBrojaPredmetaKojiSeNeTrazi++;
-					indikatorPostojanjaPredmetaKojiSeNeTrazi++;
+					nizRednihBrojevaPredmetaKojiSeTrazi [brojacPredmeta] = indexPredmeta;
+					brojacPredmeta++;
+					brojNenadjenihPredmeta++;
 				}
 			}
 			// Random.Range with ints never returns the upper bound. The count is at least 1 here
 			// because of the check above, so the index is always valid.
-			int randUnderIndikatorPostojanjaPredmetaKojiSeNeTrazi = Random.Range (0, indikatorPostojanjaPredmetaKojiSeNeTrazi);
-			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta [nizRednihBrojevaPredmetaKojiSeTrazi[randUnderIndikatorPostojanjaPredmetaKojiSeNeTrazi]];
-			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta [nizRednihBrojevaPredmetaKojiSeTrazi[randUnderIndikatorPostojanjaPredmetaKojiSeNeTrazi]];
-			redniBrojPredmetaNaKojiPokazujeHint = nizRednihBrojevaPredmetaKojiSeTrazi [randUnderIndikatorPostojanjaPredmetaKojiSeNeTrazi];
+			int random = Random.Range (0, brojNenadjenihPredmeta);
+			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta [nizRednihBrojevaPredmetaKojiSeTrazi[random]];
+			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta [nizRednihBrojevaPredmetaKojiSeTrazi[random]];
+			redniBrojPredmetaNaKojiPokazujeHint = nizRednihBrojevaPredmetaKojiSeTrazi [random];
 			//--------------------------------------------------------------------------------
 
 			for (int i = 0; i < 8; i++)
@@ -358,13 +358,13 @@ public partial class Level04 : MonoBehaviour
 
 		// The level is written as three digits, so brojLevela must stay below 1000 to keep the
 		// width.
-		int stoticeBrojaLevela = (int)(brojLevelaOcisceno / 100);
+		int stoticeBrojaLevela = brojLevelaOcisceno / 100;
 		brojLevelaOcisceno %= 100;
 
-		int deseticeBrojaLevela = (int)(brojLevelaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU);
+		int deseticeBrojaLevela = brojLevelaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		brojLevelaOcisceno %= UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-		int jediniceBrojaLevela = (int)(brojLevelaOcisceno / 1);
+		int jediniceBrojaLevela = brojLevelaOcisceno / 1;
 
 		// Characters 20 to 22 hold the highest completed level. It is only ever raised, never
 		// lowered.
@@ -393,13 +393,13 @@ public partial class Level04 : MonoBehaviour
 
 		// NEXT LEVEL grid
 		brojLevelaOcisceno = brojLevela;
-		stoticeBrojaLevela = (int)(brojLevelaOcisceno / 100);
+		stoticeBrojaLevela = brojLevelaOcisceno / 100;
 		brojLevelaOcisceno %= 100;
 
-		deseticeBrojaLevela = (int)(brojLevelaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU);
+		deseticeBrojaLevela = brojLevelaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		brojLevelaOcisceno %= UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-		jediniceBrojaLevela = (int)(brojLevelaOcisceno / 1);
+		jediniceBrojaLevela = brojLevelaOcisceno / 1;
 		
 		// Characters 23 to 25: completing the level writes "000". Otherwise the current level is
 		// written.
@@ -421,25 +421,25 @@ public partial class Level04 : MonoBehaviour
 		int brojPoenaOcisceno = currentPlayerBrojPoena;
 		// The score takes 7 digits at offsets 26 to 32. A score of 10,000,000 or more would write
 		// a wider first digit and shift the layout.
-		int milioniBrojaPoena = (int)(brojPoenaOcisceno / 1000000);
+		int milioniBrojaPoena = brojPoenaOcisceno / 1000000;
 		brojPoenaOcisceno %= 1000000;
 
-		int stotineHiljadaBrojaPoena = (int)(brojPoenaOcisceno / 100000);
+		int stotineHiljadaBrojaPoena = brojPoenaOcisceno / 100000;
 		brojPoenaOcisceno %= 100000;
 
-		int deseteHiljadaBrojaPoena = (int)(brojPoenaOcisceno / 10000);
+		int desetineHiljadaBrojaPoena = brojPoenaOcisceno / 10000;
 		brojPoenaOcisceno %= 10000;
 
-		int hiljaditeBrojaPoena = (int)(brojPoenaOcisceno / 1000);
+		int hiljadeBrojaPoena = brojPoenaOcisceno / 1000;
 		brojPoenaOcisceno %= 1000;
 
-		int stoticeBrojaPoena = (int)(brojPoenaOcisceno / 100);
+		int stoticeBrojaPoena = brojPoenaOcisceno / 100;
 		brojPoenaOcisceno %= 100;
 
-		int deseticeBrojaPoena = (int)(brojPoenaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU);
+		int deseticeBrojaPoena = brojPoenaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		brojPoenaOcisceno %= UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-		int jediniceBrojaPoena = (int)(brojPoenaOcisceno / 1);
+		int jediniceBrojaPoena = brojPoenaOcisceno / 1;
 
 		// A completed level stores a zero score, so the next start begins fresh.
 		if (currentLevelCompleted == 1)
@@ -450,8 +450,8 @@ public partial class Level04 : MonoBehaviour
 		{
 			allTogether += System.Convert.ToString (milioniBrojaPoena);
 			allTogether += System.Convert.ToString (stotineHiljadaBrojaPoena);
-			allTogether += System.Convert.ToString (deseteHiljadaBrojaPoena);
-			allTogether += System.Convert.ToString (hiljaditeBrojaPoena);
+			allTogether += System.Convert.ToString (desetineHiljadaBrojaPoena);
+			allTogether += System.Convert.ToString (hiljadeBrojaPoena);
 			allTogether += System.Convert.ToString (stoticeBrojaPoena);
 			allTogether += System.Convert.ToString (deseticeBrojaPoena);
 			allTogether += System.Convert.ToString (jediniceBrojaPoena); // broj poena - 7
@@ -471,18 +471,18 @@ public partial class Level04 : MonoBehaviour
 
 		// Offsets 33 to 36 hold mm:ss. For example, 125 s gives minutes 2 and seconds 5, stored as
 		// "0205". The time must stay below 100 minutes to fit in four characters.
-		int stotineSekundi = vremeOcisceno % 60;
-		vremeOcisceno = (int)(vremeOcisceno / 60);
+		int sekunde = vremeOcisceno % 60;
+		vremeOcisceno = vremeOcisceno / 60;
 		
 		int minuti = vremeOcisceno;
 		
-		int desetineMinuta = (int)(minuti / 10);
+		int desetineMinuta = minuti / 10;
 		minuti %= 10;
 		int jedinicaMinuta = minuti % 10;
 
-		int desetineSekundi = (int)(stotineSekundi / 10);
-		stotineSekundi %= 10;
-		int jedinicaSekundi = stotineSekundi % 10;
+		int desetineSekundi = sekunde / 10;
+		sekunde %= 10;
+		int jedinicaSekundi = sekunde % 10;
 
 		allTogether += System.Convert.ToString (desetineMinuta); 
 		allTogether += System.Convert.ToString (jedinicaMinuta);
@@ -501,13 +501,13 @@ public partial class Level04 : MonoBehaviour
 		// next level transfer iz Level04.brojLevela
 		brojLevelaOcisceno = brojLevela;
 
-			stoticeBrojaLevela = (int)(brojLevelaOcisceno / 100);
+			stoticeBrojaLevela = brojLevelaOcisceno / 100;
 			brojLevelaOcisceno %= 100;
 			
-			deseticeBrojaLevela = (int)(brojLevelaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU);
+			deseticeBrojaLevela = brojLevelaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU;
 			brojLevelaOcisceno %= UKUPAN_BROJ_REDOVA_U_MENIJU;
 			
-			jediniceBrojaLevela = (int)(brojLevelaOcisceno / 1);
+			jediniceBrojaLevela = brojLevelaOcisceno / 1;
 
 		// Offsets 41 to 43 repeat the level number. Characters 44 to 99 are copied as they are.
 		allTogether += System.Convert.ToString (stoticeBrojaLevela);
@@ -589,30 +589,30 @@ public partial class Level04 : MonoBehaviour
 				if (currentPlayerBrojPoena > currentBrojPoena)
 				{
 					brojPoenaOcisceno = currentPlayerBrojPoena;
-					milioniBrojaPoena = (int)(brojPoenaOcisceno / 1000000);
+					milioniBrojaPoena = brojPoenaOcisceno / 1000000;
 					brojPoenaOcisceno %= 1000000;
 					
-					stotineHiljadaBrojaPoena = (int)(brojPoenaOcisceno / 100000);
+					stotineHiljadaBrojaPoena = brojPoenaOcisceno / 100000;
 					brojPoenaOcisceno %= 100000;
 					
-					deseteHiljadaBrojaPoena = (int)(brojPoenaOcisceno / 10000);
+					desetineHiljadaBrojaPoena = brojPoenaOcisceno / 10000;
 					brojPoenaOcisceno %= 10000;
 					
-					hiljaditeBrojaPoena = (int)(brojPoenaOcisceno / 1000);
+					hiljadeBrojaPoena = brojPoenaOcisceno / 1000;
 					brojPoenaOcisceno %= 1000;
 					
-					stoticeBrojaPoena = (int)(brojPoenaOcisceno / 100);
+					stoticeBrojaPoena = brojPoenaOcisceno / 100;
 					brojPoenaOcisceno %= 100;
 					
-					deseticeBrojaPoena = (int)(brojPoenaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU);
+					deseticeBrojaPoena = brojPoenaOcisceno / UKUPAN_BROJ_REDOVA_U_MENIJU;
 					brojPoenaOcisceno %= UKUPAN_BROJ_REDOVA_U_MENIJU;
 					
-					jediniceBrojaPoena = (int)(brojPoenaOcisceno / 1);
+					jediniceBrojaPoena = brojPoenaOcisceno / 1;
 
 					allTogether += System.Convert.ToString (milioniBrojaPoena);
 					allTogether += System.Convert.ToString (stotineHiljadaBrojaPoena);
-					allTogether += System.Convert.ToString (deseteHiljadaBrojaPoena);
-					allTogether += System.Convert.ToString (hiljaditeBrojaPoena);
+					allTogether += System.Convert.ToString (desetineHiljadaBrojaPoena);
+					allTogether += System.Convert.ToString (hiljadeBrojaPoena);
 					allTogether += System.Convert.ToString (stoticeBrojaPoena);
 					allTogether += System.Convert.ToString (deseticeBrojaPoena);
 					allTogether += System.Convert.ToString (jediniceBrojaPoena);
@@ -662,17 +662,17 @@ public partial class Level04 : MonoBehaviour
 	public void UzmiPodatkeOProgresuIgracaIzFajla 	(int index)
 	{
 		docpath = Application.persistentDataPath;
-		string newPuppyMicContent = File.ReadAllText (docpath + "/Player" + System.Convert.ToString (activePlayerIndex + 1) + ".text");
+		string contentTextFile = File.ReadAllText (docpath + "/Player" + System.Convert.ToString (activePlayerIndex + 1) + ".text");
 
 		// Reads the fields at the same offsets the writer uses: score at 26 to 32, time at 33 to
 		// 36 (600 and 60 turn the minute digits into seconds), and mode at 37.
-		currentPlayerBrojPoena = 1000000 * (newPuppyMicContent [26] - 48) + 100000 * (newPuppyMicContent [27] - 48) + 10000 * (newPuppyMicContent [28] - 48) + 1000 * (newPuppyMicContent [29] - 48) + 100 * (newPuppyMicContent [30] - 48)
-			+ 10 * (newPuppyMicContent [31] - 48) + (newPuppyMicContent [32] - 48);
+		currentPlayerBrojPoena = 1000000 * (contentTextFile [26] - 48) + 100000 * (contentTextFile [27] - 48) + 10000 * (contentTextFile [28] - 48) + 1000 * (contentTextFile [29] - 48) + 100 * (contentTextFile [30] - 48)
+			+ 10 * (contentTextFile [31] - 48) + (contentTextFile [32] - 48);
 		
-		currentPlayerPreostaloVreme = 600 * (newPuppyMicContent [33] - 48) + 60 * (newPuppyMicContent [34] - 48) + 10 * (newPuppyMicContent [35] - 48) + (newPuppyMicContent [36] - 48);
+		currentPlayerPreostaloVreme = 600 * (contentTextFile [33] - 48) + 60 * (contentTextFile [34] - 48) + 10 * (contentTextFile [35] - 48) + (contentTextFile [36] - 48);
 		currentPlayerFloatPreostaloVreme = (float)currentPlayerPreostaloVreme;
 
-		currentPlayerTimedRelaxedMode = newPuppyMicContent [37] - 48;
+		currentPlayerTimedRelaxedMode = contentTextFile [37] - 48;
 		// Only 0 turns the toggle off. Any other digit turns it on.
 		if (currentPlayerTimedRelaxedMode == 0) // toggle iskljucen
 		{
@@ -686,21 +686,21 @@ public partial class Level04 : MonoBehaviour
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			// Item pairs are read from offset 100, two characters per item, matching the writer.
-			currentPlayerDaLiSeTraziDatiPredmet[i] = newPuppyMicContent [100 + 2 * i] - 48;
-			currentPlayerDaLiJeNadjenDatiPredmet[i] = newPuppyMicContent [100 + 2 * i + 1] - 48;
+			currentPlayerDaLiSeTraziDatiPredmet[i] = contentTextFile [100 + 2 * i] - 48;
+			currentPlayerDaLiJeNadjenDatiPredmet[i] = contentTextFile [100 + 2 * i + 1] - 48;
 		}
 		
 		// The star digit for the current level is at 300 + brojLevela - 1, so brojLevela must be
 		// at least 1.
-		currentPlayerOsvojenBrojZvezdica = newPuppyMicContent [300 + brojLevela - 1] - 48;
+		currentPlayerOsvojenBrojZvezdica = contentTextFile [300 + brojLevela - 1] - 48;
 	}
 
 	public void UzmiPodatkeOTimedRelaxedMode (int index)
 	{
 		docpath = Application.persistentDataPath;
-		string newPuppyMicContent = File.ReadAllText (docpath + "/Player" + System.Convert.ToString (activePlayerIndex + 1) + ".text");
+		string contentTextFile = File.ReadAllText (docpath + "/Player" + System.Convert.ToString (activePlayerIndex + 1) + ".text");
 
-		currentPlayerTimedRelaxedMode = newPuppyMicContent [37] - 48;
+		currentPlayerTimedRelaxedMode = contentTextFile [37] - 48;
 		if (currentPlayerTimedRelaxedMode == 0) // toggle iskljucen
 		{
 			levelTimedRelaxedModeToggle.isOn = false;

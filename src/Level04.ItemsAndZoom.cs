@@ -504,20 +504,20 @@ public partial class Level04 : MonoBehaviour
    /// </summary>
    public void PomeriElementeZbogZumiranja() {
 
-   	Vector3 pos;
+   	Vector3 vrednostMisa;
 
     if( Input.GetMouseButton(0) ) {
        oldMousePosX = mousePosX;
        oldMousePosY = mousePosY;
-       pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-         mousePosX = pos.x;
-         mousePosY = pos.y;
+       vrednostMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+         mousePosX = vrednostMisa.x;
+         mousePosY = vrednostMisa.y;
     }
     else {
        // With the button up, old and new positions are made equal so the delta is zero. Pressing
        // again then starts the drag with no jump.
-       pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-       mousePosX = pos.x;  mousePosY = pos.y;
+       vrednostMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+       mousePosX = vrednostMisa.x;  mousePosY = vrednostMisa.y;
        oldMousePosX = mousePosX; oldMousePosY = mousePosY;
     }
 
@@ -549,10 +549,10 @@ public partial class Level04 : MonoBehaviour
                    maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 234.0f;
              }
 
-             float Xprecica = Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-             float Yprecica = Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+             float rastojanjeOdCentraXOsa = Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+             float rastojanjeOdCentraYOsa = Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
-             if(Xprecica > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa) {
+             if(rastojanjeOdCentraXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa) {
                    if((aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint]) > 0.0f) {
                         deltaMousePosX = -20.0f;
                    }
@@ -561,7 +561,7 @@ public partial class Level04 : MonoBehaviour
                    }
              }
 
-             if(Yprecica > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa) {
+             if(rastojanjeOdCentraYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa) {
                    if((aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint]) > 0.0f) {
                         deltaMousePosY = -20.0f;
                    }

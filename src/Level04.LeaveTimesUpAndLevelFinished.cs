@@ -86,28 +86,28 @@ public partial class Level04 : MonoBehaviour {
 	}
 
 
-	public bool MouseOverLeaveCurrentLevel ( GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel ( GameObject objekatPodKursorom)
 	{
-		bool x = false;
+		bool misJeIznadDugmeta = false;
 	
 		// Hovering one button highlights it with pattern 1 and puts the other back to pattern 0,
 		// so at most one is highlighted. Any other object, including null, returns false and
 		// changes no sprite.
-		if (leaveCurrentLevelYes == xxx) 
+		if (leaveCurrentLevelYes == objekatPodKursorom) 
 		{ 
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
-			x = true;
+			misJeIznadDugmeta = true;
 		}
 		
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == objekatPodKursorom) 
 		{ 
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
-			x = true;
+			misJeIznadDugmeta = true;
 		}
 		
-		return x;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverLeaveCurrentLevel ()
@@ -117,12 +117,12 @@ public partial class Level04 : MonoBehaviour {
 	}
 
 	
-	public int PritisnutoDugmeLeaveCurrentLevel ( GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel ( GameObject kliknutiObjekat)
 	{
 		int vratiMiIndexKomponente = 0;
 		// Yes gives 1, No gives 2, and any other object gives 0.
-		if (leaveCurrentLevelYes == xxx) { vratiMiIndexKomponente = 1; }
-		if (leaveCurrentLevelNo == xxx) { vratiMiIndexKomponente = 2; }
+		if (leaveCurrentLevelYes == kliknutiObjekat) { vratiMiIndexKomponente = 1; }
+		if (leaveCurrentLevelNo == kliknutiObjekat) { vratiMiIndexKomponente = 2; }
 		
 		return vratiMiIndexKomponente;
 	}
@@ -300,17 +300,17 @@ public partial class Level04 : MonoBehaviour {
 	/// <summary>
 	/// Times up has one button, so there is no other button to reset.
 	/// </summary>
-	public bool MouseOverTimesUp ( GameObject xxx)
+	public bool MouseOverTimesUp ( GameObject objekatPodKursorom)
 	{
-		bool x = false;
+		bool misJeIznadDugmeta = false;
 		
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == objekatPodKursorom) 
 		{ 
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
-			x = true;
+			misJeIznadDugmeta = true;
 		}
 		
-		return x;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverTimesUp ()
@@ -319,10 +319,10 @@ public partial class Level04 : MonoBehaviour {
 	}
 	
 	
-	public int PritisnutoDugmeTimesUp ( GameObject xxx)
+	public int PritisnutoDugmeTimesUp ( GameObject kliknutiObjekat)
 	{
 		int vratiMiIndexKomponente = 0;
-		if (timesUpTryAgain == xxx) { vratiMiIndexKomponente = 1; }
+		if (timesUpTryAgain == kliknutiObjekat) { vratiMiIndexKomponente = 1; }
 
 		return vratiMiIndexKomponente;
 	}
@@ -463,17 +463,17 @@ public partial class Level04 : MonoBehaviour {
 	
 	
 	
-	public bool MouseOverLevelFinished ( GameObject xxx)
+	public bool MouseOverLevelFinished ( GameObject objekatPodKursorom)
 	{
-		bool x = false;
+		bool misJeIznadDugmeta = false;
 		
-		if (levelFinishedContinue == xxx) 
+		if (levelFinishedContinue == objekatPodKursorom) 
 		{ 
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
-			x = true;
+			misJeIznadDugmeta = true;
 		}
 		
-		return x;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverLevelFinished ()
@@ -483,10 +483,10 @@ public partial class Level04 : MonoBehaviour {
 	
 
 	
-	public int PritisnutoDugmeLevelFinished ( GameObject xxx)
+	public int PritisnutoDugmeLevelFinished ( GameObject kliknutiObjekat)
 	{
 		int vratiMiIndexKomponente = 0;
-		if (levelFinishedContinue == xxx) { vratiMiIndexKomponente = 1; }
+		if (levelFinishedContinue == kliknutiObjekat) { vratiMiIndexKomponente = 1; }
 		
 		return vratiMiIndexKomponente;
 	}
@@ -731,7 +731,7 @@ public partial class Level04 : MonoBehaviour {
 		indexPoslednjeIspusteneZvezdiceTime = 0;
 		
 		// These three arrays need at least 1000 entries.
-		for (int brojac = 0; brojac < 1000; brojac ++)
+		for (int brojac = 0; brojac < MAX_BROJ_FREJMOVA_ZA_CEKANJE; brojac ++)
 		{
 			vremeCekanjaZaPrikazPoena[brojac] = 0.0f;
 			uTokuVremeZaCekanjeZaPrikazPoena[brojac] = false;

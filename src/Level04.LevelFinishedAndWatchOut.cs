@@ -11,46 +11,46 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 	{
 		// Returns true only on the frame when every transfer, flying star and big-star animation
 		// has finished. Until then the caller keeps calling this once per frame.
-		bool Te_Level_Finished = false;
+		bool zavrsenoAnimiranje = false;
 		
 		// Every step below advances by the same frame time, so the transfer runs at the same speed
 		// whatever the frame rate.
-		float Razlika_frejmova = Time.deltaTime;
+		float deltaTime = Time.deltaTime;
 		
 		
 		//  SCORE IGRACA - osvojeni poeni
-		int Pretpostavljen_broj_poena_za_prebacivanje = (int)(4000.0f * Razlika_frejmova);			// Ovu konstantu za brzinu prebacivanja skora u score sam lepo odabrao i prozivoljno  !!!!!
+		int brojPoenaUFrejmu = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);			// Ovu konstantu za brzinu prebacivanja skora u score sam lepo odabrao i prozivoljno  !!!!!
 		// At 60 fps, deltaTime is about 0.0167, so about 66 points move per frame. The clamp stops
 		// the last chunk from taking the displayed score below zero.
-		if (Pretpostavljen_broj_poena_za_prebacivanje > brojPoenaKojiSePrikazujuUScore)
+		if (brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore)
 		{
-			Pretpostavljen_broj_poena_za_prebacivanje = brojPoenaKojiSePrikazujuUScore;
+			brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
 		}
 
 
 	
 		// rasporedjujemo za pokaze offf poena uzevsi u obzir brzinu animacije transformisanja Score u Poene igraca
-		brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - Pretpostavljen_broj_poena_za_prebacivanje;
+		brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - brojPoenaUFrejmu;
 		
 
 		// This running total counts points already taken from the score, plus converted time. It
 		// picks which small star each new flying star aims at, before the points themselves reach
 		// the result.
-		ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + Pretpostavljen_broj_poena_za_prebacivanje;
+		ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
 		
 		// Score is moved first. Leftover time is only handled once the displayed score has reached
 		// zero.
-		if (Pretpostavljen_broj_poena_za_prebacivanje > 0)
+		if (brojPoenaUFrejmu > 0)
 		{		
 			// pokrecemo zvezdice koje odlaze na samu zvezdicu na par tackica
 			
 			// simulacija vremena cekanja
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + Razlika_frejmova;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 
 			
 			// The chunk is parked in its own slot and is added to the result when that slot's wait
 			// runs out.
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = Pretpostavljen_broj_poena_za_prebacivanje;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
 
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;			
 			// One slot is used for each frame that moves something, so the slot arrays must hold
@@ -61,36 +61,36 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		{
 			// This wait is written into the current slot before we know whether any time is moved.
 			// The slot only becomes active, and its index only advances, inside the check below.
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + Razlika_frejmova;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 		
 			// Bonus za vreme kada je igrac ostao u level-u - i ovo zelimo da je tako u animaciji
-			int Pretpostavljen_broj_preostalog_vremena_za_prebacivanje = (int)(400.0f * Razlika_frejmova);			// Ovo 400 je prozivoljna konstanta koja mi lepo izgleda !!!!
+			int brojSekundiUFrejmu = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);			// Ovo 400 je prozivoljna konstanta koja mi lepo izgleda !!!!
 			// At 60 fps about 6 time units move per frame. The clamp keeps the displayed time from
 			// going negative.
-			if (Pretpostavljen_broj_preostalog_vremena_za_prebacivanje > vremeKojeSePrikazujeUTime)
+			if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime)
 			{
-				Pretpostavljen_broj_preostalog_vremena_za_prebacivanje = vremeKojeSePrikazujeUTime;
+				brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
 			}
 			
 			
 			// ovde umanjujemo vreme ostalo u level-u
-			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - Pretpostavljen_broj_preostalog_vremena_za_prebacivanje;	
+			vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - brojSekundiUFrejmu;	
 			
 
 			// This tests the chunk moved this frame. The last chunk, the one that takes the time to
 			// exactly zero, also gets a slot, so it reaches the result.
-			if (Pretpostavljen_broj_preostalog_vremena_za_prebacivanje > 0)
+			if (brojSekundiUFrejmu > 0)
 			{			
 				// pokrecemo zvezdice koje odlaze na samu zvezdicu na 10 tackica
 				
 				// konverzija u broj sekundi
-				Pretpostavljen_broj_preostalog_vremena_za_prebacivanje = Pretpostavljen_broj_preostalog_vremena_za_prebacivanje * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+				brojPoenaUFrejmu = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 				
 				// Time units are scaled to points here. Only this scaled value is added to the
 				// totals.
-				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + Pretpostavljen_broj_preostalog_vremena_za_prebacivanje;
+				ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
 	
-				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = Pretpostavljen_broj_preostalog_vremena_za_prebacivanje;
+				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
 			
 
 				uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;				
@@ -100,12 +100,12 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 
 	
 		// simulacija vremena cekanja
-		for (int i = 0; i < 1000; i++)
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			// This goes through all 1000 slots every frame, not just the ones used so far.
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i])
 			{
-				vremeCekanjaZaPrikazPoena[i] = vremeCekanjaZaPrikazPoena[i] - Razlika_frejmova;
+				vremeCekanjaZaPrikazPoena[i] = vremeCekanjaZaPrikazPoena[i] - deltaTime;
 				// The slot ends as soon as its countdown drops below zero. Its chunk is then added
 				// to the shown result once and cleared, so it cannot be counted twice.
 				if (vremeCekanjaZaPrikazPoena[i] < 0.0f)
@@ -121,7 +121,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		}
 		
 		// delay pre nego sto krenu zvezdice
-		preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - Razlika_frejmova;
+		preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - deltaTime;
 		
 		// ispustanje zvezdica iz skora za prekazivanje ukupnog broja poena
 		if (brojPoenaKojiSePrikazujuUScore > 0)
@@ -209,7 +209,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 			// launched again.
 			if (animacijaUTokuScoreLevelCompleted[i])
 			{
-				timeOfAnimationZvezdicaIzScore[i] = timeOfAnimationZvezdicaIzScore[i] + Razlika_frejmova;
+				timeOfAnimationZvezdicaIzScore[i] = timeOfAnimationZvezdicaIzScore[i] + deltaTime;
 			
 				// Score and time stars share one flight time. This is the same length used for the
 				// point waits above.
@@ -259,7 +259,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 			if (animacijaUTokuTimeLevelCompleted[i])
 			{
 				// The time stars follow the same rules as the score stars.
-				timeOfAnimationZvezdicaIzTime[i] = timeOfAnimationZvezdicaIzTime[i] + Razlika_frejmova;
+				timeOfAnimationZvezdicaIzTime[i] = timeOfAnimationZvezdicaIzTime[i] + deltaTime;
 			
 				// The time stars use the score flight time too.
 				if (timeOfAnimationZvezdicaIzTime[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
@@ -317,7 +317,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		{
 			// The big star grows over 0.5 s. At 0.25 s the size is half the enlargement and alpha
 			// is 0.75.
-			timeOfAnimationZvezdica1 = timeOfAnimationZvezdica1 + Razlika_frejmova;				// globalna varijabla
+			timeOfAnimationZvezdica1 = timeOfAnimationZvezdica1 + deltaTime;				// globalna varijabla
 			
 			// While the time is at most 0.5 s, the star is still growing.
 			if (timeOfAnimationZvezdica1 <= 0.5f)
@@ -378,7 +378,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		if ( (postavljenaZvezdica2 == false) && (animiranjeZvezdice2UToku == true) )
 		{
 			// Star 2 uses the same 0.5 s growth.
-			timeOfAnimationZvezdica2 = timeOfAnimationZvezdica2 + Razlika_frejmova;				// globalna varijabla
+			timeOfAnimationZvezdica2 = timeOfAnimationZvezdica2 + deltaTime;				// globalna varijabla
 			
 			// While the time is at most 0.5 s, star 2 is still growing.
 			if (timeOfAnimationZvezdica2 <= 0.5f)
@@ -440,7 +440,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		if ( (postavljenaZvezdica3 == false) && (animiranjeZvezdice3UToku == true) )
 		{
 			// Star 3 uses the same 0.5 s growth.
-			timeOfAnimationZvezdica3 = timeOfAnimationZvezdica3 + Razlika_frejmova;				// globalna varijabla
+			timeOfAnimationZvezdica3 = timeOfAnimationZvezdica3 + deltaTime;				// globalna varijabla
 			
 			// While the time is at most 0.5 s, star 3 is still growing.
 			if (timeOfAnimationZvezdica3 <= 0.5f)
@@ -502,7 +502,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		
 		// Points that are still waiting also block the finish, even after every star has landed.
 		cekamoPrikazPoena = false;			// cekamo dok se ne prikaze zadnji frame animacije
-		for (int i = 0; i < 1000; i++)
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i])
 			{
@@ -522,21 +522,21 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 
 		
 		// Vreme put igra level
-		int Sekundi_za_prikaz = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA ;
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA ;
 		// The time value is split into a whole part and a remainder using UKUPAN_BROJ_PREDMETA.
 		// Each part is then split into two digits using UKUPAN_BROJ_REDOVA_U_MENIJU.
-		int Ostatak_kredita = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA ;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA ;
 		
-		int Prikaz_jedinica = Ostatak_kredita % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int Prikaz_desetice = Ostatak_kredita / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
-		int Prikaz_desetice_sekundi = Sekundi_za_prikaz % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int Prikaz_stotine_sekundi = Sekundi_za_prikaz / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
 				
 
 		// The time is shown as four single digits with a colon after the first two.
-		textTime.text = "Time:   " + System.Convert.ToString(Prikaz_stotine_sekundi) + System.Convert.ToString(Prikaz_desetice_sekundi) + ":" + System.Convert.ToString(Prikaz_desetice) + System.Convert.ToString(Prikaz_jedinica);		
+		textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);		
 
 		
 		
@@ -546,7 +546,7 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		{
 			// The result is stored only when everything is idle. While anything is still moving,
 			// the stored score and star count stay as they were.
-			Te_Level_Finished = true;
+			zavrsenoAnimiranje = true;
 
 			// Azuriramo sacuvani broj poena ovog podateka
 			currentPlayerBrojPoena = brojPoenaIgracaLevelCompleted;
@@ -555,11 +555,11 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 		}
 		else
 		{
-			Te_Level_Finished = false;
+			zavrsenoAnimiranje = false;
 		}
 
 
-		return Te_Level_Finished;
+		return zavrsenoAnimiranje;
 	} // LevelFinishedAnimirajPrebacivanjePoena()
 	
 	
@@ -599,13 +599,13 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 
 // WATCH OUT
 	
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom)
 	{
 		// When the hovered object is the OK button, it shows the hover sprite and true is
 		// returned.
 		bool Mouse_is_over = false;
 			
-		if (watchOutOK == xxx)
+		if (watchOutOK == objekatPodKursorom)
 		{
 			// Sprite slot 1 is the hover look.
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -633,17 +633,17 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 	****  
 	****/
 	
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
 	{
 		// This returns 1 when the OK button was pressed, and 0 for any other object.
-		int TE_dugme = 0;
+		int pritisnutoDugme = 0;
 			
-		if (watchOutOK == xxx)
+		if (watchOutOK == kliknutiObjekat)
 		{
-			TE_dugme = 1;
+			pritisnutoDugme = 1;
 		}
 		
-		return TE_dugme;
+		return pritisnutoDugme;
 		
 	} // PritisnutoDugmeWatchOut(GameObject Gob)
 	
@@ -950,12 +950,12 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 
 // RELAXED MODE
 
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
 	{
 		// This works like the warning version, but for the relaxed-mode OK button.
 		bool Mouse_is_over = false;
 			
-		if (relaxedModeOK == xxx)
+		if (relaxedModeOK == objekatPodKursorom)
 		{
 			// Sprite slot 1 is the hover look.
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -982,17 +982,17 @@ public partial class Level04 : MonoBehaviour						// OVO JE RELAXED MODE SKRIPTA
 	****  
 	****/
 	
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
 	{
 		// This returns 1 only for the relaxed-mode OK button.
-		int TE_dugme = 0;
+		int pritisnutoDugme = 0;
 			
-		if (relaxedModeOK == xxx)
+		if (relaxedModeOK == kliknutiObjekat)
 		{
-			TE_dugme = 1;
+			pritisnutoDugme = 1;
 		}
 		
-		return TE_dugme;
+		return pritisnutoDugme;
 		
 	} // PritisnutoDugmeRelaxedMode(GameObject Gob)
 	

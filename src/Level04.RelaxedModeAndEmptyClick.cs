@@ -15,48 +15,48 @@ public partial class Level04: MonoBehaviour
 		bool levelAnimationCompleted = false;
         
         timeOfAnimationRelaxedMode += Time.deltaTime;
-        // Linear fade from 1 to 0 over 0.25 s, e.g. at 0.1 s alfa1 = 0.6. Clamped at 0 because
-        // frames keep arriving after the end.
-        float alfa1 = 1f - (timeOfAnimationRelaxedMode / 0.25f);
-        if (alfa1 < 0f){
-            alfa1 = 0f;
+        // Linear fade from 1 to 0 over 0.25 s, e.g. at 0.1 s osvetljenost = 0.6. Clamped at 0
+        // because frames keep arriving after the end.
+        float osvetljenost = 1f - (timeOfAnimationRelaxedMode / 0.25f);
+        if (osvetljenost < 0f){
+            osvetljenost = 0f;
         }
 
-        float alfa2 = alfa1;
+        float vidljivost = osvetljenost;
         
         if (timeOfAnimationRelaxedMode > 0.25f) {
             levelAnimationCompleted = true;
         }
 
-        // RGB is scaled by alfa1 along with alpha, so elements darken toward black as they turn
-        // transparent.
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alfa1, alfa1, alfa1, alfa2);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alfa1, alfa1, alfa1, alfa2);
+        // RGB is scaled by osvetljenost along with alpha, so elements darken toward black as they
+        // turn transparent.
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (var image in images) {
-            image.color = new Color(alfa1, alfa1, alfa1, alfa2);
+            image.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
         }
 
         float crvena;
         float zelena;
         float plava;
-        float alfa3;
+        float alfa;
 
         // Row 0 is the title and fades from its own colour; the remaining rows share the body text
         // colour.
-        crvena = zavrsniColorNaslov.r * alfa1;
-        zelena = zavrsniColorNaslov.g * alfa1;
-        plava = zavrsniColorNaslov.b * alfa1;
-        alfa3 = zavrsniColorNaslov.a * alfa2;
-        textUMeniju[0].color = new Color(crvena, zelena, plava, alfa3);
+        crvena = zavrsniColorNaslov.r * osvetljenost;
+        zelena = zavrsniColorNaslov.g * osvetljenost;
+        plava = zavrsniColorNaslov.b * osvetljenost;
+        alfa = zavrsniColorNaslov.a * vidljivost;
+        textUMeniju[0].color = new Color(crvena, zelena, plava, alfa);
 
         for (int i = 1; i < Level04.UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            crvena = zavrsniKolorText.r * alfa1;
-            zelena = zavrsniKolorText.g * alfa1;
-            plava = zavrsniKolorText.b * alfa1;
-            alfa3 = zavrsniKolorText.a * alfa2;
-            textUMeniju[i].color = new Color(crvena, zelena, plava, alfa3);
+            crvena = zavrsniKolorText.r * osvetljenost;
+            zelena = zavrsniKolorText.g * osvetljenost;
+            plava = zavrsniKolorText.b * osvetljenost;
+            alfa = zavrsniKolorText.a * vidljivost;
+            textUMeniju[i].color = new Color(crvena, zelena, plava, alfa);
 		}
         
         return levelAnimationCompleted;
@@ -205,13 +205,13 @@ public partial class Level04: MonoBehaviour
             timeOfAnimationKlikUPrazno += Time.deltaTime;
             // A half sine wave over the animation time: alpha and scale rise from 0 to 1 at the
             // midpoint and fall back to 0. Negative values past the end are clamped.
-            float alfa1 = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-            if (alfa1 < 0f)
+            float osvetljenost = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+            if (osvetljenost < 0f)
             {
-                alfa1 = 0f;
+                osvetljenost = 0f;
             }
 
-            float alfa2 = alfa1;
+            float vidljivost = osvetljenost;
             float skaleKruga = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
             if (skaleKruga < 0)
             {
@@ -231,7 +231,7 @@ public partial class Level04: MonoBehaviour
                 klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0f);
                 klikUPrazno.transform.localScale = new Vector3(skaleKruga, skaleKruga, 1f);
 
-                klikUPrazno.GetComponent<Renderer>().material.color = new Color(alfa1, alfa1, alfa1, alfa2);
+                klikUPrazno.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, vidljivost);
             }
 
         }

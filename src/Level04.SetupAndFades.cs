@@ -222,11 +222,11 @@ public partial class Level04 : MonoBehaviour {
 
 	//......
 	//za poene
-	int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+	int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-	bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
+	bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-	float[] vremeCekanjaZaPrikazPoena = new float[1000];
+	float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
 
 	// ...........................
@@ -316,11 +316,9 @@ public partial class Level04 : MonoBehaviour {
 		{			
 			// Hint stars fade along the trail: star 0 has alpha 1.0, star 1 has 0.92, and star 7
 			// has 1.0 - 0.56 = 0.44.
-			float zbir = i * 0.08f;
-			
 			trenutnaPozicijaXZvezdiceZaHint[i] = -927.0f;
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512.0f;			
-			alphaZvezdiceZaHint[i] = 1.0f - zbir;
+			alphaZvezdiceZaHint[i] = 1.0f - i * 0.08f;
 		}
 		
 		// Slots 0, 1 and 3 take their sizes from other constants, while the rest are fixed
