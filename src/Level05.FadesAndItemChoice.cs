@@ -512,11 +512,11 @@ public partial class Level05 : MonoBehaviour
 		int[] pomNizZaDaLiSeIhNePonavlja;
 		int indexDatogPredmeta;
 		bool datiPredmetDaLiSeNePonavlja;
-		int jedayCounter;
-		int pomNiz123;
-		int brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU;
-		int[] nizCifriVremenaKojeJePreostalo;
-		int[] nizCifriPoenaKojePosedujeIgrac;
+		int brojacIspisa;
+		int minuti;
+		int sekunde;
+		int[] nizCifriSekundi;
+		int[] nizCifriMinuta;
 
 
 
@@ -625,25 +625,25 @@ public partial class Level05 : MonoBehaviour
 		// Items are walked in index order, so slot k on screen always shows the k-th searched
 		// item. The next loop builds the same mapping in nizIndexaDaLiSeTraziDatiPredmet, and fade
 		// code uses it to look up whether the name in slot k has been found.
-		jedayCounter = 0;
+		brojacIspisa = 0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)	// redni broj = imena svih predmeta koji se u ovom blagoslovenom inventaru nalaze...
 			{
-				ispisPredmeta[jedayCounter].text = imenaSvihPredmeta[i];
-				ispisPredmeta[jedayCounter].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[jedayCounter], TEXT_PREDMETA_KOORDINATA_Y[jedayCounter], 0);
-				ispisPredmeta[jedayCounter].transform.localScale = new Vector3(scaleIspisaPredmeta[jedayCounter], 1.0f, 1.0f);
-				jedayCounter = jedayCounter + 1;	
+				ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[i];
+				ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa], 0);
+				ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa], 1.0f, 1.0f);
+				brojacIspisa = brojacIspisa + 1;	
 			}
 		}
 
-		jedayCounter = 0;
+		brojacIspisa = 0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[jedayCounter] = i;
-				jedayCounter = jedayCounter + 1;
+				nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = i;
+				brojacIspisa = brojacIspisa + 1;
 			}
 		}
 
@@ -658,31 +658,31 @@ public partial class Level05 : MonoBehaviour
 			// remainder, so the readout reads as minutes:seconds only when that constant equals
 			// the number of seconds in a minute. With 60 and 125 remaining it gives 2 and 5, shown
 			// as "02:05".
-			pomNiz123 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
 			// Digits are stored units first, then tens, and each pair is printed in reverse. Each
 			// pair holds only two places, so a quotient of 100 or more would print a three-digit
 			// tens value rather than wrap.
-			nizCifriVremenaKojeJePreostalo = new int[2] 
-			{brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU % UKUPAN_BROJ_REDOVA_U_MENIJU, 
-				brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU / UKUPAN_BROJ_REDOVA_U_MENIJU};
+			nizCifriSekundi = new int[2] 
+			{sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU, 
+				sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU};
 
-			nizCifriPoenaKojePosedujeIgrac = new int[2] 
-			{pomNiz123 % UKUPAN_BROJ_REDOVA_U_MENIJU, 
-				pomNiz123 / UKUPAN_BROJ_REDOVA_U_MENIJU};
+			nizCifriMinuta = new int[2] 
+			{minuti % UKUPAN_BROJ_REDOVA_U_MENIJU, 
+				minuti / UKUPAN_BROJ_REDOVA_U_MENIJU};
 
 			textTime.text = "Time:   ";
 			for (int i = 1; i >= 0; --i)	// polje od dva mesta...
 			{
-				textTime.text += Convert.ToString(nizCifriPoenaKojePosedujeIgrac[i]);
+				textTime.text += Convert.ToString(nizCifriMinuta[i]);
 			}
 
 			textTime.text += ":";
 
 			for (int i = 1; i >= 0; --i)	// polje od dva mesta...
 			{
-				textTime.text += Convert.ToString(nizCifriVremenaKojeJePreostalo[i]);
+				textTime.text += Convert.ToString(nizCifriSekundi[i]);
 			}
 		}				
 
@@ -705,11 +705,11 @@ public partial class Level05 : MonoBehaviour
 	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
 	{
 		int cheatCodeOnSwitch = cheatOnSwitch;
-		int jedayCounter;
-		int pomNiz123;
-		int brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU;
-		int[] nizCifriVremenaKojeJePreostalo;
-		int[] nizCifriPoenaKojePosedujeIgrac;
+		int brojacIspisa;
+		int minuti;
+		int sekunde;
+		int[] nizCifriSekundi;
+		int[] nizCifriMinuta;
 
 
 
@@ -750,27 +750,27 @@ public partial class Level05 : MonoBehaviour
 			currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 		}
 
-		jedayCounter = 0;
+		brojacIspisa = 0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)	// redni broj = imena svih predmeta koji se u ovom blagoslovenom inventaru nalaze...
 			{
-				ispisPredmeta[jedayCounter].text = imenaSvihPredmeta[i];
-				ispisPredmeta[jedayCounter].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[jedayCounter], TEXT_PREDMETA_KOORDINATA_Y[jedayCounter], 0);
-				ispisPredmeta[jedayCounter].transform.localScale = new Vector3(scaleIspisaPredmeta[jedayCounter], 1.0f, 1.0f);
-				ispisPredmeta[jedayCounter].color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
-				jedayCounter = jedayCounter + 1;	
+				ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[i];
+				ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa], 0);
+				ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa], 1.0f, 1.0f);
+				ispisPredmeta[brojacIspisa].color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
+				brojacIspisa = brojacIspisa + 1;	
 			}
 
 		}
 
-		jedayCounter = 0;
+		brojacIspisa = 0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i)
 		{
 			if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[jedayCounter] = i;
-				jedayCounter = jedayCounter + 1;
+				nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = i;
+				brojacIspisa = brojacIspisa + 1;
 			}
 		}		
 
@@ -781,28 +781,28 @@ public partial class Level05 : MonoBehaviour
 		}
 		else	// TIMED MODE, POKRECE SE TAJMER :)
 		{
-			pomNiz123 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-			nizCifriVremenaKojeJePreostalo = new int[2] 
-			{brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU % UKUPAN_BROJ_REDOVA_U_MENIJU, 
-				brojacKolikoImaIntegerADeljivoSaUKUPAN_BROJ_REDOVA_U_MENIJU / UKUPAN_BROJ_REDOVA_U_MENIJU};
+			nizCifriSekundi = new int[2] 
+			{sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU, 
+				sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU};
 
-			nizCifriPoenaKojePosedujeIgrac = new int[2] 
-			{pomNiz123 % UKUPAN_BROJ_REDOVA_U_MENIJU, 
-				pomNiz123 / UKUPAN_BROJ_REDOVA_U_MENIJU};
+			nizCifriMinuta = new int[2] 
+			{minuti % UKUPAN_BROJ_REDOVA_U_MENIJU, 
+				minuti / UKUPAN_BROJ_REDOVA_U_MENIJU};
 
 			textTime.text = "Time:   ";
 			for (int i = 1; i >= 0; --i)	// polje od dva mesta...
 			{
-				textTime.text += Convert.ToString(nizCifriPoenaKojePosedujeIgrac[i]);
+				textTime.text += Convert.ToString(nizCifriMinuta[i]);
 			}
 
 			textTime.text += ":";
 
 			for (int i = 1; i >= 0; --i)	// polje od dva mesta...
 			{
-				textTime.text += Convert.ToString(nizCifriVremenaKojeJePreostalo[i]);
+				textTime.text += Convert.ToString(nizCifriSekundi[i]);
 			}
 		}				
 
@@ -846,51 +846,51 @@ public partial class Level05 : MonoBehaviour
 	/// button that reacts. The hovered button gets its highlighted sprite and the others are reset.
 	/// Sprites 2 and 3 in mustraZoomIn are the zoomed-in variants.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject objekatPodKursorom)
 	{
-		int cheatCode = 0;
+		int pomeraj = 0;
 		if(zumiranjeUkljuceno) 
 		{
-			cheatCode = 2;
+			pomeraj = 2;
 		}
-		bool tByte = false;
+		bool ret = false;
 
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i)
 		{
-			if((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+			if((predmeti[i] == objekatPodKursorom) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
 			{
-				tByte = true;
+				ret = true;
 			}
 		}
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == objekatPodKursorom)
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + cheatCode].GetComponent<SpriteRenderer>().sprite;			
-			tByte = true;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pomeraj].GetComponent<SpriteRenderer>().sprite;			
+			ret = true;
 		}
-		if(zoomIn == xxx)
+		if(zoomIn == objekatPodKursorom)
 		{
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + cheatCode].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + pomeraj].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-			tByte = true;
+			ret = true;
 		}
-		if((hintHint == xxx) && (DaLiPostojiHintUProstoriji()))
+		if((hintHint == objekatPodKursorom) && (DaLiPostojiHintUProstoriji()))
 		{
 			// The hint button lights up and counts as hovered only once the hint has fully
 			// recharged and the room has a hint. Otherwise the other buttons are still reset.
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
 			{
 				hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-				tByte = true;
+				ret = true;
 			}
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + cheatCode].GetComponent<SpriteRenderer>().sprite;			
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pomeraj].GetComponent<SpriteRenderer>().sprite;			
 		}
 
-		return tByte;
+		return ret;
 	}
 
 

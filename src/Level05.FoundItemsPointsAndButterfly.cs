@@ -30,19 +30,19 @@ public partial class Level05 : MonoBehaviour
 	/// Zoom sprites come in pairs: index indZoom is normal and indZoom+1 is hovered. Offset 0 is
 	/// used with zoom off and 2 with zoom on, so mustraZoomIn needs four entries.
 	/// </summary>
-	public bool MouseOverZoomIn(GameObject xxx){
+	public bool MouseOverZoomIn(GameObject objekatPodKursorom){
 
 		int indZoom=0; 
 		if(zumiranjeUkljuceno) {indZoom=2;}
-		bool b= false;
-		if(zoomIn==xxx){
+		bool ret= false;
+		if(zoomIn==objekatPodKursorom){
 			
 			zoomIn.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[indZoom+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
         	hintHint.GetComponent<SpriteRenderer>().sprite=mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-			b=true;	
+			ret=true;	
 		}		
-		return b;
+		return ret;
 	}
 
 	public void MouseNotOverZoomIn(){
@@ -62,23 +62,22 @@ public partial class Level05 : MonoBehaviour
 	/// searched and not yet found. Item indices are checked last and win, and they must stay below
 	/// 101 to be told apart from the button codes.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx){
+	public int PritisnutoDugme(GameObject kliknutiObjekat){
 
 		int m=-10;
 
-		if(hintHint==xxx){
+		if(hintHint==kliknutiObjekat){
 			if(DaLiPostojiHintUProstoriji())
 			{
 				m = 101;
 			}
 		}
 
-		if(backToMainMenu==xxx){m = 109; }
-		if(zoomIn==xxx){m = 102; }
+		if(backToMainMenu==kliknutiObjekat){m = 109; }
+		if(zoomIn==kliknutiObjekat){m = 102; }
 
-		int N = UKUPAN_BROJ_PREDMETA;
-		for(int i=0;i<N;i++){
-			if(predmeti[i]==xxx && currentPlayerDaLiSeTraziDatiPredmet[i]==1  && currentPlayerDaLiJeNadjenDatiPredmet[i]==0){
+		for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
+			if(predmeti[i]==kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i]==1  && currentPlayerDaLiJeNadjenDatiPredmet[i]==0){
 				m = i;
 			}
 		}
@@ -142,15 +141,15 @@ public partial class Level05 : MonoBehaviour
 				    animacija1UToku[i]=false;
 				    animacija2UToku[i]=true;
 				    timeOfAnimation2[i]=0.0f;// aktivirana Animacija 2
-				    float za_skale_grananja = 1.0f*vrednostZumiranja; // <========== OVA VRSKA TREBA DA JE ISTA KAO predmeti[i].transform.localScale U PHASE I I OVO OVDE JE OK
-			        predmeti[i].transform.localScale=new Vector3 (za_skale_grananja,za_skale_grananja,1.0f);
+				    float skala = 1.0f*vrednostZumiranja; // <========== OVA VRSKA TREBA DA JE ISTA KAO predmeti[i].transform.localScale U PHASE I I OVO OVDE JE OK
+			        predmeti[i].transform.localScale=new Vector3 (skala,skala,1.0f);
 			    }else{
 				    // Phase 1 grows the item linearly from vrednostZumiranja up to
 				    // (1+PROCENAT_UVECANJA_ANIMACIJA_1) times it. For example, percent 0.5, zoom 1
 				    // and half the time gone gives scale 1.25.
-				    float a = (1.0f+PROCENAT_UVECANJA_ANIMACIJA_1 *( (timeOfAnimation1[i])/UKUPNO_VREME_ANIMIRANJA_1))*vrednostZumiranja; 
+				    float skala = (1.0f+PROCENAT_UVECANJA_ANIMACIJA_1 *( (timeOfAnimation1[i])/UKUPNO_VREME_ANIMIRANJA_1))*vrednostZumiranja; 
 				    
-				    predmeti[i].transform.localScale=new Vector3 (a,a,1.0f);
+				    predmeti[i].transform.localScale=new Vector3 (skala,skala,1.0f);
 			    }  
             }
 
@@ -174,9 +173,9 @@ public partial class Level05 : MonoBehaviour
 			    }else{
 				    // Phase 2 starts from the largest phase-1 scale and shrinks linearly to 0 over
 				    // UKUPNO_VREME_ANIMIRANJA_2, while spinning at 1500 degrees per second.
-				    float T = (1.0f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;
-				    float F = T - (T)*(((timeOfAnimation2[i]))/UKUPNO_VREME_ANIMIRANJA_2);
-				    predmeti[i].transform.localScale=new Vector3 (F,F,1.0f);
+				    float najvecaSkala = (1.0f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;
+				    float skala = najvecaSkala - (najvecaSkala)*(((timeOfAnimation2[i]))/UKUPNO_VREME_ANIMIRANJA_2);
+				    predmeti[i].transform.localScale=new Vector3 (skala,skala,1.0f);
 				    float ugao = ((timeOfAnimation2[i])*1500.0f);
 				    predmeti[i].transform.localEulerAngles = new Vector3(0,0,ugao);
 			    }
@@ -220,7 +219,7 @@ public partial class Level05 : MonoBehaviour
 
 		animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU*i] =  true;
 		timeOfAnimationZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU*i] = 0.0f;
-		timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range((float)(0.0f),(float)(0.1f)) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+		timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0.0f,0.1f) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 		timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
 		indexRednogBrojaZvezdice[i] = 0;
 
@@ -308,7 +307,7 @@ public partial class Level05 : MonoBehaviour
 				if(timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i]){
 					
 					timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i]=0.0f;
-					timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i]=UnityEngine.Random.Range((float)(0.0f),(float)(0.1f)) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+					timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i]=UnityEngine.Random.Range(0.0f,0.1f) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 					
 					indexRednogBrojaZvezdice[i] = indexRednogBrojaZvezdice[i] + 1;
 
@@ -486,8 +485,8 @@ public partial class Level05 : MonoBehaviour
 			    }else{ // animiranje score u toku
 				
 			        // potrebna promena velicine u zavisnosti od t (vremena)
-					float A=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
-					textScore.fontSize = (int)(A*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+					float procenat=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
+					textScore.fontSize = (int)(procenat*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
 			    }
         }
 
@@ -517,18 +516,18 @@ public partial class Level05 : MonoBehaviour
 			
 			
 			
-				    int VremeUC = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-					int ostatakZaVremeUC = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+				    int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
+					int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
 					
-					int ostatakZaStotineS = ostatakZaVremeUC%UKUPAN_BROJ_REDOVA_U_MENIJU;
-					int StotineS = ostatakZaVremeUC/UKUPAN_BROJ_REDOVA_U_MENIJU;
+					int jediniceSekundi = sekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
+					int desetineSekundi = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
 					
-					int ostatakZaSekunde = VremeUC%UKUPAN_BROJ_REDOVA_U_MENIJU;
-					int SekundeM =VremeUC/UKUPAN_BROJ_REDOVA_U_MENIJU;
+					int jediniceMinuta = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;
+					int desetineMinuta =minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
 					
 					
 					
-					textTime.text = "Time:   "+System.Convert.ToString(SekundeM) + System.Convert.ToString(ostatakZaSekunde) + ":" +System.Convert.ToString(StotineS)+System.Convert.ToString(ostatakZaStotineS); // Simple Red Watch Implementation
+					textTime.text = "Time:   "+System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" +System.Convert.ToString(desetineSekundi)+System.Convert.ToString(jediniceSekundi); // Simple Red Watch Implementation
 			}
 		}
 	} // END  void SmanjujVreme()
@@ -537,14 +536,14 @@ public partial class Level05 : MonoBehaviour
 	{
 		// Random.Range with ints returns 0 to 99. The two branches below test complementary
 		// conditions, so exactly one butterfly starts.
-		int DFDFDFDF_determinator = UnityEngine.Random.Range(0,100);
+		int randomBroj = UnityEngine.Random.Range(0,100);
 
 		zanimacijaUTokuLeptir = true;
 		timeOfAnimationZanimacijeLeptir = 0.0f;
 		protekloVremeOdPrethodneZanimacijeLeptir = 0.0f;
 		scaleLeptir = SCALE_NORMAL_LEPTIR*vrednostZumiranja;
 
-		if (DFDFDFDF_determinator<MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (randomBroj<MAX_BROJ_ZVEZDICA_PO_POENU)
 		{
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0.0f;
@@ -561,7 +560,7 @@ public partial class Level05 : MonoBehaviour
 			
 
 		}
-		if (DFDFDFDF_determinator>=MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (randomBroj>=MAX_BROJ_ZVEZDICA_PO_POENU)
 		{
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0.0f;
@@ -706,8 +705,7 @@ public partial class Level05 : MonoBehaviour
 			trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
 		}
 
-		float trenutni_procenat_postignutosti_vreme_punjenja_hint = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
-		buttonZaHint.image.fillAmount = trenutni_procenat_postignutosti_vreme_punjenja_hint;
+		buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
 		
 	}
 }

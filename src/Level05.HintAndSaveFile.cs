@@ -262,19 +262,19 @@ public partial class Level05 : MonoBehaviour {
 	public void UpdateFileOAktivnomIgracu(int index, int levelZavrsen) {
 		int jeLiZavrsen = levelZavrsen;
 		
-		string contentConstructed;
+		string sadrzajFajla;
 		string content;
 		
 		content = "A2";
 		
 		docpath = Application.persistentDataPath;
-		contentConstructed = System.IO.File.ReadAllText(docpath + "/" + "Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
+		sadrzajFajla = System.IO.File.ReadAllText(docpath + "/" + "Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 		
 		for(int i = 2; i <= 19; i++) {
-			content = content + contentConstructed[i];
+			content = content + sadrzajFajla[i];
 		}
 		
-		int tempZaCifraStotina, cifraStotina, cifraDesetina, cifraJedinica, cifra0Jedinica, cifra000Jedinica, cifra00000Jedinica, cifraJedinicaPoena;
+		int nivoIzFajla, cifraStotina, cifraDesetina, cifraJedinica, cifraDesetinaPoena, cifraMiliona, cifraStotinaHiljada, cifraJedinicaPoena;
 		int temp = brojLevela;
 		
 		// 230/100 = 2.3 (cifrastotina = 2; preostaloM = 30)
@@ -290,16 +290,16 @@ public partial class Level05 : MonoBehaviour {
 		if(jeLiZavrsen == 1) {
 			// Characters 20 to 22 hold a three-digit level. When a level is completed, they keep
 			// the larger of the stored value and brojLevela.
-			tempZaCifraStotina = (contentConstructed[20] - '0')*100 + (contentConstructed[21] - '0')*UKUPAN_BROJ_REDOVA_U_MENIJU + (contentConstructed[22] - '0');
-			if(tempZaCifraStotina > brojLevela) {
-				content = content + contentConstructed[20] + contentConstructed[21] + contentConstructed[22];
+			nivoIzFajla = (sadrzajFajla[20] - '0')*100 + (sadrzajFajla[21] - '0')*UKUPAN_BROJ_REDOVA_U_MENIJU + (sadrzajFajla[22] - '0');
+			if(nivoIzFajla > brojLevela) {
+				content = content + sadrzajFajla[20] + sadrzajFajla[21] + sadrzajFajla[22];
 			} else {
 				content = content + System.Convert.ToString(cifraStotina) + 
 								    System.Convert.ToString(cifraDesetina) +
 								    System.Convert.ToString(cifraJedinica);
 			}
 		} else {
-			content = content + contentConstructed[20] + contentConstructed[21] + contentConstructed[22];
+			content = content + sadrzajFajla[20] + sadrzajFajla[21] + sadrzajFajla[22];
 		}
 		
 		temp = brojLevela;
@@ -325,9 +325,9 @@ public partial class Level05 : MonoBehaviour {
 		// The score is split into seven digits, for example 1234567: 1234567/1000000 = 1, then
 		// 234567/100000 = 2, and so on. Scores of 10,000,000 or more would produce a wider field
 		// and shift every later position.
-		cifra000Jedinica = temp / 1000000;
+		cifraMiliona = temp / 1000000;
 		temp = temp % 1000000;
-		cifra00000Jedinica = temp / 100000;
+		cifraStotinaHiljada = temp / 100000;
 		temp = temp % 100000;
 		cifraStotina = temp / 10000;
 		temp = temp % 10000;
@@ -335,23 +335,23 @@ public partial class Level05 : MonoBehaviour {
 		temp = temp % 1000;
 		cifraJedinica = temp / 100;
 		temp = temp % 100;
-		cifra0Jedinica = temp / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		cifraDesetinaPoena = temp / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		temp = temp % UKUPAN_BROJ_REDOVA_U_MENIJU;
 		cifraJedinicaPoena = temp;
 		
 		if(jeLiZavrsen == 1) {
 			content = content + "0000000";
 		} else {
-			content = content + System.Convert.ToString(cifra000Jedinica) + 
-								System.Convert.ToString(cifra00000Jedinica) + 
+			content = content + System.Convert.ToString(cifraMiliona) + 
+								System.Convert.ToString(cifraStotinaHiljada) + 
 								System.Convert.ToString(cifraStotina) + 
 								System.Convert.ToString(cifraDesetina) + 
 								System.Convert.ToString(cifraJedinica) + 
-								System.Convert.ToString(cifra0Jedinica) + 
+								System.Convert.ToString(cifraDesetinaPoena) + 
 								System.Convert.ToString(cifraJedinicaPoena);
 		}
 		
-		int cifraDesetinaHoursLeft, cifraJedinicaHoursLeft, cifraDesetinaMinutesLeft, cifraJedinicaMinutesLeft;
+		int cifraDesetinaMinuta, cifraJedinicaMinuta, cifraDesetinaSekundi, cifraJedinicaSekundi;
 		// A completed level resets the remaining time to the full timed-mode total. Otherwise the
 		// current remaining time is written.
 		if(jeLiZavrsen == 1) {
@@ -359,30 +359,30 @@ public partial class Level05 : MonoBehaviour {
 		} else {
 			temp = currentPlayerPreostaloVreme;
 		}
-		// The time is split into hours and minutes, using UKUPAN_BROJ_PREDMETA as the minutes per
-		// hour. Each part gets two digits, four characters in all.
-		int minutaPreostalo = temp % UKUPAN_BROJ_PREDMETA;
-		int satiPreostalo = temp / UKUPAN_BROJ_PREDMETA;
+		// The time is split into minutes and seconds, using UKUPAN_BROJ_PREDMETA as the seconds per
+		// minute. Each part gets two digits, four characters in all.
+		int sekundiPreostalo = temp % UKUPAN_BROJ_PREDMETA;
+		int minutiPreostalo = temp / UKUPAN_BROJ_PREDMETA;
 		
-		cifraDesetinaHoursLeft = satiPreostalo / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		satiPreostalo = satiPreostalo % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		cifraJedinicaHoursLeft = satiPreostalo;
+		cifraDesetinaMinuta = minutiPreostalo / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		minutiPreostalo = minutiPreostalo % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		cifraJedinicaMinuta = minutiPreostalo;
 		
-		cifraDesetinaMinutesLeft = minutaPreostalo / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		minutaPreostalo = minutaPreostalo % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		cifraJedinicaMinutesLeft = minutaPreostalo;
+		cifraDesetinaSekundi = sekundiPreostalo / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		sekundiPreostalo = sekundiPreostalo % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		cifraJedinicaSekundi = sekundiPreostalo;
 		
-		content = content + System.Convert.ToString(cifraDesetinaHoursLeft) +
-							System.Convert.ToString(cifraJedinicaHoursLeft) +
-							System.Convert.ToString(cifraDesetinaMinutesLeft) +
-							System.Convert.ToString(cifraJedinicaMinutesLeft);
+		content = content + System.Convert.ToString(cifraDesetinaMinuta) +
+							System.Convert.ToString(cifraJedinicaMinuta) +
+							System.Convert.ToString(cifraDesetinaSekundi) +
+							System.Convert.ToString(cifraJedinicaSekundi);
 		
 		// The mode is written as one character. A value outside 0 to 9 would shift the layout.
 		content = content + System.Convert.ToString(currentPlayerTimedRelaxedMode);
 		
-		content = content + contentConstructed[38];
-		content = content + contentConstructed[39];
-		content = content + contentConstructed[40];
+		content = content + sadrzajFajla[38];
+		content = content + sadrzajFajla[39];
+		content = content + sadrzajFajla[40];
 		
 		temp = brojLevela;
 		cifraStotina = temp / 100;
@@ -397,7 +397,7 @@ public partial class Level05 : MonoBehaviour {
 		// Characters 41 to 43 are rewritten with the current level. Characters 44 to 99 are copied
 		// unchanged.
 		for(int j = 44; j <= 99; j++) {
-			content = content + contentConstructed[j];
+			content = content + sadrzajFajla[j];
 		}
 		
 		// From position 100, each item takes two characters: one for sought and one for found.
@@ -411,7 +411,7 @@ public partial class Level05 : MonoBehaviour {
 		}
 		
 		for(int j = 220; j < 300; j++) {
-			content = content + contentConstructed[j];
+			content = content + sadrzajFajla[j];
 		}
 		
 		for(int j = 0; j < UKUPAN_BROJ_NIVOA; j++) {
@@ -420,25 +420,25 @@ public partial class Level05 : MonoBehaviour {
 					int osvojenBroj, novBrojOsvojenihZvezdica;
 					// Stars per level start at position 300, one digit per level. A completed
 					// level keeps the higher of the stored and newly earned count.
-					osvojenBroj = contentConstructed[ 300 + j] - '0';
+					osvojenBroj = sadrzajFajla[ 300 + j] - '0';
 					novBrojOsvojenihZvezdica = currentPlayerOsvojenBrojZvezdica;
 					
 					if(novBrojOsvojenihZvezdica > osvojenBroj) {
 						content = content + System.Convert.ToString(novBrojOsvojenihZvezdica);
 					} else {
-						content = content + contentConstructed[ 300 + j];
+						content = content + sadrzajFajla[ 300 + j];
 					}
 				} else {
-					content = content + contentConstructed[ 300 + j];
+					content = content + sadrzajFajla[ 300 + j];
 				}
 				
 			} else {
-				content = content + contentConstructed[ 300 + j];
+				content = content + sadrzajFajla[ 300 + j];
 			}
 		}
 		
 		for(int j = 420; j < 1000; j++) {
-			content = content + contentConstructed[j];
+			content = content + sadrzajFajla[j];
 		}
 		
 		// Best scores per level start at 1000, in records UKUPAN_BROJ_REDOVA_U_MENIJU characters
@@ -447,19 +447,19 @@ public partial class Level05 : MonoBehaviour {
 		for(int j = 0; j < UKUPAN_BROJ_NIVOA; j++) {
 			if(j == brojLevela-1 && jeLiZavrsen == 1) {
 				int osvojenBroj;
-				osvojenBroj = 1000000 * (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j] - '0') +
-							  100000 * (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+1] - '0') +
-							  10000 * (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+2] - '0') +
-							  1000 * (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+3] - '0') + 
-							  100 * (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+4] - '0') + 
-							  UKUPAN_BROJ_REDOVA_U_MENIJU * (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+5] - '0') + 
-							    (contentConstructed[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+6] - '0');
+				osvojenBroj = 1000000 * (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j] - '0') +
+							  100000 * (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+1] - '0') +
+							  10000 * (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+2] - '0') +
+							  1000 * (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+3] - '0') + 
+							  100 * (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+4] - '0') + 
+							  UKUPAN_BROJ_REDOVA_U_MENIJU * (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+5] - '0') + 
+							    (sadrzajFajla[ 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j+6] - '0');
 				
 				if(currentPlayerBrojPoena > osvojenBroj) {
 					temp = currentPlayerBrojPoena;
-					cifra000Jedinica = temp / 1000000;
+					cifraMiliona = temp / 1000000;
 					temp = temp % 1000000;
-					cifra00000Jedinica = temp / 100000;
+					cifraStotinaHiljada = temp / 100000;
 					temp = temp % 100000;
 					cifraStotina = temp / 10000;
 					temp = temp % 10000;
@@ -467,51 +467,51 @@ public partial class Level05 : MonoBehaviour {
 					temp = temp % 1000;
 					cifraJedinica = temp / 100;
 					temp = temp % 100;
-					cifra0Jedinica = temp / UKUPAN_BROJ_REDOVA_U_MENIJU;
+					cifraDesetinaPoena = temp / UKUPAN_BROJ_REDOVA_U_MENIJU;
 					temp = temp % UKUPAN_BROJ_REDOVA_U_MENIJU;
 					cifraJedinicaPoena = temp;
 					
-					content = content + System.Convert.ToString(cifra000Jedinica) + 
-										System.Convert.ToString(cifra00000Jedinica) + 
+					content = content + System.Convert.ToString(cifraMiliona) + 
+										System.Convert.ToString(cifraStotinaHiljada) + 
 										System.Convert.ToString(cifraStotina) + 
 										System.Convert.ToString(cifraDesetina) + 
 										System.Convert.ToString(cifraJedinica) + 
-										System.Convert.ToString(cifra0Jedinica) + 
+										System.Convert.ToString(cifraDesetinaPoena) + 
 										System.Convert.ToString(cifraJedinicaPoena);
 					
 					// A new best score is padded with 000 to fill the ten-character record. The
 					// last three characters of the old record are not kept.
 					content = content + "000";
 				} else {
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 1];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 2];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 3];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 4];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 5];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 6];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 7];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 8];
-					content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 9];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 1];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 2];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 3];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 4];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 5];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 6];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 7];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 8];
+					content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 9];
 				}
 			} else {
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 1];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 2];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 3];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 4];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 5];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 6];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 7];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 8];
-				content = content + contentConstructed[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 9];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 1];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 2];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 3];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 4];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 5];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 6];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 7];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 8];
+				content = content + sadrzajFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*j + 9];
 			}
 		}
 		
 		// Everything from 2200 to the end is copied unchanged, so any length beyond the fixed area
 		// is preserved.
-		for(int i = 2200; i < contentConstructed.Length; i++) {
-			content = content + contentConstructed[i];
+		for(int i = 2200; i < sadrzajFajla.Length; i++) {
+			content = content + sadrzajFajla[i];
 		}
 		
 		System.IO.File.WriteAllText(docpath + "/" + "Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text", content);
@@ -524,7 +524,7 @@ public partial class Level05 : MonoBehaviour {
 		string content = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 		
 		currentPlayerBrojPoena = (content[26]-'0')*1000000  + (content[27]-'0')*100000 + (content[28]-'0')*10000 + (content[29]-'0')*1000 + (content[30]-'0')*100 + (content[31]-'0')*10 + (content[32]-'0')*1;
-		// HHMM becomes minutes. For example, "0130" gives 0*600 + 1*60 + 3*10 + 0 = 90.
+		// MMSS becomes seconds. For example, "0130" gives 0*600 + 1*60 + 3*10 + 0 = 90.
 		currentPlayerPreostaloVreme = (content[33]-'0')*600 + (content[34]-'0')*60 + (content[35]-'0')*10 + (content[36]-'0')*1;
 		currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
 		currentPlayerTimedRelaxedMode = content[37] - '0';

@@ -5,13 +5,13 @@ public partial class Level05 : MonoBehaviour
 {
 	/// <summary>
 	/// Gives the hovered button sprite 1 and returns the other to sprite 0, so only one button is
-	/// highlighted at a time; returns false when xxx is neither button.
+	/// highlighted at a time; returns false when objekatPodKursorom is neither button.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel (GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel (GameObject objekatPodKursorom)
 	{
 		bool indikatorZaProveruDaLiJeMisPrekoDugmeta = false;
 
-		if (leaveCurrentLevelYes == xxx) 
+		if (leaveCurrentLevelYes == objekatPodKursorom) 
 		{
 			//ovde dajemo drugu mustru slike
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer> ().sprite;
@@ -22,7 +22,7 @@ public partial class Level05 : MonoBehaviour
 			indikatorZaProveruDaLiJeMisPrekoDugmeta = true;
 		}
 
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == objekatPodKursorom) 
 		{
 			//ovde dajemo drugu mustru slike
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer> ().sprite;
@@ -44,18 +44,18 @@ public partial class Level05 : MonoBehaviour
 	}
 
 	//ova funkcija proverava da li je stisnuto koje dugme (1 - da, 2 - ne)
-	public int PritisnutoDugmeLeaveCurrentLevel (GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel (GameObject kliknutiObjekat)
 	{
-		// Returns 0 when xxx is not one of the buttons, so callers must treat 0 as "nothing
+		// Returns 0 when kliknutiObjekat is not one of the buttons, so callers must treat 0 as "nothing
 		// pressed".
 		int stisnutoDugmeLeaveCurrentLevel = 0;
 
-		if (leaveCurrentLevelYes == xxx) 
+		if (leaveCurrentLevelYes == kliknutiObjekat) 
 		{
 			stisnutoDugmeLeaveCurrentLevel = 1;
 		}
 
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == kliknutiObjekat) 
 		{
 			stisnutoDugmeLeaveCurrentLevel = 2;
 		}

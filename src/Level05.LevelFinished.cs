@@ -4,13 +4,13 @@ using UnityEngine.UI;
 public partial class Level05 : MonoBehaviour 
 {
 	/// <summary>
-	/// Highlights continue only when xxx is that button.
+	/// Highlights continue only when objekatPodKursorom is that button.
 	/// </summary>
-	public bool MouseOverLevelFinished (GameObject xxx)
+	public bool MouseOverLevelFinished (GameObject objekatPodKursorom)
 	{
 		bool indikatorZaProveruDaLiJeMisPrekoDugmeta = false;
 
-		if (levelFinishedContinue == xxx) 
+		if (levelFinishedContinue == objekatPodKursorom) 
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer> ().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer> ().sprite;
 			indikatorZaProveruDaLiJeMisPrekoDugmeta = true;
@@ -25,12 +25,12 @@ public partial class Level05 : MonoBehaviour
 	}
 
 	//ova funkcija proverava da li je stisnuto dugme (1 - continue)
-	public int PritisnutoDugmeLevelFinished (GameObject xxx)
+	public int PritisnutoDugmeLevelFinished (GameObject kliknutiObjekat)
 	{
 		// 1 means continue and 0 means nothing was hit.
 		int stisnutoDugmeLevelFinished = 0;
 
-		if (levelFinishedContinue == xxx) 
+		if (levelFinishedContinue == kliknutiObjekat) 
 		{
 			stisnutoDugmeLevelFinished = 1;
 		}

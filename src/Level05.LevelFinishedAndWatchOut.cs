@@ -15,11 +15,11 @@ public partial class Level05 : MonoBehaviour {
 		zvezdica2VelikaGhost.SetActive (false);
 		zvezdica3VelikaGhost.SetActive (false);
 		
-		for (int iii = 0; iii < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; iii++) {
-			zvezdicaScore [iii].SetActive (false);
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
+			zvezdicaScore [i].SetActive (false);
 		}
-		for (int iii = 0; iii < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; iii++) {
-			zvezdicaTime [iii].SetActive (false);
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
+			zvezdicaTime [i].SetActive (false);
 		}
 		
 		slikaZaTextLevelCompleted.SetActive (false);
@@ -48,8 +48,8 @@ public partial class Level05 : MonoBehaviour {
 		
 		// Only the first UKUPAN_BROJ_REDOVA_U_MENIJU text rows are touched, so textUMeniju must
 		// hold at least that many.
-		for (int iii = 0; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++) {
-			textUMeniju [iii].color = new Color (0f, 0f, 0f, 0f); 
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].color = new Color (0f, 0f, 0f, 0f); 
 		}
 	}
 
@@ -73,22 +73,22 @@ public partial class Level05 : MonoBehaviour {
 
 
 		// Clear all 1000 pending-chunk slots, since indexZaCekanje restarts at 0.
-		for (int zzzz = 0; zzzz < 1000; zzzz++) {
-			vremeCekanjaZaPrikazPoena[zzzz] = 0f;
-			uTokuVremeZaCekanjeZaPrikazPoena[zzzz] = false;
-			brojPoenaKojiPrebacujemoUFrame[zzzz] = 0;
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
+			vremeCekanjaZaPrikazPoena[i] = 0f;
+			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
+			brojPoenaKojiPrebacujemoUFrame[i] = 0;
 		}
 
 
 
 
 //Prva zvezdica iz score-a se postavlja da bude aktivna
-		for (int zzz = 0; zzz < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; zzz++) {
-			animacijaUTokuScoreLevelCompleted[zzz] = false;
-			alphaZvezdiceIzScore[zzz] = 1f;
-			timeOfAnimationZvezdicaIzScore[zzz] = 0f;
-			trenutnaPozicijaZvezdiceIzScoreKoordinataX [zzz] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X;
-			trenutnaPozicijaZvezdiceIzScoreKoordinataY [zzz] = 544f;
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
+			animacijaUTokuScoreLevelCompleted[i] = false;
+			alphaZvezdiceIzScore[i] = 1f;
+			timeOfAnimationZvezdicaIzScore[i] = 0f;
+			trenutnaPozicijaZvezdiceIzScoreKoordinataX [i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X;
+			trenutnaPozicijaZvezdiceIzScoreKoordinataY [i] = 544f;
 		}
 
 		// The first score star is launched immediately. Later ones follow at 0.1 s intervals.
@@ -99,12 +99,12 @@ public partial class Level05 : MonoBehaviour {
 		krajnjaPozicijaZvezdiceIzScoreKoordinataY [0] = -40f;
 
 		// This loop is bounded by the score-star count but fills the time-star arrays.
-		for (int zzz = 0; zzz < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; zzz++) {
-			animacijaUTokuTimeLevelCompleted[zzz] = false;
-			alphaZvezdiceIzTime[zzz] = 1f;
-			timeOfAnimationZvezdicaIzTime[zzz] = 0f;
-			trenutnaPozicijaZvezdiceIzTimeKoordinataX [zzz] = 697f;
-			trenutnaPozicijaZvezdiceIzTimeKoordinataY [zzz] = 544f;
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
+			animacijaUTokuTimeLevelCompleted[i] = false;
+			alphaZvezdiceIzTime[i] = 1f;
+			timeOfAnimationZvezdicaIzTime[i] = 0f;
+			trenutnaPozicijaZvezdiceIzTimeKoordinataX [i] = 697f;
+			trenutnaPozicijaZvezdiceIzTimeKoordinataY [i] = 544f;
 		}
 
 
@@ -125,20 +125,20 @@ public partial class Level05 : MonoBehaviour {
 		// Points move from the score at 4000 per second, so the pace doesn't depend on frame rate.
 		// At 60 fps (deltaTime about 0.0167) that is 66 points a frame. The cast truncates, so a
 		// very short frame moves nothing and control falls to the time branch that frame.
-		int doliko4000DoKrajaIzScore = (int)(4000 * realDeltaTime);
+		int brojPoenaUFrejmu = (int)(4000 * realDeltaTime);
 		// Clamp so the displayed score never drops below zero on the last frame.
-		if (doliko4000DoKrajaIzScore > brojPoenaKojiSePrikazujuUScore) {
-			doliko4000DoKrajaIzScore = brojPoenaKojiSePrikazujuUScore;
+		if (brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore) {
+			brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
 		}
 
 
-		brojPoenaKojiSePrikazujuUScore -= doliko4000DoKrajaIzScore;
-		ukupanPrebaceniBrojPoena += doliko4000DoKrajaIzScore;
-		if (doliko4000DoKrajaIzScore > 0) {
+		brojPoenaKojiSePrikazujuUScore -= brojPoenaUFrejmu;
+		ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
+		if (brojPoenaUFrejmu > 0) {
 			// Each chunk waits one star flight plus this frame before it counts, so the completed
 			// total rises roughly as the star lands rather than when it leaves.
 			vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + realDeltaTime;
-			brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] += doliko4000DoKrajaIzScore;
+			brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] += brojPoenaUFrejmu;
 			uTokuVremeZaCekanjeZaPrikazPoena [indexZaCekanje] = true;
 			// One slot is used per frame that moves anything. The index wraps within the 1000
 			// slots, and a slot still pending when reused keeps its earlier points.
@@ -152,16 +152,16 @@ public partial class Level05 : MonoBehaviour {
 			if(currentPlayerTimedRelaxedMode == 0){
 				// Time drains at 400 units per second, and each unit is worth
 				// BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-				int doliko400DoKrajaIzTime = (int)(400 * realDeltaTime);
-				if (doliko400DoKrajaIzTime > vremeKojeSePrikazujeUTime) {
-					doliko400DoKrajaIzTime = vremeKojeSePrikazujeUTime;
+				int brojSekundiUFrejmu = (int)(400 * realDeltaTime);
+				if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime) {
+					brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
 				}
-				vremeKojeSePrikazujeUTime -= doliko400DoKrajaIzTime;
-				if (doliko400DoKrajaIzTime > 0) {
+				vremeKojeSePrikazujeUTime -= brojSekundiUFrejmu;
+				if (brojSekundiUFrejmu > 0) {
 					vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + realDeltaTime;
-					doliko4000DoKrajaIzScore = doliko400DoKrajaIzTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-					ukupanPrebaceniBrojPoena += doliko4000DoKrajaIzScore;
-					brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] += doliko4000DoKrajaIzScore;
+					brojPoenaUFrejmu = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+					ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
+					brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] += brojPoenaUFrejmu;
 					uTokuVremeZaCekanjeZaPrikazPoena [indexZaCekanje] = true;
 					indexZaCekanje = (indexZaCekanje + 1) % MAX_BROJ_FREJMOVA_ZA_CEKANJE;
 				}
@@ -174,14 +174,14 @@ public partial class Level05 : MonoBehaviour {
 
 		// Count down every pending chunk. When its wait passes zero, its points go into the
 		// completed total and the slot is freed.
-		for (int zzz = 0; zzz < 1000; zzz++) {
-			if (uTokuVremeZaCekanjeZaPrikazPoena [zzz] == true) {
-				vremeCekanjaZaPrikazPoena [zzz] -= realDeltaTime;
-				if (vremeCekanjaZaPrikazPoena [zzz] < 0) {
-					vremeCekanjaZaPrikazPoena [zzz] = 0;
-					uTokuVremeZaCekanjeZaPrikazPoena [zzz] = false;
-					brojPoenaIgracaLevelCompleted += brojPoenaKojiPrebacujemoUFrame [zzz];
-					brojPoenaKojiPrebacujemoUFrame [zzz] = 0;
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
+			if (uTokuVremeZaCekanjeZaPrikazPoena [i] == true) {
+				vremeCekanjaZaPrikazPoena [i] -= realDeltaTime;
+				if (vremeCekanjaZaPrikazPoena [i] < 0) {
+					vremeCekanjaZaPrikazPoena [i] = 0;
+					uTokuVremeZaCekanjeZaPrikazPoena [i] = false;
+					brojPoenaIgracaLevelCompleted += brojPoenaKojiPrebacujemoUFrame [i];
+					brojPoenaKojiPrebacujemoUFrame [i] = 0;
 				}
 			}
 		}
@@ -251,55 +251,55 @@ public partial class Level05 : MonoBehaviour {
 
 
 		// Time stars use the score stars' flight duration and amplitude.
-		for (int zzz = 0; zzz < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; zzz++) {
-			if (animacijaUTokuScoreLevelCompleted[zzz] == true) {
-				timeOfAnimationZvezdicaIzScore [zzz] += realDeltaTime;
-				if (timeOfAnimationZvezdicaIzScore [zzz] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME) {
-					animacijaUTokuScoreLevelCompleted [zzz] = false;
-					timeOfAnimationZvezdicaIzScore [zzz] = 0;
-					zvezdicaScore [zzz].SetActive (false);
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
+			if (animacijaUTokuScoreLevelCompleted[i] == true) {
+				timeOfAnimationZvezdicaIzScore [i] += realDeltaTime;
+				if (timeOfAnimationZvezdicaIzScore [i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME) {
+					animacijaUTokuScoreLevelCompleted [i] = false;
+					timeOfAnimationZvezdicaIzScore [i] = 0;
+					zvezdicaScore [i].SetActive (false);
 				} else {
 					// The sine offset is 0 at the start and end of a flight and peaks at the
 					// midpoint, so the star bows sideways. It is also scaled by t/T below, so the
 					// bow is strongest late in the flight.
-					float kolikoYumanjenaUSinusu = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzScore [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
 					// Score stars bow with a negative sign and time stars with a positive one, so
 					// the two streams curve in opposite directions.
-					trenutnaPozicijaZvezdiceIzScoreKoordinataX [zzz] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-kolikoYumanjenaUSinusu + krajnjaPozicijaZvezdiceIzScoreKoordinataX [zzz] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					trenutnaPozicijaZvezdiceIzScoreKoordinataY [zzz] = 544f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY [zzz] - 544f) * timeOfAnimationZvezdicaIzScore [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					zvezdicaScore [zzz].transform.localPosition = new Vector3 (trenutnaPozicijaZvezdiceIzScoreKoordinataX [zzz], trenutnaPozicijaZvezdiceIzScoreKoordinataY [zzz], 0f);
+					trenutnaPozicijaZvezdiceIzScoreKoordinataX [i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-pomakPutanjeX + krajnjaPozicijaZvezdiceIzScoreKoordinataX [i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					trenutnaPozicijaZvezdiceIzScoreKoordinataY [i] = 544f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY [i] - 544f) * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					zvezdicaScore [i].transform.localPosition = new Vector3 (trenutnaPozicijaZvezdiceIzScoreKoordinataX [i], trenutnaPozicijaZvezdiceIzScoreKoordinataY [i], 0f);
 					// Alpha falls linearly from 1 to 0.5 over the flight. For example, halfway
 					// through it is 0.75.
-					alphaZvezdiceIzScore [zzz] = 1 - 0.5f * timeOfAnimationZvezdicaIzScore [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					if (alphaZvezdiceIzScore [zzz] < 0) {
-						alphaZvezdiceIzScore [zzz] = 0; }
+					alphaZvezdiceIzScore [i] = 1 - 0.5f * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					if (alphaZvezdiceIzScore [i] < 0) {
+						alphaZvezdiceIzScore [i] = 0; }
 					
-					zvezdicaScore [zzz].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alphaZvezdiceIzScore [zzz]);
+					zvezdicaScore [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alphaZvezdiceIzScore [i]);
 				}
 			}
 		}
 
 
 
-		for (int zzz = 0; zzz < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; zzz++) {
-			if (animacijaUTokuTimeLevelCompleted[zzz] == true) {
-				timeOfAnimationZvezdicaIzTime [zzz] += realDeltaTime;
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
+			if (animacijaUTokuTimeLevelCompleted[i] == true) {
+				timeOfAnimationZvezdicaIzTime [i] += realDeltaTime;
 
-				if (timeOfAnimationZvezdicaIzTime [zzz] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME) {
-					animacijaUTokuTimeLevelCompleted [zzz] = false;
-					timeOfAnimationZvezdicaIzTime [zzz] = 0;
-					zvezdicaTime [zzz].SetActive (false);
+				if (timeOfAnimationZvezdicaIzTime [i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME) {
+					animacijaUTokuTimeLevelCompleted [i] = false;
+					timeOfAnimationZvezdicaIzTime [i] = 0;
+					zvezdicaTime [i].SetActive (false);
 				} else {
 					// The sine term is added here, the mirror of the score stars.
-					float kolikoYumanjenaUSinusu = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzTime [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-					trenutnaPozicijaZvezdiceIzTimeKoordinataX [zzz] = 697f + (kolikoYumanjenaUSinusu + krajnjaPozicijaZvezdiceIzTimeKoordinataX [zzz] - 697f) * timeOfAnimationZvezdicaIzTime [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					trenutnaPozicijaZvezdiceIzTimeKoordinataY [zzz] = 544f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY [zzz] - 544f) * timeOfAnimationZvezdicaIzTime [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					zvezdicaTime [zzz].transform.localPosition = new Vector3 (trenutnaPozicijaZvezdiceIzTimeKoordinataX [zzz], trenutnaPozicijaZvezdiceIzTimeKoordinataY [zzz], 0f);
-					alphaZvezdiceIzTime [zzz] = 1 - 0.5f * timeOfAnimationZvezdicaIzTime [zzz] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					if (alphaZvezdiceIzTime [zzz] < 0) {
-						alphaZvezdiceIzTime [zzz] = 0; }
+					float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					trenutnaPozicijaZvezdiceIzTimeKoordinataX [i] = 697f + (pomakPutanjeX + krajnjaPozicijaZvezdiceIzTimeKoordinataX [i] - 697f) * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					trenutnaPozicijaZvezdiceIzTimeKoordinataY [i] = 544f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY [i] - 544f) * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					zvezdicaTime [i].transform.localPosition = new Vector3 (trenutnaPozicijaZvezdiceIzTimeKoordinataX [i], trenutnaPozicijaZvezdiceIzTimeKoordinataY [i], 0f);
+					alphaZvezdiceIzTime [i] = 1 - 0.5f * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					if (alphaZvezdiceIzTime [i] < 0) {
+						alphaZvezdiceIzTime [i] = 0; }
 					
-					zvezdicaTime [zzz].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alphaZvezdiceIzTime [zzz]);
+					zvezdicaTime [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alphaZvezdiceIzTime [i]);
 				}
 			}
 		}
@@ -447,14 +447,14 @@ public partial class Level05 : MonoBehaviour {
 		
 		animiranjeUTokuIzScore = false;
 		// Recomputed from scratch every frame, so these flags reflect only stars still in flight.
-		for (int zzz = 0; zzz < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; zzz++) {
-			if (animacijaUTokuScoreLevelCompleted[zzz] == true) {
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
+			if (animacijaUTokuScoreLevelCompleted[i] == true) {
 				animiranjeUTokuIzScore = true;
 			}
 		}
 		animiranjeUTokuIzTime = false;
-		for (int zzz = 0; zzz < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; zzz++) {
-			if (animacijaUTokuTimeLevelCompleted[zzz] == true) {
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
+			if (animacijaUTokuTimeLevelCompleted[i] == true) {
 				animiranjeUTokuIzTime = true;
 			}
 		}
@@ -462,8 +462,8 @@ public partial class Level05 : MonoBehaviour {
 //PROVERA DA LI JE NEKO UTOKUVREMEZACEKANJEZAPRIKAZPOENA JOS UVEK TRUE
 		cekamoPrikazPoena = false;
 		// True while any chunk has not yet reached the completed total.
-		for (int zzz = 0; zzz < 1000; zzz++) {
-			if (uTokuVremeZaCekanjeZaPrikazPoena [zzz] == true) {
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
+			if (uTokuVremeZaCekanjeZaPrikazPoena [i] == true) {
 				cekamoPrikazPoena = true;
 			}
 		}
@@ -476,13 +476,13 @@ public partial class Level05 : MonoBehaviour {
 		textLevelCompleted.text = System.Convert.ToString (brojPoenaIgracaLevelCompleted);
 		// The digits are built one at a time, each zero-padded to two places, rather than with a
 		// format string.
-		int koliMinuta = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int koliSekundi = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-		int redniBrojOdMercaZaSekunde = koliSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int redniBrojOdDeseticaZaSekunde = koliSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int redniBrojOdMercaZaMinute = koliMinuta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int redniBrojOdDeseticaZaMinute = koliMinuta / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		textTime.text = "Time:   " + System.Convert.ToString (redniBrojOdDeseticaZaMinute) + System.Convert.ToString (redniBrojOdMercaZaMinute) + ":" + System.Convert.ToString(redniBrojOdDeseticaZaSekunde) + System.Convert.ToString(redniBrojOdMercaZaSekunde);
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		textTime.text = "Time:   " + System.Convert.ToString (desetineMinuta) + System.Convert.ToString (jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
 
 
 
@@ -545,13 +545,13 @@ public partial class Level05 : MonoBehaviour {
 	/// Swaps in the hover sprite only when the object under the pointer is the OK button. Returns
 	/// whether it was.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx){
-		bool animacijaOKUtokuMouseOverWatchOut = false;
-		if (watchOutOK == xxx) {
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom){
+		bool misJeIznadDugmeta = false;
+		if (watchOutOK == objekatPodKursorom) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
-			animacijaOKUtokuMouseOverWatchOut = true;
+			misJeIznadDugmeta = true;
 		}
-		return animacijaOKUtokuMouseOverWatchOut;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverWatchOut(){
@@ -561,9 +561,9 @@ public partial class Level05 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when the pressed object is the OK button, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat){
 		int vratiBroj = 0;
-		if (watchOutOK == xxx) {
+		if (watchOutOK == kliknutiObjekat) {
 			vratiBroj = 1;
 		}
 		return vratiBroj;
@@ -585,7 +585,7 @@ public partial class Level05 : MonoBehaviour {
 
 
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool testRadaFunkcije = false;
+		bool animacijaJeZavrsena = false;
 		timeOfAnimationWatchOut += Time.deltaTime;
 		timeOfAnimationStrelica += Time.deltaTime;
 		// The fade lasts 0.25 s. At 0.1 s alpha is 0.4.
@@ -596,7 +596,7 @@ public partial class Level05 : MonoBehaviour {
 		float pomAlfa = fadeInPromenjenaAlfa;
 		// Reports completion on the first frame past 0.25 s, when alpha is already clamped to 1.
 		if (timeOfAnimationWatchOut > 0.25f) {
-			testRadaFunkcije = true;
+			animacijaJeZavrsena = true;
 		}
 
 
@@ -618,28 +618,28 @@ public partial class Level05 : MonoBehaviour {
 		// zavrsniKolorText. Each channel is multiplied by the fade factor.
 		float fadeInPromenjenaInicijalnaCrvena = zavrsniColorNaslov.r * fadeInPromenjenaAlfa;
 		float fadeInPromenjenaInicijalnaZelena = zavrsniColorNaslov.g * fadeInPromenjenaAlfa;
-		float fadeInPromenjenaInicijalnaBela = zavrsniColorNaslov.b * fadeInPromenjenaAlfa;
+		float fadeInPromenjenaInicijalnaPlava = zavrsniColorNaslov.b * fadeInPromenjenaAlfa;
 		float fadeInPromenjenaInicijalnaAlfa = zavrsniColorNaslov.a * pomAlfa;
-		textUMeniju [0].color = new Color (fadeInPromenjenaInicijalnaCrvena, fadeInPromenjenaInicijalnaZelena, fadeInPromenjenaInicijalnaBela, fadeInPromenjenaInicijalnaAlfa);
+		textUMeniju [0].color = new Color (fadeInPromenjenaInicijalnaCrvena, fadeInPromenjenaInicijalnaZelena, fadeInPromenjenaInicijalnaPlava, fadeInPromenjenaInicijalnaAlfa);
 
 
 
 
-		for (int iii = 1; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++) {
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
 			fadeInPromenjenaInicijalnaCrvena = zavrsniKolorText.r * fadeInPromenjenaAlfa;
 			fadeInPromenjenaInicijalnaZelena = zavrsniKolorText.g * fadeInPromenjenaAlfa;
-			fadeInPromenjenaInicijalnaBela = zavrsniKolorText.b * fadeInPromenjenaAlfa;
+			fadeInPromenjenaInicijalnaPlava = zavrsniKolorText.b * fadeInPromenjenaAlfa;
 			fadeInPromenjenaInicijalnaAlfa = zavrsniKolorText.a * pomAlfa;
-			textUMeniju[iii].color = new Color (fadeInPromenjenaInicijalnaCrvena, fadeInPromenjenaInicijalnaZelena, fadeInPromenjenaInicijalnaBela, fadeInPromenjenaInicijalnaAlfa); 
+			textUMeniju[i].color = new Color (fadeInPromenjenaInicijalnaCrvena, fadeInPromenjenaInicijalnaZelena, fadeInPromenjenaInicijalnaPlava, fadeInPromenjenaInicijalnaAlfa); 
 		}
 
-		return testRadaFunkcije;
+		return animacijaJeZavrsena;
 	}
 	
 	
 	
 	public bool LevelFadeOutWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool testFunkcijeRada = false;
+		bool animacijaJeZavrsena = false;
 		timeOfAnimationWatchOut += Time.deltaTime;
 		timeOfAnimationStrelica += Time.deltaTime;
 		// Mirror of the fade-in: alpha goes from 1 to 0 over 0.25 s, clamped at 0.
@@ -649,7 +649,7 @@ public partial class Level05 : MonoBehaviour {
 		}
 		float pomAlfa = fadeOutPromenjenaAlfa;
 		if (timeOfAnimationWatchOut > 0.25f) {
-			testFunkcijeRada = true;
+			animacijaJeZavrsena = true;
 		}
 
 
@@ -666,22 +666,22 @@ public partial class Level05 : MonoBehaviour {
 		
 		float fadeOutPromenjenaInicijalnaCrvena = zavrsniColorNaslov.r * fadeOutPromenjenaAlfa;
 		float fadeOutPromenjenaInicijalnaZelena = zavrsniColorNaslov.g * fadeOutPromenjenaAlfa;
-		float fadeOutPromenjenaInicijalnaBela = zavrsniColorNaslov.b * fadeOutPromenjenaAlfa;
+		float fadeOutPromenjenaInicijalnaPlava = zavrsniColorNaslov.b * fadeOutPromenjenaAlfa;
 		float fadeOutPromenjenaInicijalnaAlfa = zavrsniColorNaslov.a * pomAlfa;
-		textUMeniju [0].color = new Color (fadeOutPromenjenaInicijalnaCrvena, fadeOutPromenjenaInicijalnaZelena, fadeOutPromenjenaInicijalnaBela, fadeOutPromenjenaInicijalnaAlfa);
+		textUMeniju [0].color = new Color (fadeOutPromenjenaInicijalnaCrvena, fadeOutPromenjenaInicijalnaZelena, fadeOutPromenjenaInicijalnaPlava, fadeOutPromenjenaInicijalnaAlfa);
 		
 		
 		
-		for (int iii = 1; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++) {
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
 			fadeOutPromenjenaInicijalnaCrvena = zavrsniKolorText.r * fadeOutPromenjenaAlfa;
 			fadeOutPromenjenaInicijalnaZelena = zavrsniKolorText.g * fadeOutPromenjenaAlfa;
-			fadeOutPromenjenaInicijalnaBela = zavrsniKolorText.b * fadeOutPromenjenaAlfa;
+			fadeOutPromenjenaInicijalnaPlava = zavrsniKolorText.b * fadeOutPromenjenaAlfa;
 			fadeOutPromenjenaInicijalnaAlfa = zavrsniKolorText.a * pomAlfa;
-			textUMeniju[iii].color = new Color (fadeOutPromenjenaInicijalnaCrvena, fadeOutPromenjenaInicijalnaZelena, fadeOutPromenjenaInicijalnaBela, fadeOutPromenjenaInicijalnaAlfa); 
+			textUMeniju[i].color = new Color (fadeOutPromenjenaInicijalnaCrvena, fadeOutPromenjenaInicijalnaZelena, fadeOutPromenjenaInicijalnaPlava, fadeOutPromenjenaInicijalnaAlfa); 
 		}
 		
 		
-		return testFunkcijeRada;
+		return animacijaJeZavrsena;
 	}
 	
 	
@@ -698,12 +698,12 @@ public partial class Level05 : MonoBehaviour {
 
 
 
-		for (int iii = 0; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++) {
-			textUMeniju [iii].text = stringoviZaWatchOut [iii];
-			if (iii == 0) {
-				textUMeniju [iii].fontSize = fontSizeNaslov; 
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
+			textUMeniju [i].text = stringoviZaWatchOut [i];
+			if (i == 0) {
+				textUMeniju [i].fontSize = fontSizeNaslov; 
 			} else {
-				textUMeniju [iii].fontSize = fontSizeText;
+				textUMeniju [i].fontSize = fontSizeText;
 			}
 		}
 

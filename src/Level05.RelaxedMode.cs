@@ -28,11 +28,11 @@ public partial class Level05: MonoBehaviour
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1f);
 	}
 
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
 	{
 		bool mouseOverRelaxedMode = false;
 
-		if (relaxedModeOK == xxx){
+		if (relaxedModeOK == objekatPodKursorom){
 			// Entry 1 of mustraRelaxedModeOK holds the hover sprite and entry 0 the normal one.
 			relaxedModeOK.GetComponent <SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent <SpriteRenderer>().sprite;
 			mouseOverRelaxedMode = true;
@@ -46,11 +46,11 @@ public partial class Level05: MonoBehaviour
 		relaxedModeOK.GetComponent <SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent <SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
 	{
 		// This returns 1 only for the OK object and 0 for anything else, including null.
 		int menu = 0;	// menu = 0 ako nista nije od ponudjenog (relaxedModeOK)
-		if (relaxedModeOK == xxx)
+		if (relaxedModeOK == kliknutiObjekat)
 		menu = 1;
 
 		return menu;
@@ -234,14 +234,14 @@ public partial class Level05: MonoBehaviour
 		docpath = Application.persistentDataPath;	//za telefon
 		// The save file is Player1.text for index 0, Player2.text for index 1, and so on, under
 		// the persistent data path.
-		string uceitaniText = File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
+		string ucitaniText = File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
 		
 		string text = string.Empty;
 		// Characters 0 to 36 are copied unchanged, then character 37 is replaced by the mode flag.
 		// The file must hold at least 38 characters or the loops index past its end.
 		for (int i = 0; i < 37; i ++)
 		{
-			text = text + uceitaniText[i];
+			text = text + ucitaniText[i];
 		}
 		
 		// The flag is written as '0' when currentPlayerTimedRelaxedMode is 0 and as '1' for any
@@ -252,9 +252,9 @@ public partial class Level05: MonoBehaviour
 		text = text + '1';
 		
 		// This resumes at 38 so the old flag at 37 is dropped and the file length stays the same.
-		for (int i = 38; i < uceitaniText.Length; i ++)
+		for (int i = 38; i < ucitaniText.Length; i ++)
 		{
-			text = text + uceitaniText[i];
+			text = text + ucitaniText[i];
 		}
 		
 		File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", text);

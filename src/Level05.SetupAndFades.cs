@@ -167,10 +167,10 @@ public partial class Level05 : MonoBehaviour
 	
 	
 	
-	private int [] brojPoenaKojiPrebacujemoUFrame = new int [1000];
+	private int [] brojPoenaKojiPrebacujemoUFrame = new int [MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	
-	private bool [] uTokuVremeZaCekanjeZaPrikazPoena = new bool [1000];
-	private float [] vremeCekanjaZaPrikazPoena = new float [1000];
+	private bool [] uTokuVremeZaCekanjeZaPrikazPoena = new bool [MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private float [] vremeCekanjaZaPrikazPoena = new float [MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	
 	
 	
@@ -742,7 +742,7 @@ public partial class Level05 : MonoBehaviour
 		textTime.transform.localPosition = new Vector3 ( 587f , 491f , 0.0f);
 		
         // The parameter is copied, and only the copy is read.
-        bool cheatOn2 = cheatOn;
+        bool pokaziKrugZaVaranje = cheatOn;
 
         pozadina.SetActive(true);
         podlogaZaHint.SetActive(true);
@@ -769,7 +769,7 @@ public partial class Level05 : MonoBehaviour
 			
 			// A cheat circle shows only on an item that is searched for and not yet found, and
 			// only while the cheat is on.
-			if ( cheatOn2 == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && 
+			if ( pokaziKrugZaVaranje == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && 
 			      currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 )
 			{	
 			    krugZaVaranje[i].SetActive(true);

@@ -6,11 +6,11 @@ public partial class Level05 : MonoBehaviour
 	/// <summary>
 	/// Only the try-again button can be highlighted here; returns false for any other object.
 	/// </summary>
-	public bool MouseOverTimesUp (GameObject xxx)
+	public bool MouseOverTimesUp (GameObject objekatPodKursorom)
 	{
 		bool indikatorZaProveruDaLiJeMisPrekoDugmeta = false;
 
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == objekatPodKursorom) 
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer> ().sprite;
 			indikatorZaProveruDaLiJeMisPrekoDugmeta = true;
@@ -26,12 +26,12 @@ public partial class Level05 : MonoBehaviour
 	}
 
 	//ova funkcija proverava da li je stisnuto dugme (1 - try again)
-	public int PritisnutoDugmeTimesUp (GameObject xxx)
+	public int PritisnutoDugmeTimesUp (GameObject kliknutiObjekat)
 	{
 		// 1 means try again and 0 means nothing was hit.
 		int stisnutoDugmeTimesUp = 0;
 
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == kliknutiObjekat) 
 		{
 			stisnutoDugmeTimesUp = 1;
 		}

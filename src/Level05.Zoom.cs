@@ -44,9 +44,8 @@ public partial class Level05 : MonoBehaviour {
 			deltaMousePosY = (mousePosY - oldMousePosY); 
 		}
 
-		// X limits use a 16:9 width over a height of 1152: 16/9 * 1152 / 2 = 1024, which gives the
-		// name.
-		float ratioFor1024 = 16.0f / 9.0f;
+		// X limits use a 16:9 width over a height of 1152: 16/9 * 1152 / 2 = 1024.
+		float odnosStranica = 16.0f / 9.0f;
 
 		// While a hint is running the player's drag is ignored, and the view is only nudged to
 		// keep the hinted item on screen.
@@ -57,7 +56,7 @@ public partial class Level05 : MonoBehaviour {
 
 			// 1024 - 150 = 874 units from the centre horizontally; the 150 margin keeps the hint
 			// marker clear of the edges.
-			maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = ratioFor1024 * 1152/2.0f - 150;
+			maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = odnosStranica * 1152/2.0f - 150;
 
 			// Items above the centre may sit up to 426 away (576 - 150), items below only 234 (384
 			// - 150), because the bottom strip starts at -384.
@@ -66,11 +65,11 @@ public partial class Level05 : MonoBehaviour {
 			else
 				maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 384 - 150;
 
-			float apsolutnaVrednostAktuelnaKooridnataHinta_plus_delta_mousePosX = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-			float apsolutnaVrednostAktuelnaKooridnataHinta_plus_delta_mousePosY = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+			float rastojanjeOdCentraXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+			float rastojanjeOdCentraYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
 			//ako se desilo da je posle pomeranja za deltu vrednost pozadine prekrila prikaz hint-a
-			if(apsolutnaVrednostAktuelnaKooridnataHinta_plus_delta_mousePosX > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
+			if(rastojanjeOdCentraXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
 			{
 				// The view is nudged 20 units per frame toward the centre, opposite the item's
 				// side, until the item is back inside the margin.
@@ -81,7 +80,7 @@ public partial class Level05 : MonoBehaviour {
 			}
 
 			// Same rule as on X, using the limit for whichever half of the screen the item is in.
-			if(apsolutnaVrednostAktuelnaKooridnataHinta_plus_delta_mousePosY > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
+			if(rastojanjeOdCentraYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
 			{
 				if(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
 					deltaMousePosY = -20;
@@ -91,13 +90,13 @@ public partial class Level05 : MonoBehaviour {
 		}
 
 		//ogranicavamo pomeranje pozadine u levo, desno, gore i dole
-		if(pozadinaCentarXOsa + deltaMousePosX > (ratioFor1024 * 1152/2.0f))
-			deltaMousePosX = (ratioFor1024 * 1152/2.0f) - pozadinaCentarXOsa;
+		if(pozadinaCentarXOsa + deltaMousePosX > (odnosStranica * 1152/2.0f))
+			deltaMousePosX = (odnosStranica * 1152/2.0f) - pozadinaCentarXOsa;
 
 		// The delta is trimmed so the background centre stays within ±1024 on X and ±576 on Y;
 		// with centre X at 1000 and a delta of 50, the delta becomes 24.
-		if( pozadinaCentarXOsa + deltaMousePosX < -(ratioFor1024 * 1152/2.0f))
-			deltaMousePosX = -(ratioFor1024 * 1152/2.0f) - pozadinaCentarXOsa;
+		if( pozadinaCentarXOsa + deltaMousePosX < -(odnosStranica * 1152/2.0f))
+			deltaMousePosX = -(odnosStranica * 1152/2.0f) - pozadinaCentarXOsa;
 
 		// 1152/2 is integer division, 576, which is then compared as a float.
 		if(pozadinaCentarYOsa + deltaMousePosY > (1152)/2)

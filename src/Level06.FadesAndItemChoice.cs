@@ -49,7 +49,7 @@ public partial class Level06 : MonoBehaviour
 
 	public bool LevelFadeInAll (bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
 	{
-		bool cheatOnSwitch = cheatOn;
+		bool daLiJeCheatUkljucen = cheatOn;
 		bool fadeInZavrsen = false;
 		float alphaPozadine;
 		float alphaSvegaOsimPozadinePredmetaIZvezdica;
@@ -111,7 +111,7 @@ public partial class Level06 : MonoBehaviour
 		for (int i = 0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			// With cheat on, names of items already found stay visible in red. Without cheat, they
 			// are fully transparent. Names still being sought are white in both cases.
-			if (cheatOnSwitch) {
+			if (daLiJeCheatUkljucen) {
 				// Notebook slot i refers to item nizIndexaDaLiSeTraziDatiPredmet[i]. That mapping
 				// must be filled by one of the selection methods before any fade is called.
 				if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
@@ -207,7 +207,7 @@ public partial class Level06 : MonoBehaviour
 	public bool LevelFadeInImenaPredmeta (bool cheatOn)
 	{
 		bool fadeInZavrsen = false;
-		bool cheatOnSwitch = cheatOn;
+		bool daLiJeCheatUkljucen = cheatOn;
 		// These arrays are reallocated on every frame for as long as the animation runs.
 		float[] alphaImenaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 		float[] alphaSvegaImenaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -269,7 +269,7 @@ public partial class Level06 : MonoBehaviour
 		
 		for (int i = 0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			// moram za svaku cifru alpha da smesti u niz za svaki od predmeta i MENJA SE ALPHA !!!
-			if (cheatOnSwitch) {
+			if (daLiJeCheatUkljucen) {
 				if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
 					ispisPredmeta [i].color = new Color (1, 0, 0, alphaSvegaImenaPredmeta [i]);
 					// The pop scale multiplies both axes, while the per-name width factor applies
@@ -301,7 +301,7 @@ public partial class Level06 : MonoBehaviour
 	/// </summary>
 	public bool LevelFadeOut (bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
 	{
-		bool cheatOnSwitch = cheatOn;
+		bool daLiJeCheatUkljucen = cheatOn;
 		bool fadeOutZavrsen = false;
 		float alphaPozadine;
 		float alphaSvegaOsimPozadinePredmetaIZvezdica;
@@ -341,7 +341,7 @@ public partial class Level06 : MonoBehaviour
 			predmeti [i].GetComponent<Renderer> ().material.color = new Color (alphaPozadine, alphaPozadine, alphaPozadine, alphaSvegaOsimPozadinePredmetaIZvezdica);
 			// During fade out, cheat circles are recoloured only for items that are sought and not
 			// yet found. Other circles keep whatever colour they had.
-			if (cheatOnSwitch && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
+			if (daLiJeCheatUkljucen && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
 				krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (alphaPozadine, alphaPozadine, alphaPozadine, alphaSvegaOsimPozadinePredmetaIZvezdica);
 			}
 		}
@@ -357,7 +357,7 @@ public partial class Level06 : MonoBehaviour
 		
 		for (int i = 0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			// moram za svaku cifru alpha da smesti u niz za svaki od predmeta i MENJA SE ALPHA !!!
-			if (cheatOnSwitch) {
+			if (daLiJeCheatUkljucen) {
 				if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1)
 					ispisPredmeta [i].color = new Color (1, 0, 0, alphaSvegaOsimPozadinePredmetaIZvezdica);
 				else
@@ -402,7 +402,7 @@ public partial class Level06 : MonoBehaviour
 	/// </summary>
 	public void LevelOdaberiKojiPredmetiSeTraze (bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
 	{
-		bool cheatOnSwitchCounter = cheatOn;
+		bool daLiJeCheatUkljucen = cheatOn;
 		int cheatOnSwitchLocal = cheatOnSwitch;
 		
 		// The timed or relaxed mode must be read before the time text below is built.
@@ -410,7 +410,7 @@ public partial class Level06 : MonoBehaviour
 
 		if (uzetiSnimljenePodatke) {
 			UzmiPodatkeOProgresuIgracaIzFajla (activePlayerIndex);
-		} else if (!cheatOnSwitchCounter) {
+		} else if (!daLiJeCheatUkljucen) {
 			currentPlayerBrojPoena = 0;
 			currentPlayerOsvojenBrojZvezdica = 0;
 			brojZvezdica = 0;
@@ -430,15 +430,15 @@ public partial class Level06 : MonoBehaviour
 			// only if UKUPAN_BROJ_PREDMETA is at least UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE.
 			// Otherwise it never terminates.
 			while (brojacKojiPredmetiSeTraze < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE) {
-				int pomocna = Random.Range (0, UKUPAN_BROJ_PREDMETA);
-				bool pomocnaNijeVecUzeta = true;
+				int slucajniPredmet = Random.Range (0, UKUPAN_BROJ_PREDMETA);
+				bool slucajniPredmetNijeVecUzet = true;
 				for (int j = 0; j<UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
-					if (kojiSeTraze [j] == pomocna) {
-						pomocnaNijeVecUzeta = false;
+					if (kojiSeTraze [j] == slucajniPredmet) {
+						slucajniPredmetNijeVecUzet = false;
 					}
 				}
-				if (pomocnaNijeVecUzeta) {
-					kojiSeTraze [brojacKojiPredmetiSeTraze] = pomocna;
+				if (slucajniPredmetNijeVecUzet) {
+					kojiSeTraze [brojacKojiPredmetiSeTraze] = slucajniPredmet;
 					brojacKojiPredmetiSeTraze++;
 				}
 			}
@@ -473,37 +473,36 @@ public partial class Level06 : MonoBehaviour
 		}
 		
 		// ispisujemo imena odgovarajucih predmeta na svesku
-		int brojPronadjenih = 0;
+		int brojacIspisa = 0;
 		// Sought items fill notebook slots in ascending item order. The number of flags set to 1
 		// must not exceed the number of ispisPredmeta and coordinate entries.
 		for (int i = 0; i<UKUPAN_BROJ_PREDMETA; i++) {
 			if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
-				ispisPredmeta [brojPronadjenih].text = imenaSvihPredmeta [i];	
-				ispisPredmeta [brojPronadjenih].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [brojPronadjenih], TEXT_PREDMETA_KOORDINATA_Y [brojPronadjenih], 0f);
-				ispisPredmeta [brojPronadjenih].transform.localScale = new Vector3 (scaleIspisaPredmeta [brojPronadjenih], 1, 1);
-				brojPronadjenih++;
+				ispisPredmeta [brojacIspisa].text = imenaSvihPredmeta [i];	
+				ispisPredmeta [brojacIspisa].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y [brojacIspisa], 0f);
+				ispisPredmeta [brojacIspisa].transform.localScale = new Vector3 (scaleIspisaPredmeta [brojacIspisa], 1, 1);
+				brojacIspisa++;
 			}
 		}
 		
-		brojPronadjenih = 0;
+		brojacIspisa = 0;
 		// This builds the slot-to-item map in the same ascending order as the names above, so slot
 		// j and nizIndexaDaLiSeTraziDatiPredmet[j] always describe the same item.
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
 			if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
-				nizIndexaDaLiSeTraziDatiPredmet [brojPronadjenih] = i;
-				brojPronadjenih++;
+				nizIndexaDaLiSeTraziDatiPredmet [brojacIspisa] = i;
+				brojacIspisa++;
 			}
 		}
 		
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = "  RELAXED";
 		} else {
-			int konvertujCeoBrojSekundi = System.Convert.ToInt32 (currentPlayerPreostaloVreme);
 			// Minutes and seconds are split using UKUPAN_BROJ_PREDMETA as the divisor, and each
 			// digit is split using UKUPAN_BROJ_REDOVA_U_MENIJU. Changing either constant changes
 			// the displayed time.
-			int minuti = konvertujCeoBrojSekundi / UKUPAN_BROJ_PREDMETA;
-			int sekundi = konvertujCeoBrojSekundi % UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			int sekundi = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 			int minutiJedinice = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
 			int minutiDesetice = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 			int sekundiJedinice = sekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
@@ -567,32 +566,31 @@ public partial class Level06 : MonoBehaviour
 		}
 		
 		// ispisujemo imena odgovarajucih predmeta na svesku
-		int brojPronadjenih = 0;
+		int brojacIspisa = 0;
 		for (int i = 0; i<UKUPAN_BROJ_PREDMETA; i++) {
 			if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
-				ispisPredmeta [brojPronadjenih].text = imenaSvihPredmeta [i];	
-				ispisPredmeta [brojPronadjenih].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [brojPronadjenih], TEXT_PREDMETA_KOORDINATA_Y [brojPronadjenih], 0f);
-				ispisPredmeta [brojPronadjenih].transform.localScale = new Vector3 (scaleIspisaPredmeta [brojPronadjenih], 1, 1);
+				ispisPredmeta [brojacIspisa].text = imenaSvihPredmeta [i];	
+				ispisPredmeta [brojacIspisa].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y [brojacIspisa], 0f);
+				ispisPredmeta [brojacIspisa].transform.localScale = new Vector3 (scaleIspisaPredmeta [brojacIspisa], 1, 1);
 				// Names are made fully opaque at once, because this path skips the name fade-in.
-				ispisPredmeta [brojPronadjenih].color = new Color (1, 1, 1, 1);
-				brojPronadjenih++;
+				ispisPredmeta [brojacIspisa].color = new Color (1, 1, 1, 1);
+				brojacIspisa++;
 			}
 		}
 		
-		brojPronadjenih = 0;
+		brojacIspisa = 0;
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
 			if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
-				nizIndexaDaLiSeTraziDatiPredmet [brojPronadjenih] = i;
-				brojPronadjenih++;
+				nizIndexaDaLiSeTraziDatiPredmet [brojacIspisa] = i;
+				brojacIspisa++;
 			}
 		}
 		
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = "  RELAXED";
 		} else {
-			int konvertujCeoBrojSekundi = System.Convert.ToInt32 (currentPlayerPreostaloVreme);
-			int minuti = konvertujCeoBrojSekundi / UKUPAN_BROJ_PREDMETA;
-			int sekundi = konvertujCeoBrojSekundi % UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			int sekundi = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 			int minutiJedinice = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
 			int minutiDesetice = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 			int sekundiJedinice = sekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
@@ -629,51 +627,51 @@ public partial class Level06 : MonoBehaviour
 	/// As a side effect, hovering one button sets the other buttons' sprites back to their normal
 	/// state.
 	/// </summary>
-	public bool MouseOver (GameObject xxx)
+	public bool MouseOver (GameObject objekatPodKursorom)
 	{
 		
-		int tZoom = 0;
+		int pomeraj = 0;
 		// Zoom sprites come in pairs: indices 0 and 1 when zoom is off, 2 and 3 when it is on. The
 		// second sprite of each pair is the highlight.
 		if (zumiranjeUkljuceno) {
-			tZoom = 2;
+			pomeraj = 2;
 		}
 		
-		bool mouseOver = false;
+		bool ret = false;
 		for (int i = 0; i<UKUPAN_BROJ_PREDMETA; i++) {
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
+			if (predmeti [i] == objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
 				
-				mouseOver = true;	
+				ret = true;	
 			}
 		}
 		
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == objekatPodKursorom) {
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [1].GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
-			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [tZoom].GetComponent<SpriteRenderer> ().sprite;
+			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [pomeraj].GetComponent<SpriteRenderer> ().sprite;
 			
-			mouseOver = true;			
+			ret = true;			
 		}
 		
-		if (zoomIn == xxx) {
-			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [tZoom + 1].GetComponent<SpriteRenderer> ().sprite;
+		if (zoomIn == objekatPodKursorom) {
+			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [pomeraj + 1].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;			
 			
-			mouseOver = true;
+			ret = true;
 		}
 		
 		
 		// dodajem provjeru da li u prostoriji ima bilo kakav hintHint ... ako ne nemoj da protivis da mu se prilazi i aktivira to :))
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji ()) {
+		if (hintHint == objekatPodKursorom && DaLiPostojiHintUProstoriji ()) {
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
 				hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [1].GetComponent<SpriteRenderer> ().sprite;
-				mouseOver = true;
+				ret = true;
 			}
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer> ().sprite;
-			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [tZoom].GetComponent<SpriteRenderer> ().sprite;
+			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [pomeraj].GetComponent<SpriteRenderer> ().sprite;
 		}
 		
-		return mouseOver;
+		return ret;
 	}
 }

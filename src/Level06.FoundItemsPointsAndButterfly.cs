@@ -17,16 +17,16 @@ public partial class Level06 : MonoBehaviour {
     }
 
     /// <summary>
-    /// Highlights the zoom button only when xxx is that button. The other two buttons are put back
+    /// Highlights the zoom button only when objekatPodKursorom is that button. The other two buttons are put back
     /// to idle. Returns true only in that case.
     /// </summary>
-    public bool MouseOverZoomIn(GameObject xxx) {
+    public bool MouseOverZoomIn(GameObject objekatPodKursorom) {
         int shiftZoomIn = 0;
         if (zumiranjeUkljuceno)
             shiftZoomIn = 2;
         bool retVal = false;
 
-        if (zoomIn == xxx) {
+        if (zoomIn == objekatPodKursorom) {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + shiftZoomIn].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -46,23 +46,23 @@ public partial class Level06 : MonoBehaviour {
     /// Maps a clicked object to an action code: -10 nothing, 101 hint, 109 back to main menu, 102
     /// zoom, otherwise the item index.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx) {
+    public int PritisnutoDugme(GameObject kliknutiObjekat) {
         int retVal = -10;
 
         // The hint code is returned only when the room still has a hint to show. Otherwise the
         // click falls through as -10.
-        if (hintHint == xxx)
+        if (hintHint == kliknutiObjekat)
             if (DaLiPostojiHintUProstoriji()) {
                 retVal = 101;
             }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == kliknutiObjekat)
             retVal = 109;
-        if (zoomIn == xxx)
+        if (zoomIn == kliknutiObjekat)
             retVal = 102;
         // The item check runs last, so an item match overrides the button codes. An item counts
         // only if it is sought and not yet found, so a found item can't be clicked twice.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 retVal = i;
 
         return retVal;
@@ -237,14 +237,14 @@ public partial class Level06 : MonoBehaviour {
                         PostaviParametreZaPocetakAnimacijeScore();
                 }
                 else {
-                    float xx, x2 = -647f;
+                    float xTrenutno, x2 = -647f;
                     float x1 = aktuelnaPozicijaXPoen[i];
                     float y2 = 534f;
                     float y1 = aktuelnaPozicijaYPoen[i];
-                    xx = x1 + (x2 - x1) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-                    float yy = y1 + (y2 - y1) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    xTrenutno = x1 + (x2 - x1) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+                    float yTrenutno = y1 + (y2 - y1) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
                     prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-                    prikazPoena[i].transform.localPosition = new Vector3(xx, yy, 1f);
+                    prikazPoena[i].transform.localPosition = new Vector3(xTrenutno, yTrenutno, 1f);
 
                     // Each time the wait runs out, the next slot in this item's block is used.
                     // Stars are placed at the label's current position, so they form a trail.
@@ -257,8 +257,8 @@ public partial class Level06 : MonoBehaviour {
                         if (indexRednogBrojaZvezdice[i] <= 49) {
                             scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
                             animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
-                            aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = xx + UnityEngine.Random.Range(-20f, 20f);
-                            aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = yy + UnityEngine.Random.Range(-20f, 0.0f);
+                            aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = xTrenutno + UnityEngine.Random.Range(-20f, 20f);
+                            aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = yTrenutno + UnityEngine.Random.Range(-20f, 0.0f);
                             ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1;
                             prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
                             prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], 1);
@@ -293,9 +293,9 @@ public partial class Level06 : MonoBehaviour {
                     ZVEZDICA_POEN_ALPHA[i] = 1 - (timeOfAnimationZvezdicaPoen[i] / 2);
                     if (ZVEZDICA_POEN_ALPHA[i] < 0)
                         ZVEZDICA_POEN_ALPHA[i] = 0;
-                    float xx = aktuelnaPozicijaXZvezdicaPoen[i];
-                    float yy = aktuelnaPozicijaYZvezdicaPoen[i] - 10 * timeOfAnimationZvezdicaPoen[i];
-                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(xx, yy, 1);
+                    float xTrenutno = aktuelnaPozicijaXZvezdicaPoen[i];
+                    float yTrenutno = aktuelnaPozicijaYZvezdicaPoen[i] - 10 * timeOfAnimationZvezdicaPoen[i];
+                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(xTrenutno, yTrenutno, 1);
                     prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[i], vrednostZumiranja * scaleZvezdicaPoen[i], 1f);
 
                     prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1, 1, 1, ZVEZDICA_POEN_ALPHA[i]);
@@ -399,14 +399,14 @@ public partial class Level06 : MonoBehaviour {
                 // fractional part.
                 currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-                int sekunde = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-                int one_second_44 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-                int poslednja_sekunda = one_second_44 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int sekunda_do_poslednja_sekunda = one_second_44 / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+                int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+                int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-                int minutes = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int sati = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                textTime.text = "Time:   " + System.Convert.ToString(sati) + System.Convert.ToString(minutes) + ":" + System.Convert.ToString(sekunda_do_poslednja_sekunda) + System.Convert.ToString(poslednja_sekunda);
+                int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
             }
         }
     }
@@ -553,7 +553,6 @@ public partial class Level06 : MonoBehaviour {
         // The clamp keeps fillAmount at no more than 1, and the timer can't run past full.
         if (trenutnoVremePunjenjaHint > UKUPNO_VREME_PUNJENJA_HINT)
             trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
-        float procenat = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
-        buttonZaHint.image.fillAmount = procenat;
+        buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
     }
 }

@@ -295,7 +295,7 @@ public partial class Level06 : MonoBehaviour
             noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[i];
         }
 
-        int ss;
+        int j;
         //Prvo sačuvaj poslednji nivo koji aktivni igrač igra u fajl. Ako je level2, level3 ili level4 samo upiši isti onaj koji je učitao sa playera (20, 21, 22 bytea). Ako je level1 uporedi prvo da li je ovo na šta upisuje veći nivo za playera ili to što je već tu pa ako je veće upiši novo, a ako je manje ili isto ostavi staro!
         int temp_brojLevela = brojLevela;
         int UkupnoStotine = temp_brojLevela / 100;
@@ -355,17 +355,17 @@ public partial class Level06 : MonoBehaviour
         int temp_currentPlayerBrojPoena = currentPlayerBrojPoena;
         UkupnoStotine = temp_currentPlayerBrojPoena / 1000000;
         temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 1000000;
-        int UkupnoHiljade = temp_currentPlayerBrojPoena / 100000;
+        int UkupnoStotineHiljada = temp_currentPlayerBrojPoena / 100000;
         temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 100000;
         int UkupnoDesetHiljada = temp_currentPlayerBrojPoena / 10000;
         temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 10000;
-        int UkupnoStotineHiljada = temp_currentPlayerBrojPoena / 1000;
+        int UkupnoHiljade = temp_currentPlayerBrojPoena / 1000;
         temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 1000;
-        int UkupnoMilion = temp_currentPlayerBrojPoena / 100;
+        int UkupnoStotinePoena = temp_currentPlayerBrojPoena / 100;
         temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 100;
-        int UkupnoDesetMiliona = temp_currentPlayerBrojPoena / 10;
+        int UkupnoDesetinePoena = temp_currentPlayerBrojPoena / 10;
         temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 10;
-        int UkupnoStotineMiliona = temp_currentPlayerBrojPoena;
+        int UkupnoJedinicePoena = temp_currentPlayerBrojPoena;
         // Positions 26 to 32 hold the score as seven digits, or "0000000" when nivoZavrsen is 1.
         // For example, 1234567 is written as "1234567". A score of 10,000,000 or more would make
         // the first part longer than one character and push every later field out of place.
@@ -376,12 +376,12 @@ public partial class Level06 : MonoBehaviour
         else //Level2, level3 ili level4.
         {
             noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotine);
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoHiljade);
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetHiljada);
             noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotineHiljada);
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoMilion);
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetMiliona);
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotineMiliona);
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetHiljada);
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoHiljade);
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotinePoena);
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetinePoena);
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoJedinicePoena);
         }
 
         int temp_currentPlayerPreostaloVreme;
@@ -400,23 +400,22 @@ public partial class Level06 : MonoBehaviour
         // 754 seconds is 12 minutes 34 seconds, written "1234". Only two minute digits are
         // written, so minutes from 100 up lose their hundreds digit. The reader decodes this with
         // 600, 60, 10 and 1.
-        int preostaleHiljadeSekundi = temp_currentPlayerPreostaloVreme % 60;
+        int preostaleSekunde = temp_currentPlayerPreostaloVreme % 60;
         UkupnoStotine = temp_currentPlayerPreostaloVreme / 60;
         UkupnoDesetine = UkupnoStotine / 10;
         UkupnoStotine %= 10;
         UkupnoJedinice = UkupnoStotine;
-        int DesetineSekundi = preostaleHiljadeSekundi / 10;
-        preostaleHiljadeSekundi %= 10;
-        int JediniceSekundi = preostaleHiljadeSekundi;
+        int DesetineSekundi = preostaleSekunde / 10;
+        preostaleSekunde %= 10;
+        int JediniceSekundi = preostaleSekunde;
         noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetine);
         noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoJedinice);
         noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(DesetineSekundi);
         noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(JediniceSekundi);
 
-        int temp_currentPlayerTimedRelaxedMode = currentPlayerTimedRelaxedMode;
         // Position 37 gets a single mode character. This stays one character wide only while
         // currentPlayerTimedRelaxedMode is between 0 and 9.
-        noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(temp_currentPlayerTimedRelaxedMode);
+        noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(currentPlayerTimedRelaxedMode);
 
         //Od 38. do 40. bytea isto kao i do sada u svim nivoima (nedirnuto u svim leveolvima, odnosno samo prepiši u noviTextZaUpisUFajl ono što stoji u textIzFajla).
         noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[38];
@@ -436,12 +435,12 @@ public partial class Level06 : MonoBehaviour
         noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoJedinice);
 
         // Positions 44 to 99 are copied unchanged.
-        for (ss = 44; ss < 100; ss++)
+        for (j = 44; j < 100; j++)
         {
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[ss];
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[j];
         }
         //Sada od 100. bytea (što je index 100) do 219. bytea (što je 100+119 = 110+109 = 210+9 = 219.index = 220-1.index) obradi podatke za kolona[] matricu tj. svaka dva susedna bytea se jedan od njih odnosi na currentPlayerDaLiSeTraziDatiPredmet[] a drugi na currentPlayerDaLiJeNadjenDatiPredmet[] matricu.
-        for (ss = 0; ss < UKUPAN_BROJ_PREDMETA; ss++)
+        for (j = 0; j < UKUPAN_BROJ_PREDMETA; j++)
         {
             if (nivoZavrsen == 1) //Level1!
             {
@@ -450,124 +449,124 @@ public partial class Level06 : MonoBehaviour
             }
             else //Level2,3,4
             {
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(currentPlayerDaLiSeTraziDatiPredmet[ss]);
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(currentPlayerDaLiJeNadjenDatiPredmet[ss]);
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(currentPlayerDaLiSeTraziDatiPredmet[j]);
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(currentPlayerDaLiJeNadjenDatiPredmet[j]);
             }
         }
         // Copying from 220 assumes the item block ended there. That holds only if
         // UKUPAN_BROJ_PREDMETA is 60, since 60 items times 2 characters is 120.
-        for (ss = 220; ss < 300; ss++)
+        for (j = 220; j < 300; j++)
         {
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[ss];
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[j];
         }
         //Sada od 300. bytea (što je index 300) do 419. bytea (što je 300+119 = 310+109 = 410+9 = 419.index = 420-1.index) obradi podatke za nivo1[] matricu tj. podatke o zvezdicama.
-        for (ss = 0; ss < UKUPAN_BROJ_NIVOA; ss++)
+        for (j = 0; j < UKUPAN_BROJ_NIVOA; j++)
         {
-            if (ss == (brojLevela - 1)) //Nivo koji je trenutno u igri!
+            if (j == (brojLevela - 1)) //Nivo koji je trenutno u igri!
             {
                 if (nivoZavrsen == 1) //Level1!
                 {
                     //Prvo pogledaj da li je ova novoosvojena zvezdica veća od već ranije osvojene za taj nivo, pa tu veću upiši u fajl.
-                    int staraZvezdica = textIzFajla[300 + ss] - 48;
+                    int staraZvezdica = textIzFajla[300 + j] - 48;
                     if (currentPlayerOsvojenBrojZvezdica > staraZvezdica)
                     {
                         noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(currentPlayerOsvojenBrojZvezdica);
                     }
                     else
                     {
-                        noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[300 + ss];
+                        noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[300 + j];
                     }
                 }
                 else //Level2,3,4.
                 {
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[300 + ss];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[300 + j];
                 }
             }
             else //Ostali nivoi koji su u igri!
             {
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[300 + ss];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[300 + j];
             }
         }
 
         //Sada od 420. bytea (što je index 420) do 999. bytea (što je 420+579 = 1000-1.index) sve ostaje isto! (Ovde nemaš šta da diraš nego samo upiši ono što piše u textIzFajla[i] za i od 420 do 999.)
-        for (ss = 420; ss < 1000; ss++)
+        for (j = 420; j < 1000; j++)
         {
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[ss];
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[j];
         }
 
         //Sada od 1000. bytea (što je index 1000) do 2199. bytea (što je 2200-1.index) obradi podatke za points[]!
-        for (ss = 0; ss < UKUPAN_BROJ_NIVOA; ss++)
+        for (j = 0; j < UKUPAN_BROJ_NIVOA; j++)
         {
-            if (ss == (brojLevela - 1) && nivoZavrsen == 1) //Nivo koji je trenutno u igri i level1!
+            if (j == (brojLevela - 1) && nivoZavrsen == 1) //Nivo koji je trenutno u igri i level1!
             {
-                int starePoeni = 1000000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 0] - 48)
-                                     + 100000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 1] - 48)
-                                     + 10000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 2] - 48)
-                                     + 1000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 3] - 48)
-                                     + 100 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 4] - 48)
-                                     + 10 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 5] - 48)
-                                     + (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 6] - 48);
+                int starePoeni = 1000000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 0] - 48)
+                                     + 100000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 1] - 48)
+                                     + 10000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 2] - 48)
+                                     + 1000 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 3] - 48)
+                                     + 100 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 4] - 48)
+                                     + 10 * (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 5] - 48)
+                                     + (textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 6] - 48);
                 if (currentPlayerBrojPoena > starePoeni)
                 {
                     temp_currentPlayerBrojPoena = currentPlayerBrojPoena;
                     UkupnoStotine = temp_currentPlayerBrojPoena / 1000000;
                     temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 1000000;
-                    UkupnoHiljade = temp_currentPlayerBrojPoena / 100000;
+                    UkupnoStotineHiljada = temp_currentPlayerBrojPoena / 100000;
                     temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 100000;
                     UkupnoDesetHiljada = temp_currentPlayerBrojPoena / 10000;
                     temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 10000;
-                    UkupnoStotineHiljada = temp_currentPlayerBrojPoena / 1000;
+                    UkupnoHiljade = temp_currentPlayerBrojPoena / 1000;
                     temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 1000;
-                    UkupnoMilion = temp_currentPlayerBrojPoena / 100;
+                    UkupnoStotinePoena = temp_currentPlayerBrojPoena / 100;
                     temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 100;
-                    UkupnoDesetMiliona = temp_currentPlayerBrojPoena / 10;
+                    UkupnoDesetinePoena = temp_currentPlayerBrojPoena / 10;
                     temp_currentPlayerBrojPoena = temp_currentPlayerBrojPoena % 10;
-                    UkupnoStotineMiliona = temp_currentPlayerBrojPoena;
+                    UkupnoJedinicePoena = temp_currentPlayerBrojPoena;
                     noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotine);
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoHiljade);
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetHiljada);
                     noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotineHiljada);
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoMilion);
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetMiliona);
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotineMiliona);
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetHiljada);
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoHiljade);
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoStotinePoena);
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoDesetinePoena);
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + Convert.ToString(UkupnoJedinicePoena);
                     // The new record is written as seven score digits followed by "000", which
                     // makes ten characters, the same width as the copy branch.
                     noviTextZaUpisUFajl = noviTextZaUpisUFajl + "000";
                 }
                 else
                 {
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 0];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 1];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 2];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 3];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 4];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 5];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 6];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 7];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 8];
-                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 9];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 0];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 1];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 2];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 3];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 4];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 5];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 6];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 7];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 8];
+                    noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 9];
                 }
             }
             else //Ostali nivoi koji su u igri, a i nivo koji je trenutno u igri ali nismo u level1!
             {
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 0];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 1];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 2];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 3];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 4];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 5];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 6];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 7];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 8];
-                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * ss + 9];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 0];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 1];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 2];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 3];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 4];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 5];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 6];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 7];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 8];
+                noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * j + 9];
             }
         }
 
         // Everything from position 2200 to the end of the file is copied unchanged. ReadAllText
         // and the fixed indexes above throw if the file is shorter than these positions.
-        for (ss = 2200; ss < textIzFajla.Length; ss++)
+        for (j = 2200; j < textIzFajla.Length; j++)
         {
-            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[ss];
+            noviTextZaUpisUFajl = noviTextZaUpisUFajl + textIzFajla[j];
         }
 
         File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", noviTextZaUpisUFajl);

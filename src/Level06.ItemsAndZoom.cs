@@ -403,10 +403,10 @@ public partial class Level06 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
 
-            float rastojanjeOdPredmetaDoLupe1 = POEN_KOORDINATA_X[i] - (-887f);
-            float rastojanjeOdPredmetaDoLupe2 = POEN_KOORDINATA_Y[i] - 491f;
-            float rastojanjeOdPredmetaDoLupe = Mathf.Sqrt(rastojanjeOdPredmetaDoLupe1 * rastojanjeOdPredmetaDoLupe1
-                                                        + rastojanjeOdPredmetaDoLupe2 * rastojanjeOdPredmetaDoLupe2);
+            float razlikaX = POEN_KOORDINATA_X[i] - (-887f);
+            float razlikaY = POEN_KOORDINATA_Y[i] - 491f;
+            float rastojanjeOdPredmetaDoLupe = Mathf.Sqrt(razlikaX * razlikaX
+                                                        + razlikaY * razlikaY);
             vremeAnimiranjaPoena[i] = rastojanjeOdPredmetaDoLupe / BRZINA_POMERANJA_POENA;
         }
 
@@ -621,7 +621,7 @@ public partial class Level06 : MonoBehaviour
 
         // The limits assume a scene height of 1152 at 16:9, so the horizontal half-width is 16 / 9
         // * 1152 / 2 = 1024.
-        float HorizontalniAspektRatio = 16f / 9f;
+        float odnosStranica = 16f / 9f;
 
         // While a hint is running, manual dragging is discarded and the scene is instead moved 20
         // units per frame toward the hinted item until it is within the limit. The limit is 1024 -
@@ -632,7 +632,7 @@ public partial class Level06 : MonoBehaviour
             deltaMousePosX = 0;
             deltaMousePosY = 0;
 
-            maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = HorizontalniAspektRatio * 1152 / 2 - 150;
+            maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = odnosStranica * 1152 / 2 - 150;
 
             if (aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
             {
@@ -674,13 +674,13 @@ public partial class Level06 : MonoBehaviour
 
         // The background centre is clamped to ±1024 horizontally and ±576 vertically; the delta is
         // shortened so the centre stops exactly at the edge.
-        if (pozadinaCentarXOsa + deltaMousePosX > HorizontalniAspektRatio * 1152 / 2)
+        if (pozadinaCentarXOsa + deltaMousePosX > odnosStranica * 1152 / 2)
         {
-            deltaMousePosX = HorizontalniAspektRatio * 1152 / 2 - pozadinaCentarXOsa;
+            deltaMousePosX = odnosStranica * 1152 / 2 - pozadinaCentarXOsa;
         }
-        if (pozadinaCentarXOsa + deltaMousePosX < -HorizontalniAspektRatio * 1152 / 2)
+        if (pozadinaCentarXOsa + deltaMousePosX < -odnosStranica * 1152 / 2)
         {
-            deltaMousePosX = -HorizontalniAspektRatio * 1152 / 2 - pozadinaCentarXOsa;
+            deltaMousePosX = -odnosStranica * 1152 / 2 - pozadinaCentarXOsa;
         }
 
         // 1152 / 2 is integer division here, giving 576, and with an even height the result is the

@@ -73,20 +73,20 @@ public partial class Level06 : MonoBehaviour
         }
     }
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
     {
         bool mouseIznadIkone = false;
 
-        // Highlighting one button also resets the other, so at most one is highlighted. If xxx
+        // Highlighting one button also resets the other, so at most one is highlighted. If objekatPodKursorom
         // matches neither, nothing changes and false is returned.
-        if (this.leaveCurrentLevelYes == xxx)
+        if (this.leaveCurrentLevelYes == objekatPodKursorom)
         {
             this.leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             this.leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 
             mouseIznadIkone = true;
         }
-        if (this.leaveCurrentLevelNo == xxx)
+        if (this.leaveCurrentLevelNo == objekatPodKursorom)
         {
             this.leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             this.leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -104,7 +104,7 @@ public partial class Level06 : MonoBehaviour
         this.leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
         //vraca 0 ako nijedna ikona nije pritisnuta
         //vraca 1 ako je ikona leaveCurrentLevelYes pritisnuta
@@ -113,11 +113,11 @@ public partial class Level06 : MonoBehaviour
         int pritisnutaIkona = 0;
 
         // Only the two buttons are compared, so any other object gives 0.
-        if (this.leaveCurrentLevelYes == xxx)
+        if (this.leaveCurrentLevelYes == kliknutiObjekat)
         {
             pritisnutaIkona = 1;
         }
-        if (this.leaveCurrentLevelNo == xxx)
+        if (this.leaveCurrentLevelNo == kliknutiObjekat)
         {
             pritisnutaIkona = 2;
         }
@@ -143,13 +143,13 @@ public partial class Level06 : MonoBehaviour
 
         // Alpha rises linearly to full over a quarter second and is then held at 1. For example,
         // 0.1 s gives 0.4 and 0.3 s gives 1.
-        float trenutnaAlfa_double = (4f * timeOfAnimationLeaveCurrentLevel);
-        if (trenutnaAlfa_double > 1f)
+        float alfaPoVremenu = (4f * timeOfAnimationLeaveCurrentLevel);
+        if (alfaPoVremenu > 1f)
         {
-            trenutnaAlfa_double = 1f;
+            alfaPoVremenu = 1f;
         }
 
-        float trenutnaAlfa = trenutnaAlfa_double;
+        float trenutnaAlfa = alfaPoVremenu;
 
         // Completion is reported only once the timer is strictly past 0.25 s. The frame that first
         // reaches full alpha can still return false, so callers keep calling until true.
@@ -326,13 +326,13 @@ public partial class Level06 : MonoBehaviour
 
     /*-----------------------------------------------------------------------------------------*/
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom)
     {
         bool mouseIznadIkone = false;
 
-        if (this.timesUpTryAgain == xxx)
+        if (this.timesUpTryAgain == objekatPodKursorom)
         {
-            // If xxx is not the try-again button, the sprite is left unchanged.
+            // If objekatPodKursorom is not the try-again button, the sprite is left unchanged.
             // MouseNotOverTimesUp restores the normal sprite.
             this.timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -347,14 +347,14 @@ public partial class Level06 : MonoBehaviour
         this.timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
         //vraca 0 ako nijedna ikona nije pritisnuta
         //vraca 1 ako je ikona timesUpTryAgain pritisnuta
 
         int pritisnutaIkona = 0;
 
-        if (this.timesUpTryAgain == xxx)
+        if (this.timesUpTryAgain == kliknutiObjekat)
         {
             pritisnutaIkona = 1;
         }
@@ -374,13 +374,13 @@ public partial class Level06 : MonoBehaviour
         //4.1.18.
         this.timeOfAnimationTimesUp = this.timeOfAnimationTimesUp + Time.deltaTime;
 
-        float trenutnaAlfa_double = (4f * timeOfAnimationTimesUp);
-        if (trenutnaAlfa_double > 1f)
+        float alfaPoVremenu = (4f * timeOfAnimationTimesUp);
+        if (alfaPoVremenu > 1f)
         {
-            trenutnaAlfa_double = 1f;
+            alfaPoVremenu = 1f;
         }
 
-        float trenutnaAlfa = trenutnaAlfa_double;
+        float trenutnaAlfa = alfaPoVremenu;
 
         if (timeOfAnimationTimesUp > 0.25f)
         {
@@ -534,13 +534,13 @@ public partial class Level06 : MonoBehaviour
 
     /*-----------------------------------------------------------------------------------*/
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool mouseIznadIkone = false;
 
-        if (this.levelFinishedContinue == xxx)
+        if (this.levelFinishedContinue == objekatPodKursorom)
         {
-            // If xxx is not the continue button, the sprite is left unchanged.
+            // If objekatPodKursorom is not the continue button, the sprite is left unchanged.
             // MouseNotOverLevelFinished restores the normal sprite.
             this.levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -555,14 +555,14 @@ public partial class Level06 : MonoBehaviour
         this.levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         //vraca 0 ako nijedna ikona nije pritisnuta
         //vraca 1 ako je ikona levelFinishedContinue pritisnuta
 
         int pritisnutaIkona = 0;
 
-        if (this.levelFinishedContinue == xxx)
+        if (this.levelFinishedContinue == kliknutiObjekat)
         {
             pritisnutaIkona = 1;
         }
@@ -582,13 +582,13 @@ public partial class Level06 : MonoBehaviour
         //4.1.18.
         this.timeOfAnimationLevelFinished = this.timeOfAnimationLevelFinished + Time.deltaTime;
 
-        float trenutnaAlfa_double = (4f * timeOfAnimationLevelFinished);
-        if (trenutnaAlfa_double > 1f)
+        float alfaPoVremenu = (4f * timeOfAnimationLevelFinished);
+        if (alfaPoVremenu > 1f)
         {
-            trenutnaAlfa_double = 1f;
+            alfaPoVremenu = 1f;
         }
 
-        float trenutnaAlfa = trenutnaAlfa_double;
+        float trenutnaAlfa = alfaPoVremenu;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -637,13 +637,13 @@ public partial class Level06 : MonoBehaviour
         //4.1.18.
         this.timeOfAnimationLevelFinished = this.timeOfAnimationLevelFinished + Time.deltaTime;
 
-        float trenutnaAlfa_double = (4f * timeOfAnimationLevelFinished);
-        if (trenutnaAlfa_double > 1f)
+        float alfaPoVremenu = (4f * timeOfAnimationLevelFinished);
+        if (alfaPoVremenu > 1f)
         {
-            trenutnaAlfa_double = 1f;
+            alfaPoVremenu = 1f;
         }
 
-        float trenutnaAlfa = trenutnaAlfa_double;
+        float trenutnaAlfa = alfaPoVremenu;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -829,9 +829,9 @@ public partial class Level06 : MonoBehaviour
         indexPoslednjeIspusteneZvezdiceScore = 0;
         indexPoslednjeIspusteneZvezdiceTime = 0;
 
-        // The fixed count of 1000 requires the three per-frame arrays to hold at least that many
+        // The count MAX_BROJ_FREJMOVA_ZA_CEKANJE requires the three per-frame arrays to hold at least that many
         // elements.
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             vremeCekanjaZaPrikazPoena[i] = 0f;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

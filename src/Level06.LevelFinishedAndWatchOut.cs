@@ -7,63 +7,63 @@ public partial class Level06 : MonoBehaviour
     public bool LevelFinishedAnimirajPrebacivanjePoena()
     {
         bool animacijaZavrsena = false;
-        float deltaTimee = Time.deltaTime;
+        float deltaTime = Time.deltaTime;
         // Score drains at 4000 points per second of frame time. At 60 fps (deltaTime of about
         // 0.0167) that is 66 points per frame. The cast truncates, so a very short frame can move
         // 0 points.
-        int ostingScorePoeni = (int)(4000f * deltaTimee);
+        int brojPoenaUFrejmu = (int)(4000f * deltaTime);
 
         // Clamp so the last chunk takes exactly what remains and the displayed score stops at 0,
         // never below.
-        if (ostingScorePoeni > brojPoenaKojiSePrikazujuUScore)
+        if (brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore)
         {
-            ostingScorePoeni = brojPoenaKojiSePrikazujuUScore;
+            brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
         }
 
-        brojPoenaKojiSePrikazujuUScore -= ostingScorePoeni;
-        ukupanPrebaceniBrojPoena += ostingScorePoeni;
+        brojPoenaKojiSePrikazujuUScore -= brojPoenaUFrejmu;
+        ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
 
-        int ostingTimePoeni;
+        int brojSekundiUFrejmu;
 
-        if (ostingScorePoeni > 0)
+        if (brojPoenaUFrejmu > 0)
         {
             // A moved chunk is credited to the level-completed total only after one small star's
             // full flight time. The extra deltaTime makes up for the countdown loop below, which
             // subtracts this frame's deltaTime straight away, so the credit lands when the star
             // arrives.
-            vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTimee;
+            vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
             // The chunk is held per slot, so every chunk waits out its own delay and is credited
             // on its own.
-            brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = ostingScorePoeni;
+            brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
             uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
             // One slot is used per frame that moves points. The index only grows here, and the
             // countdown loops scan a fixed 1000 slots.
             indexZaCekanje++;
         }
-        else//nema vise ostingScorePoena
+        else//nema vise brojPoenaUFrejmu
         {
             // Time bonus is paid out only when currentPlayerTimedRelaxedMode is 0, and only after
             // the score has fully drained.
             if (currentPlayerTimedRelaxedMode == 0)
             {
-                vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTimee;
+                vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
                 // Time drains at 400 units per second. Each unit is worth
                 // BROJ_POENA_ZA_JEDNU_SEKUNDU points when credited.
-                ostingTimePoeni = (int)(400f * deltaTimee);
+                brojSekundiUFrejmu = (int)(400f * deltaTime);
 
-                if (ostingTimePoeni > vremeKojeSePrikazujeUTime)
+                if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime)
                 {
-                    ostingTimePoeni = vremeKojeSePrikazujeUTime;
+                    brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
                 }
 
-                vremeKojeSePrikazujeUTime -= ostingTimePoeni;
+                vremeKojeSePrikazujeUTime -= brojSekundiUFrejmu;
 
                 // A chunk is queued whenever this frame moves some time.
-                if (ostingTimePoeni > 0)
+                if (brojSekundiUFrejmu > 0)
                 {
-                    ostingScorePoeni = ostingTimePoeni * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-                    ukupanPrebaceniBrojPoena += ostingScorePoeni;
-                    brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = ostingScorePoeni;
+                    brojPoenaUFrejmu = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+                    ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
+                    brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
                     uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
                     indexZaCekanje++;
                 }
@@ -72,11 +72,11 @@ public partial class Level06 : MonoBehaviour
 
         // Counts every pending chunk down by this frame's time. When its delay has passed, the
         // chunk is added to the level-completed total and its slot is cleared.
-        for (int index = 0; index < 1000; index++)
+        for (int index = 0; index < MAX_BROJ_FREJMOVA_ZA_CEKANJE; index++)
         {
             if (uTokuVremeZaCekanjeZaPrikazPoena[index])
             {
-                vremeCekanjaZaPrikazPoena[index] -= deltaTimee;
+                vremeCekanjaZaPrikazPoena[index] -= deltaTime;
 
                 if (vremeCekanjaZaPrikazPoena[index] < 0)
                 {
@@ -90,7 +90,7 @@ public partial class Level06 : MonoBehaviour
 
         // Emission timer: one small star is released every 0.1 s, whatever the frame rate, while
         // there is anything left to pay out.
-        preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - deltaTimee;
+        preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - deltaTime;
 
         if (brojPoenaKojiSePrikazujuUScore > 0)
         {
@@ -163,7 +163,7 @@ public partial class Level06 : MonoBehaviour
         {
             if (animacijaUTokuScoreLevelCompleted[index])
             {
-                timeOfAnimationZvezdicaIzScore[index] += deltaTimee;
+                timeOfAnimationZvezdicaIzScore[index] += deltaTime;
 
                 if (timeOfAnimationZvezdicaIzScore[index] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
                 {
@@ -176,11 +176,11 @@ public partial class Level06 : MonoBehaviour
                     // A sideways bulge that follows a half sine. It is 0 at the start, peaks at
                     // mid-flight and is close to 0 at the end, because 3.14 is just under pi. The
                     // star therefore curves but still lands on its target.
-                    float verticalOffsetZvezdiceIzScore = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+                    float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
                     // X is a straight line from the start position to the target with the bulge
                     // subtracted. Time stars add it instead, so the two streams arc to opposite
                     // sides.
-                    trenutnaPozicijaZvezdiceIzScoreKoordinataX[index] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-verticalOffsetZvezdiceIzScore + krajnjaPozicijaZvezdiceIzScoreKoordinataX[index] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    trenutnaPozicijaZvezdiceIzScoreKoordinataX[index] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-pomakPutanjeX + krajnjaPozicijaZvezdiceIzScoreKoordinataX[index] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     // Y goes in a straight line from 544 down to the target Y over the flight
                     // time.
                     trenutnaPozicijaZvezdiceIzScoreKoordinataY[index] = 544f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY[index] - 544f) * timeOfAnimationZvezdicaIzScore[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
@@ -203,7 +203,7 @@ public partial class Level06 : MonoBehaviour
         {
             if (animacijaUTokuTimeLevelCompleted[index])
             {
-                timeOfAnimationZvezdicaIzTime[index] += deltaTimee;
+                timeOfAnimationZvezdicaIzTime[index] += deltaTime;
 
                 if (timeOfAnimationZvezdicaIzTime[index] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
                 {
@@ -213,9 +213,9 @@ public partial class Level06 : MonoBehaviour
                 }
                 else
                 {
-                    float verticalOffsetZvezdiceIzTime = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+                    float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
                     // Time stars start at x 697 and use the opposite bulge sign from score stars.
-                    trenutnaPozicijaZvezdiceIzTimeKoordinataX[index] = 697f + (+verticalOffsetZvezdiceIzTime + krajnjaPozicijaZvezdiceIzTimeKoordinataX[index] - 697f) * timeOfAnimationZvezdicaIzTime[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    trenutnaPozicijaZvezdiceIzTimeKoordinataX[index] = 697f + (+pomakPutanjeX + krajnjaPozicijaZvezdiceIzTimeKoordinataX[index] - 697f) * timeOfAnimationZvezdicaIzTime[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     trenutnaPozicijaZvezdiceIzTimeKoordinataY[index] = 544f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY[index] - 544f) * timeOfAnimationZvezdicaIzTime[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     zvezdicaTime[index].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzTimeKoordinataX[index], trenutnaPozicijaZvezdiceIzTimeKoordinataY[index], 0);
                     alphaZvezdiceIzTime[index] = 1 - 0.5f * timeOfAnimationZvezdicaIzTime[index] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
@@ -254,7 +254,7 @@ public partial class Level06 : MonoBehaviour
         {
             if (animiranjeZvezdice1UToku)
             {
-                timeOfAnimationZvezdica1 += deltaTimee;
+                timeOfAnimationZvezdica1 += deltaTime;
 
                 // Grows from size 0 to UVECANJE_ZVEZDICE123 and from alpha 0.5 to 1 over 0.5 s. At
                 // 0.25 s it is at half size with alpha 0.75.
@@ -314,7 +314,7 @@ public partial class Level06 : MonoBehaviour
         {
             if (animiranjeZvezdice2UToku)
             {
-                timeOfAnimationZvezdica2 += deltaTimee;
+                timeOfAnimationZvezdica2 += deltaTime;
 
                 if (timeOfAnimationZvezdica2 <= 0.5f)
                 {
@@ -365,7 +365,7 @@ public partial class Level06 : MonoBehaviour
         {
             if (animiranjeZvezdice3UToku)
             {
-                timeOfAnimationZvezdica3 += deltaTimee;
+                timeOfAnimationZvezdica3 += deltaTime;
 
                 if (timeOfAnimationZvezdica3 <= 0.5f)
                 {
@@ -420,7 +420,7 @@ public partial class Level06 : MonoBehaviour
 
         cekamoPrikazPoena = false;
 
-        for (int index = 0; index < 1000; index++)
+        for (int index = 0; index < MAX_BROJ_FREJMOVA_ZA_CEKANJE; index++)
         {
             if (uTokuVremeZaCekanjeZaPrikazPoena[index])
             {
@@ -435,15 +435,15 @@ public partial class Level06 : MonoBehaviour
 
         // The time text is built one digit at a time from integer division and remainder, with the
         // constants used as shown.
-        int brojMinuta = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-        int vremeZaPrikazSaUmanjenjemOminuteUSekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-        int brojSekundi = vremeZaPrikazSaUmanjenjemOminuteUSekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int brojDesetihDelovaSekunde = vremeZaPrikazSaUmanjenjemOminuteUSekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int brojMinutu = brojMinuta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int brojDesetihMinutu = brojMinuta / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+        int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+        int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        textTime.text = "Time:   " + Convert.ToString(brojDesetihMinutu) + Convert.ToString(brojMinutu) + ":" +
-        Convert.ToString(brojDesetihDelovaSekunde) + Convert.ToString(brojSekundi);
+        textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" +
+        Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
 
         // Done only when no small star is flying, no chunk waits to be credited and no big star is
         // still growing. Until then, the caller should keep calling this method every frame.
@@ -487,11 +487,11 @@ public partial class Level06 : MonoBehaviour
     }
 
     //# WATCH OUT
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject objekatPodKursorom)
     {
         bool mouseNadOK = false;
 
-        if (watchOutOK == xxx)
+        if (watchOutOK == objekatPodKursorom)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseNadOK = true;
@@ -513,11 +513,11 @@ public partial class Level06 : MonoBehaviour
     /// <summary>
     /// Returns 1 when the clicked object is the OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
     {
         int okPritisnutaWatchOut = 0;
 
-        if (watchOutOK == xxx)
+        if (watchOutOK == kliknutiObjekat)
         {
             okPritisnutaWatchOut = 1;
             return okPritisnutaWatchOut;
@@ -578,22 +578,22 @@ public partial class Level06 : MonoBehaviour
         trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f * Mathf.Sin(10f * timeOfAnimationStrelica);
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1f);
 
-        float zvezdaCrvenaVrednost = zavrsniColorNaslov.r * boja;
-        float zvezdaZelenaVrednost = zavrsniColorNaslov.g * boja;
-        float zvezdaPlavaVrednost = zavrsniColorNaslov.b * boja;
-        float zvezdaAlfaVrednost = zavrsniColorNaslov.a * alfa;
+        float vrednostCrvene = zavrsniColorNaslov.r * boja;
+        float vrednostZelene = zavrsniColorNaslov.g * boja;
+        float vrednostPlave = zavrsniColorNaslov.b * boja;
+        float vrednostAlpha = zavrsniColorNaslov.a * alfa;
 
         // Row 0 is the title and takes the title colour. The other rows take the text colour, each
         // scaled by the same fade factor.
-        textUMeniju[0].color = new Color(zvezdaCrvenaVrednost, zvezdaZelenaVrednost, zvezdaPlavaVrednost, zvezdaAlfaVrednost);
+        textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            zvezdaCrvenaVrednost = zavrsniKolorText.r * boja;
-            zvezdaZelenaVrednost = zavrsniKolorText.g * boja;
-            zvezdaPlavaVrednost = zavrsniKolorText.b * boja;
-            zvezdaAlfaVrednost = zavrsniKolorText.a * alfa;
-            textUMeniju[i].color = new Color(zvezdaCrvenaVrednost, zvezdaZelenaVrednost, zvezdaPlavaVrednost, zvezdaAlfaVrednost);
+            vrednostCrvene = zavrsniKolorText.r * boja;
+            vrednostZelene = zavrsniKolorText.g * boja;
+            vrednostPlave = zavrsniKolorText.b * boja;
+            vrednostAlpha = zavrsniKolorText.a * alfa;
+            textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
         }
 
         return animacijaZavrsenaWatchOut;
@@ -631,20 +631,20 @@ public partial class Level06 : MonoBehaviour
         trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f * Mathf.Sin(10f * timeOfAnimationStrelica);
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1f);
 
-        float zvezdaCrvenaVrednost = zavrsniColorNaslov.r * boja;
-        float zvezdaZelenaVrednost = zavrsniColorNaslov.g * boja;
-        float zvezdaPlavaVrednost = zavrsniColorNaslov.b * boja;
-        float zvezdaAlfaVrednost = zavrsniColorNaslov.a * alfa;
+        float vrednostCrvene = zavrsniColorNaslov.r * boja;
+        float vrednostZelene = zavrsniColorNaslov.g * boja;
+        float vrednostPlave = zavrsniColorNaslov.b * boja;
+        float vrednostAlpha = zavrsniColorNaslov.a * alfa;
 
-        textUMeniju[0].color = new Color(zvezdaCrvenaVrednost, zvezdaZelenaVrednost, zvezdaPlavaVrednost, zvezdaAlfaVrednost);
+        textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            zvezdaCrvenaVrednost = zavrsniKolorText.r * boja;
-            zvezdaZelenaVrednost = zavrsniKolorText.g * boja;
-            zvezdaPlavaVrednost = zavrsniKolorText.b * boja;
-            zvezdaAlfaVrednost = zavrsniKolorText.a * alfa;
-            textUMeniju[i].color = new Color(zvezdaCrvenaVrednost, zvezdaZelenaVrednost, zvezdaPlavaVrednost, zvezdaAlfaVrednost);
+            vrednostCrvene = zavrsniKolorText.r * boja;
+            vrednostZelene = zavrsniKolorText.g * boja;
+            vrednostPlave = zavrsniKolorText.b * boja;
+            vrednostAlpha = zavrsniKolorText.a * alfa;
+            textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
         }
 
         return animacijaZavrsenaWatchOut;
@@ -725,12 +725,12 @@ public partial class Level06 : MonoBehaviour
     }
 
     //RELAXED MODE WINDOW
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
     {
         // Same hover rule as the warning panel, applied to the relaxed-mode OK button.
         bool mouseNadOK = false;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == objekatPodKursorom)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseNadOK = true;
@@ -745,11 +745,11 @@ public partial class Level06 : MonoBehaviour
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
     {
         int okPritisnutaRelaxedMode = 0;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == kliknutiObjekat)
         {
             okPritisnutaRelaxedMode = 1;
             return okPritisnutaRelaxedMode;
@@ -798,20 +798,20 @@ public partial class Level06 : MonoBehaviour
             image.color = new Color(boja, boja, boja, alfa);
         }
 
-        float zvezdaCrvenaVrednost = zavrsniColorNaslov.r * boja;
-        float zvezdaZelenaVrednost = zavrsniColorNaslov.g * boja;
-        float zvezdaPlavaVrednost = zavrsniColorNaslov.b * boja;
-        float zvezdaAlfaVrednost = zavrsniColorNaslov.a * alfa;
+        float vrednostCrvene = zavrsniColorNaslov.r * boja;
+        float vrednostZelene = zavrsniColorNaslov.g * boja;
+        float vrednostPlave = zavrsniColorNaslov.b * boja;
+        float vrednostAlpha = zavrsniColorNaslov.a * alfa;
 
-        textUMeniju[0].color = new Color(zvezdaCrvenaVrednost, zvezdaZelenaVrednost, zvezdaPlavaVrednost, zvezdaAlfaVrednost);
+        textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            zvezdaCrvenaVrednost = zavrsniKolorText.r * boja;
-            zvezdaZelenaVrednost = zavrsniKolorText.g * boja;
-            zvezdaPlavaVrednost = zavrsniKolorText.b * boja;
-            zvezdaAlfaVrednost = zavrsniKolorText.a * alfa;
-            textUMeniju[i].color = new Color(zvezdaCrvenaVrednost, zvezdaZelenaVrednost, zvezdaPlavaVrednost, zvezdaAlfaVrednost);
+            vrednostCrvene = zavrsniKolorText.r * boja;
+            vrednostZelene = zavrsniKolorText.g * boja;
+            vrednostPlave = zavrsniKolorText.b * boja;
+            vrednostAlpha = zavrsniKolorText.a * alfa;
+            textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
         }
 
         return animacijaZavrsenaRelaxedMode;

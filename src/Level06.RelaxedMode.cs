@@ -11,7 +11,7 @@ public partial class Level06 : MonoBehaviour
     //Koristi se prilikom zatamnjivanja i osvetljavanja 
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool deaktiviraj = false;
+        bool animacijaZavrsena = false;
         timeOfAnimationRelaxedMode += Time.deltaTime;
         float alphaChannelSlike = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
         if (alphaChannelSlike < 0)
@@ -21,7 +21,7 @@ public partial class Level06 : MonoBehaviour
         float alphaChannelTexta = alphaChannelSlike;
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
-            deaktiviraj = true;
+            animacijaZavrsena = true;
         }
 
         // RGB uses the same factor as alpha, so the sprite darkens toward black as well as
@@ -61,7 +61,7 @@ public partial class Level06 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
         
-        return deaktiviraj;
+        return animacijaZavrsena;
     }
 
     /// <summary>
@@ -176,11 +176,11 @@ public partial class Level06 : MonoBehaviour
 
         docpath = Application.persistentDataPath;
 
-        string completeJson = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
+        string ucitaniText = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
         string promenljiviString = string.Empty;
         for (int i = 0; i < 37; ++i)
         {
-            promenljiviString = promenljiviString + completeJson[i];
+            promenljiviString = promenljiviString + ucitaniText[i];
         }
 
         // The stored character is '1' for any non-zero mode, not only for 1.
@@ -193,9 +193,9 @@ public partial class Level06 : MonoBehaviour
             promenljiviString = promenljiviString + '1';
         }
 
-        for (int i = 37 + 1; i < completeJson.Length; ++i)
+        for (int i = 37 + 1; i < ucitaniText.Length; ++i)
         {
-            promenljiviString = promenljiviString + completeJson[i];
+            promenljiviString = promenljiviString + ucitaniText[i];
         }
 
 

@@ -119,10 +119,10 @@ public partial class Level06 : MonoBehaviour
     float[] timeOfAnimationZvezdicaIzTime = new float[70];
     bool[] animacijaUTokuTimeLevelCompleted = new bool[70];
 
-    int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+    int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-    float[] vremeCekanjaZaPrikazPoena = new float[1000];
+    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
     GameObject[] predmeti = new GameObject[60];
 
@@ -189,11 +189,11 @@ public partial class Level06 : MonoBehaviour
         {
             // Each later star in the trail is more transparent: i = 0 gives alpha 1.0, i = 7 gives
             // 1 - 0.56 = 0.44.
-            float broscice = (i * 0.08f);
+            float smanjenjeAlfe = (i * 0.08f);
             // Stars start stacked on the hint button position used in GamePlayUcitaj.
             trenutnaPozicijaXZvezdiceZaHint[i] = -927f;
             trenutnaPozicijaYZvezdiceZaHint[i] = -512f;
-            alphaZvezdiceZaHint[i] = 1 - broscice;
+            alphaZvezdiceZaHint[i] = 1 - smanjenjeAlfe;
         }
         sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
         sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
@@ -350,22 +350,22 @@ public partial class Level06 : MonoBehaviour
         // equal.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            int brPoena = 0;
+            int indexPrikazaPoena = 0;
 
             if (brojPoenaPredmeta[i] == 100)
             {
-                brPoena = 0;
+                indexPrikazaPoena = 0;
             }
             if (brojPoenaPredmeta[i] == 250)
             {
-                brPoena = 1;
+                indexPrikazaPoena = 1;
             }
             if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
             {
-                brPoena = 2;
+                indexPrikazaPoena = 2;
             }
 
-            prikazPoena[i] = Instantiate(mustraPrikazPoena[brPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
+            prikazPoena[i] = Instantiate(mustraPrikazPoena[indexPrikazaPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
         }
 
         // All 3000 point stars are created up front, at z = 1, and later reused.
@@ -537,7 +537,7 @@ public partial class Level06 : MonoBehaviour
         textScore.transform.localPosition = new Vector3(-887f, 491f, 0);
         textTime.transform.localPosition = new Vector3(587f, 491f, 0);
 
-        bool typeOfTheLevelIsNumbers = cheatOn;
+        bool pokaziKrugZaVaranje = cheatOn;
 
         pozadina.SetActive(true);
 
@@ -561,7 +561,7 @@ public partial class Level06 : MonoBehaviour
                 predmeti[i].SetActive(true);
             }
 
-            if (typeOfTheLevelIsNumbers == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (pokaziKrugZaVaranje == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 krugZaVaranje[i].SetActive(true);
             }

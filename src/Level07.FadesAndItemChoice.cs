@@ -530,13 +530,13 @@ public partial class Level07 : MonoBehaviour
             // The remaining time is split into a quotient and a remainder by UKUPAN_BROJ_PREDMETA.
             // Each part is then split again by UKUPAN_BROJ_REDOVA_U_MENIJU into two single values,
             // printed side by side on each side of the colon.
-            int currentBrojKonvertovanjaMinMilisec = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int preostaliMilisekundiSveSkupa = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
-            int milisekundi = preostaliMilisekundiSveSkupa % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int stotinkeSekunde = preostaliMilisekundiSveSkupa / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int stotineLokalno = currentBrojKonvertovanjaMinMilisec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int hiljadeLokalno = currentBrojKonvertovanjaMinMilisec / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + Convert.ToString(hiljadeLokalno) + Convert.ToString(stotineLokalno) + ":" + Convert.ToString(stotinkeSekunde) + Convert.ToString(milisekundi);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
         }
 
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
@@ -623,13 +623,13 @@ public partial class Level07 : MonoBehaviour
         }
         else//timed
         {
-            int currentBrojKonvertovanjaMinMilisec = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int preostaliMilisekundiSveSkupa = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
-            int milisekundi = preostaliMilisekundiSveSkupa % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int stotinkeSekunde = preostaliMilisekundiSveSkupa / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int stotineLokalno = currentBrojKonvertovanjaMinMilisec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int hiljadeLokalno = currentBrojKonvertovanjaMinMilisec / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + Convert.ToString(hiljadeLokalno) + Convert.ToString(stotineLokalno) + ":" + Convert.ToString(stotinkeSekunde) + Convert.ToString(milisekundi);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
         }
 
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
@@ -661,37 +661,37 @@ public partial class Level07 : MonoBehaviour
 
 
     /*MOUSEOVEROBJEKAT FUNKCIJA PROVERAVA DA LI SMO TRENUTNO NA TACKI OBLASTI ILI NIJE ZA NADJIPREDMET*/
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
-        int pomocna = 0;
+        int pomeraj = 0;
         // mustraZoomIn holds normal and hover sprites in pairs. Index 0/1 is used when zoom is off
         // and 2/3 when it is on.
         if (zumiranjeUkljuceno == true)
-            pomocna = 2;
-        bool okinulaZaNadjiPredmet = false;
+            pomeraj = 2;
+        bool ret = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
-                okinulaZaNadjiPredmet = true;
+            if (predmeti[i] == objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+                ret = true;
         }
         // Hovering one button resets the other buttons to their normal sprite, so only one button
         // is highlighted at a time.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
 
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomocna].GetComponent<SpriteRenderer>().sprite;
-            okinulaZaNadjiPredmet = true;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
+            ret = true;
         }
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomocna + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            okinulaZaNadjiPredmet = true;
+            ret = true;
         }
-        if (hintHint == xxx)
+        if (hintHint == objekatPodKursorom)
         {
             // The hint button lights up and counts as a hit only if the room has a hint and the
             // recharge time is full. Otherwise it keeps its current sprite, while the other
@@ -703,13 +703,13 @@ public partial class Level07 : MonoBehaviour
                     hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
 
 
-                    okinulaZaNadjiPredmet = true;
+                    ret = true;
                 }
                 backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-                zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomocna].GetComponent<SpriteRenderer>().sprite;
+                zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
 
             }
         }
-        return okinulaZaNadjiPredmet;
+        return ret;
     }
 }

@@ -10,34 +10,34 @@ public partial class Level07 : MonoBehaviour
     /// </summary>
     public void MouseNotOver()
     {
-        int pomeranjeUDesno = 0;
+        int pomeraj = 0;
 
         if (zumiranjeUkljuceno == true)
-            pomeranjeUDesno = 2;
+            pomeraj = 2;
 
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeranjeUDesno].GetComponent<SpriteRenderer>().sprite;        
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;        
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
     /// <summary>
-    /// Highlights the zoom button only when xxx is that button, and resets the other two. Returns
+    /// Highlights the zoom button only when objekatPodKursorom is that button, and resets the other two. Returns
     /// whether the pointer was over zoom.
     /// </summary>
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject objekatPodKursorom)
     {
-        int pomeranjeUDesno = 0;
+        int pomeraj = 0;
 
         if (zumiranjeUkljuceno == true)
-            pomeranjeUDesno = 2;
+            pomeraj = 2;
 
         bool ret = false;
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
             // The +1 picks the hover sprite of the pair for the current zoom state, e.g. slot 3
             // while zoom is on.
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeranjeUDesno + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;             
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             ret = true;
@@ -48,13 +48,13 @@ public partial class Level07 : MonoBehaviour
 
     public void MouseNotOverZoomIn()
     {
-        int pomeranjeUDesno = 0;
+        int pomeraj = 0;
 
         if (zumiranjeUkljuceno == true)
-            pomeranjeUDesno = 2;
+            pomeraj = 2;
 
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeranjeUDesno].GetComponent<SpriteRenderer>().sprite;        
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;        
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
@@ -62,23 +62,23 @@ public partial class Level07 : MonoBehaviour
     /// Maps a clicked object to a code: -10 for nothing, 101 for hint, 109 for back to menu, 102
     /// for zoom, or an item index. Later checks overwrite earlier ones.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
         int ret = -10;
         
         // Hint counts as pressed only while DaLiPostojiHintUProstoriji reports a hint.
-        if ((hintHint == xxx) && (DaLiPostojiHintUProstoriji() == true))
+        if ((hintHint == kliknutiObjekat) && (DaLiPostojiHintUProstoriji() == true))
             ret = 101; 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == kliknutiObjekat)
             ret = 109;
-        if (zoomIn == xxx)
+        if (zoomIn == kliknutiObjekat)
             ret = 102;
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Only an item that is on this player's list and not yet found returns its index.
             // Items already found, or still animating, ignore clicks.
-            if ((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if ((predmeti[i] == kliknutiObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
                 ret = i;
         }
 
@@ -153,8 +153,8 @@ public partial class Level07 : MonoBehaviour
                     animacija2UToku[i] = true;
                     timeOfAnimation2[i] = 0.0f;
 
-                    float scale1 = 1.0f * vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(scale1, scale1, 1.0f);
+                    float scale = 1.0f * vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(scale, scale, 1.0f);
                 }
                 else
                 {
@@ -528,7 +528,7 @@ public partial class Level07 : MonoBehaviour
     /// </summary>
     public void PostaviPocetneVrednostiZaZanimacijuLeptir()
     {
-        int randomBrojKojiOdlucujeKojiJaLeptirZaPrikaz = UnityEngine.Random.Range(0, 100);
+        int randomBroj = UnityEngine.Random.Range(0, 100);
 
         zanimacijaUTokuLeptir = true;
         timeOfAnimationZanimacijeLeptir = 0.0f;
@@ -538,7 +538,7 @@ public partial class Level07 : MonoBehaviour
 
         scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-        if (randomBrojKojiOdlucujeKojiJaLeptirZaPrikaz < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (randomBroj < MAX_BROJ_ZVEZDICA_PO_POENU)
         {
             //leptir sa desna na levo
 
@@ -561,7 +561,7 @@ public partial class Level07 : MonoBehaviour
         }
 
         
-        if (randomBrojKojiOdlucujeKojiJaLeptirZaPrikaz >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (randomBroj >= MAX_BROJ_ZVEZDICA_PO_POENU)
         {
             //leptir sa leva na desno
 
@@ -706,8 +706,7 @@ public partial class Level07 : MonoBehaviour
         if (trenutnoVremePunjenjaHint > UKUPNO_VREME_PUNJENJA_HINT)
             trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
 
-        float ratio = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
 
-        buttonZaHint.image.fillAmount = ratio;
+        buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
     }
 }

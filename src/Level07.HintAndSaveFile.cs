@@ -137,15 +137,15 @@ public partial class Level07 : MonoBehaviour {
 	public bool DaLiPostojiHintUProstoriji(){
 		bool returnValue=false;
 
-		int brojeviPredmetaKojiSeTrazeaNisuJosPronadjeni=0;
+		int brojNepronadjenihPredmeta=0;
 		for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
 			if((currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
 			{
-				brojeviPredmetaKojiSeTrazeaNisuJosPronadjeni++;
+				brojNepronadjenihPredmeta++;
 			}
 		}
-		if (brojeviPredmetaKojiSeTrazeaNisuJosPronadjeni>0) {
+		if (brojNepronadjenihPredmeta>0) {
 				returnValue=true;				
 		} 
 
@@ -459,7 +459,7 @@ public partial class Level07 : MonoBehaviour {
 				{
 					temp_local_int=currentPlayerPreostaloVreme;
 				}
-				int minutes;
+				int desetineSekundi;
 				int seconds; 
 				// The time is split into four single characters at 33-36.
 				// UzmiPodatkeOProgresuIgracaIzFajla reads them back with the same constants, so
@@ -474,14 +474,14 @@ public partial class Level07 : MonoBehaviour {
 				tens = temp_local_int;
 				
 				
-				minutes = seconds / UKUPAN_BROJ_REDOVA_U_MENIJU;
+				desetineSekundi = seconds / UKUPAN_BROJ_REDOVA_U_MENIJU;
 				seconds = seconds % UKUPAN_BROJ_REDOVA_U_MENIJU;
 				rem = seconds;
 				
 				
 				temp_sFajl=temp_sFajl+Convert.ToString(hundreds);
 				temp_sFajl=temp_sFajl+Convert.ToString(tens);
-				temp_sFajl=temp_sFajl+Convert.ToString(minutes);
+				temp_sFajl=temp_sFajl+Convert.ToString(desetineSekundi);
 				temp_sFajl=temp_sFajl+Convert.ToString(rem);
 				
 				

@@ -97,13 +97,13 @@ public partial class Level07 : MonoBehaviour
 
     /////////////////////////////////////////////////////////////////////////////////////////////////
     // LEAVE CURRENT LEVEL funkcije
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
     {
-        // Returns true only when xxx is one of the two buttons. Otherwise no sprite changes, and
+        // Returns true only when objekatPodKursorom is one of the two buttons. Otherwise no sprite changes, and
         // the previous hover state stays until MouseNotOverLeaveCurrentLevel runs.
         bool flag = false;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == objekatPodKursorom)
         {
             // Sprite index 1 is the hover look and index 0 the normal look. The other button is
             // reset at the same time, so only one button can look hovered.
@@ -114,7 +114,7 @@ public partial class Level07 : MonoBehaviour
 
         // The checks are independent. If Yes and No were the same object, this later branch would
         // win.
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == objekatPodKursorom)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -130,17 +130,17 @@ public partial class Level07 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
         // Button codes: 0 means nothing was hit, 1 means Yes, 2 means No.
         int dugme = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == kliknutiObjekat)
         {
             dugme = 1;
         }
 
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == kliknutiObjekat)
         {
             dugme = 2;
         }
@@ -172,7 +172,7 @@ public partial class Level07 : MonoBehaviour
 
         // Always equal to alpha here. The rgb parts and the alpha part read separate variables, so
         // this one controls only transparency.
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         // Completion is reported one frame after alpha reaches 1, because the test is strictly
         // greater than 0.25, not equal to it.
@@ -183,16 +183,16 @@ public partial class Level07 : MonoBehaviour
 
         // rgb is scaled by alpha as well as transparency, so the sprites rise from black to full
         // colour. At alpha 0 this is the same as ZatamniLeaveCurrentLevel.
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // fade in teksta screena leaveCurrentLevel
         // naslov
         float zavrsniColorNaslovR = zavrsniColorNaslov.r * alpha;
         float zavrsniColorNaslovG = zavrsniColorNaslov.g * alpha;
         float zavrsniColorNaslovB = zavrsniColorNaslov.b * alpha;
-        float zavrsniColorNaslovA = zavrsniColorNaslov.a * alphaZaPositivEffect;
+        float zavrsniColorNaslovA = zavrsniColorNaslov.a * transparentnost;
 
         textUMeniju[0].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
 
@@ -202,7 +202,7 @@ public partial class Level07 : MonoBehaviour
             zavrsniColorNaslovR = zavrsniKolorText.r * alpha;
             zavrsniColorNaslovG = zavrsniKolorText.g * alpha;
             zavrsniColorNaslovB = zavrsniKolorText.b * alpha;
-            zavrsniColorNaslovA = zavrsniKolorText.a * alphaZaPositivEffect;
+            zavrsniColorNaslovA = zavrsniKolorText.a * transparentnost;
 
             textUMeniju[i].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
         }
@@ -225,23 +225,23 @@ public partial class Level07 : MonoBehaviour
             alpha = 0.0f;
         }
 
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
             flag = true;
         }
 
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // fade out teksta screena leaveCurrentLevel
         // naslov
         float zavrsniColorNaslovR = zavrsniColorNaslov.r * alpha;
         float zavrsniColorNaslovG = zavrsniColorNaslov.g * alpha;
         float zavrsniColorNaslovB = zavrsniColorNaslov.b * alpha;
-        float zavrsniColorNaslovA = zavrsniColorNaslov.a * alphaZaPositivEffect;
+        float zavrsniColorNaslovA = zavrsniColorNaslov.a * transparentnost;
 
         textUMeniju[0].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
 
@@ -251,7 +251,7 @@ public partial class Level07 : MonoBehaviour
             zavrsniColorNaslovR = zavrsniKolorText.r * alpha;
             zavrsniColorNaslovG = zavrsniKolorText.g * alpha;
             zavrsniColorNaslovB = zavrsniKolorText.b * alpha;
-            zavrsniColorNaslovA = zavrsniKolorText.a * alphaZaPositivEffect;
+            zavrsniColorNaslovA = zavrsniKolorText.a * transparentnost;
 
             textUMeniju[i].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
         }
@@ -331,12 +331,12 @@ public partial class Level07 : MonoBehaviour
 
     /////////////////////////////////////////////////////////////////////////////////////////////////
     // TIMES UP funkcije
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom)
     {
         bool flag = false;
 
         // Only the Try Again button reacts here, so the result is true only for that object.
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == objekatPodKursorom)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             flag = true;
@@ -350,12 +350,12 @@ public partial class Level07 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
         // 0 means nothing was hit, 1 means Try Again.
         int dugme = 0;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == kliknutiObjekat)
         {
             dugme = 1;
         }
@@ -382,22 +382,22 @@ public partial class Level07 : MonoBehaviour
             alpha = 1.0f;
         }
 
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         if (timeOfAnimationTimesUp > 0.25f)
         {
             flag = true;
         }
 
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // fade in teksta screena times up
         // naslov
         float zavrsniColorNaslovR = zavrsniColorNaslov.r * alpha;
         float zavrsniColorNaslovG = zavrsniColorNaslov.g * alpha;
         float zavrsniColorNaslovB = zavrsniColorNaslov.b * alpha;
-        // Alpha is used directly here. alphaZaPositivEffect holds the same value, so the result is
+        // Alpha is used directly here. transparentnost holds the same value, so the result is
         // the same as on the other screens.
         float zavrsniColorNaslovA = zavrsniColorNaslov.a * alpha;
 
@@ -430,15 +430,15 @@ public partial class Level07 : MonoBehaviour
             alpha = 0.0f;
         }
 
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         if (timeOfAnimationTimesUp > 0.25f)
         {
             flag = true;
         }
 
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // fade out teksta screena times up
         // naslov
@@ -526,11 +526,11 @@ public partial class Level07 : MonoBehaviour
 
     /////////////////////////////////////////////////////////////////////////////////////////////////
     // LEVEL FINISHED funkcije
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool flag = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             flag = true;
@@ -544,12 +544,12 @@ public partial class Level07 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         int dugme = 0;
 
         // 0 means nothing was hit, 1 means Continue.
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
             dugme = 1;
         }
@@ -575,7 +575,7 @@ public partial class Level07 : MonoBehaviour
             alpha = 1.0f;
         }
 
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -584,21 +584,21 @@ public partial class Level07 : MonoBehaviour
 
         // Only the background, the ghost stars and the counter text fade in here. The Continue
         // button has its own fade in LevelFadeInLevelFinishedContinueButton.
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // imamo ghostove zvezdice
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
         // The counter text fades in grey/white by alpha, not toward one of the passed colours.
-        textLevelCompleted.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        textLevelCompleted.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // fade in teksta screena level finished
         // naslov
         float zavrsniColorNaslovR = zavrsniColorNaslov.r * alpha;
         float zavrsniColorNaslovG = zavrsniColorNaslov.g * alpha;
         float zavrsniColorNaslovB = zavrsniColorNaslov.b * alpha;
-        float zavrsniColorNaslovA = zavrsniColorNaslov.a * alphaZaPositivEffect;
+        float zavrsniColorNaslovA = zavrsniColorNaslov.a * transparentnost;
 
         textUMeniju[0].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
 
@@ -608,7 +608,7 @@ public partial class Level07 : MonoBehaviour
             zavrsniColorNaslovR = zavrsniKolorText.r * alpha;
             zavrsniColorNaslovG = zavrsniKolorText.g * alpha;
             zavrsniColorNaslovB = zavrsniKolorText.b * alpha;
-            zavrsniColorNaslovA = zavrsniKolorText.a * alphaZaPositivEffect;
+            zavrsniColorNaslovA = zavrsniKolorText.a * transparentnost;
 
             textUMeniju[i].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
         }
@@ -631,14 +631,14 @@ public partial class Level07 : MonoBehaviour
             alpha = 1.0f;
         }
 
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             flag = true;
         }
 
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
         return flag;
     }
@@ -656,7 +656,7 @@ public partial class Level07 : MonoBehaviour
             alpha = 0.0f;
         }
 
-        float alphaZaPositivEffect = alpha;
+        float transparentnost = alpha;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -665,23 +665,23 @@ public partial class Level07 : MonoBehaviour
 
         // The fade out also covers the real big stars and the Continue button, not only what the
         // fade in showed, so everything visible goes dark together.
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, transparentnost);
 
-        textLevelCompleted.color = new Color(alpha, alpha, alpha, alphaZaPositivEffect);
+        textLevelCompleted.color = new Color(alpha, alpha, alpha, transparentnost);
 
         // fade out teksta screena level finished
         // naslov
         float zavrsniColorNaslovR = zavrsniColorNaslov.r * alpha;
         float zavrsniColorNaslovG = zavrsniColorNaslov.g * alpha;
         float zavrsniColorNaslovB = zavrsniColorNaslov.b * alpha;
-        float zavrsniColorNaslovA = zavrsniColorNaslov.a * alphaZaPositivEffect;
+        float zavrsniColorNaslovA = zavrsniColorNaslov.a * transparentnost;
 
         textUMeniju[0].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
 
@@ -691,7 +691,7 @@ public partial class Level07 : MonoBehaviour
             zavrsniColorNaslovR = zavrsniKolorText.r * alpha;
             zavrsniColorNaslovG = zavrsniKolorText.g * alpha;
             zavrsniColorNaslovB = zavrsniKolorText.b * alpha;
-            zavrsniColorNaslovA = zavrsniKolorText.a * alphaZaPositivEffect;
+            zavrsniColorNaslovA = zavrsniKolorText.a * transparentnost;
 
             textUMeniju[i].color = new Color(zavrsniColorNaslovR, zavrsniColorNaslovG, zavrsniColorNaslovB, zavrsniColorNaslovA);
         }
@@ -812,7 +812,7 @@ public partial class Level07 : MonoBehaviour
 
         // This walks a fixed 1000 entries. The three per-step arrays must each hold at least 1000
         // entries.
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             vremeCekanjaZaPrikazPoena[i] = 0.0f;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

@@ -10,27 +10,27 @@ public partial class Level07 : MonoBehaviour
 
         float delta = Time.deltaTime;
 
-        float x;
+        float pomakPutanjeX;
 
 		//Animacija za prebacivanje poena iz score-a u poene levela
-        int brojPoenaKojiCemoSadaPrebaciUPoeneLevel = (int)(4000f * delta);
+        int brojPoenaUFrejmu = (int)(4000f * delta);
         // At most 4000 points per second leave the score, and never more than it still shows. At
         // 60 fps, 4000 * 0.0167 truncates to 66 points a frame; the last frame moves only the
         // remainder, so the shown score stops at zero and never goes negative.
-        if (brojPoenaKojiSePrikazujuUScore < brojPoenaKojiCemoSadaPrebaciUPoeneLevel)
-            brojPoenaKojiCemoSadaPrebaciUPoeneLevel = brojPoenaKojiSePrikazujuUScore;
-        brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - brojPoenaKojiCemoSadaPrebaciUPoeneLevel;
-        ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaKojiCemoSadaPrebaciUPoeneLevel;
+        if (brojPoenaKojiSePrikazujuUScore < brojPoenaUFrejmu)
+            brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
+        brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - brojPoenaUFrejmu;
+        ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
 
         //Postavljamo na TRUE uTokuVremeZaCekanjeZaPrikazPoena da bi se cekalo sa prikazom poena
-        if (brojPoenaKojiCemoSadaPrebaciUPoeneLevel > 0)
+        if (brojPoenaUFrejmu > 0)
         {
             // Each batch of points is held back for one star's flight time plus this frame's
             // delta. The per-slot loop below subtracts delta in this same frame, so the hold still
             // lasts a full flight before the points reach the level total.
             vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + delta;
 
-            brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiCemoSadaPrebaciUPoeneLevel;
+            brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
             uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
             indexZaCekanje++;
         }
@@ -42,17 +42,17 @@ public partial class Level07 : MonoBehaviour
             // Time is drained only after the score shows zero, at up to 400 units per second. Each
             // unit is worth BROJ_POENA_ZA_JEDNU_SEKUNDU points. At 60 fps this is (int)(400 *
             // 0.0167) = 6 units a frame.
-            int timeCemoPrebacitiUPoene = (int)(400f * delta);
-            if (vremeKojeSePrikazujeUTime < timeCemoPrebacitiUPoene)
-                timeCemoPrebacitiUPoene = vremeKojeSePrikazujeUTime;
-            vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - timeCemoPrebacitiUPoene;
+            int brojSekundiUFrejmu = (int)(400f * delta);
+            if (vremeKojeSePrikazujeUTime < brojSekundiUFrejmu)
+                brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
+            vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - brojSekundiUFrejmu;
 
-            if (timeCemoPrebacitiUPoene > 0)
+            if (brojSekundiUFrejmu > 0)
             {
-                brojPoenaKojiCemoSadaPrebaciUPoeneLevel = timeCemoPrebacitiUPoene * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-                ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaKojiCemoSadaPrebaciUPoeneLevel;
+                brojPoenaUFrejmu = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+                ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
 
-                brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiCemoSadaPrebaciUPoeneLevel;
+                brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
                 uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
                 indexZaCekanje++;
             }
@@ -61,20 +61,20 @@ public partial class Level07 : MonoBehaviour
         // This loop walks all 1000 hold slots. Each slot counts down on its own, and once its time
         // drops below zero its batch is added to the points shown as level completed. Slots are
         // never reused, because indexZaCekanje only ever grows.
-        for (int z = 0; z < 1000; z++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
-            if (uTokuVremeZaCekanjeZaPrikazPoena[z] == true)
+            if (uTokuVremeZaCekanjeZaPrikazPoena[i] == true)
             {
-                vremeCekanjaZaPrikazPoena[z] = vremeCekanjaZaPrikazPoena[z] - delta;
-                if (vremeCekanjaZaPrikazPoena[z] < 0f)
+                vremeCekanjaZaPrikazPoena[i] = vremeCekanjaZaPrikazPoena[i] - delta;
+                if (vremeCekanjaZaPrikazPoena[i] < 0f)
                 {
-                    vremeCekanjaZaPrikazPoena[z] = 0f;
-                    uTokuVremeZaCekanjeZaPrikazPoena[z] = false;
+                    vremeCekanjaZaPrikazPoena[i] = 0f;
+                    uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
                    
                     // This is the only place brojPoenaIgracaLevelCompleted grows, so the big stars
                     // and the final result trail the flying stars by one flight time.
-                    brojPoenaIgracaLevelCompleted = brojPoenaIgracaLevelCompleted + brojPoenaKojiPrebacujemoUFrame[z];
-                    brojPoenaKojiPrebacujemoUFrame[z] = 0;
+                    brojPoenaIgracaLevelCompleted = brojPoenaIgracaLevelCompleted + brojPoenaKojiPrebacujemoUFrame[i];
+                    brojPoenaKojiPrebacujemoUFrame[i] = 0;
                 }
             }
         }
@@ -166,13 +166,13 @@ public partial class Level07 : MonoBehaviour
                 else
                 {
                     //******X*KOORDINATA*****************************************************************************************************************************************
-                    x = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+                    pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
                     // This is a straight line from the start X to the target X scaled by t/T, with
                     // the bulge folded into the same factor. At t = T the star lands on its
                     // target, because sin(pi) is near 0.
-                    trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-x + (float)krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-pomakPutanjeX + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     // Stars start at Y = 544 and drop linearly to their target Y.
-                    trenutnaPozicijaZvezdiceIzScoreKoordinataY[i] = 544f + ((float)krajnjaPozicijaZvezdiceIzScoreKoordinataY[i] - 544f) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    trenutnaPozicijaZvezdiceIzScoreKoordinataY[i] = 544f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY[i] - 544f) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 
                     zvezdicaScore[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzScoreKoordinataX[i], trenutnaPozicijaZvezdiceIzScoreKoordinataY[i], 0f);
 
@@ -203,11 +203,11 @@ public partial class Level07 : MonoBehaviour
                 else
                 {
                     //******X*KOORDINATA*****************************************************************************************************************************************
-                    x = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+                    pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
                     // Time stars start at X = 697 and use the same flight time and the same
                     // amplitude as score stars.
-                    trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697f + ((float)x + (float)krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] - 697f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-                    trenutnaPozicijaZvezdiceIzTimeKoordinataY[i] = 544f + ((float)krajnjaPozicijaZvezdiceIzTimeKoordinataY[i] - 544f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697f + (pomakPutanjeX + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] - 697f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    trenutnaPozicijaZvezdiceIzTimeKoordinataY[i] = 544f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY[i] - 544f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 
                     zvezdicaTime[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzTimeKoordinataX[i], trenutnaPozicijaZvezdiceIzTimeKoordinataY[i], 0f);
 
@@ -343,7 +343,7 @@ public partial class Level07 : MonoBehaviour
         }
 
         cekamoPrikazPoena = false;
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             if (uTokuVremeZaCekanjeZaPrikazPoena[i] == true)
                 cekamoPrikazPoena = true;
@@ -353,16 +353,16 @@ public partial class Level07 : MonoBehaviour
 
         textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
 
-        int time1 = (vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA);
-        int time2 = (vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA);
+        int minuti = (vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA);
+        int sekunde = (vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA);
 
-        int time123 = (time2 % UKUPAN_BROJ_REDOVA_U_MENIJU);
-        int time234 = (time2 / UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int jediniceSekundi = (sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int desetineSekundi = (sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU);
 
-        int time345 = (time1 % UKUPAN_BROJ_REDOVA_U_MENIJU);
-        int time456 = (time1 / UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int jediniceMinuta = (minuti % UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int desetineMinuta = (minuti / UKUPAN_BROJ_REDOVA_U_MENIJU);
 
-        textTime.text = "Time:   " + (System.Convert.ToString(time456) + System.Convert.ToString(time345)) + ":" + (System.Convert.ToString(time234) + System.Convert.ToString(time123));
+        textTime.text = "Time:   " + (System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta)) + ":" + (System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi));
 
         // The tally is done only when nothing is flying, nothing is held and no big star is
         // growing. Only then are the points and star count copied to the current player's values,
@@ -406,13 +406,13 @@ public partial class Level07 : MonoBehaviour
 	}
 	
 	 //Watch Out:
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject objekatPodKursorom)
     {
         bool mouseOver = false;
 
         // The hover sprite is set only when the object under the pointer is this OK button. Pairs
         // with MouseNotOverWatchOut, which sets the normal sprite.
-        if (watchOutOK == xxx)
+        if (watchOutOK == objekatPodKursorom)
         {
             // Slot 1 of mustraWatchOutOK holds the hover look and slot 0 the normal look.
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -430,16 +430,16 @@ public partial class Level07 : MonoBehaviour
     /// <summary>
     /// Returns 1 when the pressed object is the OK button and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
     {
-        int wachOutButtonPressed = 0;
+        int watchOutButtonPressed = 0;
 
-        if (watchOutOK == xxx)
+        if (watchOutOK == kliknutiObjekat)
         {
-            wachOutButtonPressed = 1;
+            watchOutButtonPressed = 1;
         }
 
-        return wachOutButtonPressed;
+        return watchOutButtonPressed;
     }
 
     public void SetTimeOfAnimationWatchOutToZero()
@@ -463,21 +463,21 @@ public partial class Level07 : MonoBehaviour
         timeOfAnimationWatchOut += Time.deltaTime;
         timeOfAnimationStrelica += Time.deltaTime;
 
-        // temp scales both RGB and alpha, so panels brighten from black as they appear. At 0.125 s
+        // vidljivost scales both RGB and alpha, so panels brighten from black as they appear. At 0.125 s
         // both are 0.5.
-        float temp = timeOfAnimationWatchOut/0.25f;
-        if (temp > 1f)
-            temp = 1f;
-        float temp2 = temp;
+        float vidljivost = timeOfAnimationWatchOut/0.25f;
+        if (vidljivost > 1f)
+            vidljivost = 1f;
+        float transparentnost = vidljivost;
 
         if (timeOfAnimationWatchOut > 0.25f)
         {
             levelFadeInWatchOutAnimationCompleted = true;
         }
 
-        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
-        watchOutOK.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
-        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
+        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
+        watchOutOK.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
+        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
 
         trenutnaPozicijaXWatchOutStrelica = 697f;
         // The arrow bobs 20 units above and below its base Y. sin(10t) repeats about every 0.63 s.
@@ -487,21 +487,21 @@ public partial class Level07 : MonoBehaviour
 
         // The title and the text lines scale their target colours by the same factor. Slot 0 is
         // the title and the rest are text lines.
-        float temp3 = zavrsniColorNaslov.r * temp;
-        float temp4 = zavrsniColorNaslov.g * temp;
-        float temp5 = zavrsniColorNaslov.b * temp;
-        float temp6 = zavrsniColorNaslov.a * temp2;
-        textUMeniju[0].color = new Color(temp3, temp4, temp5, temp6);
+        float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+        float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+        float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+        float vrednostAlpha = zavrsniColorNaslov.a * transparentnost;
+        textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
         // Every row up to UKUPAN_BROJ_REDOVA_U_MENIJU gets the text colour, including rows that
         // AktivirajWatchOut parks at (0,0).
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            temp3 = zavrsniKolorText.r * temp;
-            temp4 = zavrsniKolorText.g * temp;
-            temp5 = zavrsniKolorText.b * temp;
-            temp6 = zavrsniKolorText.a * temp2;
-            textUMeniju[i].color = new Color(temp3, temp4, temp5, temp6);
+            vrednostCrvene = zavrsniKolorText.r * vidljivost;
+            vrednostZelene = zavrsniKolorText.g * vidljivost;
+            vrednostPlave = zavrsniKolorText.b * vidljivost;
+            vrednostAlpha = zavrsniKolorText.a * transparentnost;
+            textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
         }
 
         return levelFadeInWatchOutAnimationCompleted;
@@ -516,38 +516,38 @@ public partial class Level07 : MonoBehaviour
 
         // This mirrors the fade-in and goes from 1 to 0 over 0.25 s. The timer must be reset to
         // zero first, or the fade starts at the clamped value of 0.
-        float temp = 1-timeOfAnimationWatchOut / 0.25f;
-        if (temp < 0f)
-            temp = 0f;
-        float temp2 = temp;
+        float vidljivost = 1-timeOfAnimationWatchOut / 0.25f;
+        if (vidljivost < 0f)
+            vidljivost = 0f;
+        float transparentnost = vidljivost;
 
         if (timeOfAnimationWatchOut > 0.25f)
         {
             levelFadeOutWatchOutAnimationCompleted = true;
         }
 
-        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
-        watchOutOK.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
-        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
+        watchOutPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
+        watchOutOK.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
+        watchOutStrelica.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
 
         trenutnaPozicijaXWatchOutStrelica = 697f;
         trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f * Mathf.Sin(10f * timeOfAnimationStrelica);
 
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1f);
 
-        float temp3 = zavrsniColorNaslov.r * temp;
-        float temp4 = zavrsniColorNaslov.g * temp;
-        float temp5 = zavrsniColorNaslov.b * temp;
-        float temp6 = zavrsniColorNaslov.a * temp2;
-        textUMeniju[0].color = new Color(temp3, temp4, temp5, temp6);
+        float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+        float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+        float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+        float vrednostAlpha = zavrsniColorNaslov.a * transparentnost;
+        textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            temp3 = zavrsniKolorText.r * temp;
-            temp4 = zavrsniKolorText.g * temp;
-            temp5 = zavrsniKolorText.b * temp;
-            temp6 = zavrsniKolorText.a * temp2;
-            textUMeniju[i].color = new Color(temp3, temp4, temp5, temp6);
+            vrednostCrvene = zavrsniKolorText.r * vidljivost;
+            vrednostZelene = zavrsniKolorText.g * vidljivost;
+            vrednostPlave = zavrsniKolorText.b * vidljivost;
+            vrednostAlpha = zavrsniKolorText.a * transparentnost;
+            textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
         }
 
         return levelFadeOutWatchOutAnimationCompleted;
@@ -629,11 +629,11 @@ public partial class Level07 : MonoBehaviour
     }
 
     //Relaxed Mode:
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
     {
         bool mouseOver = false;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == objekatPodKursorom)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
@@ -647,11 +647,11 @@ public partial class Level07 : MonoBehaviour
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
     {
         int relaxedModeButtonPressed = 0;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == kliknutiObjekat)
         {
             relaxedModeButtonPressed = 1;
         }
@@ -674,40 +674,40 @@ public partial class Level07 : MonoBehaviour
 
         timeOfAnimationRelaxedMode += Time.deltaTime;
 
-        float temp = timeOfAnimationRelaxedMode / 0.25f;
-        if (temp > 1f)
-            temp = 1f;
-        float temp2 = temp;
+        float vidljivost = timeOfAnimationRelaxedMode / 0.25f;
+        if (vidljivost > 1f)
+            vidljivost = 1f;
+        float transparentnost = vidljivost;
 
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
             levelFadeInRelaxedModeAnimationCompleted = true;
         }
 
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(temp, temp, temp, temp2);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
 
         //Promene za pojedine UI dugmice
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 
         foreach (Image child in images)
         {
-            child.color = new Color(temp, temp, temp, temp2);
+            child.color = new Color(vidljivost, vidljivost, vidljivost, transparentnost);
         }
 
-        float temp3 = zavrsniColorNaslov.r * temp;
-        float temp4 = zavrsniColorNaslov.g * temp;
-        float temp5 = zavrsniColorNaslov.b * temp;
-        float temp6 = zavrsniColorNaslov.a * temp2;
-        textUMeniju[0].color = new Color(temp3, temp4, temp5, temp6);
+        float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+        float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+        float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+        float vrednostAlpha = zavrsniColorNaslov.a * transparentnost;
+        textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            temp3 = zavrsniKolorText.r * temp;
-            temp4 = zavrsniKolorText.g * temp;
-            temp5 = zavrsniKolorText.b * temp;
-            temp6 = zavrsniKolorText.a * temp2;
-            textUMeniju[i].color = new Color(temp3, temp4, temp5, temp6);
+            vrednostCrvene = zavrsniKolorText.r * vidljivost;
+            vrednostZelene = zavrsniKolorText.g * vidljivost;
+            vrednostPlave = zavrsniKolorText.b * vidljivost;
+            vrednostAlpha = zavrsniKolorText.a * transparentnost;
+            textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
         }
 
         return levelFadeInRelaxedModeAnimationCompleted;

@@ -142,7 +142,7 @@ public partial class Level07 : MonoBehaviour
         docpath = Application.persistentDataPath;
 
         //Učitavanje podataka iz .text file-a
-        string pockoA = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
+        string ucitaniText = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 
         // The rebuilt content is the first 37 characters, then one mode character at index 37,
         // then everything from index 38. The file must hold at least 38 characters or the indexing
@@ -152,7 +152,7 @@ public partial class Level07 : MonoBehaviour
         //Napuni pomoćni sa prethodnih vrednosti do pozicije moda
         for (int i = 0; i < 37; i++)
         {
-            pomocni = pomocni + pockoA[i];
+            pomocni = pomocni + ucitaniText[i];
         }
 
         // Any value other than 0 is stored as '1'.
@@ -166,9 +166,9 @@ public partial class Level07 : MonoBehaviour
         }
 
         //Napuni pomoćni sa prethodnih vrednosti od pozicije moda do kraja 
-        for (int i = 38; i < pockoA.Length; i++)
+        for (int i = 38; i < ucitaniText.Length; i++)
         {
-            pomocni = pomocni + pockoA[i];
+            pomocni = pomocni + ucitaniText[i];
         }
 
         //Smesti string pomoćni u Player#index#.text
@@ -203,9 +203,9 @@ public partial class Level07 : MonoBehaviour
         klikUPrazno.SetActive(true);
 
         // The mouse position is converted to world space but is then assigned as a local position.
-        var v0 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        klikUPraznoKoordinataX = v0.x;
-        klikUPraznoKoordinataY = v0.y;
+        var pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        klikUPraznoKoordinataX = pozicijaMisa.x;
+        klikUPraznoKoordinataY = pozicijaMisa.y;
 
         // Sad postaviti potpuno providne za prve potrebe
         klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX,

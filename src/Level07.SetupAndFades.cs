@@ -188,12 +188,12 @@ public partial class Level07 : MonoBehaviour
 	// POENI koje prebacujemo u frame nakon prelaska levela:
 
 
-	private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];	//Number of points in certaint frame
+	private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];	//Number of points in certaint frame
 
 
-	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];	//True if we are waiting to start ispis of points for certaint frame, false otherwise
+	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];	//True if we are waiting to start ispis of points for certaint frame, false otherwise
 
-	private float[] vremeCekanjaZaPrikazPoena = new float[1000];	//Time elapsed since we started to wait for ispis of points cor certaint frame
+	private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];	//Time elapsed since we started to wait for ispis of points cor certaint frame
 
 
 	//OBJECT VARIABLES:
@@ -315,11 +315,11 @@ public partial class Level07 : MonoBehaviour
 		// 0.44.
 		for(int i = 0; i < 8; i++)	//Iteration through the hint stars array
 		{
-			float vreme = i * 0.08f;	//Time of appearance of the star
+			float smanjenjeAlfe = i * 0.08f;	//Alpha reduction of the star
 
 			trenutnaPozicijaXZvezdiceZaHint[i] = -927f;	//Setting of the initial x coordinate of star
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512f;	//Setting of the initial y coordinate of star
-			alphaZvezdiceZaHint[i] = 1f - vreme;	//Setting of the initial alpha value of star
+			alphaZvezdiceZaHint[i] = 1f - smanjenjeAlfe;	//Setting of the initial alpha value of star
 		}
 
 		// The first four sizes are taken from shared fields, so changing those fields also changes
@@ -547,22 +547,22 @@ public partial class Level07 : MonoBehaviour
 			// The point value picks the display template. 100 uses template 0, 250 uses template
 			// 1, and a value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU uses template 2. Any
 			// other value falls back to template 0. If two checks match, the later one wins.
-			int broj = 0;
+			int indexPrikazaPoena = 0;
 
 			if(brojPoenaPredmeta[i] == 100)
 			{
-				broj = 0;
+				indexPrikazaPoena = 0;
 			}
 			if(brojPoenaPredmeta[i] == 250)
 			{
-				broj = 1;
+				indexPrikazaPoena = 1;
 			}
 			if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
 			{
-				broj = 2;
+				indexPrikazaPoena = 2;
 			}
 
-			prikazPoena[i] = (GameObject)Instantiate (mustraPrikazPoena[broj], new Vector3 (POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity);
+			prikazPoena[i] = (GameObject)Instantiate (mustraPrikazPoena[indexPrikazaPoena], new Vector3 (POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity);
 		}
 
 

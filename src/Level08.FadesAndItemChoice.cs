@@ -192,10 +192,10 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
 
             // -100 marks an empty slot. It can never equal a drawn index, because Random.Range(0,
             // N) with ints returns 0..N-1.
-            int[] odabraniPredmetiKojiSeTrazeOtvoren = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+            int[] odabraniPredmetiKojiSeTraze = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
             for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
-               odabraniPredmetiKojiSeTrazeOtvoren[i] = -100;
+               odabraniPredmetiKojiSeTraze[i] = -100;
 
             // Rejection sampling. A repeat draw is discarded and drawn again. This ends only if
             // UKUPAN_BROJ_PREDMETA is at least UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE, and it slows as
@@ -204,19 +204,19 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
             {
                 int predmet = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
 
-                bool predmetNijePreviseNaListi = true;
+                bool predmetNijeVecNaListi = true;
                 for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                 {
-                    if (odabraniPredmetiKojiSeTrazeOtvoren[i] == predmet)
+                    if (odabraniPredmetiKojiSeTraze[i] == predmet)
                     {
-                        predmetNijePreviseNaListi = false;
+                        predmetNijeVecNaListi = false;
                     }
                 }
 
                 // Add a clause to ensure no duplicate conditions...
-                if (predmetNijePreviseNaListi) // If we've not picked this int before,
+                if (predmetNijeVecNaListi) // If we've not picked this int before,
                 {
-                    odabraniPredmetiKojiSeTrazeOtvoren[redniBrojPredmetaKojiSeTrazi] = predmet;
+                    odabraniPredmetiKojiSeTraze[redniBrojPredmetaKojiSeTrazi] = predmet;
                     redniBrojPredmetaKojiSeTrazi++;
                 }
             }
@@ -230,7 +230,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
 
                 for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
                 {
-                    if (i == odabraniPredmetiKojiSeTrazeOtvoren[j])
+                    if (i == odabraniPredmetiKojiSeTraze[j])
                         currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                 }
            }
@@ -261,7 +261,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
    }
 
     // ispisi predmeta koji se traze
-    int count1 = 0;
+    int brojacIspisa = 0;
     // Name slots are filled in ascending item index, not in draw order. The slot count equals the
     // number of flagged items, so it must not exceed the length of ispisPredmeta and of the
     // coordinate arrays.
@@ -269,24 +269,24 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
     {
         if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
         {
-            ispisPredmeta[count1].text = imenaSvihPredmeta[i];
-            ispisPredmeta[count1].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[count1], TEXT_PREDMETA_KOORDINATA_Y[count1], 0f);
-            ispisPredmeta[count1].transform.localScale = new Vector3(scaleIspisaPredmeta[count1], 1, 1);
+            ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[i];
+            ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa], 0f);
+            ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa], 1, 1);
 
-            count1++;
+            brojacIspisa++;
         }
     }
 
     // odrediti niz indexaDaLiSeTraziDatiPredmet = tako da mi pokazuje koji predmeti se trazi
-    count1 = 0;
+    brojacIspisa = 0;
     // Builds the slot-to-item map in the same order as the name list above, so slot i's text and
     // nizIndexaDaLiSeTraziDatiPredmet[i] refer to the same item.
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
     {
         if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
         {
-            nizIndexaDaLiSeTraziDatiPredmet[count1] = i;
-            count1++;
+            nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = i;
+            brojacIspisa++;
         }
     }
 
@@ -297,18 +297,18 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
     }
     else
     {
-        int sStoperica = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-        int m = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+        int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+        int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-        int PredmetintSekundNizeDesetice = m % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int PredmetintSekundVisaDesetice = m / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        int intMinuntNizeDesetice = sStoperica % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int intMinutVisaDesetice = sStoperica / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        textTime.text = "" + "" + "Time: " + "" + "  " + Convert.ToString(intMinutVisaDesetice) +
-            Convert.ToString(intMinuntNizeDesetice) + ":" +
-            Convert.ToString(PredmetintSekundVisaDesetice) + Convert.ToString(PredmetintSekundNizeDesetice);
+        textTime.text = "" + "" + "Time: " + "" + "  " + Convert.ToString(desetineMinuta) +
+            Convert.ToString(jediniceMinuta) + ":" +
+            Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
     }
 
     // The score is shown as a plain number.
@@ -368,28 +368,28 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
     }
 
     // ispisi predmeta koji se traze
-    int count1 = 0;
+    int brojacIspisa = 0;
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
     {
         if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
         {
-            ispisPredmeta[count1].text = imenaSvihPredmeta[i];
-            ispisPredmeta[count1].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[count1], TEXT_PREDMETA_KOORDINATA_Y[count1], 0f);
-            ispisPredmeta[count1].transform.localScale = new Vector3(scaleIspisaPredmeta[count1], 1, 1);
-            ispisPredmeta[count1].color = new Color(1.0f,1.0f,1.0f,1.0f);
+            ispisPredmeta[brojacIspisa].text = imenaSvihPredmeta[i];
+            ispisPredmeta[brojacIspisa].transform.localPosition = new Vector3(TEXT_PREDMETA_KOORDINATA_X[brojacIspisa], TEXT_PREDMETA_KOORDINATA_Y[brojacIspisa], 0f);
+            ispisPredmeta[brojacIspisa].transform.localScale = new Vector3(scaleIspisaPredmeta[brojacIspisa], 1, 1);
+            ispisPredmeta[brojacIspisa].color = new Color(1.0f,1.0f,1.0f,1.0f);
 
-            count1++;
+            brojacIspisa++;
         }
     }
 
     // odrediti niz indexaDaLiSeTraziDatiPredmet tako da mi pokazuje koji predmeti se trazi
-    count1 = 0;
+    brojacIspisa = 0;
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
     {
         if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
         {
-            nizIndexaDaLiSeTraziDatiPredmet[count1] = i;
-            count1++;
+            nizIndexaDaLiSeTraziDatiPredmet[brojacIspisa] = i;
+            brojacIspisa++;
         }
     }
 
@@ -400,18 +400,18 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
     }
     else
     {
-        int sStoperica = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-        int m = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+        int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+        int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-        int PredmetintSekundNizeDesetice = m % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int PredmetintSekundVisaDesetice = m / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        int intMinuntNizeDesetice = sStoperica % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int intMinutVisaDesetice = sStoperica / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-        textTime.text = "" + "" + "Time: " + "" + "  " + Convert.ToString(intMinutVisaDesetice) +
-            Convert.ToString(intMinuntNizeDesetice) + ":" +
-            Convert.ToString(PredmetintSekundVisaDesetice) + Convert.ToString(PredmetintSekundNizeDesetice);
+        textTime.text = "" + "" + "Time: " + "" + "  " + Convert.ToString(desetineMinuta) +
+            Convert.ToString(jediniceMinuta) + ":" +
+            Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
     }
 
     textScore.text = Convert.ToString(currentPlayerBrojPoena);
@@ -528,7 +528,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
     bool end = false;
       float[] R = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
       float[] A = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
-    float[] ZText = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+    float[] skalaImenaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
     timeOfAnimationFadeIn += Time.deltaTime;
 
@@ -563,7 +563,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
 
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
     {
-        ZText[i] = 1.0f;
+        skalaImenaPredmeta[i] = 1.0f;
     }
     // na pocetku imamo skaliranje
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
@@ -572,15 +572,15 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
         // shrinks back toward UVECANJE_ZVEZDICE123 and is never drawn below 1.
         if (timeZaIspisImenaPredmeta[i] < 0.72f)
         {
-            ZText[i] = (0.8f + 0.5f * timeZaIspisImenaPredmeta[i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA);
+            skalaImenaPredmeta[i] = (0.8f + 0.5f * timeZaIspisImenaPredmeta[i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA);
         }
         else
         {
             // imamo smanjivanje do 1
-            ZText[i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta[i] - 0.72f) / 0.39999998f / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+            skalaImenaPredmeta[i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta[i] - 0.72f) / 0.39999998f / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
         
-            if (ZText[i] < 1.0f)
-                ZText[i] = 1.0f;
+            if (skalaImenaPredmeta[i] < 1.0f)
+                skalaImenaPredmeta[i] = 1.0f;
         }
     }
 
@@ -589,7 +589,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
     {
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
-            ZText[i] = 1.0f;
+            skalaImenaPredmeta[i] = 1.0f;
         }
     }
 
@@ -603,12 +603,12 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
                 ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, A[i]);
                 // Only X is multiplied by the per-slot width factor, so long names can be narrowed
                 // without changing their height.
-                ispisPredmeta[i].transform.localScale = new Vector3(ZText[i] * scaleIspisaPredmeta[i], ZText[i], 1);
+                ispisPredmeta[i].transform.localScale = new Vector3(skalaImenaPredmeta[i] * scaleIspisaPredmeta[i], skalaImenaPredmeta[i], 1);
             }
             else
             {
                 ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, A[i]);
-                ispisPredmeta[i].transform.localScale = new Vector3(ZText[i] * scaleIspisaPredmeta[i], ZText[i], 1); ;
+                ispisPredmeta[i].transform.localScale = new Vector3(skalaImenaPredmeta[i] * scaleIspisaPredmeta[i], skalaImenaPredmeta[i], 1); ;
             }
         }
         else
@@ -616,12 +616,12 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
              if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
             {
                 ispisPredmeta[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
-                ispisPredmeta[i].transform.localScale = new Vector3(ZText[i] * scaleIspisaPredmeta[i], ZText[i], 1);
+                ispisPredmeta[i].transform.localScale = new Vector3(skalaImenaPredmeta[i] * scaleIspisaPredmeta[i], skalaImenaPredmeta[i], 1);
             }
             else
             {
                 ispisPredmeta[i].color = new Color(1.0f, 1.0f, 1.0f, A[i]);
-                ispisPredmeta[i].transform.localScale = new Vector3(ZText[i] * scaleIspisaPredmeta[i], ZText[i], 1); ;
+                ispisPredmeta[i].transform.localScale = new Vector3(skalaImenaPredmeta[i] * scaleIspisaPredmeta[i], skalaImenaPredmeta[i], 1); ;
             }
         }
     }
@@ -756,35 +756,35 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
  /// Returns true when the pointer is over a sought, unfound item or an active button. The hovered
  /// button gets its highlight sprite and the other buttons are reset.
  /// </summary>
- public bool MouseOver(GameObject xxx) 
+ public bool MouseOver(GameObject objekatPodKursorom) 
  {
-    int maticaJedan = 0;
+    int pomeraj = 0;
     // With zoom on, the zoom button uses the second sprite pair (indexes 2 and 3), so its normal
     // and highlighted looks differ from the unzoomed ones.
     if (zumiranjeUkljuceno)
-        maticaJedan = 2;
+        pomeraj = 2;
 
         bool over = false;
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && 
+            if (predmeti[i] == objekatPodKursorom && 
               currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 over = true;
             }
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent <SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[maticaJedan].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
             over = true;
         }
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + maticaJedan].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + pomeraj].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             over = true;
@@ -792,7 +792,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
         // The hint reacts only if the room has a hint. It is highlighted and counts as over only
         // once charging is complete. Otherwise its sprite is left as it was, while the other
         // buttons are still reset.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == objekatPodKursorom && DaLiPostojiHintUProstoriji())
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -800,7 +800,7 @@ public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool che
                 over = true;
             }
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[maticaJedan].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
         }
 
         return over;

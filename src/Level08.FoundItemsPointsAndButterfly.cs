@@ -7,29 +7,29 @@ public partial class Level08 : MonoBehaviour
 {
 public void MouseNotOver()
 {
-int posmatranaVrsta = 0;
+int pomeraj = 0;
 if (zumiranjeUkljuceno)
 {
-posmatranaVrsta = 2;
+pomeraj = 2;
 }
 backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[posmatranaVrsta].GetComponent<SpriteRenderer>().sprite;
+zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 }
 
-public bool MouseOverZoomIn(GameObject xxx)
+public bool MouseOverZoomIn(GameObject objekatPodKursorom)
 {
 // Zoom sprites come in pairs: 0/1 when zoom is off, 2/3 when it is on, with +1 being the hover
 // look.
-int posmatranaVrsta = 0;
+int pomeraj = 0;
 if (zumiranjeUkljuceno)
 {
-posmatranaVrsta = 2;
+pomeraj = 2;
 }
 bool mouseOver = false;
-if (zoomIn == xxx)
+if (zoomIn == objekatPodKursorom)
 {
-zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[posmatranaVrsta + 1].GetComponent<SpriteRenderer>().sprite;
+zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj + 1].GetComponent<SpriteRenderer>().sprite;
 backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 mouseOver = true;
@@ -39,37 +39,37 @@ return mouseOver;
 
 public void MouseNotOverZoomIn()
 {
-int posmatranaVrsta = 0;
+int pomeraj = 0;
 if (zumiranjeUkljuceno)
 {
-posmatranaVrsta = 2;
+pomeraj = 2;
 }
 backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[posmatranaVrsta].GetComponent<SpriteRenderer>().sprite;
+zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 }
 
-public int PritisnutoDugme(GameObject xxx)
+public int PritisnutoDugme(GameObject kliknutiObjekat)
 {
 int pritisnutoDugme = -10;
 // Hint counts only when this room has a hint to show. Item checks run last, so a sought, unfound
 // item overrides any button code. -10 means nothing usable was hit.
-if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+if (hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji())
 {
 pritisnutoDugme = 101;
 }
-if (backToMainMenu == xxx)
+if (backToMainMenu == kliknutiObjekat)
 {
 pritisnutoDugme = 109;
 }
-if (zoomIn == xxx)
+if (zoomIn == kliknutiObjekat)
 {
 pritisnutoDugme = 102;
 }
 for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
 // Items that are not sought, or are already found, return -10, so they cannot be collected twice.
-if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+if (predmeti[i] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 {
 pritisnutoDugme = i;
 }
@@ -82,24 +82,24 @@ public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
 bool cheat = cheatOn;
 currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
 
-int indexPoena = -1;
-// indexPoena ends as the position of item i among the sought items only, which is also its row in
+int redniBrojIspisa = -1;
+// redniBrojIspisa ends as the position of item i among the sought items only, which is also its row in
 // ispisPredmeta. For example, sought flags 1,0,1,1 and i = 3 give 2.
-for (int ii = i; ii >= 0; ii--)
+for (int j = i; j >= 0; j--)
 {
-if (currentPlayerDaLiSeTraziDatiPredmet[ii] == 1)
+if (currentPlayerDaLiSeTraziDatiPredmet[j] == 1)
 {
-indexPoena += 1;
+redniBrojIspisa += 1;
 }
 }
 if (cheat)
 {
-ispisPredmeta[indexPoena].color = new Color(1.0f, 0.0f, 0.0f, 1.0f);
+ispisPredmeta[redniBrojIspisa].color = new Color(1.0f, 0.0f, 0.0f, 1.0f);
 krugZaVaranje[i].SetActive(false);
 }
 else
 {
-ispisPredmeta[indexPoena].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+ispisPredmeta[redniBrojIspisa].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 }
 animiranjeNadjenogPredmeta = true;
 animacija1UToku[i] = true;
@@ -110,75 +110,75 @@ predmeti[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZum
 
 public void AnimirajNadjenePredmete()
 {
-for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
-if (animacija1UToku[ii] || animacija2UToku[ii])
+if (animacija1UToku[i] || animacija2UToku[i])
 {
 // Items in either phase are drawn at order 100 so they stay above the rest. Idle items go back to
 // their index order.
-predmeti[ii].GetComponent<Renderer>().sortingOrder = 100;
+predmeti[i].GetComponent<Renderer>().sortingOrder = 100;
 }
 else
 {
-predmeti[ii].GetComponent<Renderer>().sortingOrder = ii;
+predmeti[i].GetComponent<Renderer>().sortingOrder = i;
 }
-if (animacija1UToku[ii])
+if (animacija1UToku[i])
 {
-timeOfAnimation1[ii] += Time.deltaTime;
-if (timeOfAnimation1[ii] > UKUPNO_VREME_ANIMIRANJA_1)
+timeOfAnimation1[i] += Time.deltaTime;
+if (timeOfAnimation1[i] > UKUPNO_VREME_ANIMIRANJA_1)
 {
-timeOfAnimation1[ii] = 0.0f;
-animacija1UToku[ii] = false;
-animacija2UToku[ii] = true;
-timeOfAnimation2[ii] = 0.0f;
-float ppp = (1.0f * vrednostZumiranja);
-predmeti[ii].transform.localScale = new Vector3((ppp), (ppp), 1.0f);
+timeOfAnimation1[i] = 0.0f;
+animacija1UToku[i] = false;
+animacija2UToku[i] = true;
+timeOfAnimation2[i] = 0.0f;
+float skala = (1.0f * vrednostZumiranja);
+predmeti[i].transform.localScale = new Vector3((skala), (skala), 1.0f);
 }
 else
 {
 // Phase 1 grows the item linearly from 1x to (1 + PROCENAT_UVECANJA_ANIMACIJA_1)x the zoom. For
 // example, a value of 0.5 halfway through gives 1.25x.
-float ppp = ((1.0f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[ii] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja);
-predmeti[ii].transform.localScale = new Vector3((ppp), (ppp), 1.0f);
+float skala = ((1.0f + PROCENAT_UVECANJA_ANIMACIJA_1 * timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja);
+predmeti[i].transform.localScale = new Vector3((skala), (skala), 1.0f);
 }
 }
-if (animacija2UToku[ii])
+if (animacija2UToku[i])
 {
-timeOfAnimation2[ii] += Time.deltaTime;
-if (timeOfAnimation2[ii] > UKUPNO_VREME_ANIMIRANJA_2)
+timeOfAnimation2[i] += Time.deltaTime;
+if (timeOfAnimation2[i] > UKUPNO_VREME_ANIMIRANJA_2)
 {
-timeOfAnimation2[ii] = 0.0f;
-animacija2UToku[ii] = false;
-timeOfAnimation1[ii] = 0.0f;
+timeOfAnimation2[i] = 0.0f;
+animacija2UToku[i] = false;
+timeOfAnimation1[i] = 0.0f;
 // Scale is restored after hiding so the object is the normal size if it is shown again. Then the
 // point flight starts from this item.
-predmeti[ii].SetActive(false);
-predmeti[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
-PostaviParametreZaPocetakAnimacijePoena(ii);
+predmeti[i].SetActive(false);
+predmeti[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+PostaviParametreZaPocetakAnimacijePoena(i);
 }
 else
 {
-float xx;
-float ppp = ((1.0f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja);
+float skala;
+float najvecaSkala = ((1.0f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja);
 // Phase 2 shrinks linearly from the enlarged size to zero while spinning at 1500 degrees per
 // second. Halfway through, it is half the enlarged size and 750 degrees round.
-xx = ppp - ppp * timeOfAnimation2[ii] / UKUPNO_VREME_ANIMIRANJA_2;
-predmeti[ii].transform.localScale = new Vector3((xx), (xx), 1.0f);
-float yy = timeOfAnimation2[ii] * 1500.0f;
-predmeti[ii].transform.localEulerAngles = new Vector3(0.0f, 0.0f, (yy));
+skala = najvecaSkala - najvecaSkala * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
+predmeti[i].transform.localScale = new Vector3((skala), (skala), 1.0f);
+float ugao = timeOfAnimation2[i] * 1500.0f;
+predmeti[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, (ugao));
 }
 }
 }
 // The flag is rebuilt from every item each frame, so it stays true while any item is still
 // animating.
 animiranjeNadjenogPredmeta = false;
-for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
-if (animacija1UToku[ii] == true)
+if (animacija1UToku[i] == true)
 {
 animiranjeNadjenogPredmeta = true;
 }
-if (animacija2UToku[ii] == true)
+if (animacija2UToku[i] == true)
 {
 animiranjeNadjenogPredmeta = true;
 }
@@ -197,18 +197,18 @@ prikazPoena[i].SetActive(true);
 
 // Slot 0 of this item's star block gets the first star at once. The rest are spawned by
 // AnimirajPoene at random gaps.
-animacijaUTokuZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = true;
-timeOfAnimationZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.0f;
+animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = true;
+timeOfAnimationZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.0f;
 timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0.0f, 0.1f) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
 indexRednogBrojaZvezdice[i] = 0;
-scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
-aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = aktuelnaPozicijaXPoen[i] + UnityEngine.Random.Range(-20.0f, 20.0f);
-aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = aktuelnaPozicijaYPoen[i] + UnityEngine.Random.Range(-20.0f, 0.0f);
-ZVEZDICA_POEN_ALPHA[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i] = 1.0f;
-prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
-prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i], aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i], 1.0f);
-prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i]), (vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i]), 1.0f);
+scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
+aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = aktuelnaPozicijaXPoen[i] + UnityEngine.Random.Range(-20.0f, 20.0f);
+aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = aktuelnaPozicijaYPoen[i] + UnityEngine.Random.Range(-20.0f, 0.0f);
+ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i] = 1.0f;
+prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
+prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], 1.0f);
+prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i]), (vrednostZumiranja * scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i]), 1.0f);
 
 }
 
@@ -268,10 +268,10 @@ float y1 = 534.0f;
 float y2 = aktuelnaPozicijaYPoen[i];
 // The points travel in a straight line from the item's point position to the score corner at
 // (-647, 534). At half of vremeAnimiranjaPoena[i] they are at the midpoint.
-float xx = x2 + (x1 - x2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-float yy = y2 + (y1 - y2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+float xTrenutno = x2 + (x1 - x2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+float yTrenutno = y2 + (y1 - y2) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
 prikazPoena[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
-prikazPoena[i].transform.localPosition = new Vector3((xx), (yy), 1.0f);
+prikazPoena[i].transform.localPosition = new Vector3((xTrenutno), (yTrenutno), 1.0f);
 
 if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
 {
@@ -283,14 +283,14 @@ indexRednogBrojaZvezdice[i] += 1;
 // dropped once the cap is passed.
 if (indexRednogBrojaZvezdice[i] <= 49)
 {
-scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
-animacijaUTokuZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
-aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = xx + UnityEngine.Random.Range(-20.0f, 20.0f);
-aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = yy + UnityEngine.Random.Range(-20.0f, 0.0f);
-ZVEZDICA_POEN_ALPHA[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1.0f;
-prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
-prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], 1.0f);
-prikazZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]), (vrednostZumiranja * scaleZvezdicaPoen[(int)MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]), 1.0f);
+scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
+animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
+aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = xTrenutno + UnityEngine.Random.Range(-20.0f, 20.0f);
+aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = yTrenutno + UnityEngine.Random.Range(-20.0f, 0.0f);
+ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1.0f;
+prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
+prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]], 1.0f);
+prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]), (vrednostZumiranja * scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]]), 1.0f);
 }
 }
 }
@@ -329,10 +329,10 @@ if (ZVEZDICA_POEN_ALPHA[i] < 0.0f)
 {
 ZVEZDICA_POEN_ALPHA[i] = 0.0f;
 }
-float xx = aktuelnaPozicijaXZvezdicaPoen[i];
-float yy = aktuelnaPozicijaYZvezdicaPoen[i] - (10.0f * timeOfAnimationZvezdicaPoen[i]);
+float xTrenutno = aktuelnaPozicijaXZvezdicaPoen[i];
+float yTrenutno = aktuelnaPozicijaYZvezdicaPoen[i] - (10.0f * timeOfAnimationZvezdicaPoen[i]);
 
-prikazZvezdicaPoen[i].transform.localPosition = new Vector3((xx), (yy), 1.0f);
+prikazZvezdicaPoen[i].transform.localPosition = new Vector3((xTrenutno), (yTrenutno), 1.0f);
 prikazZvezdicaPoen[i].transform.localScale = new Vector3((vrednostZumiranja * scaleZvezdicaPoen[i]), (vrednostZumiranja * scaleZvezdicaPoen[i]), 1.0f);
 prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, ZVEZDICA_POEN_ALPHA[i]);
 }
@@ -351,45 +351,45 @@ animiranjeZvezdicaPoen = true;
 public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(bool cheatOn)
 {
 animiranjeNadjenogPredmeta = false;
-for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
-animacija1UToku[ii] = false;
-animacija2UToku[ii] = false;
-timeOfAnimation1[ii] = 0.0f;
-timeOfAnimation2[ii] = 0.0f;
-predmeti[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+animacija1UToku[i] = false;
+animacija2UToku[i] = false;
+timeOfAnimation1[i] = 0.0f;
+timeOfAnimation2[i] = 0.0f;
+predmeti[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
 }
 
 animiranjePoena = false;
-for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
-animacijaUTokuPoeni[ii] = false;
-timeOfAnimationPoeni[ii] = 0.0f;
+animacijaUTokuPoeni[i] = false;
+timeOfAnimationPoeni[i] = 0.0f;
 // Point displays and stars are hidden here with their flags off. They stay wherever they were
 // last placed.
-prikazPoena[ii].SetActive(false);
-prikazPoena[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+prikazPoena[i].SetActive(false);
+prikazPoena[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
 }
 animiranjeZvezdicaPoen = false;
-for (int ii = 0; ii < 3000; ii++)
+for (int i = 0; i < 3000; i++)
 {
-timeOfAnimationZvezdicaPoen[ii] = 0.0f;
-animacijaUTokuZvezdicaPoen[ii] = false;
-prikazZvezdicaPoen[ii].SetActive(false);
-prikazZvezdicaPoen[ii].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
+timeOfAnimationZvezdicaPoen[i] = 0.0f;
+animacijaUTokuZvezdicaPoen[i] = false;
+prikazZvezdicaPoen[i].SetActive(false);
+prikazZvezdicaPoen[i].transform.localScale = new Vector3((vrednostZumiranja), (vrednostZumiranja), 1.0f);
 }
-for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
-timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[ii] = 0.0f;
-timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[ii] = 0.0f;
-indexRednogBrojaZvezdice[ii] = 0;
+timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0.0f;
+timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = 0.0f;
+indexRednogBrojaZvezdice[i] = 0;
 }
 animiranjeScore = false;
 timeOfAnimationScore = 0.0f;
-for (int ii = 0; ii < UKUPAN_BROJ_PREDMETA; ii++)
+for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 {
-animacijaUTokuPoeni[ii] = false;
-timeOfAnimationPoeni[ii] = 0.0f;
+animacijaUTokuPoeni[i] = false;
+timeOfAnimationPoeni[i] = 0.0f;
 textScore.fontSize = 40;
 }
 }
@@ -414,11 +414,11 @@ textScore.fontSize = 40;
 }
 else
 {
-float kosOfVelicineTeksta;
+float procenat;
 // Font size swells from 1x to 1.5x and back over 0.5 s, peaking at 0.25 s. Because 3.14 stands in
 // for pi, the sine is slightly above zero at the end.
-kosOfVelicineTeksta = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-textScore.fontSize = (int)(kosOfVelicineTeksta * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+procenat = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
+textScore.fontSize = (int)(procenat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
 }
 
 }
@@ -438,14 +438,14 @@ if (!LevelCompleted())
 currentPlayerFloatPreostaloVreme -= Time.deltaTime;
 currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 // The four digits come from splitting the whole remaining seconds, truncated by the cast, with
-// these two constants as bases. The order is pp4 pp3 : pp2 pp1.
-int v1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-int v2 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-int pp1 = v2 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-int pp2 = v2 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-int pp3 = v1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-int pp4 = v1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-textTime.text = "Time:   " + Convert.ToString(pp4) + Convert.ToString(pp3) + ":" + Convert.ToString(pp2) + Convert.ToString(pp1);
+// these two constants as bases. The order is desetineMinuta jediniceMinuta : desetineSekundi jediniceSekundi.
+int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
 }
 }
 }
@@ -590,8 +590,7 @@ if (trenutnoVremePunjenjaHint > UKUPNO_VREME_PUNJENJA_HINT)
 {
 trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
 }
-float fillAmountVar = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
-buttonZaHint.image.fillAmount = fillAmountVar;
+buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
 
 }
 

@@ -192,25 +192,25 @@ public partial class Level08 : MonoBehaviour {
             krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[redniBrojeviPredmetaZaHint[hintIzBrojaDostupnihPredmeta]];
             krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[redniBrojeviPredmetaZaHint[hintIzBrojaDostupnihPredmeta]];
             redniBrojPredmetaNaKojiPokazujeHint = redniBrojeviPredmetaZaHint[hintIzBrojaDostupnihPredmeta];
-            for (int q=0;q<8;q++)
+            for (int i=0;i<8;i++)
             {
-                trenutnaPozicijaXZvezdiceZaHint[q] = pocetnaPozicijaXHint;
-                trenutnaPozicijaYZvezdiceZaHint[q] = pocetnaPozicijaYHint;
+                trenutnaPozicijaXZvezdiceZaHint[i] = pocetnaPozicijaXHint;
+                trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint;
             }
-            for (int k=0;k<8;k++)
+            for (int i=0;i<8;i++)
             {
-                timeOfAnimationHint1[k] = 0;
-                timeOfAnimationHint2[k] = 0;
-                timeOfAnimationHint3[k] = 0;
+                timeOfAnimationHint1[i] = 0;
+                timeOfAnimationHint2[i] = 0;
+                timeOfAnimationHint3[i] = 0;
             }
             timeOfAnimationHintTotal = 0;
             trenutnoVremePunjenjaHint = 0;
             zvezdicaZaHint[0].SetActive(true);
-            for (int l=0;l<8;l++)
+            for (int i=0;i<8;i++)
             {
-                zvezdicaZaHint[l].SetActive(true);
+                zvezdicaZaHint[i].SetActive(true);
                 // Star 0 gets the highest sorting order and draws on top of the stars trailing it.
-                zvezdicaZaHint[l].GetComponent<Renderer>().sortingOrder = 100 - l;
+                zvezdicaZaHint[i].GetComponent<Renderer>().sortingOrder = 100 - i;
             }
         }
         else
@@ -231,11 +231,11 @@ public partial class Level08 : MonoBehaviour {
                 animacija3HintUToku[i] = false;
             }
 
-            for (int k=0;k<8;k++)
+            for (int i=0;i<8;i++)
             {
-                timeOfAnimationHint1[k] = 0;
-                timeOfAnimationHint2[k] = 0;
-                timeOfAnimationHint3[k] = 0;
+                timeOfAnimationHint1[i] = 0;
+                timeOfAnimationHint2[i] = 0;
+                timeOfAnimationHint3[i] = 0;
             }
             timeOfAnimationHintTotal = 0;
 
@@ -262,21 +262,21 @@ public partial class Level08 : MonoBehaviour {
         pocetnaPozicijaXHint = -927;
         pocetnaPozicijaYHint = -512;
 
-        for (int q=0;q<8;q++)
+        for (int i=0;i<8;i++)
         {
-            trenutnaPozicijaXZvezdiceZaHint[q] = -927;
-            trenutnaPozicijaYZvezdiceZaHint[q] = -512;
+            trenutnaPozicijaXZvezdiceZaHint[i] = -927;
+            trenutnaPozicijaYZvezdiceZaHint[i] = -512;
 
-            zvezdicaZaHint[q].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[q],trenutnaPozicijaYZvezdiceZaHint[q],0);
-            zvezdicaZaHint[q].GetComponent<Renderer>().material.color = new Color (1,1,1,alphaZvezdiceZaHint[q]);
-            zvezdicaZaHint[q].SetActive(false);
+            zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i],trenutnaPozicijaYZvezdiceZaHint[i],0);
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color (1,1,1,alphaZvezdiceZaHint[i]);
+            zvezdicaZaHint[i].SetActive(false);
         }
 
-        for (int k=0;k<8;k++)
+        for (int i=0;i<8;i++)
         {
-            timeOfAnimationHint1[k] = 0;
-            timeOfAnimationHint2[k] = 0;
-            timeOfAnimationHint3[k] = 0;
+            timeOfAnimationHint1[i] = 0;
+            timeOfAnimationHint2[i] = 0;
+            timeOfAnimationHint3[i] = 0;
         }
         timeOfAnimationHintTotal = 0;
     }
@@ -288,9 +288,9 @@ public partial class Level08 : MonoBehaviour {
     {
         bool daLiJeKraj = true;
 
-        for (int q=0;q<UKUPAN_BROJ_PREDMETA;q++)
+        for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++)
         {
-            if (currentPlayerDaLiSeTraziDatiPredmet[q]==1 && currentPlayerDaLiJeNadjenDatiPredmet[q]==0)
+            if (currentPlayerDaLiSeTraziDatiPredmet[i]==1 && currentPlayerDaLiJeNadjenDatiPredmet[i]==0)
             {
                 daLiJeKraj = false;
             }
@@ -326,9 +326,9 @@ public partial class Level08 : MonoBehaviour {
         // Splits brojLevela into three digits, with UKUPAN_BROJ_REDOVA_U_MENIJU as the tens
         // weight, the same weight the reader uses.
         int brojOstatak = brojLevela;
-        int stotine = (int)(brojOstatak / 100);
+        int stotine = brojOstatak / 100;
         brojOstatak = brojOstatak % 100;
-        int desetice = (int)(brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int desetice = brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU;
         brojOstatak = brojOstatak % UKUPAN_BROJ_REDOVA_U_MENIJU;
         int jedinice = brojOstatak;
 
@@ -338,8 +338,8 @@ public partial class Level08 : MonoBehaviour {
         {
             // Subtracting 48 turns an ASCII digit into its value. For example, '7' is 55, and 55 -
             // 48 = 7.
-            int ukupnoDecimalnoLastReplaySelected = 100 * ((int)textFizicko[20]-48) + UKUPAN_BROJ_REDOVA_U_MENIJU * ((int)textFizicko[21]-48) + ((int)textFizicko[22]-48);
-            if (ukupnoDecimalnoLastReplaySelected > brojLevela)
+            int nivoIzFajla = 100 * ((int)textFizicko[20]-48) + UKUPAN_BROJ_REDOVA_U_MENIJU * ((int)textFizicko[21]-48) + ((int)textFizicko[22]-48);
+            if (nivoIzFajla > brojLevela)
             {
                 textZaZapis = textZaZapis + textFizicko[20];
                 textZaZapis = textZaZapis + textFizicko[21];
@@ -362,9 +362,9 @@ public partial class Level08 : MonoBehaviour {
         //azuriranje brojLevela
 
         brojOstatak = brojLevela;
-        stotine = (int)(brojOstatak / 100);
+        stotine = brojOstatak / 100;
         brojOstatak = brojOstatak % 100;
-        desetice = (int)(brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU);
+        desetice = brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU;
         brojOstatak = brojOstatak % UKUPAN_BROJ_REDOVA_U_MENIJU;
         jedinice = brojOstatak;
         // Characters 23-25: a finished level resets to "000", and otherwise the current level
@@ -386,17 +386,17 @@ public partial class Level08 : MonoBehaviour {
         //azuriranje podataka u score
 
         brojOstatak = currentPlayerBrojPoena;
-        int milioni = (int)(brojOstatak / 1000000);
+        int milioni = brojOstatak / 1000000;
         brojOstatak = brojOstatak % 1000000;
-        int stotinedesetai = (int)(brojOstatak / 100000);
+        int stotineHiljada = brojOstatak / 100000;
         brojOstatak = brojOstatak % 100000;
-        int desetinedesetai = (int)(brojOstatak / 10000);
+        int desetineHiljada = brojOstatak / 10000;
         brojOstatak = brojOstatak % 10000;
-        int hiljade = (int)(brojOstatak / 1000);
+        int hiljade = brojOstatak / 1000;
         brojOstatak = brojOstatak % 1000;
-        int stotine2 = (int)(brojOstatak / 100);
+        int stotine2 = brojOstatak / 100;
         brojOstatak = brojOstatak % 100;
-        int desetice2 = (int)(brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int desetice2 = brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU;
         brojOstatak = brojOstatak % UKUPAN_BROJ_REDOVA_U_MENIJU;
         int jedinice2 = brojOstatak;
 
@@ -407,8 +407,8 @@ public partial class Level08 : MonoBehaviour {
         else
         {
             textZaZapis = textZaZapis + System.Convert.ToString (milioni);
-            textZaZapis = textZaZapis + System.Convert.ToString (stotinedesetai);
-            textZaZapis = textZaZapis + System.Convert.ToString (desetinedesetai);
+            textZaZapis = textZaZapis + System.Convert.ToString (stotineHiljada);
+            textZaZapis = textZaZapis + System.Convert.ToString (desetineHiljada);
             textZaZapis = textZaZapis + System.Convert.ToString (hiljade);
             textZaZapis = textZaZapis + System.Convert.ToString (stotine2);
             textZaZapis = textZaZapis + System.Convert.ToString (desetice2);
@@ -426,14 +426,14 @@ public partial class Level08 : MonoBehaviour {
             brojOstatak = currentPlayerPreostaloVreme;
         }
 
-        int brojPredmeta = brojOstatak % UKUPAN_BROJ_PREDMETA;
-        int minuti = (int)(brojOstatak/ UKUPAN_BROJ_PREDMETA);
-        stotine = (int)(minuti/ UKUPAN_BROJ_REDOVA_U_MENIJU);
+        int sekunde = brojOstatak % UKUPAN_BROJ_PREDMETA;
+        int minuti = brojOstatak/ UKUPAN_BROJ_PREDMETA;
+        stotine = minuti/ UKUPAN_BROJ_REDOVA_U_MENIJU;
         minuti = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
         desetice = minuti;
-        jedinice = (int)(brojPredmeta/ UKUPAN_BROJ_REDOVA_U_MENIJU);
-        brojPredmeta = brojPredmeta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        hiljade = brojPredmeta;
+        jedinice = sekunde/ UKUPAN_BROJ_REDOVA_U_MENIJU;
+        sekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        hiljade = sekunde;
 
         textZaZapis = textZaZapis + System.Convert.ToString (stotine);
         textZaZapis = textZaZapis + System.Convert.ToString (desetice);
@@ -453,9 +453,9 @@ public partial class Level08 : MonoBehaviour {
         //azuriranje LastPlayerMenu stringa
 
         brojOstatak = brojLevela;
-        stotine = (int)(brojOstatak / 100);
+        stotine = brojOstatak / 100;
         brojOstatak = brojOstatak % 100;
-        desetice = (int)(brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU);
+        desetice = brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU;
         brojOstatak = brojOstatak % UKUPAN_BROJ_REDOVA_U_MENIJU;
         jedinice = brojOstatak;
         textZaZapis = textZaZapis + System.Convert.ToString (stotine);
@@ -495,8 +495,8 @@ public partial class Level08 : MonoBehaviour {
                 {
                     if (levelZavrsenLok==1)
                     {
-                        int currentPlayerOsvojenBrojZvezdicaDec = (int)textFizicko[300 + i] - 48;;
-                        if (currentPlayerOsvojenBrojZvezdica > currentPlayerOsvojenBrojZvezdicaDec)
+                        int brojZvezdicaIzFajla = (int)textFizicko[300 + i] - 48;;
+                        if (currentPlayerOsvojenBrojZvezdica > brojZvezdicaIzFajla)
                         {
                             textZaZapis = textZaZapis + System.Convert.ToString (currentPlayerOsvojenBrojZvezdica);
                         }
@@ -530,31 +530,31 @@ public partial class Level08 : MonoBehaviour {
             if (i==brojLevela-1 && levelZavrsenLok==1)
             {
                 // Reads the stored best score for this level as seven digits.
-                int ukupnoBrojPoenaDecimalno = (int)(1000000 * ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i]-48) + 100000*((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1]-48)
+                int brojPoenaIzFajla = 1000000 * ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i]-48) + 100000*((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1]-48)
                     + 10000 * ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2]-48) + 1000*((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3]-48)
-                    + 100 * ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4]-48) + UKUPAN_BROJ_REDOVA_U_MENIJU*((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5]-48) + ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6]-48));
+                    + 100 * ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4]-48) + UKUPAN_BROJ_REDOVA_U_MENIJU*((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5]-48) + ((int)textFizicko[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6]-48);
                 // Only a higher score overwrites the stored best. It is padded with "000" to the
                 // same ten characters that the copy branch writes.
-                if (currentPlayerBrojPoena > ukupnoBrojPoenaDecimalno)
+                if (currentPlayerBrojPoena > brojPoenaIzFajla)
                 {
                     brojOstatak = currentPlayerBrojPoena;
-                    milioni = (int)(brojOstatak / 1000000);
+                    milioni = brojOstatak / 1000000;
                     brojOstatak = brojOstatak % 1000000;
-                    stotinedesetai = (int)(brojOstatak / 100000);
+                    stotineHiljada = brojOstatak / 100000;
                     brojOstatak = brojOstatak % 100000;
-                    desetinedesetai = (int)(brojOstatak / 10000);
+                    desetineHiljada = brojOstatak / 10000;
                     brojOstatak = brojOstatak % 10000;
-                    hiljade = (int)(brojOstatak / 1000);
+                    hiljade = brojOstatak / 1000;
                     brojOstatak = brojOstatak % 1000;
-                    stotine2 = (int)(brojOstatak / 100);
+                    stotine2 = brojOstatak / 100;
                     brojOstatak = brojOstatak % 100;
-                    desetice2 = (int)(brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU);
+                    desetice2 = brojOstatak / UKUPAN_BROJ_REDOVA_U_MENIJU;
                     brojOstatak = brojOstatak % UKUPAN_BROJ_REDOVA_U_MENIJU;
                     jedinice2 = brojOstatak;
 
                     textZaZapis = textZaZapis + System.Convert.ToString (milioni);
-                    textZaZapis = textZaZapis + System.Convert.ToString (stotinedesetai);
-                    textZaZapis = textZaZapis + System.Convert.ToString (desetinedesetai);
+                    textZaZapis = textZaZapis + System.Convert.ToString (stotineHiljada);
+                    textZaZapis = textZaZapis + System.Convert.ToString (desetineHiljada);
                     textZaZapis = textZaZapis + System.Convert.ToString (hiljade);
                     textZaZapis = textZaZapis + System.Convert.ToString (stotine2);
                     textZaZapis = textZaZapis + System.Convert.ToString (desetice2);

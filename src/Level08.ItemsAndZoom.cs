@@ -376,8 +376,8 @@ public partial class Level08 : MonoBehaviour
 			float x = POEN_KOORDINATA_X [i] - (-887.0f);
 			float y = POEN_KOORDINATA_Y [i] - 491.0f;
 
-			float obelezjeRastojanjaOdPozicije = Mathf.Sqrt (x * x + y * y);
-			vremeAnimiranjaPoena [i] = obelezjeRastojanjaOdPozicije / BRZINA_POMERANJA_POENA;
+			float rastojanje = Mathf.Sqrt (x * x + y * y);
+			vremeAnimiranjaPoena [i] = rastojanje / BRZINA_POMERANJA_POENA;
 		}
 
 		// Stars are stored flat, MAX_BROJ_ZVEZDICA_PO_POENU per point: star j of object i sits at
@@ -457,8 +457,8 @@ public partial class Level08 : MonoBehaviour
 	public bool AnimirajUmanjenjeDoNormaleElemenata ()
 	{
 		bool umanjenjeDoNormaleJeZavrseno = false;
-		float pozadinaCentarXOsa_ = 0.0f;
-		float pozadinaCentarYOsa_ = 0.0f;
+		float novaPozicijaXOsePozadine = 0.0f;
+		float novaPozicijaYOsePozadine = 0.0f;
 
 		timeOfAnimationZoomIn += Time.deltaTime;
 
@@ -479,8 +479,8 @@ public partial class Level08 : MonoBehaviour
 			aktuelnaPozicijaXPoen [i] = POEN_UVECAN_KOORDINATA_X [i] + (POEN_KOORDINATA_X [i] - POEN_UVECAN_KOORDINATA_X [i]) * (timeOfAnimationZoomIn / 0.5f);
 			aktuelnaPozicijaYPoen [i] = POEN_UVECAN_KOORDINATA_Y [i] + (POEN_KOORDINATA_Y [i] - POEN_UVECAN_KOORDINATA_Y [i]) * (timeOfAnimationZoomIn / 0.5f);
 		}
-		pozadinaCentarXOsa_ = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / 0.5f);
-		pozadinaCentarYOsa_ = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / 0.5f);
+		novaPozicijaXOsePozadine = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / 0.5f);
+		novaPozicijaYOsePozadine = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / 0.5f);
 
 		// On the last frame the exact base values are written, so the elements end precisely on
 		// their stored layout.
@@ -491,12 +491,12 @@ public partial class Level08 : MonoBehaviour
 				aktuelnaPozicijaXPoen [i] = POEN_KOORDINATA_X [i];
 				aktuelnaPozicijaYPoen [i] = POEN_KOORDINATA_Y [i];
 			}
-			pozadinaCentarXOsa_ = pozadinaCentarXOsa;
-			pozadinaCentarYOsa_ = pozadinaCentarYOsa;
+			novaPozicijaXOsePozadine = pozadinaCentarXOsa;
+			novaPozicijaYOsePozadine = pozadinaCentarYOsa;
 		}
 
 		pozadina.transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1.0f);
-		pozadina.transform.localPosition = new Vector3 (pozadinaCentarXOsa_, pozadinaCentarYOsa_, 0);
+		pozadina.transform.localPosition = new Vector3 (novaPozicijaXOsePozadine, novaPozicijaYOsePozadine, 0);
 
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			predmeti [i].transform.localPosition = new Vector3 (aktuelnaPozicijaXPredmeta [i], aktuelnaPozicijaYPredmeta [i], 0);
@@ -525,9 +525,9 @@ public partial class Level08 : MonoBehaviour
 			mousePosX = mouseUnityPosition.x;
 			mousePosY = mouseUnityPosition.y;
 		} else {
-			Vector3 mouseUnityPosition1 = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-			mousePosX = mouseUnityPosition1.x;
-			mousePosY = mouseUnityPosition1.y;
+			Vector3 mouseUnityPosition = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			mousePosX = mouseUnityPosition.x;
+			mousePosY = mouseUnityPosition.y;
 			oldMousePosX = mousePosX;
 			oldMousePosY = mousePosY;
 		}
@@ -547,7 +547,7 @@ public partial class Level08 : MonoBehaviour
 
 		// 16/9 * 1152 / 2 = 1024, the horizontal half-range the background centre may move in. The
 		// vertical half-range is 576.
-		float obelezjeRazmeraOd14x9do16x9 = 16.0f / 9.0f;
+		float odnosStranica = 16.0f / 9.0f;
 
 		// During a hint, manual dragging is ignored. The view steps 20 units per frame toward the
 		// hinted object until the object lies within 874 units horizontally (1024 - 150).
@@ -557,7 +557,7 @@ public partial class Level08 : MonoBehaviour
 			deltaMousePosX = 0;
 			deltaMousePosY = 0;
 
-			maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = obelezjeRazmeraOd14x9do16x9 * 1152.0f / 2 - 150.0f;
+			maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = odnosStranica * 1152.0f / 2 - 150.0f;
 			// Objects above centre may sit farther from it vertically (426) than objects below
 			// (234).
 			if (aktuelnaPozicijaYPredmeta [redniBrojPredmetaNaKojiPokazujeHint] > 0.0f) {
@@ -566,12 +566,12 @@ public partial class Level08 : MonoBehaviour
 				maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 234.0f;
 			}
 
-			float predmetnaPozicijaX = Math.Abs (aktuelnaPozicijaXPredmeta [redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-			float predmetnaPozicijaY = Math.Abs (aktuelnaPozicijaYPredmeta [redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+			float rastojanjeOdCentraXOsa = Math.Abs (aktuelnaPozicijaXPredmeta [redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+			float rastojanjeOdCentraYOsa = Math.Abs (aktuelnaPozicijaYPredmeta [redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
 			// The step direction is toward the centre: positive coordinates get a negative shift
 			// and negative ones a positive shift.
-			if (predmetnaPozicijaX > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa) {
+			if (rastojanjeOdCentraXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa) {
 				if (aktuelnaPozicijaXPredmeta [redniBrojPredmetaNaKojiPokazujeHint] > 0.0f) {
 					deltaMousePosX = -20.0f;
 				} else {
@@ -579,7 +579,7 @@ public partial class Level08 : MonoBehaviour
 				}
 			}
 
-			if (predmetnaPozicijaY > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa) {
+			if (rastojanjeOdCentraYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa) {
 				if (aktuelnaPozicijaYPredmeta [redniBrojPredmetaNaKojiPokazujeHint] > 0.0f) {
 					deltaMousePosY = -20.0f;
 				} else {
@@ -591,12 +591,12 @@ public partial class Level08 : MonoBehaviour
 		// Each shift is cut so the background centre stays within ±1024 horizontally and ±576
 		// vertically. Objects and points get the same cut shift, so they stay aligned with the
 		// background.
-		if (pozadinaCentarXOsa + deltaMousePosX > obelezjeRazmeraOd14x9do16x9 * 1152.0f / 2) {
-			deltaMousePosX = obelezjeRazmeraOd14x9do16x9 * 1152.0f / 2 - pozadinaCentarXOsa;
+		if (pozadinaCentarXOsa + deltaMousePosX > odnosStranica * 1152.0f / 2) {
+			deltaMousePosX = odnosStranica * 1152.0f / 2 - pozadinaCentarXOsa;
 		}
 
-		if (pozadinaCentarXOsa + deltaMousePosX < -obelezjeRazmeraOd14x9do16x9 * 1152.0f / 2) {
-			deltaMousePosX = -obelezjeRazmeraOd14x9do16x9 * 1152.0f / 2 - pozadinaCentarXOsa;
+		if (pozadinaCentarXOsa + deltaMousePosX < -odnosStranica * 1152.0f / 2) {
+			deltaMousePosX = -odnosStranica * 1152.0f / 2 - pozadinaCentarXOsa;
 		}
 		if (pozadinaCentarYOsa + deltaMousePosY > 576.0f) {
 			deltaMousePosY = 576.0f - pozadinaCentarYOsa;

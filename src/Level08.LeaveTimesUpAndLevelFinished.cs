@@ -63,22 +63,22 @@ public partial class Level08 : MonoBehaviour {
 	/// other, so at most one is highlighted. Returns false, and changes nothing, for any other
 	/// object.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx) {
-		bool mouseWasOverXXX = false;
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom) {
+		bool misJeIznadDugmeta = false;
 		
-		if (leaveCurrentLevelYes == xxx) {
+		if (leaveCurrentLevelYes == objekatPodKursorom) {
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
-			mouseWasOverXXX = true;
+			misJeIznadDugmeta = true;
 		}
 
-		if (leaveCurrentLevelNo == xxx) {
+		if (leaveCurrentLevelNo == objekatPodKursorom) {
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
-			mouseWasOverXXX = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return mouseWasOverXXX;
+		return misJeIznadDugmeta;
 	}
 
 
@@ -91,13 +91,13 @@ public partial class Level08 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 for Yes, 2 for No, and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) {
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat) {
 		int indeksDugmeta = 0;
 
-		if (leaveCurrentLevelYes == xxx) {
+		if (leaveCurrentLevelYes == kliknutiObjekat) {
 			indeksDugmeta = 1;
 		}
-		if (leaveCurrentLevelNo == xxx) {
+		if (leaveCurrentLevelNo == kliknutiObjekat) {
 			indeksDugmeta = 2;
 		}
 
@@ -120,41 +120,41 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
 		
-		// Fade-in runs for 0.25 seconds: red = elapsed / 0.25, clamped to 1. For example, after
-		// 0.1 s red is 0.4. The same value is used for alpha, so the sprites go from transparent
+		// Fade-in runs for 0.25 seconds: vidljivost = elapsed / 0.25, clamped to 1. For example, after
+		// 0.1 s vidljivost is 0.4. The same value is used for alpha, so the sprites go from transparent
 		// black to their own colours.
-		float red = timeOfAnimationLeaveCurrentLevel / 0.25f;
-		if (red > 1.0f) {
-			red = 1.0f;
+		float vidljivost = timeOfAnimationLeaveCurrentLevel / 0.25f;
+		if (vidljivost > 1.0f) {
+			vidljivost = 1.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		// The check is strictly greater than 0.25. A frame landing exactly on 0.25 draws full
 		// colour but still returns false, so the caller asks for one more frame.
 		if (timeOfAnimationLeaveCurrentLevel > 0.25f) {
 			animationWasOver = true;
 		}
-		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
+		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 
 		// Title and text colours are scaled by the same factor. With a final title colour of (1,
-		// 0.5, 0, 1), at red = 0.4 the title is drawn as (0.4, 0.2, 0, 0.4).
-		float red1 = zavrsniColorNaslov.r * red;
-		float green1 = zavrsniColorNaslov.g * red;
-		float blue1 = zavrsniColorNaslov.b * red;
-		float alpha1 = zavrsniColorNaslov.a * alpha;
-		textUMeniju[0].color = new Color(red1, green1, blue1, alpha1);
+		// 0.5, 0, 1), at vidljivost = 0.4 the title is drawn as (0.4, 0.2, 0, 0.4).
+		float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+		float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+		float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+		float vrednostAlpha = zavrsniColorNaslov.a * alpha;
+		textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
 
 		// Row 0 is the title and takes the title colour. Every row from 1 up to
 		// UKUPAN_BROJ_REDOVA_U_MENIJU takes the text colour.
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-			red1 = zavrsniKolorText.r * red;
-			green1 = zavrsniKolorText.g * red;
-			blue1 = zavrsniKolorText.b * red;
-			alpha1 = zavrsniKolorText.a * alpha;
-			textUMeniju[i].color = new Color(red1, green1, blue1, alpha1);
+			vrednostCrvene = zavrsniKolorText.r * vidljivost;
+			vrednostZelene = zavrsniKolorText.g * vidljivost;
+			vrednostPlave = zavrsniKolorText.b * vidljivost;
+			vrednostAlpha = zavrsniKolorText.a * alpha;
+			textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		}
 		
 		return animationWasOver;
@@ -166,35 +166,35 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
 		
-		// Fade-out mirrors the fade-in: red = 1 - elapsed / 0.25, clamped to 0. For example, after
-		// 0.1 s red is 0.6. Alpha equals red, so scaling the text alpha by red here matches the
+		// Fade-out mirrors the fade-in: vidljivost = 1 - elapsed / 0.25, clamped to 0. For example, after
+		// 0.1 s vidljivost is 0.6. Alpha equals vidljivost, so scaling the text alpha by vidljivost here matches the
 		// fade-in's scaling by alpha.
-		float red = 1.0f - timeOfAnimationLeaveCurrentLevel / 0.25f;
-		if (red < 0.0f) {
-			red = 0.0f;
+		float vidljivost = 1.0f - timeOfAnimationLeaveCurrentLevel / 0.25f;
+		if (vidljivost < 0.0f) {
+			vidljivost = 0.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		if (timeOfAnimationLeaveCurrentLevel > 0.25f) {
 			animationHasStopped = true;
 		}
-		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
+		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 
-		float red1 = zavrsniColorNaslov.r * red;
-		float green1 = zavrsniColorNaslov.g * red;
-		float blue1 = zavrsniColorNaslov.b * red;
-		float alpha1 = zavrsniColorNaslov.a * red;
-		textUMeniju[0].color = new Color(red1, green1, blue1, alpha1);
+		float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+		float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+		float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+		float vrednostAlpha = zavrsniColorNaslov.a * vidljivost;
+		textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {		
-			red1 = zavrsniKolorText.r * red;
-			green1 = zavrsniKolorText.g * red;
-			blue1 = zavrsniKolorText.b * red;
-			alpha1 = zavrsniKolorText.a * red;
-			textUMeniju[i].color = new Color(red1, green1, blue1, alpha1);
+			vrednostCrvene = zavrsniKolorText.r * vidljivost;
+			vrednostZelene = zavrsniKolorText.g * vidljivost;
+			vrednostPlave = zavrsniKolorText.b * vidljivost;
+			vrednostAlpha = zavrsniKolorText.a * vidljivost;
+			textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		}
 		
 		return animationHasStopped;
@@ -260,15 +260,15 @@ public partial class Level08 : MonoBehaviour {
 	}
 
 
-	public bool MouseOverTimesUp(GameObject xxx) {
-		bool mouseWasOverXXX = false;
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom) {
+		bool misJeIznadDugmeta = false;
 		
-		if (timesUpTryAgain == xxx) {
+		if (timesUpTryAgain == objekatPodKursorom) {
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
-			mouseWasOverXXX = true;
+			misJeIznadDugmeta = true;
 		}
 		
-		return mouseWasOverXXX;
+		return misJeIznadDugmeta;
 	}
 
 
@@ -280,10 +280,10 @@ public partial class Level08 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 for Try Again and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx) {
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat) {
 		int indeksDugmeta = 0;
 		
-		if (timesUpTryAgain == xxx) {
+		if (timesUpTryAgain == kliknutiObjekat) {
 			indeksDugmeta = 1;
 		}
 
@@ -301,30 +301,30 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationTimesUp += Time.deltaTime;
 		
-		float red = timeOfAnimationTimesUp / 0.25f;
-		if (red > 1.0f) {
-			red = 1.0f;
+		float vidljivost = timeOfAnimationTimesUp / 0.25f;
+		if (vidljivost > 1.0f) {
+			vidljivost = 1.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		if (timeOfAnimationTimesUp > 0.25f) {
 			animationWasOver = true;
 		}
-		timesUpPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
+		timesUpPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 
-		float red1 = zavrsniColorNaslov.r * red;
-		float green1 = zavrsniColorNaslov.g * red;
-		float blue1 = zavrsniColorNaslov.b * red;
-		float alpha1 = zavrsniColorNaslov.a * red;
-		textUMeniju[0].color = new Color(red1, green1, blue1, alpha1);
+		float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+		float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+		float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+		float vrednostAlpha = zavrsniColorNaslov.a * vidljivost;
+		textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-			red1 = zavrsniKolorText.r * red;
-			green1 = zavrsniKolorText.g * red;
-			blue1 = zavrsniKolorText.b * red;
-			alpha1 = zavrsniKolorText.a * red;
-			textUMeniju[i].color = new Color(red1, green1, blue1, alpha1);
+			vrednostCrvene = zavrsniKolorText.r * vidljivost;
+			vrednostZelene = zavrsniKolorText.g * vidljivost;
+			vrednostPlave = zavrsniKolorText.b * vidljivost;
+			vrednostAlpha = zavrsniKolorText.a * vidljivost;
+			textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		}
 		
 		return animationWasOver;
@@ -336,31 +336,31 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationTimesUp += Time.deltaTime;
 		
-		float red = 1.0f - timeOfAnimationTimesUp / 0.25f;
-		if (red < 0.0f) {
-			red = 0.0f;
+		float vidljivost = 1.0f - timeOfAnimationTimesUp / 0.25f;
+		if (vidljivost < 0.0f) {
+			vidljivost = 0.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		if (timeOfAnimationTimesUp > 0.25f) {
 			animationHasStopped = true;
 		}
-		timesUpPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
+		timesUpPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 
-		float red1 = zavrsniColorNaslov.r * red;
-		float green1 = zavrsniColorNaslov.g * red;
-		float blue1 = zavrsniColorNaslov.b * red;
-		float alpha1 = zavrsniColorNaslov.a * red;
-		textUMeniju[0].color = new Color(red1, green1, blue1, alpha1);
+		float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+		float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+		float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+		float vrednostAlpha = zavrsniColorNaslov.a * vidljivost;
+		textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {		
-			red1 = zavrsniKolorText.r * red;
-			green1 = zavrsniKolorText.g * red;
-			blue1 = zavrsniKolorText.b * red;
-			alpha1 = zavrsniKolorText.a * red;
-			textUMeniju[i].color = new Color(red1, green1, blue1, alpha1);
+			vrednostCrvene = zavrsniKolorText.r * vidljivost;
+			vrednostZelene = zavrsniKolorText.g * vidljivost;
+			vrednostPlave = zavrsniKolorText.b * vidljivost;
+			vrednostAlpha = zavrsniKolorText.a * vidljivost;
+			textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		}
 		
 		return animationHasStopped;
@@ -409,15 +409,15 @@ public partial class Level08 : MonoBehaviour {
 	}
 
 
-	public bool MouseOverLevelFinished(GameObject xxx) {
-		bool mouseWasOverXXX = false;
+	public bool MouseOverLevelFinished(GameObject objekatPodKursorom) {
+		bool misJeIznadDugmeta = false;
 		
-		if (levelFinishedContinue == xxx) {
+		if (levelFinishedContinue == objekatPodKursorom) {
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
-			mouseWasOverXXX = true;
+			misJeIznadDugmeta = true;
 		}
 		
-		return mouseWasOverXXX;
+		return misJeIznadDugmeta;
 	}
 
 
@@ -429,10 +429,10 @@ public partial class Level08 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 for Continue and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat) {
 		int indeksDugmeta = 0;
 		
-		if (levelFinishedContinue == xxx) {
+		if (levelFinishedContinue == kliknutiObjekat) {
 			indeksDugmeta = 1;
 		}
 		
@@ -454,34 +454,34 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationLevelFinished += Time.deltaTime;
 		
-		float red = timeOfAnimationLevelFinished / 0.25f;
-		if (red > 1.0f) {
-			red = 1.0f;
+		float vidljivost = timeOfAnimationLevelFinished / 0.25f;
+		if (vidljivost > 1.0f) {
+			vidljivost = 1.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		if (timeOfAnimationLevelFinished > 0.25f) {
 			animationWasOver = true;
 		}
-		levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		textLevelCompleted.color = new Color(red, red, red, alpha);
+		levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		textLevelCompleted.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 
-		float red1 = zavrsniColorNaslov.r * red;
-		float green1 = zavrsniColorNaslov.g * red;
-		float blue1 = zavrsniColorNaslov.b * red;
-		float alpha1 = zavrsniColorNaslov.a * alpha;
-		textUMeniju[0].color = new Color(red1, green1, blue1, alpha1);
+		float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+		float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+		float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+		float vrednostAlpha = zavrsniColorNaslov.a * alpha;
+		textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-			red1 = zavrsniKolorText.r * red;
-			green1 = zavrsniKolorText.g * red;
-			blue1 = zavrsniKolorText.b * red;
-			alpha1 = zavrsniKolorText.a * alpha;
-			textUMeniju[i].color = new Color(red1, green1, blue1, alpha1);
+			vrednostCrvene = zavrsniKolorText.r * vidljivost;
+			vrednostZelene = zavrsniKolorText.g * vidljivost;
+			vrednostPlave = zavrsniKolorText.b * vidljivost;
+			vrednostAlpha = zavrsniKolorText.a * alpha;
+			textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		}
 		
 		return animationWasOver;
@@ -498,17 +498,17 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationLevelFinished += Time.deltaTime;
 		
-		float red = timeOfAnimationLevelFinished / 0.25f;
-		if (red > 1.0f) {
-			red = 1.0f;
+		float vidljivost = timeOfAnimationLevelFinished / 0.25f;
+		if (vidljivost > 1.0f) {
+			vidljivost = 1.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		if (timeOfAnimationLevelFinished > 0.25f) {
 			animationWasOver = true;
 		}
 
-		levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
+		levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 		
 		return animationWasOver;
 	}
@@ -523,38 +523,38 @@ public partial class Level08 : MonoBehaviour {
 		
 		timeOfAnimationLevelFinished += Time.deltaTime;
 		
-		float red = 1.0f - timeOfAnimationLevelFinished / 0.25f;
-		if (red < 0.0f) {
-			red = 0.0f;
+		float vidljivost = 1.0f - timeOfAnimationLevelFinished / 0.25f;
+		if (vidljivost < 0.0f) {
+			vidljivost = 0.0f;
 		}
-		float alpha = red;
+		float alpha = vidljivost;
 		
 		if (timeOfAnimationLevelFinished > 0.25f) {
 			animationHasStopped = true;
 		}
-		levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(red, red, red, alpha);
-		textLevelCompleted.color = new Color(red, red, red, alpha);
+		levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
+		textLevelCompleted.color = new Color(vidljivost, vidljivost, vidljivost, alpha);
 
-		float red1 = zavrsniColorNaslov.r * red;
-		float green1 = zavrsniColorNaslov.g * red;
-		float blue1 = zavrsniColorNaslov.b * red;
-		float alpha1 = zavrsniColorNaslov.a * alpha;
-		textUMeniju[0].color = new Color(red1, green1, blue1, alpha1);
+		float vrednostCrvene = zavrsniColorNaslov.r * vidljivost;
+		float vrednostZelene = zavrsniColorNaslov.g * vidljivost;
+		float vrednostPlave = zavrsniColorNaslov.b * vidljivost;
+		float vrednostAlpha = zavrsniColorNaslov.a * alpha;
+		textUMeniju[0].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {		
-			red1 = zavrsniKolorText.r * red;
-			green1 = zavrsniKolorText.g * red;
-			blue1 = zavrsniKolorText.b * red;
-			alpha1 = zavrsniKolorText.a * alpha;
-			textUMeniju[i].color = new Color(red1, green1, blue1, alpha1);
+			vrednostCrvene = zavrsniKolorText.r * vidljivost;
+			vrednostZelene = zavrsniKolorText.g * vidljivost;
+			vrednostPlave = zavrsniKolorText.b * vidljivost;
+			vrednostAlpha = zavrsniKolorText.a * alpha;
+			textUMeniju[i].color = new Color(vrednostCrvene, vrednostZelene, vrednostPlave, vrednostAlpha);
 		}
 		
 		return animationHasStopped;
@@ -654,7 +654,7 @@ public partial class Level08 : MonoBehaviour {
 
 		// These per-frame arrays are reset over a fixed 1000 entries, so each must have at least
 		// that many.
-		for (int i = 0; i < 1000; i++) {
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
 			vremeCekanjaZaPrikazPoena[i] = 0.0f;
 			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
 			brojPoenaKojiPrebacujemoUFrame[i] = 0;

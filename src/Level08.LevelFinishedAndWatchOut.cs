@@ -70,7 +70,7 @@ public partial class Level08 : MonoBehaviour {
 			
 		// A queued transfer is credited to the level total once its wait drops below zero, and its
 		// slot is then cleared and idle.
-		for (int i=0; i<1000; i++) {
+		for (int i=0; i<MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
 			if (uTokuVremeZaCekanjeZaPrikazPoena [i]) {
 				vremeCekanjaZaPrikazPoena [i] -= deltaTimeZaBrojPoena;
 
@@ -160,11 +160,11 @@ public partial class Level08 : MonoBehaviour {
 					// The sine bows the path sideways, zero at both ends and largest halfway
 					// through the flight; 3.14 stands in for pi, so the curve ends very close to
 					// zero.
-					float putanjaYAmplituda = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
 
 					// The sideways offset is subtracted for score stars and added for time stars,
 					// so the two streams curve in opposite directions.
-					trenutnaPozicijaZvezdiceIzScoreKoordinataX [i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-putanjaYAmplituda + krajnjaPozicijaZvezdiceIzScoreKoordinataX [i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					trenutnaPozicijaZvezdiceIzScoreKoordinataX [i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-pomakPutanjeX + krajnjaPozicijaZvezdiceIzScoreKoordinataX [i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 					trenutnaPozicijaZvezdiceIzScoreKoordinataY [i] = 544.0f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY [i] - 544.0f) * timeOfAnimationZvezdicaIzScore [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 
 					zvezdicaScore [i].transform.localPosition = new Vector3 (trenutnaPozicijaZvezdiceIzScoreKoordinataX [i], trenutnaPozicijaZvezdiceIzScoreKoordinataY [i], 0);
@@ -195,9 +195,9 @@ public partial class Level08 : MonoBehaviour {
 					timeOfAnimationZvezdicaIzTime [i] = 0.0f;
 					zvezdicaTime [i].SetActive (false);
 				} else {
-					float putanjaYAmplituda = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin (3.14f * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
 
-					trenutnaPozicijaZvezdiceIzTimeKoordinataX [i] = 697.0f + (putanjaYAmplituda + krajnjaPozicijaZvezdiceIzTimeKoordinataX [i] - 697.0f) * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					trenutnaPozicijaZvezdiceIzTimeKoordinataX [i] = 697.0f + (pomakPutanjeX + krajnjaPozicijaZvezdiceIzTimeKoordinataX [i] - 697.0f) * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 					trenutnaPozicijaZvezdiceIzTimeKoordinataY [i] = 544.0f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY [i] - 544.0f) * timeOfAnimationZvezdicaIzTime [i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 
 					zvezdicaTime [i].transform.localPosition = new Vector3 (trenutnaPozicijaZvezdiceIzTimeKoordinataX [i], trenutnaPozicijaZvezdiceIzTimeKoordinataY [i], 0);
@@ -379,7 +379,7 @@ public partial class Level08 : MonoBehaviour {
 			
 		cekamoPrikazPoena = false;
 
-		for (int i=0; i<1000; i++) {
+		for (int i=0; i<MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
 			if (uTokuVremeZaCekanjeZaPrikazPoena [i] == true) {
 				cekamoPrikazPoena = true;
 			}
@@ -393,14 +393,14 @@ public partial class Level08 : MonoBehaviour {
 		int minutiVreme = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
 		int sekundiVreme = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
 
-		int cifraSekundiDecimale = sekundiVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int cifraSekundiJedinice = sekundiVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int cifraSekundiJedinice = sekundiVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int cifraSekundiDesetice = sekundiVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-		int cifraMinutiDecimale = minutiVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int cifraMinutiJedinice = minutiVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int cifraMinutiJedinice = minutiVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int cifraMinutiDesetice = minutiVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
 
-		textTime.text = "Time:   " + Convert.ToString(cifraMinutiJedinice) + Convert.ToString(cifraMinutiDecimale) + ":" + Convert.ToString(cifraSekundiJedinice) + Convert.ToString(cifraSekundiDecimale);
+		textTime.text = "Time:   " + Convert.ToString(cifraMinutiDesetice) + Convert.ToString(cifraMinutiJedinice) + ":" + Convert.ToString(cifraSekundiDesetice) + Convert.ToString(cifraSekundiJedinice);
 
 		// The player's score and star count are saved only on the frame that reports every
 		// animation done, and again on each later call that still reports done.
@@ -445,17 +445,17 @@ public partial class Level08 : MonoBehaviour {
 	/// Hovering swaps the OK button to sprite 1 of mustraWatchOutOK; MouseNotOverWatchOut swaps it
 	/// back to sprite 0.
 	/// </summary>
-	public bool MouseOverWatchOut (GameObject xxx) {
-		bool mouseIznadIksa;
+	public bool MouseOverWatchOut (GameObject objekatPodKursorom) {
+		bool misJeIznadDugmeta;
 
-		mouseIznadIksa = false;
+		misJeIznadDugmeta = false;
 
-		if (watchOutOK == xxx) {
+		if (watchOutOK == objekatPodKursorom) {
 			watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer> ().sprite;
-			mouseIznadIksa = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return(mouseIznadIksa);
+		return(misJeIznadDugmeta);
 	}
 
 	public void MouseNotOverWatchOut() {
@@ -465,16 +465,16 @@ public partial class Level08 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 only when the clicked object is the popup's OK button, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut (GameObject xxx) {
-		int tutorialOpcija;
+	public int PritisnutoDugmeWatchOut (GameObject kliknutiObjekat) {
+		int okPritisnutaWatchOut;
 
-		tutorialOpcija = 0;
+		okPritisnutaWatchOut = 0;
 
-		if (watchOutOK == xxx) {
-			tutorialOpcija = 1;
+		if (watchOutOK == kliknutiObjekat) {
+			okPritisnutaWatchOut = 1;
 		}
 
-		return(tutorialOpcija);
+		return(okPritisnutaWatchOut);
 	}
 
 
@@ -677,29 +677,29 @@ public partial class Level08 : MonoBehaviour {
 	}
 
 	//RELAXED MODE KODIRANJE
-	public bool MouseOverRelaxedMode (GameObject xxx) {
-		bool mouseIznadIksa;
+	public bool MouseOverRelaxedMode (GameObject objekatPodKursorom) {
+		bool misJeIznadDugmeta;
 
-		mouseIznadIksa = false;
+		misJeIznadDugmeta = false;
 
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == objekatPodKursorom) {
 			relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer> ().sprite;
-			mouseIznadIksa = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return(mouseIznadIksa);
+		return(misJeIznadDugmeta);
 	}
 
 	public void MouseNotOverRelaxedMode() {
 		relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode (GameObject xxx) {
+	public int PritisnutoDugmeRelaxedMode (GameObject kliknutiObjekat) {
 		int opcijaRelaxedMode;
 
 		opcijaRelaxedMode = 0;
 
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == kliknutiObjekat) {
 			opcijaRelaxedMode = 1;
 		}
 

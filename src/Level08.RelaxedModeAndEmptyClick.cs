@@ -11,7 +11,7 @@ public partial class Level08 : MonoBehaviour
     /// </summary>
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool istekloVreme = false;
+        bool animacijaZavrsena = false;
 
         timeOfAnimationRelaxedMode += Time.deltaTime;
         // Linear fade over 0.25 s: at 0.1 s visibility is 1 - 0.1/0.25 = 0.6, and from 0.25 s on
@@ -27,7 +27,7 @@ public partial class Level08 : MonoBehaviour
         // frame drawn fully transparent first.
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
-            istekloVreme = true;
+            animacijaZavrsena = true;
         }
 
         relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(vidljivost, vidljivost, vidljivost, vidljivostAlfaKanala);
@@ -59,7 +59,7 @@ public partial class Level08 : MonoBehaviour
             }
         }
 
-        return istekloVreme;
+        return animacijaZavrsena;
     }
     public void AktivirajRelaxedMode(String[] stringoviRelaxedMode, int fontSizeNaslov, int fontSizeText)
     {

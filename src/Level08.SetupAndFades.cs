@@ -150,10 +150,10 @@ public partial class Level08 : MonoBehaviour
 	
 	private bool[] animacijaUTokuTimeLevelCompleted = new bool[70];
 	
-	private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+	private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	
-	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-	private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	
 	//*******************************************
 	//		IINICIJALIZACIJA GAMEOBJECT 
@@ -227,10 +227,10 @@ public partial class Level08 : MonoBehaviour
 		// so star 0 has 1.0 and star 7 has 0.44.
 		for (int i = 0; i < 8; i++)
 		{
-			float vrednostPomeranja = i * 0.08f;
+			float smanjenjeAlfe = i * 0.08f;
 			trenutnaPozicijaXZvezdiceZaHint[i] = -927;
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512;
-			alphaZvezdiceZaHint[i] = 1.0f - vrednostPomeranja;
+			alphaZvezdiceZaHint[i] = 1.0f - smanjenjeAlfe;
 		}
 		
 		// The star sizes get smaller along the trail. Slots 0, 1 and 3 borrow the values of other
@@ -559,20 +559,20 @@ public partial class Level08 : MonoBehaviour
 	{
         for (int predmet = 0; predmet < UKUPAN_BROJ_PREDMETA; ++predmet)
         {
-            float panduranDebeline = 0.0f;
-            string panduranIspis = imenaSvihPredmeta[predmet];
-            foreach (char panduranKarakter in panduranIspis)
+            float sirinaIspisa = 0.0f;
+            string imePredmeta = imenaSvihPredmeta[predmet];
+            foreach (char karakter in imePredmeta)
             {
-                panduranDebeline += PROSECNA_SIRINA_SLOVA;
+                sirinaIspisa += PROSECNA_SIRINA_SLOVA;
             }
-            if (panduranDebeline > 411.1111f)
+            if (sirinaIspisa > 411.1111f)
             {
                 sirinaIspisaPredmetaUPixelima[predmet] = SIRINA_ZA_ISPIS_IMENA_PREDMETA;
-                scaleIspisaPredmeta[predmet] = (333.0f) / panduranDebeline;
+                scaleIspisaPredmeta[predmet] = (333.0f) / sirinaIspisa;
             }
             else
             {
-                sirinaIspisaPredmetaUPixelima[predmet] = panduranDebeline;
+                sirinaIspisaPredmetaUPixelima[predmet] = sirinaIspisa;
                 scaleIspisaPredmeta[predmet] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
             }
         }

@@ -52,7 +52,7 @@ public partial class Level09 : MonoBehaviour
 	/// </summary>
 	public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
 	{
-		bool			cheatOnSto0Jedan	= cheatOn;
+		bool			daLiJeCheatUkljucen	= cheatOn;
 		bool			daLiJeFadeGotov     = false;
 		float 			vrednostVidljivosti;
 		float 			alfaVrednostVidljivosti;
@@ -110,8 +110,8 @@ public partial class Level09 : MonoBehaviour
 		{
 			// Each hint star keeps its own relative opacity. The fade alpha scales it but never
 			// raises it above alphaZvezdiceZaHint[j].
-			float alfaaa  =  alfaVrednostVidljivosti * alphaZvezdiceZaHint[j];
-			zvezdicaZaHint[j].GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alfaaa);
+			float alphaZvezdice  =  alfaVrednostVidljivosti * alphaZvezdiceZaHint[j];
+			zvezdicaZaHint[j].GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alphaZvezdice);
 		}
 		
 		// Slot i of ispisPredmeta shows item nizIndexaDaLiSeTraziDatiPredmet[i], so that array
@@ -120,7 +120,7 @@ public partial class Level09 : MonoBehaviour
 		{
 			// In cheat mode a found item's name stays visible in red. Otherwise a found name is
 			// made fully transparent at once instead of fading.
-			if(cheatOnSto0Jedan == true)
+			if(daLiJeCheatUkljucen == true)
 			{
 				if(currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
@@ -203,8 +203,8 @@ public partial class Level09 : MonoBehaviour
 		}
 		for(int j = 0; j < 8; j++)
 		{
-			float alfaaa  =  alfaVrednostVidljivosti * alphaZvezdiceZaHint[j];
-			zvezdicaZaHint[j].GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alfaaa);
+			float alphaZvezdice  =  alfaVrednostVidljivosti * alphaZvezdiceZaHint[j];
+			zvezdicaZaHint[j].GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alphaZvezdice);
 		}
 		
 
@@ -220,7 +220,7 @@ public partial class Level09 : MonoBehaviour
 	public bool LevelFadeInImenaPredmeta(bool cheatOn)
 	{
 		bool			daLiJeFadeGotov     = false;
-		bool			cheatOnSto0Jedan	= cheatOn;
+		bool			daLiJeCheatUkljucen	= cheatOn;
 		
 		
 		float[] 		vrednostVidljivostiImenaPredmeta 		= new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -242,7 +242,7 @@ public partial class Level09 : MonoBehaviour
 		{
 			// Before its delay the value is negative and is clamped to 0 below. After the fade
 			// time it is clamped to 1.
-			vrednostVidljivostiImenaPredmeta[j] = (timeOfAnimationFadeIn - (j*KASNJENJE_ISPISA_SLEDECEG_PREDMETA)) / ((float)(UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA)); // nakon kasnjenja pojavljivanja novog predmeta, izraz kada je 0 ili veci od nule, gubi smisao
+			vrednostVidljivostiImenaPredmeta[j] = (timeOfAnimationFadeIn - (j*KASNJENJE_ISPISA_SLEDECEG_PREDMETA)) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA; // nakon kasnjenja pojavljivanja novog predmeta, izraz kada je 0 ili veci od nule, gubi smisao
 			if(vrednostVidljivostiImenaPredmeta[j] < 0.0f)
 			{
 				vrednostVidljivostiImenaPredmeta[j] =0.0f;
@@ -273,12 +273,12 @@ public partial class Level09 : MonoBehaviour
 			// shrinks below normal size.
 			if(timeZaIspisImenaPredmeta[j] < 0.72f)
 			{
-				vrednostPojedinacnogUvecanja[j] = 0.8f + (0.5f)*timeZaIspisImenaPredmeta[j]/((float)UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA);
+				vrednostPojedinacnogUvecanja[j] = 0.8f + (0.5f)*timeZaIspisImenaPredmeta[j]/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 				
 			}
 			else
 			{
-				vrednostPojedinacnogUvecanja[j] = UVECANJE_ZVEZDICE123 - (0.10f)*(timeZaIspisImenaPredmeta[j] - 0.72f)/0.39999998f/((float)UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA);
+				vrednostPojedinacnogUvecanja[j] = UVECANJE_ZVEZDICE123 - (0.10f)*(timeZaIspisImenaPredmeta[j] - 0.72f)/0.39999998f/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 				if(vrednostPojedinacnogUvecanja[j] < 1.0f)
 				{
 					vrednostPojedinacnogUvecanja[j] = 1.0f;
@@ -299,7 +299,7 @@ public partial class Level09 : MonoBehaviour
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			if(cheatOnSto0Jedan == true)
+			if(daLiJeCheatUkljucen == true)
 			{
 				if(currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
@@ -336,7 +336,7 @@ public partial class Level09 : MonoBehaviour
 	/// </summary>
 	public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
 	{
-		bool			cheatOnSto0Jedan	= cheatOn;
+		bool			daLiJeCheatUkljucen	= cheatOn;
 		bool			daLiJeFadeGotov     = false;
 
 		float 			vrednostVidljivosti;
@@ -377,7 +377,7 @@ public partial class Level09 : MonoBehaviour
 			predmeti[i].GetComponent<Renderer>().material.color			= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alfaVrednostVidljivosti);
 			// Outside cheat mode the cheat circles are not touched. In cheat mode only the circles
 			// of items that are sought and not yet found fade with the scene.
-			if(cheatOnSto0Jedan == true) 
+			if(daLiJeCheatUkljucen == true) 
 			{
 				if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 				{
@@ -397,7 +397,7 @@ public partial class Level09 : MonoBehaviour
 		}
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			if(cheatOnSto0Jedan == true)
+			if(daLiJeCheatUkljucen == true)
 			{
 				if(currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
@@ -435,8 +435,8 @@ public partial class Level09 : MonoBehaviour
 		  
 		for(int j = 0; j < 8; j++)
 		{
-			float alfaaa  =  alfaVrednostVidljivosti * alphaZvezdiceZaHint[j];
-			zvezdicaZaHint[j].GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alfaaa);
+			float alphaZvezdice  =  alfaVrednostVidljivosti * alphaZvezdiceZaHint[j];
+			zvezdicaZaHint[j].GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alphaZvezdice);
 		}
 		
 		zanimacijaLeptir.GetComponent<Renderer>().material.color	= new Color(vrednostVidljivosti, vrednostVidljivosti, vrednostVidljivosti, alfaVrednostVidljivosti);
@@ -453,8 +453,8 @@ public partial class Level09 : MonoBehaviour
 	/// </summary>
 	public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
 	{
-		bool			cheatOnSto0Jedan	= cheatOn;
-		int 			cheatOnSwitchSto0DevetDevet = cheatOnSwitch;
+		bool			daLiJeCheatUkljucen	= cheatOn;
+		int 			cheatOnSwitchLocal = cheatOnSwitch;
 		// The timed or relaxed mode is read first, since the time text below depends on it in
 		// every branch.
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
@@ -464,24 +464,24 @@ public partial class Level09 : MonoBehaviour
 		}
 		else
 		{
-			if(cheatOnSto0Jedan == false)
+			if(daLiJeCheatUkljucen == false)
 			{
 				currentPlayerBrojPoena		= 0;
 				currentPlayerOsvojenBrojZvezdica	= 0;
 				brojZvezdica					= 0;
 				currentPlayerPreostaloVreme	= UKUPNO_VREME_IGRANJA_TIMED_MODE;
-				currentPlayerFloatPreostaloVreme = (float)UKUPNO_VREME_IGRANJA_TIMED_MODE;
+				currentPlayerFloatPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 				
 				
 				// Random pick of distinct indices by rejection. UKUPAN_BROJ_PREDMETA must be at
 				// least UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE, or this loop never ends.
 				int brojac = 0;
-				int[] predmeti				=  new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+				int[] odabraniPredmeti				=  new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 				for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 				{
 					// -100 marks an empty slot. Random.Range(0, n) for ints only returns 0 to n-1,
 					// so the marker can never match a drawn index.
-					predmeti[i] = -100;
+					odabraniPredmeti[i] = -100;
 				}
 				while(brojac < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
 				{
@@ -490,11 +490,11 @@ public partial class Level09 : MonoBehaviour
 
 					for(int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 					{
-						if(predmeti[i] == broj) dozvoljenoJeUbacivanjeBroja = false;
+						if(odabraniPredmeti[i] == broj) dozvoljenoJeUbacivanjeBroja = false;
 					} 
 					if(dozvoljenoJeUbacivanjeBroja == true)
 					{
-						predmeti[brojac] = broj;
+						odabraniPredmeti[brojac] = broj;
 
 						brojac++;
 					}
@@ -508,20 +508,20 @@ public partial class Level09 : MonoBehaviour
 					currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 					for(int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
 					{
-						if(i == predmeti[j])
+						if(i == odabraniPredmeti[j])
 						{
 							currentPlayerDaLiSeTraziDatiPredmet[i] = 1; // 1 je TRUE
 						}
 					}
 				}
 			}
-			else if(cheatOnSto0Jedan == true)
+			else if(daLiJeCheatUkljucen == true)
 			{
 				currentPlayerBrojPoena		= 0;
 				currentPlayerOsvojenBrojZvezdica	= 0;
 				brojZvezdica					= 0;
 				currentPlayerPreostaloVreme	= UKUPNO_VREME_IGRANJA_TIMED_MODE;
-				currentPlayerFloatPreostaloVreme = (float)UKUPNO_VREME_IGRANJA_TIMED_MODE;
+				currentPlayerFloatPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 				
 
 				for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
@@ -532,7 +532,7 @@ public partial class Level09 : MonoBehaviour
 				// The cheat picks a fixed consecutive block. For example, with switch 2 and 5
 				// sought items, the indices are 10 to 14. (switch+1) times the count must not
 				// exceed UKUPAN_BROJ_PREDMETA.
-				for(int i = cheatOnSwitchSto0DevetDevet * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitchSto0DevetDevet+1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+				for(int i = cheatOnSwitchLocal * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitchLocal+1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 				{
 				currentPlayerDaLiSeTraziDatiPredmet[i] = 1; // 1 je TRUE
 				}
@@ -580,13 +580,13 @@ public partial class Level09 : MonoBehaviour
 		{
 			// Splits the remaining time into two two-digit groups, using these constants as
 			// divisors, and joins them with a colon.
-			int vreme				    =   currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int decimale			    =   currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-			int decimale_u_sekunde	    =   decimale % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int decimale_u_desetine	    =   decimale / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int sekunde_u_sekunde	    =   vreme   % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int sekunde_u_desetine_sek  =   vreme   / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + System.Convert.ToString(sekunde_u_desetine_sek) + System.Convert.ToString(sekunde_u_sekunde) + ":" + System.Convert.ToString(decimale_u_desetine) + System.Convert.ToString(decimale_u_sekunde);
+			int minuti				    =   currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			int sekunde			    =   currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int jediniceSekundi	    =   sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int desetineSekundi	    =   sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int jediniceMinuta	    =   minuti   % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int desetineMinuta  =   minuti   / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
 		}
 
 		textScore.text   = System.Convert.ToString(currentPlayerBrojPoena);
@@ -610,7 +610,7 @@ public partial class Level09 : MonoBehaviour
 	/// </summary>
 	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
 	{
-		int slider = cheatOnSwitch;
+		int cheatOnSwitchLocal = cheatOnSwitch;
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		// Score and time text are set to size 40 here. The other selection method does not change
 		// the font size.
@@ -634,14 +634,14 @@ public partial class Level09 : MonoBehaviour
 		currentPlayerOsvojenBrojZvezdica	= 0;
 		brojZvezdica					= 0;
 		currentPlayerPreostaloVreme	= UKUPNO_VREME_IGRANJA_TIMED_MODE;
-		currentPlayerFloatPreostaloVreme = (float)UKUPNO_VREME_IGRANJA_TIMED_MODE;
+		currentPlayerFloatPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
 			currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;	
 		}
-		for(int i = slider * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (slider+1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		for(int i = cheatOnSwitchLocal * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitchLocal+1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
         	currentPlayerDaLiSeTraziDatiPredmet[i] = 1; // 1 je TRUE
 		}
@@ -690,13 +690,13 @@ public partial class Level09 : MonoBehaviour
 		}
 		else
 		{
-			int vreme				    =   currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int decimale			    =   currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-			int decimale_u_sekunde	    =   decimale % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int decimale_u_desetine	    =   decimale / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int sekunde_u_sekunde	    =   vreme   % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int sekunde_u_desetine_sek  =   vreme   / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + System.Convert.ToString(sekunde_u_desetine_sek) + System.Convert.ToString(sekunde_u_sekunde) + ":" + System.Convert.ToString(decimale_u_desetine) + System.Convert.ToString(decimale_u_sekunde);
+			int minuti				    =   currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			int sekunde			    =   currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int jediniceSekundi	    =   sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int desetineSekundi	    =   sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int jediniceMinuta	    =   minuti   % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int desetineMinuta  =   minuti   / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
 		}
 
 		textScore.text   = System.Convert.ToString(currentPlayerBrojPoena);
@@ -732,57 +732,57 @@ public partial class Level09 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Returns true when xxx is a sought, unfound item or a button that reacted. A button under the
+	/// Returns true when objekatPodKursorom is a sought, unfound item or a button that reacted. A button under the
 	/// pointer gets its highlighted sprite and the other buttons are reset to normal.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject objekatPodKursorom)
 	{
 		
-		int kontrolnaVrednost				= 0;
+		int pomeraj				= 0;
 		// The zoom sprites come in pairs: indices 0 and 1 while zoom is off, 2 and 3 while zoom is
 		// on. In each pair, +1 is the highlighted look.
 		if(zumiranjeUkljuceno) 
 			{
-				kontrolnaVrednost = 2;
+				pomeraj = 2;
 			}
-		bool vraceneVrednost				= false;
+		bool ret				= false;
 		
 		// Items that are not sought, or are already found, never count as hovered.
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if((predmeti[i] == xxx) && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
+			if((predmeti[i] == objekatPodKursorom) && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
 			{
-				vraceneVrednost =  true;
+				ret =  true;
 			}
 		}
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite			= mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite			        = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite			        = mustraZoomIn[kontrolnaVrednost].GetComponent<SpriteRenderer>().sprite;
-            vraceneVrednost 										= true;
+            zoomIn.GetComponent<SpriteRenderer>().sprite			        = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
+            ret 										= true;
         }
-        if(zoomIn == xxx)
+        if(zoomIn == objekatPodKursorom)
 		{
-			zoomIn.GetComponent<SpriteRenderer>().sprite			= mustraZoomIn[kontrolnaVrednost+1].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite			= mustraZoomIn[pomeraj+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite	= mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite			= mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-			vraceneVrednost 										= true;
+			ret 										= true;
 		}
 		// The hint button reacts only if the room has a hint. It lights up and returns true only
 		// when fully charged, but the other buttons are reset either way.
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji())
+		if(hintHint == objekatPodKursorom && DaLiPostojiHintUProstoriji())
 		{
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
 			{
 				hintHint.GetComponent<SpriteRenderer>().sprite		= mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-				vraceneVrednost 									= true;
+				ret 									= true;
 			}
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite	= mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-			zoomIn.GetComponent<SpriteRenderer>().sprite			= mustraZoomIn[kontrolnaVrednost].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite			= mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
 			
 		}
-		return vraceneVrednost;
+		return ret;
 
 	}
 }

@@ -21,13 +21,13 @@ public partial class Level09 : MonoBehaviour{
   /// Returns true only when the cursor is over the zoom button; the other two buttons are set back
   /// to their normal sprites.
   /// </summary>
-  public bool MouseOverZoomIn(GameObject clickplace){
+  public bool MouseOverZoomIn(GameObject objekatPodKursorom){
     int pomeraj = 0;
     if(zumiranjeUkljuceno){
       pomeraj = 2;
     }
     bool cursorPrelaziPreko = false;
-    if(zoomIn == clickplace){
+    if(zoomIn == objekatPodKursorom){
       zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj+1].GetComponent<SpriteRenderer>().sprite;
       backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
       hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -50,20 +50,20 @@ public partial class Level09 : MonoBehaviour{
   /// Returns -10 for nothing, 101 for hint (only when the room has a hint), 109 for back, 102 for
   /// zoom, or an item index. Later checks override earlier ones, so an item match wins.
   /// </summary>
-  public int PritisnutoDugme(GameObject clickplace){
+  public int PritisnutoDugme(GameObject kliknutiObjekat){
     int vratiSeDugme = -10;
-    if(hintHint == clickplace && DaLiPostojiHintUProstoriji()){
+    if(hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji()){
       vratiSeDugme = 101;
     }
-    if(backToMainMenu == clickplace){
+    if(backToMainMenu == kliknutiObjekat){
       vratiSeDugme = 109;
     }
-    if(zoomIn == clickplace){
+    if(zoomIn == kliknutiObjekat){
       vratiSeDugme = 102;
     }
     for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
       // An item counts only while it is sought (1) and not yet found (0).
-      if(predmeti[i] == clickplace && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
+      if(predmeti[i] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
         vratiSeDugme = i;
       }
     }
@@ -77,7 +77,7 @@ public partial class Level09 : MonoBehaviour{
   /// transparent.
   /// </summary>
   public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn){
-    bool da = cheatOn;
+    bool daLiJeCheatUkljucen = cheatOn;
     currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
     int index=-1;
     for(int j=i;j>=0;j--){
@@ -85,7 +85,7 @@ public partial class Level09 : MonoBehaviour{
         index++;
       }
     }
-    if(da){
+    if(daLiJeCheatUkljucen){
       ispisPredmeta[index].color = new Color(1f,0f,0f,1f);
       krugZaVaranje[i].SetActive(false);
     }else{
@@ -116,8 +116,8 @@ public partial class Level09 : MonoBehaviour{
           animacija1UToku[i] = false;
           animacija2UToku[i] = true;
           timeOfAnimation2[i] = 0;
-          float locScale = 1f*vrednostZumiranja;
-          predmeti[i].transform.localScale = new Vector3(locScale,locScale,1);
+          float skala = 1f*vrednostZumiranja;
+          predmeti[i].transform.localScale = new Vector3(skala,skala,1);
         }else{
           float scale = (1f+PROCENAT_UVECANJA_ANIMACIJA_1*timeOfAnimation1[i]/UKUPNO_VREME_ANIMIRANJA_1)*vrednostZumiranja;
           predmeti[i].transform.localScale = new Vector3(scale,scale,1);
@@ -136,8 +136,8 @@ public partial class Level09 : MonoBehaviour{
           PostaviParametreZaPocetakAnimacijePoena(i);
         }else{
           float scale;
-          float locScale = (1f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;
-          scale = locScale - locScale*timeOfAnimation2[i]/UKUPNO_VREME_ANIMIRANJA_2;
+          float najvecaSkala = (1f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;
+          scale = najvecaSkala - najvecaSkala*timeOfAnimation2[i]/UKUPNO_VREME_ANIMIRANJA_2;
           predmeti[i].transform.localScale = new Vector3(scale,scale,1);
           float angle = timeOfAnimation2[i]*1500f;
           predmeti[i].transform.localEulerAngles = new Vector3(0,0,angle);
@@ -341,9 +341,9 @@ public partial class Level09 : MonoBehaviour{
         animiranjeScore = false;
         textScore.fontSize = 40;
       }else{
-        float size;
-        size = 1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
-        textScore.fontSize = (int)(size*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+        float procenat;
+        procenat = 1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
+        textScore.fontSize = (int)(procenat*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
       }
     }
   }
@@ -360,28 +360,28 @@ public partial class Level09 : MonoBehaviour{
         currentPlayerFloatPreostaloVreme -= Time.deltaTime;
         // The float is truncated, so the text only changes when a whole unit has passed.
         currentPlayerPreostaloVreme = (int)(currentPlayerFloatPreostaloVreme);
-        int locSec = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-        int locMilSec = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
-        int locSecSec = locMilSec%UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int locSecMin = locMilSec/UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int locSecReferenceSec = locSec%UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int locSecReferenceMin = locSec/UKUPAN_BROJ_REDOVA_U_MENIJU;
-        textTime.text = "Time:   "+Convert.ToString(locSecReferenceMin)+Convert.ToString(locSecReferenceSec)+":"+Convert.ToString(locSecMin)+Convert.ToString(locSecSec);
+        int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
+        int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+        int jediniceSekundi = sekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceMinuta = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
+        textTime.text = "Time:   "+Convert.ToString(desetineMinuta)+Convert.ToString(jediniceMinuta)+":"+Convert.ToString(desetineSekundi)+Convert.ToString(jediniceSekundi);
       }
     }
   }
 
   public void PostaviPocetneVrednostiZaZanimacijuLeptir(){
-    int redniBrojLeptira;
+    int randomBroj;
     // The int overload of Random.Range excludes its upper bound, so this gives 0 to 99. The two
     // comparisons below pick exactly one of the two butterflies.
-    redniBrojLeptira = UnityEngine.Random.Range(0,100);
+    randomBroj = UnityEngine.Random.Range(0,100);
     zanimacijaUTokuLeptir = true;
     timeOfAnimationZanimacijeLeptir = 0;
     protekloVremeOdPrethodneZanimacijeLeptir = 0;
     scaleLeptir = SCALE_NORMAL_LEPTIR*vrednostZumiranja;
 
-    if(redniBrojLeptira < MAX_BROJ_ZVEZDICA_PO_POENU){
+    if(randomBroj < MAX_BROJ_ZVEZDICA_PO_POENU){
       redniBrojZanimacijeLeptir = 1;
       protekloVremeNakonPromeneSmeraLeptira = 0;
       pocetnaPozicijaXZanimacijeLeptir = 1300f;
@@ -394,7 +394,7 @@ public partial class Level09 : MonoBehaviour{
       zanimacijaLeptir.transform.localPosition = new Vector3(trenutnaPozicijaXZanimacijeLeptir,trenutnaPozicijaYZanimacijeLeptir,0);
       zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir,scaleLeptir,1);
     }
-    if(redniBrojLeptira >= MAX_BROJ_ZVEZDICA_PO_POENU){
+    if(randomBroj >= MAX_BROJ_ZVEZDICA_PO_POENU){
       redniBrojZanimacijeLeptir = 2;
       protekloVremeNakonPromeneSmeraLeptira = 0;
       pocetnaPozicijaXZanimacijeLeptir = -1300f;
@@ -492,7 +492,6 @@ public partial class Level09 : MonoBehaviour{
     if(trenutnoVremePunjenjaHint > UKUPNO_VREME_PUNJENJA_HINT){
       trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
     }
-    float procenatPunjenjaHint = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
-    buttonZaHint.image.fillAmount = procenatPunjenjaHint;
+    buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
   }
 }

@@ -342,7 +342,7 @@ public partial class Level09 : MonoBehaviour {
 		int pomProm6;
 
 
-		int tempPerMaxBrojPoena;
+		int nivoIzFajla;
 
 
 		///////////////////////////////////////////////////////
@@ -377,10 +377,10 @@ public partial class Level09 : MonoBehaviour {
 
 		if (levelZavrsen == 1) {			// ovde se izvrsava kad je levelZavrsen..
 			// Level Completed pre je bio 100 * podaci[20] + 10 * podaci[21] + podaci[22].
-			tempPerMaxBrojPoena = 100 * (podaci[20] - 48) + 10 * (podaci[21] - 48) + (podaci[22] - 48);
+			nivoIzFajla = 100 * (podaci[20] - 48) + 10 * (podaci[21] - 48) + (podaci[22] - 48);
 			// Keeps the stored highest completed level unless the current one is at least as high,
 			// so replaying an earlier level never lowers it.
-			if (tempPerMaxBrojPoena > brojLevela) {
+			if (nivoIzFajla > brojLevela) {
 				tekst += podaci[20];
 				tekst += podaci[21];
 				tekst += podaci[22];
@@ -463,17 +463,17 @@ public partial class Level09 : MonoBehaviour {
 			pomProm1 = currentPlayerPreostaloVreme;
 		}
 
-		int tempZaTimed;
+		int preostaleSekunde;
 		// Seconds are stored as MMSS across fields 33..36, e.g. 754 s gives minutes 12 and seconds
 		// 34, written "1234"; 6000 s or more needs a third minute digit and breaks the width.
-		tempZaTimed = pomProm1%60;
+		preostaleSekunde = pomProm1%60;
 		pomProm0 = pomProm1/60;
 		pomProm1 = pomProm0/10;
 		pomProm0 = pomProm0%10;
 		pomProm2 = pomProm0;
-		pomProm3 = tempZaTimed/10;
-		tempZaTimed = tempZaTimed%10;
-		pomProm4 = tempZaTimed;
+		pomProm3 = preostaleSekunde/10;
+		preostaleSekunde = preostaleSekunde%10;
+		pomProm4 = preostaleSekunde;
 
 		
 		
@@ -570,16 +570,16 @@ public partial class Level09 : MonoBehaviour {
 		}
 		
 
-		// za svaki level pitam da li je tempPoints manji od ostvarenih poena...
+		// za svaki level pitam da li je brojPoenaIzFajla manji od ostvarenih poena...
 		for (i=0; i<UKUPAN_BROJ_NIVOA; i++) {
 			if (i == brojLevela - 1 && levelZavrsen == 1) {
 				// Convert.ToString... samo ukoliko je ispunjen uslov, inace samo dodajem kako je iz fajla...
-				int tempPoints = (1000000 * (podaci[1000+10*i] - 48) + 100000 * (podaci[1000+10*i+1] - 48) + 
+				int brojPoenaIzFajla = (1000000 * (podaci[1000+10*i] - 48) + 100000 * (podaci[1000+10*i+1] - 48) + 
 				                  10000 * (podaci[1000+10*i+2] - 48) + 1000 * (podaci[1000+10*i+3] - 48) + 
 				                  100 * (podaci[1000+10*i+4] - 48) + 10 * (podaci[1000+10*i+5] - 48) + (podaci[1000+10*i+6] - 48));
 				// A higher score is written as seven digits plus "000", which overwrites the
 				// remaining three characters of the record with zeros.
-				if (currentPlayerBrojPoena > tempPoints ) {
+				if (currentPlayerBrojPoena > brojPoenaIzFajla ) {
 					// ovde upisujem nove poene...
 					pomProm1 = currentPlayerBrojPoena;
 					pomProm0 = pomProm1/1000000;
@@ -658,7 +658,7 @@ public partial class Level09 : MonoBehaviour {
 		currentPlayerPreostaloVreme = 600*(podaci[33] - 48) + 60*(podaci[34] - 48) + 10*(podaci[35] - 48) + (podaci[36] - 48);
 		
 		// Keeps a float copy so the countdown can subtract fractional Time.deltaTime.
-		currentPlayerFloatPreostaloVreme = (float)currentPlayerPreostaloVreme;
+		currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
 		
 		// [37] predstavlja Timed/Relaxed mode...
 		currentPlayerTimedRelaxedMode = (podaci[37] - 48);

@@ -345,7 +345,7 @@ public partial class Level09 : MonoBehaviour
         }
 
         // Scale goes linearly from 1 to 2 over 0.5 s. For example, at 0.25 s the scale is 1.5.
-        vrednostZumiranja = 1 + ((float)(timeOfAnimationZoomIn / 0.5f) * 1);
+        vrednostZumiranja = 1 + ((timeOfAnimationZoomIn / 0.5f) * 1);
         if(vrednostZumiranja > 2.0f)
         {
             vrednostZumiranja = 2.0f;
@@ -398,7 +398,7 @@ public partial class Level09 : MonoBehaviour
         }
 
         // Scale goes linearly from 2 back to 1. At 0.25 s the scale is 1.5.
-        vrednostZumiranja = 2 - ((float)(timeOfAnimationZoomIn / 0.5f) * 1);
+        vrednostZumiranja = 2 - ((timeOfAnimationZoomIn / 0.5f) * 1);
         if (vrednostZumiranja < 1.0f)
         {
             vrednostZumiranja = 1.0f;
@@ -470,15 +470,15 @@ public partial class Level09 : MonoBehaviour
             oldMousePosX = mousePosX;
             oldMousePosY = mousePosY;
 
-            Vector3 v1 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            mousePosX = v1.x;
-            mousePosY = v1.y;
+            Vector3 pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            mousePosX = pozicijaMisa.x;
+            mousePosY = pozicijaMisa.y;
         }
         else
         {
-            Vector3 v1 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            mousePosX = v1.x;
-            mousePosY = v1.y;
+            Vector3 pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            mousePosX = pozicijaMisa.x;
+            mousePosY = pozicijaMisa.y;
 
             oldMousePosX = mousePosX;
             oldMousePosY = mousePosY;
@@ -527,10 +527,10 @@ public partial class Level09 : MonoBehaviour
             // The test is against the item's distance from the origin, which the code treats as
             // the screen centre. The delta here is already 0, so this is just the item's absolute
             // position.
-            float temp1 = (float)System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-            float temp2 = (float)System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+            float rastojanjeOdCentraXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+            float rastojanjeOdCentraYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
-            if (temp1 > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
+            if (rastojanjeOdCentraXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
             {
                 if (aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {
@@ -542,7 +542,7 @@ public partial class Level09 : MonoBehaviour
                 }
             }
 
-            if (temp2 > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
+            if (rastojanjeOdCentraYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
             {
                 if (aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {

@@ -66,24 +66,24 @@ public partial class Level09 : MonoBehaviour
 	/// sprite and 0 the normal one. Highlighting one button resets the other, so at most one stays
 	/// lit. For any other object it returns false and leaves both sprites as they were.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
 	{
-		bool found = false;
+		bool misJeIznadDugmeta = false;
 
-		if(leaveCurrentLevelYes == xxx)
+		if(leaveCurrentLevelYes == objekatPodKursorom)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
-			found = true;
+			misJeIznadDugmeta = true;
 		}
-		if(leaveCurrentLevelNo == xxx)
+		if(leaveCurrentLevelNo == objekatPodKursorom)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
-			found = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return found;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverLeaveCurrentLevel()
@@ -95,15 +95,15 @@ public partial class Level09 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for Yes, 2 for No and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
 	{
 		int vrednostKlika = 0;
 
-		if(leaveCurrentLevelYes == xxx)
+		if(leaveCurrentLevelYes == kliknutiObjekat)
 		{
 			vrednostKlika = 1;
 		}
-		if(leaveCurrentLevelNo == xxx)
+		if(leaveCurrentLevelNo == kliknutiObjekat)
 		{
 			vrednostKlika = 2;
 		}
@@ -276,17 +276,17 @@ public partial class Level09 : MonoBehaviour
 		}
 	}
 	
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom)
 	{
-		bool found = false;
+		bool misJeIznadDugmeta = false;
 
-		if(timesUpTryAgain == xxx)
+		if(timesUpTryAgain == objekatPodKursorom)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
-			found = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return found;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverTimesUp()
@@ -294,11 +294,11 @@ public partial class Level09 : MonoBehaviour
 		timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
 	{
 		int vrednostKlika = 0;
 
-		if(timesUpTryAgain == xxx)
+		if(timesUpTryAgain == kliknutiObjekat)
 		{
 			vrednostKlika = 1;
 		}
@@ -444,17 +444,17 @@ public partial class Level09 : MonoBehaviour
 		}
 	}
 
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
 	{
-		bool found = false;
+		bool misJeIznadDugmeta = false;
 
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == objekatPodKursorom)
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
-			found = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return found;
+		return misJeIznadDugmeta;
 	}
 
 	public void MouseNotOverLevelFinished()
@@ -462,11 +462,11 @@ public partial class Level09 : MonoBehaviour
 		levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
 	{
 		int vrednostKlika = 0;
 
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == kliknutiObjekat)
 		{
 			vrednostKlika = 1;
 		}
@@ -702,7 +702,7 @@ public partial class Level09 : MonoBehaviour
 		indexPoslednjeIspusteneZvezdiceTime = 0;
 
 		// Each of the three waiting arrays must hold at least 1000 entries.
-		for(int i = 0; i < 1000; i++)
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			vremeCekanjaZaPrikazPoena[i] = 0;
 			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

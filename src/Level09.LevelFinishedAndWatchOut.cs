@@ -35,15 +35,15 @@ public partial class Level09 : MonoBehaviour {
 
             // Time drains at 400 seconds per second, so about 6 seconds per frame at 60 frames per
             // second. Each drained second is worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-            int vreme = (int)(400.0f * deltaTime);  //animira se brzinom 400 sekundi u sekundi
-            if (vreme > vremeKojeSePrikazujeUTime)
-                vreme = vremeKojeSePrikazujeUTime;
+            int brojSekundiUFrejmu = (int)(400.0f * deltaTime);  //animira se brzinom 400 sekundi u sekundi
+            if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime)
+                brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
 
-            vremeKojeSePrikazujeUTime -= vreme;
+            vremeKojeSePrikazujeUTime -= brojSekundiUFrejmu;
             // Points are queued whenever some time was drained in this frame.
-            if (vreme > 0)
+            if (brojSekundiUFrejmu > 0)
             {
-                brojPoenaKojiSeDodajeSad = vreme * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+                brojPoenaKojiSeDodajeSad = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
                 ukupanPrebaceniBrojPoena += brojPoenaKojiSeDodajeSad;
                 brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiSeDodajeSad;
                 uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
@@ -51,7 +51,7 @@ public partial class Level09 : MonoBehaviour {
             }
         }
         //----
-        for (int i = 0; i < 1000; i++) {
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
             // When a slot's wait runs out, its points go into the Level Completed total. The slot
             // is then cleared so it is never counted twice.
             if (uTokuVremeZaCekanjeZaPrikazPoena[i])
@@ -150,8 +150,8 @@ public partial class Level09 : MonoBehaviour {
                     // mid-flight. This bends the straight line into an arc. Score stars use a
                     // negative amplitude and Time stars a positive one, so the two streams curve
                     // in opposite directions.
-                    float amplitudaPutanje = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-                    trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + ((-amplitudaPutanje) + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+                    trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + ((-pomakPutanjeX) + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     // Y moves linearly from 544 down to the target Y over the flight time.
                     trenutnaPozicijaZvezdiceIzScoreKoordinataY[i] = 544.0f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY[i] - 544.0f) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     zvezdicaScore[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzScoreKoordinataX[i], trenutnaPozicijaZvezdiceIzScoreKoordinataY[i], 0.0f);
@@ -180,8 +180,8 @@ public partial class Level09 : MonoBehaviour {
                 }
                 else
                 {
-                    float amplitudaPutanje = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-                    trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697.0f + ((amplitudaPutanje) + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] - 697.0f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+                    float pomakPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+                    trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697.0f + ((pomakPutanjeX) + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] - 697.0f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     trenutnaPozicijaZvezdiceIzTimeKoordinataY[i] = 544.0f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY[i] - 544.0f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
                     zvezdicaTime[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzTimeKoordinataX[i], trenutnaPozicijaZvezdiceIzTimeKoordinataY[i], 0.0f);
                     alphaZvezdiceIzTime[i] = 1.0f - 0.5f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
@@ -319,7 +319,7 @@ public partial class Level09 : MonoBehaviour {
         }
 
         cekamoPrikazPoena = false;
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             if (uTokuVremeZaCekanjeZaPrikazPoena[i])
                 cekamoPrikazPoena = true;
@@ -329,13 +329,13 @@ public partial class Level09 : MonoBehaviour {
         textScore.text = Convert.ToString(brojPoenaKojiSePrikazujuUScore);
         textLevelCompleted.text = Convert.ToString(brojPoenaIgracaLevelCompleted);
         //----
-        int minuti0 = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-        int sekunde0 = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-        int sekunde1 = sekunde0 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int sekunde2 = sekunde0 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int minuti1 = minuti0 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        int minuti2 = minuti0 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        textTime.text = "Time:   " + Convert.ToString(minuti2) + Convert.ToString(minuti1) + ":" + Convert.ToString(sekunde2) + Convert.ToString(sekunde1);
+        int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+        int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+        int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
 
 
         //leveldone je true kad nema vishe animiranja poena iz score i iz preostalog time-a + kad nema jos neke animacije sa zvezdicama u toku   
@@ -380,13 +380,13 @@ public partial class Level09 : MonoBehaviour {
 }
 
     //----
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject objekatPodKursorom)
     {
         bool returnToCallingScript = false;
 
         // This compares object references, so only the watch-out OK button counts. Sprite slot 1
         // is the hover look and slot 0 the normal look.
-        if (watchOutOK == xxx)
+        if (watchOutOK == objekatPodKursorom)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             returnToCallingScript = true;
@@ -398,12 +398,12 @@ public partial class Level09 : MonoBehaviour {
     {
         watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
     {
         int ifBrojPritisnutogDugmeta = 0;
 
         // The method returns 1 only for the OK button and 0 for anything else, including null.
-        if (watchOutOK == xxx)
+        if (watchOutOK == kliknutiObjekat)
             ifBrojPritisnutogDugmeta = 1;
 
         return ifBrojPritisnutogDugmeta;
@@ -587,11 +587,11 @@ public partial class Level09 : MonoBehaviour {
     }
 
     //----
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
     {
         bool returnToCallingScript = false;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == objekatPodKursorom)
         {
             // Slot 1 of mustraRelaxedModeOK is the hover sprite, and slot 0 is restored when the
             // pointer leaves.
@@ -605,12 +605,12 @@ public partial class Level09 : MonoBehaviour {
     {
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
     {
         int ifBrojPritisnutogDugmeta = 0;
 
         // The method returns 1 only when the relaxed-mode OK button is passed, and 0 otherwise.
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == kliknutiObjekat)
             ifBrojPritisnutogDugmeta = 1;
 
         return ifBrojPritisnutogDugmeta;

@@ -13,7 +13,7 @@ public partial class Level09 : MonoBehaviour
     {
         // Called once per frame until it returns true. The caller must reset
         // timeOfAnimationRelaxedMode to 0 before each fade, because this method only adds to it.
-        Boolean vremeEIstecalo = false;
+        Boolean animacijaZavrsena = false;
         timeOfAnimationRelaxedMode += Time.deltaTime;
         // Goes linearly from 1 to 0 over 0.25 seconds. For example, after 0.1 s alpha is 1 -
         // 0.1/0.25 = 0.6. It is clamped at 0 once the time passes 0.25 s.
@@ -25,7 +25,7 @@ public partial class Level09 : MonoBehaviour
         float specialAlphaSlike = alpha;
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
-            vremeEIstecalo = true;
+            animacijaZavrsena = true;
         }
         // Scales RGB and alpha together, so the panel darkens toward black while it turns
         // transparent.
@@ -53,7 +53,7 @@ public partial class Level09 : MonoBehaviour
             a = zavrsniKolorText.a * specialAlphaSlike;
             textUMeniju[i].color = new Color(r, g, b, a);
         }
-        return vremeEIstecalo;
+        return animacijaZavrsena;
     }
 
     //OPCIJE metode koje se koriste i u drugim menijima:
@@ -143,30 +143,30 @@ public partial class Level09 : MonoBehaviour
         activePlayerIndex = index;
         Level09.docpath = Application.persistentDataPath;
         string allText = File.ReadAllText(Level09.docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
-        string firstPart = string.Empty;
+        string noviText = string.Empty;
         // Copies characters 0 to 36. The file must hold at least 38 characters, or indexing past
         // its end throws.
         for(int i = 0; i < 37; i++)
         {
-            firstPart += allText[i];
+            noviText += allText[i];
         }
 
         if (this.currentPlayerTimedRelaxedMode == 0)
         {
-            firstPart += '0';
+            noviText += '0';
         }
         else
         {
-            firstPart += '1';
+            noviText += '1';
         }
 
         // Starts at 38 so the old mode character at 37 is dropped rather than kept next to the new
         // one.
         for (int j = 38; j < allText.Length; j++)
         {
-            firstPart += allText[j];
+            noviText += allText[j];
         }
-        File.WriteAllText(Level09.docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", firstPart);
+        File.WriteAllText(Level09.docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", noviText);
     }
 
 

@@ -130,9 +130,9 @@ public partial class Level09 : MonoBehaviour {
 
     bool[] animacijaUTokuTimeLevelCompleted                                                     = new bool[70];
     
-    int[] brojPoenaKojiPrebacujemoUFrame                                                        = new int[1000]; 
-    bool[] uTokuVremeZaCekanjeZaPrikazPoena                                                     = new bool[1000];
-    float[] vremeCekanjaZaPrikazPoena                                                           = new float[1000];
+    int[] brojPoenaKojiPrebacujemoUFrame                                                        = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE]; 
+    bool[] uTokuVremeZaCekanjeZaPrikazPoena                                                     = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    float[] vremeCekanjaZaPrikazPoena                                                           = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
     
     GameObject[] predmeti                                                                       = new GameObject[60]; //celokupan broj predmeta u svim levelima (sami predmeti, ne random predmeti) - 15 + 15 + 20 + 10
     GameObject[] zvezdicaZaHint                                                                 = new GameObject[60];
@@ -200,10 +200,10 @@ public partial class Level09 : MonoBehaviour {
         {
             // Each star is 0.08 more transparent than the one before it. Star 0 has alpha 1 and
             // star 7 has alpha 1 - 0.56 = 0.44, which gives a fading trail.
-            float putanja = i * 0.08f;
+            float smanjenjeAlfe = i * 0.08f;
             trenutnaPozicijaXZvezdiceZaHint[i] = -927f;            
             trenutnaPozicijaYZvezdiceZaHint[i] = -512f;
-            alphaZvezdiceZaHint[i] = 1 - putanja;       
+            alphaZvezdiceZaHint[i] = 1 - smanjenjeAlfe;       
         }
 
         // These sizes are read in GamePlayUcitaj, where they are multiplied by vrednostZumiranja,
@@ -457,9 +457,9 @@ public partial class Level09 : MonoBehaviour {
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {  
             float sirinaIspisaPredmeta = 0;
-            string pomocnaPromenljiva = imenaSvihPredmeta[i];
+            string imePredmeta = imenaSvihPredmeta[i];
 
-            foreach (char c in pomocnaPromenljiva)
+            foreach (char c in imePredmeta)
             {                              
                 sirinaIspisaPredmeta += PROSECNA_SIRINA_SLOVA;                
             }
