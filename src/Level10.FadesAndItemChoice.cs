@@ -194,7 +194,7 @@ public partial class Level10 : MonoBehaviour
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			// Name i starts its own clock only after i * KASNJENJE_ISPISA_SLEDECEG_PREDMETA
 			// seconds, which staggers the names.
-			if (timeOfAnimationFadeIn - ((float)i)*KASNJENJE_ISPISA_SLEDECEG_PREDMETA >= 0) {
+			if (timeOfAnimationFadeIn - i*KASNJENJE_ISPISA_SLEDECEG_PREDMETA >= 0) {
 				timeZaIspisImenaPredmeta [i] += Time.deltaTime;
 			}
 		}
@@ -202,7 +202,7 @@ public partial class Level10 : MonoBehaviour
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			// Alpha per name uses the same stagger, clamped to 0..1, so names not yet started stay
 			// invisible.
-			vrednostPritamnjenja[i] = (float)(timeOfAnimationFadeIn - ((float)i)*KASNJENJE_ISPISA_SLEDECEG_PREDMETA) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+			vrednostPritamnjenja[i] = (timeOfAnimationFadeIn - i*KASNJENJE_ISPISA_SLEDECEG_PREDMETA) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 			if (vrednostPritamnjenja[i] < 0) vrednostPritamnjenja[i] = 0; 
 			if (vrednostPritamnjenja[i] > 1) vrednostPritamnjenja[i] = 1; 
 			alphaVrednostObjekata[i] = vrednostPritamnjenja[i];
@@ -435,15 +435,15 @@ public partial class Level10 : MonoBehaviour
         if (currentPlayerTimedRelaxedMode == 1) {
             textTime.text = "  RELAXED";
         } else {
-            int prvaIfVrednost = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int preostaleMinute = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int desetineSekundi = preostaleMinute % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int sekunde = preostaleMinute / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int desetineMinuta = prvaIfVrednost % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute = prvaIfVrednost / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
             // The time text is built from four separately converted integers, so each part must be
             // a single digit to keep the fixed layout.
-            textTime.text = "Time:   " + Convert.ToString(minute) + Convert.ToString(desetineMinuta) + ":" + Convert.ToString(sekunde) + Convert.ToString(desetineSekundi);
+            textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
         }
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
         
@@ -508,13 +508,13 @@ public partial class Level10 : MonoBehaviour
         if (currentPlayerTimedRelaxedMode == 1) {
             textTime.text = "  RELAXED";
         } else {
-            int prvaIfVrednost = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int preostaleMinute = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int desetineSekundi = preostaleMinute % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int sekunde = preostaleMinute / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int desetineMinuta = prvaIfVrednost % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute = prvaIfVrednost / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + Convert.ToString(minute) + Convert.ToString(desetineMinuta) + ":" + Convert.ToString(sekunde) + Convert.ToString(desetineSekundi);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
         }
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
           
@@ -543,7 +543,7 @@ public partial class Level10 : MonoBehaviour
     /// Updates button sprites for the hovered object. It returns true when the object is a sought,
     /// unfound item or one of the buttons that highlighted.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekat)
     {
         int opcija = 0;
         // The zoom sprites come in pairs: 0/1 with zoom off and 2/3 with zoom on. The odd index is
@@ -552,24 +552,24 @@ public partial class Level10 : MonoBehaviour
             opcija = 2;
         bool nalaziSeUListi = false;
         for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++) {
-            if (predmeti [j] == xxx && currentPlayerDaLiSeTraziDatiPredmet [j] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [j] == 0)
+            if (predmeti [j] == objekat && currentPlayerDaLiSeTraziDatiPredmet [j] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [j] == 0)
                 nalaziSeUListi = true;
         }
         // Hovering one button sets the other buttons back to their normal sprites, so only one is
         // highlighted at a time.
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == objekat) {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu [1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint [0].GetComponent<SpriteRenderer>().sprite;
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn [opcija].GetComponent<SpriteRenderer>().sprite;
             nalaziSeUListi = true;
         }
-        if (zoomIn == xxx) {
+        if (zoomIn == objekat) {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn [opcija + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint [0].GetComponent<SpriteRenderer>().sprite;
             nalaziSeUListi = true;
         }
-        if (hintHint == xxx) {
+        if (hintHint == objekat) {
             // The hint highlights only when the room has a hint and it is fully charged. Otherwise
             // the hint keeps its current sprite, the others are reset, and the result is not
             // changed.

@@ -20,7 +20,7 @@ public partial class Level10 : MonoBehaviour
 	public bool MouseOverZoomIn(GameObject go) {
 		int indeksZumiranja = 0;
 		if (zumiranjeUkljuceno) { indeksZumiranja = 2; }
-		bool zoomInJeIz = false;
+		bool misJeIznadZoomIn = false;
 
 
 		if (zoomIn == go) {
@@ -32,9 +32,9 @@ public partial class Level10 : MonoBehaviour
 
 
 
-			zoomInJeIz = true;
+			misJeIznadZoomIn = true;
 		}
-		return zoomInJeIz;
+		return misJeIznadZoomIn;
 	}
 
 	public void MouseNotOverZoomIn() {
@@ -85,8 +85,6 @@ public partial class Level10 : MonoBehaviour
 
 	public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn) {
 
-		bool cheatOnImaLokalnuVarijablu = cheatOn;
-
 		currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
 
 		// Counts sought items from 0 to i and subtracts one, giving item i's row in ispisPredmeta.
@@ -101,7 +99,7 @@ public partial class Level10 : MonoBehaviour
 
 		// With cheat on, the row turns red and the cheat circle is hidden; otherwise the row
 		// becomes fully transparent.
-		if (cheatOnImaLokalnuVarijablu == true) {
+		if (cheatOn == true) {
 			ispisPredmeta[currentIndexProveravanja].color = new Color(1, 0, 0, 1);
 			krugZaVaranje[i].SetActive(false);
 		} else {
@@ -462,8 +460,8 @@ public partial class Level10 : MonoBehaviour
 
 			} else {
 				//uvecaj u zoomscore
-				float KOEFICIJENT_INICIRANJA_UVECANJA = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-				textScore.fontSize = (int)(KOEFICIJENT_INICIRANJA_UVECANJA * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				float koeficijentUvecanja = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
+				textScore.fontSize = (int)(koeficijentUvecanja * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
 
 			}
 		}
@@ -481,19 +479,19 @@ public partial class Level10 : MonoBehaviour
 				// The cast truncates, so 12.9 s left shows as 12.
 				currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-				// Seconds are split by UKUPAN_BROJ_PREDMETA into x1 and y1, and each part is split
+				// Seconds are split by UKUPAN_BROJ_PREDMETA into minuti and sekunde, and each part is split
 				// into two digits by UKUPAN_BROJ_REDOVA_U_MENIJU.
-				int x1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-				int y1 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+				int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+				int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
 
-				int y2 = y1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int y3 = y1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-				int x2 = x1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int x3 = x1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-				textTime.text = "Time:   " + Convert.ToString(x3) + Convert.ToString(x2) + ":" + Convert.ToString(y3) + Convert.ToString(y2);
+				textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
 
 			}
 

@@ -292,7 +292,6 @@ public partial class Level10 : MonoBehaviour
 	
 	public void UpdateFileOAktivnomIgracu(int index,int levelZavrsen)		//Ovde se aktivni igrac cuva tj. upisuje izmenjeni fajl
 	{
-		int play=levelZavrsen;
 		string original;
 		string final="A2";
 		
@@ -320,7 +319,7 @@ public partial class Level10 : MonoBehaviour
 		n=n%UKUPAN_BROJ_REDOVA_U_MENIJU;
 		n10=n;
 		
-		if(play==1)
+		if(levelZavrsen==1)
 		{
 			// Digits 20-22 hold a stored level number. On completion it is kept when greater than
 			// brojLevela, otherwise the current level is written there. '0' is char 48, so
@@ -355,7 +354,7 @@ public partial class Level10 : MonoBehaviour
 		
 		
 		// Characters 23-25 are zeroed on completion, otherwise set to the level being played.
-		if(play==1)
+		if(levelZavrsen==1)
 		{
 			final+= "0";
 			final+= "0";
@@ -388,7 +387,7 @@ public partial class Level10 : MonoBehaviour
 		
 		// Characters 26-32 hold the score as seven digits, zeroed on completion. A score of
 		// 10,000,000 or more would give a two-digit first piece and break the layout.
-		if(play == 1)
+		if(levelZavrsen == 1)
 		{
 			final+="0000000";
 		}
@@ -413,7 +412,7 @@ public partial class Level10 : MonoBehaviour
 		
 		// On completion the stored time is reset to the full timed-mode length rather than the
 		// time left.
-		if(play==1)
+		if(levelZavrsen==1)
 		{
 			n=UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		}
@@ -473,7 +472,7 @@ public partial class Level10 : MonoBehaviour
 		// only if the pairs end exactly at 219. On completion every pair becomes "00".
 		for(int k=0;k<UKUPAN_BROJ_PREDMETA;++k)
 		{
-			if(play==1)
+			if(levelZavrsen==1)
 			{
 				final+= "00";
 			}
@@ -493,7 +492,7 @@ public partial class Level10 : MonoBehaviour
 			// than the stored single digit.
 			if(k==brojLevela-1)	//visak osvojenih zvezdica cuva se za nivo koji se igra trenutno, 
 			{
-				if(play==1)
+				if(levelZavrsen==1)
 				{
 					int brojZvezdicaPostojeceNaNivou=original[300+k]-48;
 					if(currentPlayerOsvojenBrojZvezdica>brojZvezdicaPostojeceNaNivou)
@@ -525,7 +524,7 @@ public partial class Level10 : MonoBehaviour
 		
 		for(int k=0;k<UKUPAN_BROJ_NIVOA;++k)
 		{
-			if(k==brojLevela-1 && play==1)
+			if(k==brojLevela-1 && levelZavrsen==1)
 			{
 				// Per-level records start at 1000, one slot per level at stride
 				// UKUPAN_BROJ_REDOVA_U_MENIJU. The first seven chars are the best score.
@@ -606,18 +605,16 @@ public partial class Level10 : MonoBehaviour
 		
 		docpath = Application.persistentDataPath;
 		original=File.ReadAllText(docpath+"/Player"+Convert.ToString(activePlayerIndex+1)+".text");
-		int n1000000;
 		int n;
 		
-		n1000000=1000000*(original[26]-48)+100000*(original[27]-48)+10000*(original[28]-48)+1000*(original[29]-48)+100*(original[30]-48)+UKUPAN_BROJ_REDOVA_U_MENIJU*(original[31]-48)+(original[32]-48);
-		currentPlayerBrojPoena=n1000000;
+		currentPlayerBrojPoena=1000000*(original[26]-48)+100000*(original[27]-48)+10000*(original[28]-48)+1000*(original[29]-48)+100*(original[30]-48)+UKUPAN_BROJ_REDOVA_U_MENIJU*(original[31]-48)+(original[32]-48);
 		
 		// The time is rebuilt in seconds from characters 33-36, and the float copy starts from the
 		// same value.
 		n=600*(original[33]-48)+UKUPAN_BROJ_PREDMETA*(original[34]-48)+UKUPAN_BROJ_REDOVA_U_MENIJU*(original[35]-48)+(original[36]-48);	//startno vreme NE u min vec u sec
 		
 		currentPlayerPreostaloVreme=n;
-		currentPlayerFloatPreostaloVreme=(float)n;
+		currentPlayerFloatPreostaloVreme=n;
 		
 		currentPlayerTimedRelaxedMode=original[37]-48;
 		if(currentPlayerTimedRelaxedMode==0)

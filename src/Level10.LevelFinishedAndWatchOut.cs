@@ -75,7 +75,7 @@ public partial class Level10 : MonoBehaviour {
 		
 		// The pending-points queue has a fixed 1000 slots. indexZaCekanje only grows during one
 		// run, because each frame that moves points takes a new slot.
-		for(int i = 0; i < 1000; i++){
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++){
 			vremeCekanjaZaPrikazPoena[i] = 0f;
 			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
 			brojPoenaKojiPrebacujemoUFrame[i] = 0;
@@ -113,13 +113,13 @@ public partial class Level10 : MonoBehaviour {
 	/// and star count back to the player.
 	/// </summary>
 	public bool LevelFinishedAnimirajPrebacivanjePoena(){
-		bool trajanjeAnimacije = false;
+		bool zavrsenaAnimacija = false;
 
 		float deltaTime = Time.deltaTime;
 
 		// The score drains at 4000 points per second. For example, deltaTime 0.016 moves (int)64 =
 		// 64 points. The clamp keeps the displayed score from going below zero.
-		int brojPoenaKojiSePrebacujuUOvomFrameu = (int)(4000f * deltaTime);
+		int brojPoenaKojiSePrebacujuUOvomFrameu = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 		if (brojPoenaKojiSePrebacujuUOvomFrameu > brojPoenaKojiSePrikazujuUScore) {
 			brojPoenaKojiSePrebacujuUOvomFrameu = brojPoenaKojiSePrikazujuUScore;
 		}
@@ -141,7 +141,7 @@ public partial class Level10 : MonoBehaviour {
 			vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 			// Time drains at 400 units per second. Each unit is worth BROJ_POENA_ZA_JEDNU_SEKUNDU
 			// points. For example, deltaTime 0.016 moves 6 units.
-			int brojSekundiKojiSePrebacujeUOvomFrameu = (int)(400f * deltaTime);
+			int brojSekundiKojiSePrebacujeUOvomFrameu = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 			if(brojSekundiKojiSePrebacujeUOvomFrameu > vremeKojeSePrikazujeUTime){
 				brojSekundiKojiSePrebacujeUOvomFrameu = vremeKojeSePrikazujeUTime;
 			}
@@ -157,7 +157,7 @@ public partial class Level10 : MonoBehaviour {
 
 		// Counts down every pending entry. When an entry's delay runs out, its points are added to
 		// the shown total and the slot is marked idle.
-		for(int i = 0; i < 1000; i++){
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++){
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i]){
 				vremeCekanjaZaPrikazPoena[i] -= deltaTime;
 				if(vremeCekanjaZaPrikazPoena[i] < 0f){
@@ -187,11 +187,11 @@ public partial class Level10 : MonoBehaviour {
 				// The star's target is based on the points moved so far. Up to 1000 it aims at big
 				// star 1, up to BROJ_POENA_DVE_ZVEZDICE it aims at (0,0), and above that it aims
 				// at big star 3.
-				if(ukupanPrebaceniBrojPoena <= 1000){
+				if(ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA){
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX [indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40f;
 				}
-				if(ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
+				if(ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX [indexPoslednjeIspusteneZvezdiceScore] = 0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0f;
 				}
@@ -207,11 +207,11 @@ public partial class Level10 : MonoBehaviour {
 				
 				animacijaUTokuTimeLevelCompleted [indexPoslednjeIspusteneZvezdiceTime] = true;
 				zvezdicaTime [indexPoslednjeIspusteneZvezdiceTime].SetActive (true);
-				if(ukupanPrebaceniBrojPoena <= 1000){
+				if(ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA){
 					krajnjaPozicijaZvezdiceIzTimeKoordinataX [indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40f;
 				}
-				if(ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
+				if(ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
 					krajnjaPozicijaZvezdiceIzTimeKoordinataX [indexPoslednjeIspusteneZvezdiceTime] = 0f;
 					krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0f;
 				}
@@ -304,7 +304,7 @@ public partial class Level10 : MonoBehaviour {
 		// A big star starts once the displayed total reaches its threshold. The postavljena flag
 		// stops it from starting again after it has finished. brojZvezdica keeps the highest
 		// threshold reached.
-		if(!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= 1000 && !animiranjeZvezdice1UToku){
+		if(!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && !animiranjeZvezdice1UToku){
 			brojZvezdica = 1;
 			zvezdica1Velika.SetActive(true);
 			timeOfAnimationZvezdica1 = 0f;
@@ -420,7 +420,7 @@ public partial class Level10 : MonoBehaviour {
 		}
 
 		cekamoPrikazPoena = false;
-		for (int i = 0; i < 1000; i++) {
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i]){
 				cekamoPrikazPoena = true;
 			}
@@ -432,26 +432,26 @@ public partial class Level10 : MonoBehaviour {
 
 		// The time text is built from two pairs of digits. The value is split by
 		// UKUPAN_BROJ_PREDMETA and then by UKUPAN_BROJ_REDOVA_U_MENIJU.
-		int sekundeTemp = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int recnikTempSekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-		int svojiSymbolSekunde = recnikTempSekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int mojiSymbolSekunde = recnikTempSekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int svojiSymbolMinuti = sekundeTemp % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int mojiSymbolMinuti = sekundeTemp / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-		textTime.text = "Time:   " + System.Convert.ToString(mojiSymbolMinuti) + System.Convert.ToString(svojiSymbolMinuti) + ":" + System.Convert.ToString (mojiSymbolSekunde) + System.Convert.ToString (svojiSymbolSekunde);
+		textTime.text = "Time:   " + System.Convert.ToString(desetkaMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString (desetkaSekundi) + System.Convert.ToString (jedinicaSekunde);
 
 		if(!animiranjeUTokuIzScore && !animiranjeUTokuIzTime && !cekamoPrikazPoena && !animiranjeZvezdice1UToku && !animiranjeZvezdice2UToku && !animiranjeZvezdice3UToku){
-			trajanjeAnimacije = true;
+			zavrsenaAnimacija = true;
 			
 			currentPlayerBrojPoena = brojPoenaIgracaLevelCompleted;
 			currentPlayerOsvojenBrojZvezdica = brojZvezdica;
 		}
 		else{
-			trajanjeAnimacije = false;
+			zavrsenaAnimacija = false;
 		}
 
-		return trajanjeAnimacije;
+		return zavrsenaAnimacija;
 	}
 
 	/// <summary>
@@ -484,10 +484,10 @@ public partial class Level10 : MonoBehaviour {
 	/// Returns true and shows the hover sprite (pattern index 1) only when the object under the
 	/// pointer is the OK button.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx){
+	public bool MouseOverWatchOut(GameObject dugme){
 		bool vratiRezultat = false;
 
-		if (watchOutOK == xxx) {
+		if (watchOutOK == dugme) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			vratiRezultat = true;
 		}
@@ -505,9 +505,9 @@ public partial class Level10 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when the OK button is pressed and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject dugme){
 		int rezultat = 0;
-		if (watchOutOK == xxx) {
+		if (watchOutOK == dugme) {
 			rezultat = 1;
 		}
 		
@@ -528,7 +528,7 @@ public partial class Level10 : MonoBehaviour {
 	/// from black as well as from transparent.
 	/// </summary>
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool trajanjeFadeIn = false;
+		bool zavrsenFadeIn = false;
 		
 		timeOfAnimationWatchOut += Time.deltaTime;
 		// The arrow timer is reset separately from the fade timer. If it is not reset, the bounce
@@ -543,7 +543,7 @@ public partial class Level10 : MonoBehaviour {
 		float scale2 = scale;
 		
 		if(timeOfAnimationWatchOut > 0.25f){
-			trajanjeFadeIn = true;
+			zavrsenFadeIn = true;
 		}
 		
 		watchOutPozadina.GetComponent<Renderer> ().material.color = new Color (scale, scale, scale, scale2);
@@ -570,7 +570,7 @@ public partial class Level10 : MonoBehaviour {
 			textUMeniju [i].color = new Color (rColor, gColor, bColor, alpha);
 		}
 		
-		return trajanjeFadeIn;
+		return zavrsenFadeIn;
 	}
 	
 	/// <summary>
@@ -578,7 +578,7 @@ public partial class Level10 : MonoBehaviour {
 	/// the popup will jump straight to invisible.
 	/// </summary>
 	public bool LevelFadeOutWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool trajanjeFadeOut = false;
+		bool zavrsenFadeOut = false;
 		
 		timeOfAnimationWatchOut += Time.deltaTime;
 		timeOfAnimationStrelica += Time.deltaTime;
@@ -591,7 +591,7 @@ public partial class Level10 : MonoBehaviour {
 		float scale2 = scale;
 		
 		if(timeOfAnimationWatchOut > 0.25f){
-			trajanjeFadeOut = true;
+			zavrsenFadeOut = true;
 		}
 		
 		watchOutPozadina.GetComponent<Renderer> ().material.color = new Color (scale, scale, scale, scale2);
@@ -615,7 +615,7 @@ public partial class Level10 : MonoBehaviour {
 			textUMeniju [i].color = new Color (rColor, gColor, bColor, alpha);
 		}
 		
-		return trajanjeFadeOut;
+		return zavrsenFadeOut;
 	}
 
 	/// <summary>

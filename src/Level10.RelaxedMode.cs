@@ -39,9 +39,9 @@ public partial class Level10 : MonoBehaviour
         watchOutPozadina.GetComponent<Renderer>().material.color = new Color(0f, 0f, 0f, 0f);
         watchOutOK.GetComponent<Renderer>().material.color = new Color(0f, 0f, 0f, 0f);
         watchOutStrelica.GetComponent<Renderer>().material.color = new Color(0f, 0f, 0f, 0f);
-        for (int ast = 0; ast < UKUPAN_BROJ_REDOVA_U_MENIJU; ast++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            textUMeniju[ast].color = new Color(0f, 0f, 0f, 0f);
+            textUMeniju[i].color = new Color(0f, 0f, 0f, 0f);
         }
     }
 
@@ -60,10 +60,10 @@ public partial class Level10 : MonoBehaviour
 
     // Relaxed Mode - Level 10
     // Sledece funkcije menjaju SpriteRenderer slike dugmeta OK u zavisnosti od toga da li je mis na njemu.
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject dugme)
     {
         bool overDugme = false;
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == dugme)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             overDugme = true;
@@ -76,10 +76,10 @@ public partial class Level10 : MonoBehaviour
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
     // Vraca 1 ako je pritisnuto dugme OK, inace 0.
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject dugme)
     {
         int dugmence = 0;
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == dugme)
         {
             dugmence = 1;
         }
@@ -103,39 +103,39 @@ public partial class Level10 : MonoBehaviour
         timeOfAnimationRelaxedMode += Time.deltaTime;
         // Opacity is used for the RGB channels as well as alpha, so the panel fades from black as
         // well as from transparent.
-        float OpacityPozadine = timeOfAnimationRelaxedMode / 0.25f;
-        if (OpacityPozadine > 1f)
+        float vrednostPritamnjenja = timeOfAnimationRelaxedMode / 0.25f;
+        if (vrednostPritamnjenja > 1f)
         {
-            OpacityPozadine = 1f;
+            vrednostPritamnjenja = 1f;
         }
-        float OpacityPocetkaIPitanja = OpacityPozadine;
+        float alphaVrednostObjekata = vrednostPritamnjenja;
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
             levelWasFadedIn = true;
         }
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(OpacityPozadine, OpacityPozadine, OpacityPozadine, OpacityPocetkaIPitanja);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(OpacityPozadine, OpacityPozadine, OpacityPozadine, OpacityPocetkaIPitanja);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
         // Looks up the child Images again on every call, so images added under the panel while it
         // is open are faded too.
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (Image slika in images)
         {
-            slika.color = new Color(OpacityPozadine, OpacityPozadine, OpacityPozadine, OpacityPocetkaIPitanja);
+            slika.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
         }
         // Each target colour is scaled by opacity, so at full opacity the title and the text reach
         // exactly the colours passed in.
-        float r1 = zavrsniColorNaslov.r * OpacityPozadine;
-        float g1 = zavrsniColorNaslov.g * OpacityPozadine;
-        float b1 = zavrsniColorNaslov.b * OpacityPozadine;
-        float aplha1 = zavrsniColorNaslov.a * OpacityPocetkaIPitanja;
-        textUMeniju[0].color = new Color(r1, g1, b1, aplha1); // Ovde trenutnu nijansu za naslov dajemo objektu koji ispisuje tekst.
-        for (int ast = 1; ast < UKUPAN_BROJ_REDOVA_U_MENIJU; ast++) // Prvi element niza je zapravo naslov.
+        float r1 = zavrsniColorNaslov.r * vrednostPritamnjenja;
+        float g1 = zavrsniColorNaslov.g * vrednostPritamnjenja;
+        float b1 = zavrsniColorNaslov.b * vrednostPritamnjenja;
+        float alpha1 = zavrsniColorNaslov.a * alphaVrednostObjekata;
+        textUMeniju[0].color = new Color(r1, g1, b1, alpha1); // Ovde trenutnu nijansu za naslov dajemo objektu koji ispisuje tekst.
+        for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) // Prvi element niza je zapravo naslov.
         {
-            r1 = zavrsniKolorText.r * OpacityPozadine;
-            g1 = zavrsniKolorText.g * OpacityPozadine;
-            b1 = zavrsniKolorText.b * OpacityPozadine;
-            aplha1 = zavrsniKolorText.a * OpacityPocetkaIPitanja;
-            textUMeniju[ast].color = new Color(r1, g1, b1, aplha1);
+            r1 = zavrsniKolorText.r * vrednostPritamnjenja;
+            g1 = zavrsniKolorText.g * vrednostPritamnjenja;
+            b1 = zavrsniKolorText.b * vrednostPritamnjenja;
+            alpha1 = zavrsniKolorText.a * alphaVrednostObjekata;
+            textUMeniju[i].color = new Color(r1, g1, b1, alpha1);
         }
         return levelWasFadedIn;
     }
@@ -145,35 +145,35 @@ public partial class Level10 : MonoBehaviour
     {
         bool levelWasFadedOut = false;
         timeOfAnimationRelaxedMode += Time.deltaTime;
-        float OpacityPozadine = 1f - (timeOfAnimationRelaxedMode / 0.25f); // Opacity opada od 1 ka 0.
-        if (OpacityPozadine < 0f)
+        float vrednostPritamnjenja = 1f - (timeOfAnimationRelaxedMode / 0.25f); // Opacity opada od 1 ka 0.
+        if (vrednostPritamnjenja < 0f)
         {
-            OpacityPozadine = 0f;
+            vrednostPritamnjenja = 0f;
         }
-        float OpacityPocetkaIPitanja = OpacityPozadine;
+        float alphaVrednostObjekata = vrednostPritamnjenja;
         if (timeOfAnimationRelaxedMode > 0.25f)
         {
             levelWasFadedOut = true;
         }
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(OpacityPozadine, OpacityPozadine, OpacityPozadine, OpacityPocetkaIPitanja);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(OpacityPozadine, OpacityPozadine, OpacityPozadine, OpacityPocetkaIPitanja);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (Image slika in images)
         {
-            slika.color = new Color(OpacityPozadine, OpacityPozadine, OpacityPozadine, OpacityPocetkaIPitanja);
+            slika.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
         }
-        float r1 = zavrsniColorNaslov.r * OpacityPozadine;
-        float g1 = zavrsniColorNaslov.g * OpacityPozadine;
-        float b1 = zavrsniColorNaslov.b * OpacityPozadine;
-        float aplha1 = zavrsniColorNaslov.a * OpacityPocetkaIPitanja;
-        textUMeniju[0].color = new Color(r1, g1, b1, aplha1); // Ovde trenutnu nijansu za naslov dajemo objektu koji ispisuje tekst.
-        for (int ast = 1; ast < UKUPAN_BROJ_REDOVA_U_MENIJU; ast++) // Prvi element niza je zapravo naslov.
+        float r1 = zavrsniColorNaslov.r * vrednostPritamnjenja;
+        float g1 = zavrsniColorNaslov.g * vrednostPritamnjenja;
+        float b1 = zavrsniColorNaslov.b * vrednostPritamnjenja;
+        float alpha1 = zavrsniColorNaslov.a * alphaVrednostObjekata;
+        textUMeniju[0].color = new Color(r1, g1, b1, alpha1); // Ovde trenutnu nijansu za naslov dajemo objektu koji ispisuje tekst.
+        for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) // Prvi element niza je zapravo naslov.
         {
-            r1 = zavrsniKolorText.r * OpacityPozadine;
-            g1 = zavrsniKolorText.g * OpacityPozadine;
-            b1 = zavrsniKolorText.b * OpacityPozadine;
-            aplha1 = zavrsniKolorText.a * OpacityPocetkaIPitanja;
-            textUMeniju[ast].color = new Color(r1, g1, b1, aplha1);
+            r1 = zavrsniKolorText.r * vrednostPritamnjenja;
+            g1 = zavrsniKolorText.g * vrednostPritamnjenja;
+            b1 = zavrsniKolorText.b * vrednostPritamnjenja;
+            alpha1 = zavrsniKolorText.a * alphaVrednostObjekata;
+            textUMeniju[i].color = new Color(r1, g1, b1, alpha1);
         }
         return levelWasFadedOut;
     }
@@ -189,16 +189,16 @@ public partial class Level10 : MonoBehaviour
         slikaZaLevelTimedRelaxedMode.SetActive(true);
         slikaZaMenijeULevelu.SetActive(true);
 
-        for (int ast = 0; ast < UKUPAN_BROJ_REDOVA_U_MENIJU; ast++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            textUMeniju[ast].text = stringoviRelaxedMode[ast];
-            if (ast == 0)
+            textUMeniju[i].text = stringoviRelaxedMode[i];
+            if (i == 0)
             {
-                textUMeniju[ast].fontSize = fontSizeNaslov;
+                textUMeniju[i].fontSize = fontSizeNaslov;
             }
             else
             {
-                textUMeniju[ast].fontSize = fontSizeText;
+                textUMeniju[i].fontSize = fontSizeText;
             }
         }
 
@@ -235,9 +235,9 @@ public partial class Level10 : MonoBehaviour
         {
             slika.color = new Color(0f, 0f, 0f, 0f);
         }
-        for (int ast = 0; ast < UKUPAN_BROJ_REDOVA_U_MENIJU; ast++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            textUMeniju[ast].color = new Color(0f, 0f, 0f, 0f);
+            textUMeniju[i].color = new Color(0f, 0f, 0f, 0f);
         }
     }
 
@@ -275,9 +275,9 @@ public partial class Level10 : MonoBehaviour
         string unosModa = string.Empty;
         // Copies the first 37 characters untouched; the file is assumed to hold at least 38, and a
         // shorter file throws IndexOutOfRangeException before anything is written.
-        for (int ast = 0; ast < 37; ast++)
+        for (int i = 0; i < 37; i++)
         {
-            unosModa += textSinglePlayer[ast];
+            unosModa += textSinglePlayer[i];
         }
         if (currentPlayerTimedRelaxedMode == 0)
         {
@@ -289,9 +289,9 @@ public partial class Level10 : MonoBehaviour
         }
         // Resumes at index 38, so the character at 37 is the one replaced: '0' for Timed, '1' for
         // Relaxed. The file keeps its length, and every later field stays at its offset.
-        for (int ast = 38; ast < textSinglePlayer.Length; ast++)
+        for (int i = 38; i < textSinglePlayer.Length; i++)
         {
-            unosModa += textSinglePlayer[ast];
+            unosModa += textSinglePlayer[i];
         }
         // Sledeci red koda postavlja novu vrednost u odgovarajuci File Playera.    
         File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", unosModa);
@@ -323,12 +323,12 @@ public partial class Level10 : MonoBehaviour
             // One half sine wave over the 0.4 s animation. At t = 0.1 the value is sin(pi/4),
             // about 0.71; at t = 0.2 it is 1; at t = 0.4 it is back near 0. The clamp catches the
             // slightly negative values just past the end.
-            float opacityAplha = Mathf.Sin((3.14159f * timeOfAnimationKlikUPrazno) / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-            if (opacityAplha < 0f)
+            float vrednostPritamnjenja = Mathf.Sin((3.14159f * timeOfAnimationKlikUPrazno) / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+            if (vrednostPritamnjenja < 0f)
             {
-                opacityAplha = 0f;
+                vrednostPritamnjenja = 0f;
             }
-            float opacityAplhaSaStampom = opacityAplha;
+            float alphaVrednostObjekata = vrednostPritamnjenja;
             // Scale follows the same curve as opacity, so the mark grows and fades in together and
             // then shrinks and fades out together.
             float velicina = Mathf.Sin((3.14159f * timeOfAnimationKlikUPrazno) / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
@@ -348,7 +348,7 @@ public partial class Level10 : MonoBehaviour
             {
                 klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0f);
                 klikUPrazno.transform.localScale = new Vector3(velicina, velicina, 1f);
-                klikUPrazno.GetComponent<Renderer>().material.color = new Color(opacityAplha, opacityAplha, opacityAplha, opacityAplhaSaStampom);
+                klikUPrazno.GetComponent<Renderer>().material.color = new Color(vrednostPritamnjenja, vrednostPritamnjenja, vrednostPritamnjenja, alphaVrednostObjekata);
             }
         }
     }

@@ -139,9 +139,9 @@
         private bool[] animacijaUTokuTimeLevelCompleted = new bool[70];
 
 
-        private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
-        private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-        private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+        private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+        private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+        private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
 
 
@@ -553,7 +553,6 @@
             textScore.transform.localPosition = new Vector3(-887f, 491f, 0f);
             textTime.transform.localPosition = new Vector3(587f, 491f, 0f);
 
-            bool cheat = cheatOn;
             pozadina.SetActive(true);
             podlogaZaHint.SetActive(true);
             slikaZaHint.SetActive(true);
@@ -578,7 +577,7 @@
 
                 // A cheat circle shows only when cheating is on and the item is both searched for
                 // and not yet found.
-                if ((cheat) && (currentPlayerDaLiSeTraziDatiPredmet[p] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[p] == 0))
+                if ((cheatOn) && (currentPlayerDaLiSeTraziDatiPredmet[p] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[p] == 0))
                 {
                     krugZaVaranje[p].SetActive(true);
                 }

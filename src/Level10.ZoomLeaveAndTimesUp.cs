@@ -17,17 +17,17 @@ public partial class Level10 : MonoBehaviour
         {
             this.oldMousePosX = this.mousePosX;
             this.oldMousePosY = this.mousePosY;
-            Vector3 xxx = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            this.mousePosX = xxx.x;
-            this.mousePosY = xxx.y;
+            Vector3 pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            this.mousePosX = pozicijaMisa.x;
+            this.mousePosY = pozicijaMisa.y;
         }
         else
         {
             // With the button up, old and new are set equal, so the delta is zero and a new drag
             // never jumps by the distance the cursor moved while released.
-            Vector3 xxx = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            this.mousePosX = xxx.x;
-            this.mousePosY = xxx.y;
+            Vector3 pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            this.mousePosX = pozicijaMisa.x;
+            this.mousePosY = pozicijaMisa.y;
             this.oldMousePosX = this.mousePosX;
             this.oldMousePosY = this.mousePosY;
         }
@@ -225,12 +225,12 @@ public partial class Level10 : MonoBehaviour
     /// <summary>
     /// Sets the hover sprites for the leave-level buttons. Index 1 is the highlighted sprite and
     /// index 0 the normal one. Highlighting one button resets the other. It returns true only when
-    /// xxx is one of the two buttons.
+    /// dugme is one of the two buttons.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject dugme)
     {
         bool retVal = false;
-        if(this.leaveCurrentLevelYes == xxx)
+        if(this.leaveCurrentLevelYes == dugme)
         {
             this.leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite =
                 this.mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -239,7 +239,7 @@ public partial class Level10 : MonoBehaviour
             retVal = true;
         }
 
-        if(this.leaveCurrentLevelNo == xxx)
+        if(this.leaveCurrentLevelNo == dugme)
         {
             this.leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite =
                 this.mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -265,14 +265,14 @@ public partial class Level10 : MonoBehaviour
     /// <summary>
     /// Returns 0 for no button, 1 for yes and 2 for no.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject dugme)
     {
         int retVal = 0;
 
-        if(this.leaveCurrentLevelYes == xxx)
+        if(this.leaveCurrentLevelYes == dugme)
             retVal = 1;
 
-        if(this.leaveCurrentLevelNo == xxx)
+        if(this.leaveCurrentLevelNo == dugme)
             retVal = 2;
 
         return retVal;
@@ -465,10 +465,10 @@ public partial class Level10 : MonoBehaviour
     /// <summary>
     /// Highlights the try-again button with sprite index 1. It returns true only for that button.
     /// </summary>
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject dugme)
     {
         bool retVal = false;
-        if(this.timesUpTryAgain == xxx)
+        if(this.timesUpTryAgain == dugme)
         {
             this.timesUpTryAgain.GetComponent<SpriteRenderer>().sprite =
                 this.mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -487,11 +487,11 @@ public partial class Level10 : MonoBehaviour
     /// <summary>
     /// Returns 1 for try-again and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject dugme)
     {
         int retVal = 0;
 
-        if(this.timesUpTryAgain == xxx)
+        if(this.timesUpTryAgain == dugme)
             retVal = 1;
 
         return retVal;
@@ -666,10 +666,10 @@ public partial class Level10 : MonoBehaviour
     /// <summary>
     /// Highlights the continue button with sprite index 1. It returns true only for that button.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject dugme)
     {
         bool retVal = false;
-        if(this.levelFinishedContinue == xxx)
+        if(this.levelFinishedContinue == dugme)
         {
             this.levelFinishedContinue.GetComponent<SpriteRenderer>().sprite =
                 this.mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
@@ -687,11 +687,11 @@ public partial class Level10 : MonoBehaviour
     /// <summary>
     /// Returns 1 for continue and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject dugme)
     {
         int retVal = 0;
 
-        if(this.levelFinishedContinue == xxx)
+        if(this.levelFinishedContinue == dugme)
             retVal = 1;
 
         return retVal;

@@ -42,7 +42,6 @@ public partial class Level11 : MonoBehaviour
 
     public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
     {
-        bool cheatOn1 = cheatOn;
         bool fadeInFinished = false;
         float alpha, alpha1;
         // The timer only grows here. The caller must reset timeOfAnimationFadeIn before each fade,
@@ -98,7 +97,7 @@ public partial class Level11 : MonoBehaviour
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
-            if (cheatOn1)
+            if (cheatOn)
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
@@ -187,7 +186,6 @@ public partial class Level11 : MonoBehaviour
     public bool LevelFadeInImenaPredmeta(bool cheatOn)
     {
         bool fadeInFinished = false;
-        bool cheatOn1 = cheatOn;
         float[] alpha = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] alpha1 = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] scalePom = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -242,7 +240,7 @@ public partial class Level11 : MonoBehaviour
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
-            if (cheatOn1)
+            if (cheatOn)
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
@@ -275,7 +273,6 @@ public partial class Level11 : MonoBehaviour
 
     public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
     {
-        bool cheatOn1 = cheatOn;
         bool fadeOutFinished = false;
         float alpha, alpha1;
         float startVrednostZatamnjenja = pocetnaVrednostZatamnjenja;
@@ -308,7 +305,7 @@ public partial class Level11 : MonoBehaviour
             predmeti[i].GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alpha1);
             // Cheat circles are faded only for objects that are sought and not yet found. The
             // other circles keep their current colour.
-            if (cheatOn1 && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (cheatOn && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alpha1);
         }
 
@@ -321,7 +318,7 @@ public partial class Level11 : MonoBehaviour
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
-            if (cheatOn1)
+            if (cheatOn)
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                     ispisPredmeta[i].color = new Color(1f, 0f, 0f, alpha1);
@@ -362,8 +359,6 @@ public partial class Level11 : MonoBehaviour
 
     public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
     {
-        bool cheatOn1 = cheatOn;
-        int cheatOn2 = cheatOnSwitch;
 
         // The timed or relaxed mode is read first, because the time label chosen below depends on
         // it.
@@ -377,7 +372,7 @@ public partial class Level11 : MonoBehaviour
         }
         else
         {
-            if (!cheatOn1)
+            if (!cheatOn)
             {
                 currentPlayerBrojPoena = 0;
                 currentPlayerOsvojenBrojZvezdica = 0;
@@ -390,25 +385,25 @@ public partial class Level11 : MonoBehaviour
                 // Empty slots start at -100, so they can never equal an index drawn from 0 up to
                 // UKUPAN_BROJ_PREDMETA-1. The duplicate check can therefore scan all slots,
                 // including the unfilled ones.
-                int[] stari = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+                int[] izabraniIndeksi = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
                 for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
-                    stari[i] = -100;
+                    izabraniIndeksi[i] = -100;
 
-                // This is rejection sampling: a draw that is already in stari is thrown away and
+                // This is rejection sampling: a draw that is already in izabraniIndeksi is thrown away and
                 // drawn again. The loop can only end if UKUPAN_BROJ_PREDMETA is at least
                 // UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE, because otherwise no new index can ever be
                 // found.
                 while (k < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
                 {
-                    int pom = Random.Range(0, UKUPAN_BROJ_PREDMETA);
+                    int slucajniIndeks = Random.Range(0, UKUPAN_BROJ_PREDMETA);
                     bool nov = true;
                     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
-                        if (stari[i] == pom)
+                        if (izabraniIndeksi[i] == slucajniIndeks)
                             nov = false;
 
                     if (nov)
                     {
-                        stari[k] = pom;
+                        izabraniIndeksi[k] = slucajniIndeks;
                         k++;
                     }
                 }
@@ -418,7 +413,7 @@ public partial class Level11 : MonoBehaviour
                     currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
                     currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
                     for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
-                        if (i == stari[j])
+                        if (i == izabraniIndeksi[j])
                             currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                 }
             }
@@ -440,7 +435,7 @@ public partial class Level11 : MonoBehaviour
                 // Each group is a block of UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE consecutive objects,
                 // and group g covers indices g*N up to (g+1)*N-1. The switch value must keep
                 // (g+1)*N within UKUPAN_BROJ_PREDMETA, or the loop indexes past the flag array.
-                for (int i = cheatOn2 * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOn2 + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+                for (int i = cheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                     currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
             }
         }
@@ -483,13 +478,13 @@ public partial class Level11 : MonoBehaviour
             // The remaining time is split into a quotient and a remainder by UKUPAN_BROJ_PREDMETA.
             // Each part is then split into two digits by UKUPAN_BROJ_REDOVA_U_MENIJU and printed
             // as "ab:cd". A part that is too large for two digits makes the first number wider.
-            int temp1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int minute1 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int minute2 = minute1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute1_1 = minute1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute3 = temp1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute4 = temp1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + System.Convert.ToString(minute4) + System.Convert.ToString(minute3) + ":" + System.Convert.ToString(minute1_1) + System.Convert.ToString(minute2);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + System.Convert.ToString(desetkaMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString(desetkaSekundi) + System.Convert.ToString(jedinicaSekunde);
         }
 
         textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
@@ -505,7 +500,6 @@ public partial class Level11 : MonoBehaviour
 
     public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
     {
-        int cheatOn2 = cheatOnSwitch;
 
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 
@@ -541,7 +535,7 @@ public partial class Level11 : MonoBehaviour
 
         // Same block rule as the other chooser. The chosen group g marks objects g*N through
         // (g+1)*N-1, so (g+1)*N must not exceed UKUPAN_BROJ_PREDMETA.
-        for (int i = cheatOn2 * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOn2 + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+        for (int i = cheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
             currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 
         int l = 0;
@@ -575,13 +569,13 @@ public partial class Level11 : MonoBehaviour
         {
             // Same split as in the other chooser: a quotient and a remainder by
             // UKUPAN_BROJ_PREDMETA, each turned into two digits by UKUPAN_BROJ_REDOVA_U_MENIJU.
-            int temp1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int minute1 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int minute2 = minute1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute1_1 = minute1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute3 = temp1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minute4 = temp1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + System.Convert.ToString(minute4) + System.Convert.ToString(minute3) + ":" + System.Convert.ToString(minute1_1) + System.Convert.ToString(minute2);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + System.Convert.ToString(desetkaMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString(desetkaSekundi) + System.Convert.ToString(jedinicaSekunde);
         }
 
         textScore.text = System.Convert.ToString(currentPlayerBrojPoena);
@@ -606,35 +600,35 @@ public partial class Level11 : MonoBehaviour
         }
     }
 
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekat)
     {
-        // When zoom is on, pom moves the zoom button to its second pair of sprites. Index pom is
-        // the normal sprite and pom+1 is the highlighted one.
-        int pom = 0;
+        // When zoom is on, indeksZumiranja moves the zoom button to its second pair of sprites.
+        // Index indeksZumiranja is the normal sprite and indeksZumiranja+1 is the highlighted one.
+        int indeksZumiranja = 0;
         if (zumiranjeUkljuceno)
-            pom = 2;
+            indeksZumiranja = 2;
 
         bool vracanje = false;
 
         // Hovering returns true only for a sought, unfound object or for a button. Found or
         // unsought objects return false.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == objekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 vracanje = true;
 
         // Each button branch resets the other buttons to their normal sprite, so at most one
         // button stays highlighted.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pom].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
             vracanje = true;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekat)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pom + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + indeksZumiranja + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             vracanje = true;
@@ -643,7 +637,7 @@ public partial class Level11 : MonoBehaviour
         // The hint highlights and counts as hovered only when the room has a hint and the charge
         // timer has reached UKUPNO_VREME_PUNJENJA_HINT. The other buttons are reset even while the
         // hint is still charging.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == objekat && DaLiPostojiHintUProstoriji())
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -652,7 +646,7 @@ public partial class Level11 : MonoBehaviour
             }
 
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pom].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
         }
 
         return vracanje;

@@ -8,33 +8,33 @@ public partial class Level11 : MonoBehaviour {
 /// </summary>
 public void MouseNotOver()
     {
-        int provera = 0;
+        int indeksZumiranja = 0;
         if(zumiranjeUkljuceno == true)
         {
-        provera = 2;
+        indeksZumiranja = 2;
         }
 
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[provera].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
                 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 
     }
 
     /// <summary>
-    /// Shows the hover sprite of zoom (provera + 1) and resets the other buttons. Returns true only
+    /// Shows the hover sprite of zoom (indeksZumiranja + 1) and resets the other buttons. Returns true only
     /// when zoom is the object under the mouse.
     /// </summary>
     public bool MouseOverZoomIn( GameObject click_object )
     {
-        int provera = 0;
+        int indeksZumiranja = 0;
         if(zumiranjeUkljuceno == true)
         {
-        provera = 2;
+        indeksZumiranja = 2;
         }
         bool retflag = false;
         if (zoomIn == click_object)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[provera + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja + 1].GetComponent<SpriteRenderer>().sprite;
         }
         if (zoomIn == click_object)
         {
@@ -49,14 +49,14 @@ public void MouseNotOver()
 
     public void MouseNotOverZoomIn()
     {
-        int provera = 0;
+        int indeksZumiranja = 0;
         if(zumiranjeUkljuceno == true)
         {
-            provera = 2;
+            indeksZumiranja = 2;
         }
 
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[provera].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
 
                 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 
@@ -106,7 +106,6 @@ public void MouseNotOver()
     /// </summary>
     public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
-        bool provera = cheatOn;
         currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
 
         int pozicija = -1;
@@ -120,7 +119,7 @@ public void MouseNotOver()
 
         // With cheatOn the row turns red and the item's marker circle is hidden; otherwise the row
         // becomes fully transparent.
-        if (provera == true)
+        if (cheatOn == true)
         {
             ispisPredmeta[pozicija].color = new Color(1f, 0f, 0f, 1f);
             krugZaVaranje[i].SetActive(false);
@@ -166,16 +165,16 @@ public void MouseNotOver()
 
                       timeOfAnimation2[i] = 0f;
 
-              float tmpScale = 1f * vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(tmpScale, tmpScale, 1f);
+              float scaleNadjeniPredmet = 1f * vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(scaleNadjeniPredmet, scaleNadjeniPredmet, 1f);
 
                 }
                 else
                 {
       // Phase 1 grows linearly from 1 to 1 + PROCENAT_UVECANJA_ANIMACIJA_1 times the zoom over
       // UKUPNO_VREME_ANIMIRANJA_1.
-      float tmpScale = (   1f + PROCENAT_UVECANJA_ANIMACIJA_1* (timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) ) *vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(tmpScale, tmpScale, 1f);
+      float scaleNadjeniPredmet = (   1f + PROCENAT_UVECANJA_ANIMACIJA_1* (timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1) ) *vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(scaleNadjeniPredmet, scaleNadjeniPredmet, 1f);
                 }
             }
             // Not an else: an item that has just left phase 1 takes its first phase-2 step in the
@@ -202,16 +201,16 @@ public void MouseNotOver()
                 }
                 else
                 {
-                    float tmpScale = 0f;
+                    float scaleNadjeniPredmet = 0f;
           // Phase 2 starts from the peak size of phase 1 and shrinks linearly to 0. With
           // PROCENAT_UVECANJA_ANIMACIJA_1 = 0.5 and zoom 1, it goes from 1.5 at the start to 0.75
           // halfway through.
-          float tmpScale2 = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 ) *vrednostZumiranja;
+          float scaleNajvece = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 ) *vrednostZumiranja;
 
 
-                    tmpScale = (tmpScale2 - tmpScale2* (  (timeOfAnimation2[i]) / UKUPNO_VREME_ANIMIRANJA_2 )  );                    
+                    scaleNadjeniPredmet = (scaleNajvece - scaleNajvece* (  (timeOfAnimation2[i]) / UKUPNO_VREME_ANIMIRANJA_2 )  );                    
 
-                    predmeti[i].transform.localScale = new Vector3(tmpScale, tmpScale, 1f);
+                    predmeti[i].transform.localScale = new Vector3(scaleNadjeniPredmet, scaleNadjeniPredmet, 1f);
 
 
 
@@ -332,15 +331,15 @@ public void MouseNotOver()
                 {
 
    float ciljnaPozicijaX = -647f;
-        float poetnaPozicijaX = aktuelnaPozicijaXPoen[i];
+        float pocetnaPozicijaX = aktuelnaPozicijaXPoen[i];
        float ciljnaPozicijaY = 534f;
-      float poetnaPozicijaY = aktuelnaPozicijaYPoen[i];
+      float pocetnaPozicijaY = aktuelnaPozicijaYPoen[i];
             
-            float tmpScaleX = poetnaPozicijaX + ( ciljnaPozicijaX - poetnaPozicijaX)* (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-            float tmpScaleY = poetnaPozicijaY + (ciljnaPozicijaY - poetnaPozicijaY) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+            float aktuelnaX = pocetnaPozicijaX + ( ciljnaPozicijaX - pocetnaPozicijaX)* (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+            float aktuelnaY = pocetnaPozicijaY + (ciljnaPozicijaY - pocetnaPozicijaY) * (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
 
                     prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-                    prikazPoena[i].transform.localPosition = new Vector3(tmpScaleX, tmpScaleY, 1f);
+                    prikazPoena[i].transform.localPosition = new Vector3(aktuelnaX, aktuelnaY, 1f);
 
 
                     // ZA ZVEZDICE
@@ -359,8 +358,8 @@ public void MouseNotOver()
                         {
                             scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU*i + indexRednogBrojaZvezdice[i]] = 0.3f + Random.Range(0f, 0.3f);
                             animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
-                            aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = tmpScaleX + Random.Range(-20f, 20f);
-                            aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] =  tmpScaleY+Random.Range(-20f, 0f);
+                            aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = aktuelnaX + Random.Range(-20f, 20f);
+                            aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] =  aktuelnaY+Random.Range(-20f, 0f);
                             ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1f;
                             prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
 
@@ -412,9 +411,9 @@ public void MouseNotOver()
 
                     if (ZVEZDICA_POEN_ALPHA[i] < 0f) { ZVEZDICA_POEN_ALPHA[i] = 0f; }
 
-                    float tmpScaleX = aktuelnaPozicijaXZvezdicaPoen[i] ;
-                    float tmpScaleY = aktuelnaPozicijaYZvezdicaPoen[i] - 10f * timeOfAnimationZvezdicaPoen[i];
-                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(tmpScaleX, tmpScaleY, 1f);
+                    float xKoordinataPrikazaZvezdice = aktuelnaPozicijaXZvezdicaPoen[i] ;
+                    float yKoordinataPrikazaZvezdice = aktuelnaPozicijaYZvezdicaPoen[i] - 10f * timeOfAnimationZvezdicaPoen[i];
+                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(xKoordinataPrikazaZvezdice, yKoordinataPrikazaZvezdice, 1f);
 
                     prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[i], vrednostZumiranja * scaleZvezdicaPoen[i], 1f);
 
@@ -525,8 +524,8 @@ public void MouseNotOver()
             {
                 // Font scale follows a half sine: 1 at the start, 1.5 at 0.25 s, and back near 1
                 // at 0.5 s, where it is set to 40.
-                float tmp = 1f + 0.5f * Mathf.Sin(3.14f * (timeOfAnimationScore / 0.5f));
-                textScore.fontSize = (int)(tmp * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                float koeficijentUvecanja = 1f + 0.5f * Mathf.Sin(3.14f * (timeOfAnimationScore / 0.5f));
+                textScore.fontSize = (int)(koeficijentUvecanja * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
             }
         }
 
@@ -552,15 +551,15 @@ public void MouseNotOver()
                 // for display.
                 currentPlayerFloatPreostaloVreme -= Time.deltaTime;
                 currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
-                int sekunde = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-                int minuti = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+                int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+                int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-                int tmpMinime1 = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int tmpMinime2 = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int tmpSekunde1 = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int tmpSekunde2 = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-                textTime.text = "Time:   " + System.Convert.ToString(tmpSekunde2) + System.Convert.ToString(tmpSekunde1) + ":" + System.Convert.ToString(tmpMinime2) + System.Convert.ToString(tmpMinime1);
+                textTime.text = "Time:   " + System.Convert.ToString(desetkaMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString(desetkaSekundi) + System.Convert.ToString(jedinicaSekunde);
             }
         }
 
@@ -569,20 +568,20 @@ public void MouseNotOver()
 
 
     /// <summary>
-    /// Random.Range with int arguments excludes 100, so provera is 0 to 99. Below the threshold the
+    /// Random.Range with int arguments excludes 100, so slucajniBroj is 0 to 99. Below the threshold the
     /// first butterfly flies from x = 1300 to -1300; otherwise the blue one flies from -1300 to
     /// 1300.
     /// </summary>
     public void PostaviPocetneVrednostiZaZanimacijuLeptir()
     {
-        int provera = Random.Range(0, 100);
+        int slucajniBroj = Random.Range(0, 100);
         zanimacijaUTokuLeptir = true;
         timeOfAnimationZanimacijeLeptir = 0f;
         protekloVremeOdPrethodneZanimacijeLeptir = 0f;
 
         scaleLeptir = SCALE_NORMAL_LEPTIR*vrednostZumiranja;
 
-        if (provera <  MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (slucajniBroj <  MAX_BROJ_ZVEZDICA_PO_POENU)
         {
             redniBrojZanimacijeLeptir = 1;
             protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -603,7 +602,7 @@ public void MouseNotOver()
 
         }
 
-        if (provera >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (slucajniBroj >= MAX_BROJ_ZVEZDICA_PO_POENU)
         {
             redniBrojZanimacijeLeptir = 2;
 

@@ -220,7 +220,7 @@ public partial class Level11 : MonoBehaviour {
             pocetnaPozicijaXHint=-927.0f;
             pocetnaPozicijaYHint=-512.0f;
 
-            int indexKojijeOEpredmet = 0;
+            int brAktivnihPredmeta = 0;
             int counter = 0;
 
             // Sized by UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE. The file can mark more items as sought
@@ -233,14 +233,14 @@ public partial class Level11 : MonoBehaviour {
                 {
                     arrayOfHints[counter] = i;
                     counter++;
-                    indexKojijeOEpredmet++;
+                    brAktivnihPredmeta++;
                 }
 
             }
 
             // Range with int bounds excludes the upper bound, so this picks uniformly among
             // indices 0 to count - 1 of the unfound items.
-            int randomIndex = UnityEngine.Random.Range(0, indexKojijeOEpredmet);
+            int randomIndex = UnityEngine.Random.Range(0, brAktivnihPredmeta);
 
             krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[arrayOfHints[randomIndex]];
             krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[arrayOfHints[randomIndex]];
@@ -388,9 +388,8 @@ public partial class Level11 : MonoBehaviour {
     public void UpdateFileOAktivnomIgracu(int index, int levelZavrsen)
     {
 
-        // 1 means the level was just finished. The current-level block, score, time and item
-        // states are then reset, and the unlocked level, stars and high score may rise.
-        int levelCompletedIndex = levelZavrsen;
+        // levelZavrsen 1 means the level was just finished. The current-level block, score, time
+        // and item states are then reset, and the unlocked level, stars and high score may rise.
 
         string contents;
         // Positions 0 and 1 are always rewritten as "A2". Positions 2 to 19 are copied unchanged.
@@ -415,23 +414,23 @@ public partial class Level11 : MonoBehaviour {
         int jedinicaBrojaLevela;
 
         //trenutni Level    (Trocifreni)
-        int pokusajZaTrenutni1 = brojLevela;
-        stotineBrojaLevela = pokusajZaTrenutni1 / 100;
-        pokusajZaTrenutni1 = pokusajZaTrenutni1 % 100;
-        desetineBrojaLevela = (pokusajZaTrenutni1 / 10);
-        pokusajZaTrenutni1 = pokusajZaTrenutni1 % 10;
-        jedinicaBrojaLevela = pokusajZaTrenutni1;
+        int ostatakBrojaLevela = brojLevela;
+        stotineBrojaLevela = ostatakBrojaLevela / 100;
+        ostatakBrojaLevela = ostatakBrojaLevela % 100;
+        desetineBrojaLevela = (ostatakBrojaLevela / 10);
+        ostatakBrojaLevela = ostatakBrojaLevela % 10;
+        jedinicaBrojaLevela = ostatakBrojaLevela;
 
 
         // 20, 21, 22 Zadnji Level   (Trocifreni)
-        int pokusajZaOtkljucaniLevel;
+        int otkljucaniLevel;
 
-        if (levelCompletedIndex == 1)
+        if (levelZavrsen == 1)
         {
             // Decodes three ASCII digits, where 48 is '0'. For example "012" gives 0*100 + 1*10 +
             // 2 = 12. The stored value rises only when this level is at least the stored one.
-            pokusajZaOtkljucaniLevel = (contents[20] - 48) * 100 + (contents[21] - 48) * 10 + (contents[22] - 48);
-            if (pokusajZaOtkljucaniLevel > brojLevela)
+            otkljucaniLevel = (contents[20] - 48) * 100 + (contents[21] - 48) * 10 + (contents[22] - 48);
+            if (otkljucaniLevel > brojLevela)
             {
                 data_to_write = data_to_write + contents[20];
                 data_to_write = data_to_write + contents[21];
@@ -454,14 +453,14 @@ public partial class Level11 : MonoBehaviour {
         }
 
         // 23, 24, 25 Sledeci Level
-        pokusajZaTrenutni1 = brojLevela;
-        stotineBrojaLevela = pokusajZaTrenutni1 / 100;
-        pokusajZaTrenutni1 = pokusajZaTrenutni1 % 100;
-        desetineBrojaLevela = (pokusajZaTrenutni1 / 10);
-        pokusajZaTrenutni1 = pokusajZaTrenutni1 % 10;
-        jedinicaBrojaLevela = pokusajZaTrenutni1;
+        ostatakBrojaLevela = brojLevela;
+        stotineBrojaLevela = ostatakBrojaLevela / 100;
+        ostatakBrojaLevela = ostatakBrojaLevela % 100;
+        desetineBrojaLevela = (ostatakBrojaLevela / 10);
+        ostatakBrojaLevela = ostatakBrojaLevela % 10;
+        jedinicaBrojaLevela = ostatakBrojaLevela;
 
-        if (levelCompletedIndex == 1)
+        if (levelZavrsen == 1)
         {
             data_to_write = data_to_write + "0";
             data_to_write = data_to_write + "0";
@@ -477,7 +476,7 @@ public partial class Level11 : MonoBehaviour {
 
 
         // 26 - 32 Bod   (Sedmocifreni)
-        int pokusaj1JP = currentPlayerBrojPoena;
+        int ostatakBrojaPoena = currentPlayerBrojPoena;
 
         int milioniJP;
         int stotineHiljadaJP;
@@ -488,21 +487,21 @@ public partial class Level11 : MonoBehaviour {
         int jedinicaJP;
 
 
-        milioniJP = pokusaj1JP / 1000000;
-        pokusaj1JP = pokusaj1JP % 1000000;
-        stotineHiljadaJP = pokusaj1JP / 100000;
-        pokusaj1JP = pokusaj1JP % 100000;
-        desetineHiljadaJP = pokusaj1JP / 10000;
-        pokusaj1JP = pokusaj1JP % 10000;
-        hiljadeJP = pokusaj1JP / 1000;
-        pokusaj1JP = pokusaj1JP % 1000;
-        stotineJP = pokusaj1JP / 100;
-        pokusaj1JP = pokusaj1JP % 100;
-        desetineJP = pokusaj1JP / 10;
-        pokusaj1JP = pokusaj1JP % 10;
-        jedinicaJP = pokusaj1JP;
+        milioniJP = ostatakBrojaPoena / 1000000;
+        ostatakBrojaPoena = ostatakBrojaPoena % 1000000;
+        stotineHiljadaJP = ostatakBrojaPoena / 100000;
+        ostatakBrojaPoena = ostatakBrojaPoena % 100000;
+        desetineHiljadaJP = ostatakBrojaPoena / 10000;
+        ostatakBrojaPoena = ostatakBrojaPoena % 10000;
+        hiljadeJP = ostatakBrojaPoena / 1000;
+        ostatakBrojaPoena = ostatakBrojaPoena % 1000;
+        stotineJP = ostatakBrojaPoena / 100;
+        ostatakBrojaPoena = ostatakBrojaPoena % 100;
+        desetineJP = ostatakBrojaPoena / 10;
+        ostatakBrojaPoena = ostatakBrojaPoena % 10;
+        jedinicaJP = ostatakBrojaPoena;
 
-        if (levelCompletedIndex == 1)
+        if (levelZavrsen == 1)
         {
             data_to_write = data_to_write + "0000000";
 
@@ -524,39 +523,39 @@ public partial class Level11 : MonoBehaviour {
 
 
         // 33 - 36 Vreme do kraja   (Cetvorocifreni MMSS)
-        int vreme1;
-        int desetineMinutaZvrk;
-        int jedinicaMinutaZvrk;
-        int desetineSekundiZvrk;
-        int jedinicaSekundiZvrk;
+        int preostaloVreme;
+        int desetkaMinuta;
+        int jedinicaMinuta;
+        int desetkaSekundi;
+        int jedinicaSekunde;
 
-        if (levelCompletedIndex == 1)
+        if (levelZavrsen == 1)
         {
-            vreme1 = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+            preostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 
         }
         else
         {
-            vreme1 = currentPlayerPreostaloVreme;
+            preostaloVreme = currentPlayerPreostaloVreme;
 
         }
 
         // Converts seconds to MMSS. For example 754 gives 12:34, written as "1234". This needs 0
         // to 5999 seconds to stay 4 characters.
-        int modReal = vreme1 % 60;
+        int sekunde = preostaloVreme % 60;
 
-        jedinicaSekundiZvrk = modReal % 10;
+        jedinicaSekunde = sekunde % 10;
 
-        desetineSekundiZvrk = (modReal - (jedinicaSekundiZvrk)) / 10;
+        desetkaSekundi = (sekunde - (jedinicaSekunde)) / 10;
 
-        desetineMinutaZvrk = (((vreme1) - (modReal)) / 60) / 10;
+        desetkaMinuta = (((preostaloVreme) - (sekunde)) / 60) / 10;
 
-        jedinicaMinutaZvrk = (((vreme1) - (modReal)) / 60) % 10;
+        jedinicaMinuta = (((preostaloVreme) - (sekunde)) / 60) % 10;
 
-        data_to_write = data_to_write + System.Convert.ToString(desetineMinutaZvrk);
-        data_to_write = data_to_write + System.Convert.ToString(jedinicaMinutaZvrk);
-        data_to_write = data_to_write + System.Convert.ToString(desetineSekundiZvrk);
-        data_to_write = data_to_write + System.Convert.ToString(jedinicaSekundiZvrk);
+        data_to_write = data_to_write + System.Convert.ToString(desetkaMinuta);
+        data_to_write = data_to_write + System.Convert.ToString(jedinicaMinuta);
+        data_to_write = data_to_write + System.Convert.ToString(desetkaSekundi);
+        data_to_write = data_to_write + System.Convert.ToString(jedinicaSekunde);
 
         // 37 Timed Mode ON/OFF  (Jednocifreni)
         data_to_write = data_to_write + System.Convert.ToString(currentPlayerTimedRelaxedMode);
@@ -567,12 +566,12 @@ public partial class Level11 : MonoBehaviour {
         data_to_write = data_to_write + contents[40]; // 0
 
         // 41, 42, 43 Trenutni Level    (Trocifreni)
-        pokusajZaTrenutni1 = brojLevela;
-        stotineBrojaLevela = pokusajZaTrenutni1 / 100;
-        pokusajZaTrenutni1 = pokusajZaTrenutni1 % 100;
-        desetineBrojaLevela = (pokusajZaTrenutni1 / 10);
-        pokusajZaTrenutni1 = pokusajZaTrenutni1 % 10;
-        jedinicaBrojaLevela = pokusajZaTrenutni1;
+        ostatakBrojaLevela = brojLevela;
+        stotineBrojaLevela = ostatakBrojaLevela / 100;
+        ostatakBrojaLevela = ostatakBrojaLevela % 100;
+        desetineBrojaLevela = (ostatakBrojaLevela / 10);
+        ostatakBrojaLevela = ostatakBrojaLevela % 10;
+        jedinicaBrojaLevela = ostatakBrojaLevela;
 
         data_to_write = data_to_write + System.Convert.ToString(stotineBrojaLevela);
         data_to_write = data_to_write + System.Convert.ToString(desetineBrojaLevela);
@@ -589,7 +588,7 @@ public partial class Level11 : MonoBehaviour {
         {
             // Two characters per item: sought, then found. On completion every item is cleared to
             // "00".
-            if (levelCompletedIndex == 1)
+            if (levelZavrsen == 1)
             {
                 data_to_write = data_to_write + "00";
             }
@@ -611,7 +610,7 @@ public partial class Level11 : MonoBehaviour {
         {
             if (i == (brojLevela - 1))
             {
-                if (levelCompletedIndex == 1)
+                if (levelZavrsen == 1)
                 {
 
                     // The stored stars for this level are replaced only by a higher count, so
@@ -648,7 +647,7 @@ public partial class Level11 : MonoBehaviour {
         // 1000 - 2199   High Score za svaki posebno level  (Sedmocifreni)
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            if (i == (brojLevela - 1) && levelCompletedIndex == 1)
+            if (i == (brojLevela - 1) && levelZavrsen == 1)
             {
                 // Each level has a 10-character slot: 7 score digits, then 3 padding characters. A
                 // new best writes "000" as padding and a kept best copies all 10.
@@ -656,21 +655,21 @@ public partial class Level11 : MonoBehaviour {
 
                 if (currentPlayerBrojPoena > trenutnoStanje)
                 {
-                    pokusaj1JP = currentPlayerBrojPoena;
+                    ostatakBrojaPoena = currentPlayerBrojPoena;
 
-                    milioniJP = pokusaj1JP / 1000000;
-                    pokusaj1JP = pokusaj1JP % 1000000;
-                    stotineHiljadaJP = pokusaj1JP / 100000;
-                    pokusaj1JP = pokusaj1JP % 100000;
-                    desetineHiljadaJP = pokusaj1JP / 10000;
-                    pokusaj1JP = pokusaj1JP % 10000;
-                    hiljadeJP = pokusaj1JP / 1000;
-                    pokusaj1JP = pokusaj1JP % 1000;
-                    stotineJP = pokusaj1JP / 100;
-                    pokusaj1JP = pokusaj1JP % 100;
-                    desetineJP = pokusaj1JP / 10;
-                    pokusaj1JP = pokusaj1JP % 10;
-                    jedinicaJP = pokusaj1JP;
+                    milioniJP = ostatakBrojaPoena / 1000000;
+                    ostatakBrojaPoena = ostatakBrojaPoena % 1000000;
+                    stotineHiljadaJP = ostatakBrojaPoena / 100000;
+                    ostatakBrojaPoena = ostatakBrojaPoena % 100000;
+                    desetineHiljadaJP = ostatakBrojaPoena / 10000;
+                    ostatakBrojaPoena = ostatakBrojaPoena % 10000;
+                    hiljadeJP = ostatakBrojaPoena / 1000;
+                    ostatakBrojaPoena = ostatakBrojaPoena % 1000;
+                    stotineJP = ostatakBrojaPoena / 100;
+                    ostatakBrojaPoena = ostatakBrojaPoena % 100;
+                    desetineJP = ostatakBrojaPoena / 10;
+                    ostatakBrojaPoena = ostatakBrojaPoena % 10;
+                    jedinicaJP = ostatakBrojaPoena;
 
                     data_to_write = data_to_write + System.Convert.ToString(milioniJP);
                     data_to_write = data_to_write + System.Convert.ToString(stotineHiljadaJP);

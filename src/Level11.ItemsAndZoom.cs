@@ -376,13 +376,13 @@ public partial class Level11 : MonoBehaviour
 		{
 			// This is the distance from the label to the fixed point (-887, 491). The time is
 			// distance divided by speed, so every label moves at the same speed whatever its
-			// distance. For Giraffe, px = -171 + 887 = 716 and py = -24 - 491 = -515, so a =
+			// distance. For Giraffe, px = -171 + 887 = 716 and py = -24 - 491 = -515, so rastojanje =
 			// sqrt(716² + 515²) ≈ 882.
 			float px = POEN_KOORDINATA_X[i] - (-887f);
 			float py = POEN_KOORDINATA_Y[i] - 491f;
 			
-			float a = Mathf.Sqrt(px*px+py*py);
-			vremeAnimiranjaPoena[i] = a/BRZINA_POMERANJA_POENA;
+			float rastojanje = Mathf.Sqrt(px*px+py*py);
+			vremeAnimiranjaPoena[i] = rastojanje/BRZINA_POMERANJA_POENA;
 		}
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i) 
@@ -474,16 +474,16 @@ public partial class Level11 : MonoBehaviour
 	/// </summary>
 	public bool AnimirajUmanjenjeDoNormaleElemenata()
 	{
-		bool animiranjeUvecavanjeSeZavrsilo = false;
-		float nPozicija1=0;
-		float nPozicija2=0;
+		bool zavrsenaAnimacija = false;
+		float pozicijaPozadineX=0;
+		float pozicijaPozadineY=0;
 		
 		timeOfAnimationZoomIn += Time.deltaTime;
 		
 		if (timeOfAnimationZoomIn > 0.5f) 
 		{
 			timeOfAnimationZoomIn = 0.5f;
-			animiranjeUvecavanjeSeZavrsilo = true;	
+			zavrsenaAnimacija = true;	
 		}
 		
 		vrednostZumiranja = 2f - (2f-1f) * (timeOfAnimationZoomIn/0.5f);
@@ -504,12 +504,12 @@ public partial class Level11 : MonoBehaviour
 			aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i]-POEN_UVECAN_KOORDINATA_Y[i])*(timeOfAnimationZoomIn/0.5f);
 		}
 		
-		nPozicija1 = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa-pozadinaCentarXOsaUvecan)*(timeOfAnimationZoomIn/0.5f);
-		nPozicija2 = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa-pozadinaCentarYOsaUvecan)*(timeOfAnimationZoomIn/0.5f);
+		pozicijaPozadineX = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa-pozadinaCentarXOsaUvecan)*(timeOfAnimationZoomIn/0.5f);
+		pozicijaPozadineY = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa-pozadinaCentarYOsaUvecan)*(timeOfAnimationZoomIn/0.5f);
 		
 		// On the final frame, the exact base values are written so no interpolation rounding is
 		// left behind.
-		if(animiranjeUvecavanjeSeZavrsilo)
+		if(zavrsenaAnimacija)
 		{
 			for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i) 
 			{
@@ -520,12 +520,12 @@ public partial class Level11 : MonoBehaviour
 				aktuelnaPozicijaYPoen[i] = POEN_KOORDINATA_Y[i];
 			}
 			
-			nPozicija1 = pozadinaCentarXOsa;
-			nPozicija2 = pozadinaCentarYOsa;
+			pozicijaPozadineX = pozadinaCentarXOsa;
+			pozicijaPozadineY = pozadinaCentarYOsa;
 		}
 		
 		pozadina.transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
-		pozadina.transform.localPosition = new Vector3(nPozicija1, nPozicija2, 0);
+		pozadina.transform.localPosition = new Vector3(pozicijaPozadineX, pozicijaPozadineY, 0);
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i) 
 		{
@@ -540,7 +540,7 @@ public partial class Level11 : MonoBehaviour
 
 		}
 		
-		return animiranjeUvecavanjeSeZavrsilo;	
+		return zavrsenaAnimacija;	
 	}
 	
 	
@@ -618,12 +618,12 @@ public partial class Level11 : MonoBehaviour
 				maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 234f;
 			}
 			
-			float p1 = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-			float p2 = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+			float rastojanjeXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+			float rastojanjeYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 			
 			// While the hinted item is past the limit, the scene moves 20 units per frame toward
 			// the centre until it is back inside.
-			if(p1 > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
+			if(rastojanjeXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
 			{
 				if(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
 				{
@@ -635,7 +635,7 @@ public partial class Level11 : MonoBehaviour
 				}
 			}
 			
-			if(p2 > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
+			if(rastojanjeYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
 			{
 				if(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
 				{

@@ -62,19 +62,19 @@ public partial class Level11 : MonoBehaviour
 
     // Leave Current Level Menego
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject dugme)
     {
-        // This returns true only when xxx is one of the two buttons. Entry 1 of each mustra array
+        // This returns true only when dugme is one of the two buttons. Entry 1 of each mustra array
         // is the highlighted sprite and entry 0 is the normal one. Hovering one button resets the
         // other, so at most one is ever highlighted.
         bool uspesanPoziv = false;
-        if (leaveCurrentLevelYes == xxx) {
+        if (leaveCurrentLevelYes == dugme) {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             uspesanPoziv = true;
         }
 
-        if (leaveCurrentLevelNo == xxx) {
+        if (leaveCurrentLevelNo == dugme) {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
             uspesanPoziv = true;
@@ -93,15 +93,15 @@ public partial class Level11 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject dugme)
     {
         // The result is 1 for yes, 2 for no and 0 for anything else, including a null or unrelated
         // object.
         int rezultat = 0;
-        if (leaveCurrentLevelYes == xxx) {
+        if (leaveCurrentLevelYes == dugme) {
             rezultat = 1;
         }
-        if (leaveCurrentLevelNo == xxx) {
+        if (leaveCurrentLevelNo == dugme) {
             rezultat = 2;
         }
 
@@ -268,12 +268,12 @@ public partial class Level11 : MonoBehaviour
     // Times Up
 
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject dugme)
     {
         // Times-up has a single button, so hovering returns true only for it and there is no other
         // sprite to reset.
         bool uspesanPoziv = false;
-        if (timesUpTryAgain == xxx) {
+        if (timesUpTryAgain == dugme) {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             uspesanPoziv = true;
         }
@@ -286,10 +286,10 @@ public partial class Level11 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject dugme)
     {
         int rezultat = 0;
-        if (timesUpTryAgain == xxx) {
+        if (timesUpTryAgain == dugme) {
             // The result is 1 for try again and 0 otherwise.
             rezultat = 1;
         }
@@ -427,10 +427,10 @@ public partial class Level11 : MonoBehaviour
 
     //  LEVEL FINISHED
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject dugme)
     {
         bool uspesanPoziv = false;
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == dugme) {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             uspesanPoziv = true;
         }
@@ -443,10 +443,10 @@ public partial class Level11 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx) 
+    public int PritisnutoDugmeLevelFinished(GameObject dugme) 
     {
         int rezultat = 0;
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == dugme) {
             // The result is 1 for continue and 0 otherwise.
             rezultat = 1;
         }
@@ -679,7 +679,7 @@ public partial class Level11 : MonoBehaviour
 
         // This assumes the three per-frame arrays hold at least 1000 entries. Any fewer and the
         // loop throws IndexOutOfRangeException.
-        for (i = 0; i < 1000; i++) {
+        for (i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
             vremeCekanjaZaPrikazPoena[i] = 0;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
             brojPoenaKojiPrebacujemoUFrame[i] = 0;

@@ -12,23 +12,23 @@ public partial class Level11 : MonoBehaviour
 		// 4000 points per second move out of the score display. At 60 fps (deltaTime ≈ 0.0167)
 		// that is 66 points per frame. The clamp keeps the last chunk from pushing the score
 		// display below zero.
-		int brojPoenaIzOneFrameKojiSePrikazujuUScore = (int)( 4000f * timeOfOneFrame );
-		if ( brojPoenaIzOneFrameKojiSePrikazujuUScore > brojPoenaKojiSePrikazujuUScore ) brojPoenaIzOneFrameKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore;
+		int brojPoenaKojiSePrebacujuUOvomFrameu = (int)( BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * timeOfOneFrame );
+		if ( brojPoenaKojiSePrebacujuUOvomFrameu > brojPoenaKojiSePrikazujuUScore ) brojPoenaKojiSePrebacujuUOvomFrameu = brojPoenaKojiSePrikazujuUScore;
 		
-		brojPoenaKojiSePrikazujuUScore -= brojPoenaIzOneFrameKojiSePrikazujuUScore;
-		ukupanPrebaceniBrojPoena += brojPoenaIzOneFrameKojiSePrikazujuUScore;
+		brojPoenaKojiSePrikazujuUScore -= brojPoenaKojiSePrebacujuUOvomFrameu;
+		ukupanPrebaceniBrojPoena += brojPoenaKojiSePrebacujuUOvomFrameu;
 		
 		
-		int brojPoenaIzTimeKojiSePrikazujeUScore;
+		int brojSekundiKojiSePrebacujeUOvomFrameu;
 		// A chunk moved this frame is not added to the level score at once. It waits in a slot
 		// until its flying star has had time to land, so the score and the star arrive together.
-		if ( brojPoenaIzOneFrameKojiSePrikazujuUScore > 0 ) // ako jos iz score delimo poene, onda moramo cekati da se sve prebace i da se tada prebace i poeni iz time
+		if ( brojPoenaKojiSePrebacujuUOvomFrameu > 0 ) // ako jos iz score delimo poene, onda moramo cekati da se sve prebace i da se tada prebace i poeni iz time
 		{			
 			// The extra frame makes up for the countdown loop below, which subtracts this same
 			// frame's delta right away. Without it the chunk would land one frame before its star
 			// ends.
 			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeOfOneFrame;
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaIzOneFrameKojiSePrikazujuUScore;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiSePrebacujuUOvomFrameu;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			indexZaCekanje ++ ;
 		}
@@ -37,21 +37,21 @@ public partial class Level11 : MonoBehaviour
 			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeOfOneFrame; 			
 			// 400 time units per second. At 60 fps that is 6 units per frame. The clamp stops the
 			// time display from going negative.
-			brojPoenaIzTimeKojiSePrikazujeUScore = (int)( 400f * timeOfOneFrame);
-			if ( brojPoenaIzTimeKojiSePrikazujeUScore > vremeKojeSePrikazujeUTime ) brojPoenaIzTimeKojiSePrikazujeUScore = vremeKojeSePrikazujeUTime;
+			brojSekundiKojiSePrebacujeUOvomFrameu = (int)( VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * timeOfOneFrame);
+			if ( brojSekundiKojiSePrebacujeUOvomFrameu > vremeKojeSePrikazujeUTime ) brojSekundiKojiSePrebacujeUOvomFrameu = vremeKojeSePrikazujeUTime;
 			
-			vremeKojeSePrikazujeUTime -= brojPoenaIzTimeKojiSePrikazujeUScore;
+			vremeKojeSePrikazujeUTime -= brojSekundiKojiSePrebacujeUOvomFrameu;
 			
 			// A time chunk is queued whenever it moved some time, including the last one.
-			if ( brojPoenaIzTimeKojiSePrikazujeUScore > 0 )
+			if ( brojSekundiKojiSePrebacujeUOvomFrameu > 0 )
 			{
 				// Each time unit is worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
 				// ukupanPrebaceniBrojPoena grows now, which decides where the stars fly, while the
 				// level score grows only when the slot expires.
-				brojPoenaIzOneFrameKojiSePrikazujuUScore = brojPoenaIzTimeKojiSePrikazujeUScore * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-				ukupanPrebaceniBrojPoena += brojPoenaIzOneFrameKojiSePrikazujuUScore;			
+				brojPoenaKojiSePrebacujuUOvomFrameu = brojSekundiKojiSePrebacujeUOvomFrameu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+				ukupanPrebaceniBrojPoena += brojPoenaKojiSePrebacujuUOvomFrameu;			
 				
-				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaIzOneFrameKojiSePrikazujuUScore; // ovde brojPoenaIzOneFrameKojiSePrikazujuUScore zna da izrazi i brojPoenaKojiSePrikazujuUScore iz poena
+				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiSePrebacujuUOvomFrameu; // ovde brojPoenaKojiSePrebacujuUOvomFrameu zna da izrazi i brojPoenaKojiSePrikazujuUScore iz poena
 				uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 				indexZaCekanje ++ ;
 			}							
@@ -60,7 +60,7 @@ public partial class Level11 : MonoBehaviour
 		
 		// All 1000 waiting slots are scanned every frame. A slot pays its points into
 		// brojPoenaIgracaLevelCompleted once its timer drops below zero, then clears itself.
-		for ( int i = 0; i < 1000; i ++ )
+		for ( int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i ++ )
 		{
 			if ( uTokuVremeZaCekanjeZaPrikazPoena[i] )
 			{
@@ -95,12 +95,12 @@ public partial class Level11 : MonoBehaviour
 				// The target depends on the total moved so far: up to 1000 goes to the first big
 				// star position, up to BROJ_POENA_DVE_ZVEZDICE to (0,0), and beyond that to the
 				// third position.
-				if ( ukupanPrebaceniBrojPoena <= 1000 ) 
+				if ( ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA ) 
 				{					
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40f;
 				}
-				if ( ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) 
+				if ( ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) 
 				{					
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0f;
@@ -121,12 +121,12 @@ public partial class Level11 : MonoBehaviour
 			
 			animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
 			zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
-			if ( ukupanPrebaceniBrojPoena <= 1000 ) 
+			if ( ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA ) 
 			{					
 				krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 				krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40f;
 			}
-			if ( ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) 
+			if ( ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) 
 			{					
 				krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0f;
 				krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0f;
@@ -206,7 +206,7 @@ public partial class Level11 : MonoBehaviour
 		// Big stars react to brojPoenaIgracaLevelCompleted, which grows only as delayed chunks
 		// land, not to the total already moved. So each big star appears after the small stars
 		// that earned it have arrived.
-		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= 1000 && !animiranjeZvezdice1UToku ) 
+		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && !animiranjeZvezdice1UToku ) 
 		{	
 			brojZvezdica = 1;			
 			zvezdica1Velika.SetActive(true);
@@ -313,7 +313,7 @@ public partial class Level11 : MonoBehaviour
 			if ( animacijaUTokuTimeLevelCompleted[i] )  animiranjeUTokuIzTime = true;
 
 		cekamoPrikazPoena = false;
-		for ( int i = 0; i < 1000; i ++ )
+		for ( int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i ++ )
 			if ( uTokuVremeZaCekanjeZaPrikazPoena[i] )   cekamoPrikazPoena = true;
 		
 		textScore.text = Convert.ToString ( brojPoenaKojiSePrikazujuUScore );	
@@ -321,14 +321,14 @@ public partial class Level11 : MonoBehaviour
 		
 		// The display value is split into two-digit groups by integer division and remainder. For
 		// example, with both divisors equal to 60, a value of 125 gives 02:05.
-		int ukupnoSekundi = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA,
-		    ukupnoPreostaloSekundiBezUkupnihMinuta = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA,
-            sekundePosle60 = ukupnoPreostaloSekundiBezUkupnihMinuta % UKUPAN_BROJ_REDOVA_U_MENIJU,
-            minutaPosle60 = ukupnoPreostaloSekundiBezUkupnihMinuta / UKUPAN_BROJ_REDOVA_U_MENIJU,
-            Minute1 = ukupnoSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU,
-            Minute10 = ukupnoSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA,
+		    sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA,
+            jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU,
+            desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU,
+            jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU,
+            desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
-		textTime.text = "Time:   " + Convert.ToString(Minute10) + Convert.ToString(Minute1) + ":" + Convert.ToString(minutaPosle60) + Convert.ToString(sekundePosle60) ;
+		textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde) ;
 		
 				
 		// Returns true only when no small star is flying, no chunk is waiting and no big star is
@@ -379,11 +379,11 @@ public partial class Level11 : MonoBehaviour
 	/// Shows the hover sprite (index 1) only when the object under the pointer is the OK button
 	/// itself.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx )
+	public bool MouseOverWatchOut(GameObject dugme )
 	{
 		bool retVal = false;
 
-		if ( watchOutOK == xxx )
+		if ( watchOutOK == dugme )
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			retVal = true;
@@ -400,11 +400,11 @@ public partial class Level11 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 if the pressed object is the OK button, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx )
+	public int PritisnutoDugmeWatchOut(GameObject dugme )
 	{
 		int retVal = 0x0000000000;
 
-		if ( watchOutOK == xxx ) retVal = 0x0000000001;
+		if ( watchOutOK == dugme ) retVal = 0x0000000001;
 		
 		return retVal;
 	}
@@ -601,11 +601,11 @@ public partial class Level11 : MonoBehaviour
 		watchOutStrelica.transform.localPosition = new Vector3 ( trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1 );
 	}
 	
-	public bool MouseOverRelaxedMode(GameObject xxx )
+	public bool MouseOverRelaxedMode(GameObject dugme )
 	{
 		bool retVal = false;
 
-		if ( relaxedModeOK == xxx )
+		if ( relaxedModeOK == dugme )
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			retVal = true;
@@ -619,11 +619,11 @@ public partial class Level11 : MonoBehaviour
 		relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;		 
 	}
 	
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx )
+	public int PritisnutoDugmeRelaxedMode(GameObject dugme )
 	{
 		int retVal = 0x0000000000;
 
-		if ( relaxedModeOK == xxx ) retVal = 0x0000000001;
+		if ( relaxedModeOK == dugme ) retVal = 0x0000000001;
 		
 		return retVal;
 	}

@@ -25,12 +25,12 @@ public partial class Level11 : MonoBehaviour
 		timeOfAnimationRelaxedMode = timeOfAnimationRelaxedMode + Time.deltaTime;
 		// Alpha runs linearly from 1 to 0 over 0.25 s, e.g. 0.1 s elapsed gives 0.6. The timer is
 		// never reset here, so it must be zeroed before a new fade.
-		float alphaKey = 1 - (timeOfAnimationRelaxedMode / (0.25f));
-		if (alphaKey < 0)
+		float alphaCeli = 1 - (timeOfAnimationRelaxedMode / (0.25f));
+		if (alphaCeli < 0)
 		{
-			alphaKey = 0;
+			alphaCeli = 0;
 		}
-		float alphaKey1 = alphaKey;
+		float alphaBoje = alphaCeli;
 
 		// Returns true only on the first frame after 0.25 s has passed, by which point alpha is
 		// already clamped to 0.
@@ -39,30 +39,30 @@ public partial class Level11 : MonoBehaviour
 			flag = true;
 		}
 		// RGB is scaled together with alpha, so elements fade toward black as well as transparent.
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alphaKey, alphaKey, alphaKey, alphaKey1);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alphaKey, alphaKey, alphaKey, alphaKey1);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alphaCeli, alphaCeli, alphaCeli, alphaBoje);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alphaCeli, alphaCeli, alphaCeli, alphaBoje);
 
 		// Images are fetched again each frame so children enabled after activation are included.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		foreach (var image in images)
 		{
-			image.color = new Color(alphaKey, alphaKey, alphaKey, alphaKey1);
+			image.color = new Color(alphaCeli, alphaCeli, alphaCeli, alphaBoje);
 		}
 
-		float colorR = zavrsniColorNaslov.r * alphaKey;
-		float colorG = zavrsniColorNaslov.g * alphaKey;
-		float colorB = zavrsniColorNaslov.b * alphaKey;
-		float colorA = zavrsniColorNaslov.a * alphaKey1;
+		float colorR = zavrsniColorNaslov.r * alphaCeli;
+		float colorG = zavrsniColorNaslov.g * alphaCeli;
+		float colorB = zavrsniColorNaslov.b * alphaCeli;
+		float colorA = zavrsniColorNaslov.a * alphaBoje;
 		textUMeniju[0].color = new Color(colorR, colorG, colorB, colorA);
 
 		// Index 0 is the title and uses its own color; rows 1..9 share the body color. textUMeniju
 		// must hold at least 10 entries.
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			colorR = zavrsniKolorText.r * alphaKey;
-			colorG = zavrsniKolorText.g * alphaKey;
-			colorB = zavrsniKolorText.b * alphaKey;
-			colorA = zavrsniKolorText.a * alphaKey1;
+			colorR = zavrsniKolorText.r * alphaCeli;
+			colorG = zavrsniKolorText.g * alphaCeli;
+			colorB = zavrsniKolorText.b * alphaCeli;
+			colorA = zavrsniKolorText.a * alphaBoje;
 			textUMeniju[i].color = new Color(colorR, colorG, colorB, colorA);
 		}
 
@@ -222,17 +222,17 @@ public partial class Level11 : MonoBehaviour
 			timeOfAnimationKlikUPrazno = timeOfAnimationKlikUPrazno + Time.deltaTime;
 			// Uses half a sine period over 0.4 s: alpha and scale rise from 0 to 1 at 0.2 s and
 			// return to 0 at 0.4 s. Negative values past the end are clamped.
-			float alphaKey = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if (alphaKey < 0)
+			float alphaCeli = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if (alphaCeli < 0)
 			{
-				alphaKey = 0;
+				alphaCeli = 0;
 			}
-			float alphaKey1 = alphaKey;
+			float alphaBoje = alphaCeli;
 
-			float scalerVeliki = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if (scalerVeliki < 0)
+			float velicina = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if (velicina < 0)
 			{
-				scalerVeliki = 0;
+				velicina = 0;
 			}
 
 			// On the frame that passes 0.4 s the circle is hidden without a final update, so the
@@ -246,8 +246,8 @@ public partial class Level11 : MonoBehaviour
 			else
 			{
 				klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
-				klikUPrazno.transform.localScale = new Vector3(scalerVeliki, scalerVeliki, 1);
-				klikUPrazno.GetComponent<Renderer>().material.color = new Color(alphaKey, alphaKey, alphaKey, alphaKey1);
+				klikUPrazno.transform.localScale = new Vector3(velicina, velicina, 1);
+				klikUPrazno.GetComponent<Renderer>().material.color = new Color(alphaCeli, alphaCeli, alphaCeli, alphaBoje);
 			}
 		}
 	}

@@ -192,11 +192,11 @@ public partial class Level11 : MonoBehaviour {
 
 
 	/*------------------------------promenljive za poene-------------------------------------*/
-	private int[]   brojPoenaKojiPrebacujemoUFrame        = new int[1000]; // uglavnom podesen za slucaj kada klikce strelicu 10x za redom
+	private int[]   brojPoenaKojiPrebacujemoUFrame        = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE]; // uglavnom podesen za slucaj kada klikce strelicu 10x za redom
 
-	private bool[]   uTokuVremeZaCekanjeZaPrikazPoena        = new bool[1000];
+	private bool[]   uTokuVremeZaCekanjeZaPrikazPoena        = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-	private float[]  vremeCekanjaZaPrikazPoena               = new float[1000];
+	private float[]  vremeCekanjaZaPrikazPoena               = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	/*---------------------------------------------------------------------------------------*/
 
 
@@ -270,7 +270,7 @@ public partial class Level11 : MonoBehaviour {
 		{
 			// Each later hint star starts fainter: i = 0 gives alpha 1, i = 7 gives 1 - 0.56 =
 			// 0.44.
-			float alphaPomocna =  (float)i*0.08f;
+			float alphaPomocna =  i*0.08f;
 			trenutnaPozicijaXZvezdiceZaHint[i]      = -927f;
 			trenutnaPozicijaYZvezdiceZaHint[i]      = -512f;
 			alphaZvezdiceZaHint[i]                  = 1f - alphaPomocna;
@@ -369,21 +369,21 @@ public partial class Level11 : MonoBehaviour {
 		PreuzmiPocetnePozicijePredmeta();
 		PostaviSkaliranjeIspisaPredmeta();
 		
-		pozadina                    = (GameObject) Instantiate(mustraPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		pozadina                    = Instantiate(mustraPozadina, new Vector3(0, 0, 0), Quaternion.identity);
 		
-		podlogaZaHint               = (GameObject) Instantiate(mustraPodlogaZaHint, new Vector3(-927f, -512f, 0), Quaternion.identity);
+		podlogaZaHint               = Instantiate(mustraPodlogaZaHint, new Vector3(-927f, -512f, 0), Quaternion.identity);
 
-		hintHint            	    = (GameObject) Instantiate(mustraHint[0], new Vector3(-927f, -512f, 0), Quaternion.identity);
+		hintHint            	    = Instantiate(mustraHint[0], new Vector3(-927f, -512f, 0), Quaternion.identity);
 		
 
-		podlogaZaImenaPredmeta      = (GameObject) Instantiate(mustraPodlogaZaImenaPredmeta, new Vector3(0, -480f, 0), Quaternion.identity);
+		podlogaZaImenaPredmeta      = Instantiate(mustraPodlogaZaImenaPredmeta, new Vector3(0, -480f, 0), Quaternion.identity);
 		
-		zoomIn                      = (GameObject) Instantiate(mustraZoomIn[0], new Vector3(928f, -480f, 0), Quaternion.identity);
-		backToMainMenu              = (GameObject) Instantiate(mustraBackToMainMenu[0], new Vector3(928f, -544f, 0), Quaternion.identity);
+		zoomIn                      = Instantiate(mustraZoomIn[0], new Vector3(928f, -480f, 0), Quaternion.identity);
+		backToMainMenu              = Instantiate(mustraBackToMainMenu[0], new Vector3(928f, -544f, 0), Quaternion.identity);
 		/*--------------------------------U isto vreme za levele manje od 177 koordinate za beli okvir ispisa poena iz score-a i ispisa vremena iz time modea su uvek 0----------------------*/
-		score                       = (GameObject) Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity);
+		score                       = Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity);
 		textScore.transform.localPosition = new Vector3(-887f, 491f, 0);
-		time                        = (GameObject) Instantiate(mustraTime, new Vector3(697, 544, 0), Quaternion.identity);
+		time                        = Instantiate(mustraTime, new Vector3(697, 544, 0), Quaternion.identity);
 		textTime.transform.localPosition = new Vector3(587f, 491f, 0);
 		/*-----------------------------------------------------------------------------------------------------------------------------------------------------------------------------*/
 		/*------------------------------Poene----------------------------------*/
@@ -392,7 +392,7 @@ public partial class Level11 : MonoBehaviour {
 		{
 			// UKUPAN_BROJ_PREDMETA must not exceed 60, the size of every per-object array, nor the
 			// length of mustraPredmeti.
-			predmeti[i] = (GameObject) Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0), Quaternion.identity);
+			predmeti[i] = Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0), Quaternion.identity);
 		}
 
 
@@ -402,7 +402,7 @@ public partial class Level11 : MonoBehaviour {
 		{
 			// Each cheat circle sits on its object's starting position and is paired with it by
 			// index.
-			krugZaVaranje[i] = (GameObject) Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0), Quaternion.identity);
+			krugZaVaranje[i] = Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0), Quaternion.identity);
 		}
 		/*---------------Ispis predmeta---------------*/
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i ++) 
@@ -423,7 +423,7 @@ public partial class Level11 : MonoBehaviour {
 		// zvezdicaZaHint has room for 60.
 		for(int i = 0; i < 8; i ++)
 		{
-			zvezdicaZaHint[i]                                  = (GameObject) Instantiate(mustraZvezdicaZaHint, new Vector3(-927f, -512f, 0), Quaternion.identity);
+			zvezdicaZaHint[i]                                  = Instantiate(mustraZvezdicaZaHint, new Vector3(-927f, -512f, 0), Quaternion.identity);
 			// Star size is multiplied by the current zoom value, so a level loaded while zoomed
 			// gets proportionally larger stars.
 			zvezdicaZaHint[i].transform.localScale             = new Vector3(vrednostZumiranja*sizeZvezdiceZaHint[i], vrednostZumiranja*sizeZvezdiceZaHint[i], 0);
@@ -442,44 +442,44 @@ public partial class Level11 : MonoBehaviour {
 			if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
 				numberOfCurrentColor = 2;
 
-			prikazPoena[i]                              = (GameObject) Instantiate(mustraPrikazPoena[numberOfCurrentColor], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
+			prikazPoena[i]                              = Instantiate(mustraPrikazPoena[numberOfCurrentColor], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
 		}
 
 		// All 3000 point stars are created up front as a pool, so animations only reposition and
 		// toggle them. z is 1 here, while the other elements use 0.
 		for(int i = 0; i < 3000; i ++)
 		{
-			prikazZvezdicaPoen[i]                              = (GameObject) Instantiate(mustraZvezdicaPoen, new Vector3(0f, 0f, 1), Quaternion.identity);
+			prikazZvezdicaPoen[i]                              = Instantiate(mustraZvezdicaPoen, new Vector3(0f, 0f, 1), Quaternion.identity);
 		}
 
-		zanimacijaLeptir                                       = (GameObject) Instantiate(mustraZanimacijaLeptir, new Vector3(0, 0, 0), Quaternion.identity);
-		zanimacijaLeptirBlue                                   = (GameObject) Instantiate(mustraZanimacijaLeptirBlue, new Vector3(0, 0, 0), Quaternion.identity);
+		zanimacijaLeptir                                       = Instantiate(mustraZanimacijaLeptir, new Vector3(0, 0, 0), Quaternion.identity);
+		zanimacijaLeptirBlue                                   = Instantiate(mustraZanimacijaLeptirBlue, new Vector3(0, 0, 0), Quaternion.identity);
 
 		zanimacijaLeptir.transform.localScale                  = new Vector3(scaleLeptir, scaleLeptir, 1);  
 		zanimacijaLeptirBlue.transform.localScale              = new Vector3(scaleLeptir, scaleLeptir, 1);  
 				/*------------------------------Poene----------------------------------*/
 
-		leaveCurrentLevelPozadina                              = (GameObject) Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		leaveCurrentLevelPozadina                              = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0, 0, 0), Quaternion.identity);
 		
-		leaveCurrentLevelYes                                   = (GameObject) Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0), Quaternion.identity);
-		leaveCurrentLevelNo                                    = (GameObject) Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0), Quaternion.identity);
+		leaveCurrentLevelYes                                   = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0), Quaternion.identity);
+		leaveCurrentLevelNo                                    = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0), Quaternion.identity);
 
-		timesUpPozadina                                        = (GameObject) Instantiate(mustraTimesUpPozadina, new Vector3(0, 0, 0), Quaternion.identity);
-		timesUpTryAgain	                                       = (GameObject) Instantiate(mustraTimesUpTryAgain[0], new Vector3(0, -190f, 0), Quaternion.identity);
+		timesUpPozadina                                        = Instantiate(mustraTimesUpPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		timesUpTryAgain	                                       = Instantiate(mustraTimesUpTryAgain[0], new Vector3(0, -190f, 0), Quaternion.identity);
 		
 
-		levelFinishedPozadina                                  = (GameObject) Instantiate(mustraLevelFinishedPozadina, new Vector3(0, 0, 0), Quaternion.identity);
-		levelFinishedContinue	                               = (GameObject) Instantiate(mustraLevelFinishedContinue[0], new Vector3(0, -190f, 0), Quaternion.identity);
+		levelFinishedPozadina                                  = Instantiate(mustraLevelFinishedPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		levelFinishedContinue	                               = Instantiate(mustraLevelFinishedContinue[0], new Vector3(0, -190f, 0), Quaternion.identity);
 
-		watchOutPozadina                                       = (GameObject) Instantiate(mustraWatchOutPozadina, new Vector3(687f, 50f, 0), Quaternion.identity);
-		watchOutOK	                                           = (GameObject) Instantiate(mustraWatchOutOK[0], new Vector3(687f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
-		watchOutStrelica	                                   = (GameObject) Instantiate(mustraWatchOutStrelica, new Vector3(697, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
+		watchOutPozadina                                       = Instantiate(mustraWatchOutPozadina, new Vector3(687f, 50f, 0), Quaternion.identity);
+		watchOutOK	                                           = Instantiate(mustraWatchOutOK[0], new Vector3(687f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
+		watchOutStrelica	                                   = Instantiate(mustraWatchOutStrelica, new Vector3(697, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
 		// Rotating by 180 degrees flips the arrow prefab's direction.
 		watchOutStrelica.transform.localEulerAngles            = new Vector3(0, 0, 180); // okrecemo za 180 stepeni
 		
 		
-		relaxedModePozadina                                    = (GameObject) Instantiate(mustraRelaxedModePozadina, new Vector3(597f, 50f, 0), Quaternion.identity);
-		relaxedModeOK	                                       = (GameObject) Instantiate(mustraRelaxedModeOK[0], new Vector3(597f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
+		relaxedModePozadina                                    = Instantiate(mustraRelaxedModePozadina, new Vector3(597f, 50f, 0), Quaternion.identity);
+		relaxedModeOK	                                       = Instantiate(mustraRelaxedModeOK[0], new Vector3(597f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
 
         // The toggle mirrors the player's stored mode: 0 means off, any other value means on.
         if(currentPlayerTimedRelaxedMode == 0)
@@ -493,12 +493,12 @@ public partial class Level11 : MonoBehaviour {
 
 		// The side stars and their ghosts share positions and get opposite 20-degree tilts. The
 		// middle ones stay at the origin, untilted.
-		zvezdica1Velika                                        = (GameObject) Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
-		zvezdica2Velika                                        = (GameObject) Instantiate(mustraZvezdicaVelika, new Vector3(0, 0, 0), Quaternion.identity);
-		zvezdica3Velika                                        = (GameObject) Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
-		zvezdica1VelikaGhost                                   = (GameObject) Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
-		zvezdica2VelikaGhost                                   = (GameObject) Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0, 0, 0), Quaternion.identity);
-		zvezdica3VelikaGhost                                   = (GameObject) Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
+		zvezdica1Velika                                        = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
+		zvezdica2Velika                                        = Instantiate(mustraZvezdicaVelika, new Vector3(0, 0, 0), Quaternion.identity);
+		zvezdica3Velika                                        = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
+		zvezdica1VelikaGhost                                   = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
+		zvezdica2VelikaGhost                                   = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0, 0, 0), Quaternion.identity);
+		zvezdica3VelikaGhost                                   = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
 		
 		zvezdica1Velika.transform.localEulerAngles             = new Vector3(0, 0, 20);
 		zvezdica3Velika.transform.localEulerAngles             = new Vector3(0, 0, -20);
@@ -513,19 +513,19 @@ public partial class Level11 : MonoBehaviour {
         for(int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i ++)
 		{
 			// Score stars start where the score frame is created, so they fly out from it.
-			zvezdicaScore[i]                                      = (GameObject) Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity);
+			zvezdicaScore[i]                                      = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity);
 		}
 
 		    for(int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i ++)
 			{
 				// Time stars start at the time frame's position (697, 544).
-				zvezdicaTime[i]                                       = (GameObject) Instantiate(mustraZvezdicaTime, new Vector3(697, 544, 0), Quaternion.identity);
+				zvezdicaTime[i]                                       = Instantiate(mustraZvezdicaTime, new Vector3(697, 544, 0), Quaternion.identity);
 			}
 
 
 		textLevelCompleted.transform.localPosition                = new Vector3(TEXT_LEVEL_COMPLETED_KOORDINATA_X, 115f, 0);
 		
-		klikUPrazno = (GameObject) Instantiate(mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0), Quaternion.identity);
+		klikUPrazno = Instantiate(mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0), Quaternion.identity);
 	}
 	
 	public void PostaviSkaliranjeIspisaPredmeta()
@@ -603,7 +603,6 @@ public partial class Level11 : MonoBehaviour {
 		/*--------------------------------U isto vreme za levele manje od 177 koordinate za beli okvir ispisa poena iz score-a i ispisa vremena iz time modea su uvek 0----------------------*/
 		textScore.transform.localPosition = new Vector3(-887f, 491f, 0);
 		textTime.transform.localPosition = new Vector3(587f, 491f, 0);
-		bool tempCheatOn = cheatOn;
 		pozadina.SetActive(true);
 		podlogaZaHint.SetActive(true);
 		slikaZaHint.SetActive(true);
@@ -628,7 +627,7 @@ public partial class Level11 : MonoBehaviour {
 
 			// A cheat circle appears only when cheating is on and the object is both sought and
 			// not yet found.
-			if (tempCheatOn == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
+			if (cheatOn == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
 			{
 				krugZaVaranje[i].SetActive(true);
 			}

@@ -464,7 +464,6 @@ public partial class Level12 : MonoBehaviour
 
     public void LevelOdaberiKojiPredmetiSeTraze (bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
     {
-        bool get_zalesna_slova = uzetiSnimljenePodatke;
         bool da_li_je_ukljucen_cheat = cheatOn;
         int cheat_code_switch = cheatOnSwitch;
 
@@ -473,7 +472,7 @@ public partial class Level12 : MonoBehaviour
 
         // Saved progress takes precedence. In that case score, time and the wanted and found flags
         // are left as the file load set them, and nothing is reset here.
-        if (get_zalesna_slova == true)
+        if (uzetiSnimljenePodatke == true)
         {
             UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);
         }   // Bice omoguceno da se na pocetku igranja uzmu zalesna slova od poslednjeg puta
@@ -487,33 +486,33 @@ public partial class Level12 : MonoBehaviour
             currentPlayerPreostaloVreme = UKUPNO_VREME_IGRANJA_TIMED_MODE;
             currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
             #region Iterisanje kroz niz u kojem stoje predmeti i biranje sledecih NIJEDNA_SLOVA slova
-            int brojSlova = 0;
-            int[] PrvihNekolikoSlovaZaIspis = new int [UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+            int brojIzabranihPredmeta = 0;
+            int[] izabraniIndeksi = new int [UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
             for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
             {
                 // Every slot starts at -100 so that an unfilled slot never matches an index from
                 // Random.Range(0, UKUPAN_BROJ_PREDMETA), which is always between 0 and
                 // UKUPAN_BROJ_PREDMETA - 1.
-                PrvihNekolikoSlovaZaIspis[i] = -100; // -100 treba da predstavlja vrednost koja nemoze nikad da se nadje
+                izabraniIndeksi[i] = -100; // -100 treba da predstavlja vrednost koja nemoze nikad da se nadje
             }
             // Rejection sampling. A drawn index is kept only if it is not already in the list, so
             // the loop ends only when UKUPAN_BROJ_PREDMETA is at least
             // UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE. Otherwise it never finishes.
-            while (brojSlova < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
+            while (brojIzabranihPredmeta < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
             {
-                int rangeBrojeva = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
+                int slucajniIndeks = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
                 bool novijedinstveniBrojIzRangeBrojeva = true;
 
                 for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
                 {
-                    if (PrvihNekolikoSlovaZaIspis[j] == rangeBrojeva)
+                    if (izabraniIndeksi[j] == slucajniIndeks)
                         novijedinstveniBrojIzRangeBrojeva = false;
                 }
 
                 if (novijedinstveniBrojIzRangeBrojeva)
                 {
-                    PrvihNekolikoSlovaZaIspis[brojSlova] = rangeBrojeva;
-                    brojSlova = brojSlova + 1;
+                    izabraniIndeksi[brojIzabranihPredmeta] = slucajniIndeks;
+                    brojIzabranihPredmeta = brojIzabranihPredmeta + 1;
                 }
 
             }
@@ -525,7 +524,7 @@ public partial class Level12 : MonoBehaviour
                 
                 for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
                 {
-                    if (i == PrvihNekolikoSlovaZaIspis[j])
+                    if (i == izabraniIndeksi[j])
                     {
                         currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                     }
@@ -593,13 +592,13 @@ public partial class Level12 : MonoBehaviour
             // first by UKUPAN_BROJ_PREDMETA and then each part by UKUPAN_BROJ_REDOVA_U_MENIJU.
             // Each part is printed as two single digits, so the text is only right while every
             // quotient stays below ten.
-            int tt = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int ttt = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int tttMinuts = ttt % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int ttMinuts = ttt / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int tMinuts = tt % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int tMinutst = tt / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + System.Convert.ToString(tMinutst) + System.Convert.ToString(tMinuts) + ":" + System.Convert.ToString(ttMinuts) + System.Convert.ToString(tttMinuts);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + System.Convert.ToString(desetkaMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString(desetkaSekundi) + System.Convert.ToString(jedinicaSekunde);
             // Time: 0:01
         }
         #endregion Ispis Preostalog Vremena
@@ -693,15 +692,15 @@ public partial class Level12 : MonoBehaviour
         else
         {
             // Same digit split as the random-selection method. If UKUPAN_BROJ_PREDMETA and
-            // UKUPAN_BROJ_REDOVA_U_MENIJU were 60 and 10, then 125 would give t = 2, tt = 5 and
+            // UKUPAN_BROJ_REDOVA_U_MENIJU were 60 and 10, then 125 would give minuti = 2, sekunde = 5 and
             // the text "Time:   02:05".
-            int t = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int tt = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int ttMinuts = tt % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int tMinuts = tt / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int Minuts = t % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int Minutst = t / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + System.Convert.ToString(Minutst) + System.Convert.ToString(Minuts) + ":" + System.Convert.ToString(tMinuts) + System.Convert.ToString(ttMinuts);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + System.Convert.ToString(desetkaMinuta) + System.Convert.ToString(jedinicaMinuta) + ":" + System.Convert.ToString(desetkaSekundi) + System.Convert.ToString(jedinicaSekunde);
             // Time: 0:01
         }
         #endregion Ispis Preostalog Vremena
@@ -752,37 +751,37 @@ public partial class Level12 : MonoBehaviour
 
     /// <summary>
     /// Returns true when the pointer is over a wanted item not yet found, or over an active button.
-    /// It also swaps the button sprites to show hover. nizSwitch selects the zoom sprite pair: 0
+    /// It also swaps the button sprites to show hover. indeksZumiranja selects the zoom sprite pair: 0
     /// and 1 when zoom is off, 2 and 3 when it is on.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekat)
     {
-        int nizSwitch = 0;
+        int indeksZumiranja = 0;
 
         if (zumiranjeUkljuceno)
-            nizSwitch = 2;
+            indeksZumiranja = 2;
 
         bool mouseOverPredmet = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == objekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 mouseOverPredmet = true;
             }
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[nizSwitch].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
             mouseOverPredmet = true;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekat)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[nizSwitch + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -791,7 +790,7 @@ public partial class Level12 : MonoBehaviour
 
         // The hint button lights up only when a hint target exists and the charge is full.
         // Otherwise it keeps its current sprite, and the other two buttons are reset either way.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji()) // Znaci da postoji hintovani predmet
+        if (hintHint == objekat && DaLiPostojiHintUProstoriji()) // Znaci da postoji hintovani predmet
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -799,7 +798,7 @@ public partial class Level12 : MonoBehaviour
                 mouseOverPredmet = true;
             }
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[nizSwitch].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
         }
 
 

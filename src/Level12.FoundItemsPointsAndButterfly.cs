@@ -14,37 +14,37 @@ public void MouseNotOver(){int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) i
 	/// This returns true only for zoomIn. It also resets the other two buttons to their idle
 	/// sprites.
 	/// </summary>
-	public bool MouseOverZoomIn(GameObject xxx){bool vratiVrednost; int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) indexZaSpriteZaZoomIn = 2;// INDEX_MUSTRA_ZOOM_IN OD 0 DO 3
-		vratiVrednost=false;if (zoomIn==xxx){zoomIn.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[indexZaSpriteZaZoomIn+1].GetComponent<SpriteRenderer>().sprite;backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;hintHint.GetComponent<SpriteRenderer>().sprite=mustraHint[0].GetComponent<SpriteRenderer>().sprite;vratiVrednost=true;}
+	public bool MouseOverZoomIn(GameObject dugme){bool vratiVrednost; int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) indexZaSpriteZaZoomIn = 2;// INDEX_MUSTRA_ZOOM_IN OD 0 DO 3
+		vratiVrednost=false;if (zoomIn==dugme){zoomIn.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[indexZaSpriteZaZoomIn+1].GetComponent<SpriteRenderer>().sprite;backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;hintHint.GetComponent<SpriteRenderer>().sprite=mustraHint[0].GetComponent<SpriteRenderer>().sprite;vratiVrednost=true;}
 		return vratiVrednost;}
 	public void MouseNotOverZoomIn(){int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) indexZaSpriteZaZoomIn = 2;backToMainMenu.GetComponent<SpriteRenderer>().sprite=mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;// INDEX_MUSTRA_BACK_TO_MAIN_SCENE OD 0 DO 1
 		zoomIn.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[indexZaSpriteZaZoomIn].GetComponent<SpriteRenderer>().sprite;// INDEX_MUSTRA_ZOOM_IN OD 0 DO 3
 
 		hintHint.GetComponent<SpriteRenderer>().sprite=mustraHint[0].GetComponent<SpriteRenderer>().sprite;}// INDEX_MUSTRA_HINT OD 0 DO 1
 
-	public int PritisnutoDugme(GameObject xxx){int vratiVrednost;vratiVrednost=-10;
-		if (hintHint==xxx){	if (DaLiPostojiHintUProstoriji()){vratiVrednost=101;}}
-		if (backToMainMenu==xxx){vratiVrednost=109;}
+	public int PritisnutoDugme(GameObject objekat){int vratiVrednost;vratiVrednost=-10;
+		if (hintHint==objekat){	if (DaLiPostojiHintUProstoriji()){vratiVrednost=101;}}
+		if (backToMainMenu==objekat){vratiVrednost=109;}
 
-		if (zoomIn==xxx){vratiVrednost=102;}
+		if (zoomIn==objekat){vratiVrednost=102;}
 		// The item check runs last, so a matching sought, unfound item wins. Callers tell items
 		// from buttons by value, so item indices must not overlap 101, 102 or 109, or the no-hit
 		// value -10.
-		for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){if ((predmeti[i]==xxx)&&(currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0)){vratiVrednost=i;}}
+		for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){if ((predmeti[i]==objekat)&&(currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0)){vratiVrednost=i;}}
 		return vratiVrednost;}
 
-	public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn){bool cheatON=cheatOn;currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
+	public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn){currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
 		// This is the position of item i among the sought items, which is its row in
 		// ispisPredmeta. For example, with sought flags [1,0,1,1] and i=3 it gives 2. If item i is
 		// not sought, the row belongs to an earlier item or is -1.
-		int brojacNadjenihPredmeta=-1;for (int j=0,k=i;j<=k;j++){if (currentPlayerDaLiSeTraziDatiPredmet[j]==1){brojacNadjenihPredmeta++;}}
-		if (cheatON){
+		int pozicija=-1;for (int j=0,k=i;j<=k;j++){if (currentPlayerDaLiSeTraziDatiPredmet[j]==1){pozicija++;}}
+		if (cheatOn){
 		    // With the cheat, the list entry turns red and the item's cheat circle is hidden.
-		    ispisPredmeta[brojacNadjenihPredmeta].GetComponent<Text>().color = new Color(1.0f, 0.0f, 0.0f, 1.0f);
+		    ispisPredmeta[pozicija].GetComponent<Text>().color = new Color(1.0f, 0.0f, 0.0f, 1.0f);
 		    krugZaVaranje[i].SetActive(false);
 		} else {
 		    // Otherwise alpha 0 makes the found entry invisible.
-		    ispisPredmeta[brojacNadjenihPredmeta].GetComponent<Text>().color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		    ispisPredmeta[pozicija].GetComponent<Text>().color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 		}
 		// The scale starts from the current zoom so the growth matches the zoomed scene.
 		animiranjeNadjenogPredmeta = true;animacija1UToku[i] = true;timeOfAnimation1[i] = 0.0f; predmeti[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1f);}
@@ -62,7 +62,7 @@ public void MouseNotOver(){int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) i
 		        // Phase 2 shrinks from (1+P)*zoom to 0 while turning 1500 degrees per second. At
 		        // the end the item is hidden, its scale is restored and its points start flying.
 		        if (timeOfAnimation2[i]>UKUPNO_VREME_ANIMIRANJA_2){timeOfAnimation2[i]=0.0f;animacija2UToku[i]=false;timeOfAnimation1[i]=0.0f;predmeti[i].SetActive(false); predmeti[i].transform.localScale = new Vector3(vrednostZumiranja,vrednostZumiranja,1f);PostaviParametreZaPocetakAnimacijePoena(i);}
-		        else {float predmetScale;float TEMP=(1.0f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;predmetScale=TEMP-(TEMP*timeOfAnimation2[i]/UKUPNO_VREME_ANIMIRANJA_2);predmeti[i].transform.localScale = new Vector3(predmetScale,predmetScale,1f);float predmetRotation=(timeOfAnimation2[i])*1500f; predmeti[i].transform.localEulerAngles=new Vector3(0,0,predmetRotation);}}}
+		        else {float predmetScale;float scaleNajvece=(1.0f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja;predmetScale=scaleNajvece-(scaleNajvece*timeOfAnimation2[i]/UKUPNO_VREME_ANIMIRANJA_2);predmeti[i].transform.localScale = new Vector3(predmetScale,predmetScale,1f);float predmetRotation=(timeOfAnimation2[i])*1500f; predmeti[i].transform.localEulerAngles=new Vector3(0,0,predmetRotation);}}}
 		// The flag is rebuilt every frame, so it turns false only when no item is in either phase.
 		animiranjeNadjenogPredmeta = false;for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
 		if (animacija1UToku[i]){animiranjeNadjenogPredmeta = true;}
@@ -111,8 +111,7 @@ public void MouseNotOver(){int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) i
 								float pozicijaX=aktuelnaPozicijaXZvezdicaPoen[i];
 								float pozicijaY=aktuelnaPozicijaYZvezdicaPoen[i]-(10f*timeOfAnimationZvezdicaPoen[i]);
 								prikazZvezdicaPoen[i].transform.localPosition = new Vector3(pozicijaX,pozicijaY,1.0f);
-Vector3 temp = new Vector3(vrednostZumiranja*scaleZvezdicaPoen[i],vrednostZumiranja*scaleZvezdicaPoen[i],1.0f);
-								prikazZvezdicaPoen[i].transform.localScale= temp;
+								prikazZvezdicaPoen[i].transform.localScale= new Vector3(vrednostZumiranja*scaleZvezdicaPoen[i],vrednostZumiranja*scaleZvezdicaPoen[i],1.0f);
 								prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1f,1f,1f,ZVEZDICA_POEN_ALPHA[i]);
 								}}}
 	animiranjeZvezdicaPoen = false;for (int i=0;i<3000;i++){if (animacijaUTokuZvezdicaPoen[i]){animiranjeZvezdicaPoen = true;}}}
@@ -147,21 +146,21 @@ Vector3 temp = new Vector3(vrednostZumiranja*scaleZvezdicaPoen[i],vrednostZumira
 							// UKUPAN_BROJ_REDOVA_U_MENIJU. The quotient digit is printed before
 							// the remainder digit.
 							int minuti=currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;int sekunde=currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
-							int decimalnaCifraSekundi=sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;int jedinicnaCifraSekundi=sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
-							int decimalnaCifraMinuti=minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;int jedinicnaCifraMinuti=minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
-							textTime.text="Time:   "+Convert.ToString(jedinicnaCifraMinuti)+Convert.ToString(decimalnaCifraMinuti)+":"+Convert.ToString(jedinicnaCifraSekundi)+Convert.ToString(decimalnaCifraSekundi);}}}
+							int jedinicaSekunde=sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;int desetkaSekundi=sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
+							int jedinicaMinuta=minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;int desetkaMinuta=minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
+							textTime.text="Time:   "+Convert.ToString(desetkaMinuta)+Convert.ToString(jedinicaMinuta)+":"+Convert.ToString(desetkaSekundi)+Convert.ToString(jedinicaSekunde);}}}
 
 	public void PostaviPocetneVrednostiZaZanimacijuLeptir(){
-		int ofset=UnityEngine.Random.Range(0,100);
-		// Random.Range with ints excludes 100, so ofset is 0 to 99. Values below
+		int slucajniBroj=UnityEngine.Random.Range(0,100);
+		// Random.Range with ints excludes 100, so slucajniBroj is 0 to 99. Values below
 		// MAX_BROJ_ZVEZDICA_PO_POENU pick the butterfly flying from x=1300 to -1300.
-		zanimacijaUTokuLeptir=true;timeOfAnimationZanimacijeLeptir=0f;protekloVremeOdPrethodneZanimacijeLeptir=0f;scaleLeptir=SCALE_NORMAL_LEPTIR*vrednostZumiranja;if (ofset<MAX_BROJ_ZVEZDICA_PO_POENU){
+		zanimacijaUTokuLeptir=true;timeOfAnimationZanimacijeLeptir=0f;protekloVremeOdPrethodneZanimacijeLeptir=0f;scaleLeptir=SCALE_NORMAL_LEPTIR*vrednostZumiranja;if (slucajniBroj<MAX_BROJ_ZVEZDICA_PO_POENU){
 					redniBrojZanimacijeLeptir=1;protekloVremeNakonPromeneSmeraLeptira=0;pocetnaPozicijaXZanimacijeLeptir=1300f;pocetnaPozicijaYZanimacijeLeptir=0f; trenutnaPozicijaXZanimacijeLeptir = 1300f;
 					trenutnaPozicijaYZanimacijeLeptir=0f;krajnjaPozicijaXZanimacijeLeptir=-1300f;krajnjaPozicijaYZanimacijeLeptir=0f;zanimacijaLeptir.SetActive(true);
 					zanimacijaLeptir.transform.localPosition=new Vector3(trenutnaPozicijaXZanimacijeLeptir,trenutnaPozicijaYZanimacijeLeptir,0f);zanimacijaLeptir.transform.localScale=new Vector3(scaleLeptir,scaleLeptir,1.0f);
 				}
 				// Any other value picks the blue butterfly flying from -1300 to 1300.
-				if (ofset>=MAX_BROJ_ZVEZDICA_PO_POENU){
+				if (slucajniBroj>=MAX_BROJ_ZVEZDICA_PO_POENU){
 					redniBrojZanimacijeLeptir=2;protekloVremeNakonPromeneSmeraLeptira=0;pocetnaPozicijaXZanimacijeLeptir=-1300f;pocetnaPozicijaYZanimacijeLeptir=0f;trenutnaPozicijaXZanimacijeLeptir=-1300f;trenutnaPozicijaYZanimacijeLeptir=0f;krajnjaPozicijaXZanimacijeLeptir=1300f;
 					zanimacijaLeptirBlue.SetActive(true);
 					zanimacijaLeptirBlue.transform.localPosition=new Vector3(trenutnaPozicijaXZanimacijeLeptir,trenutnaPozicijaYZanimacijeLeptir,0f);zanimacijaLeptirBlue.transform.localScale=new Vector3(scaleLeptir,scaleLeptir,1.0f);
@@ -210,5 +209,5 @@ Vector3 temp = new Vector3(vrednostZumiranja*scaleZvezdicaPoen[i],vrednostZumira
 		else{hintHint.SetActive(true);}
 		// Clamping keeps the fill at or below 1. For example, 3 of 10 s gives 0.3.
 		if (trenutnoVremePunjenjaHint>UKUPNO_VREME_PUNJENJA_HINT){trenutnoVremePunjenjaHint=UKUPNO_VREME_PUNJENJA_HINT;}
-		float lvlup = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
-		buttonZaHint.image.fillAmount = lvlup;}}
+		float fillAmountHint = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
+		buttonZaHint.image.fillAmount = fillAmountHint;}}

@@ -364,22 +364,22 @@ public partial class Level12 : MonoBehaviour
         int DRUGA_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI;
         int PRVA_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI;
 
-        int BROJ_LEVELA = brojLevela;
+        int ostatakBroja = brojLevela;
 
-        int pom; // pomoćna promenljiva
+        int otkljucaniLevel;
 
         // 20 21 22
-        CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA / 100; BROJ_LEVELA %= 100;
-        TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA / 10; BROJ_LEVELA %= 10;
-        DRUGI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA;
+        CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja / 100; ostatakBroja %= 100;
+        TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja / 10; ostatakBroja %= 10;
+        DRUGI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja;
         if (DA_LI_JE_LEVEL_ZAVRSEN == 1)
         {
             // Decodes the three stored digits at 20..22 by subtracting 48, the character code of
             // '0'. For example "045" gives 0*100 + 4*10 + 5 = 45. This value is only kept when it
             // is greater than the current level number, so positions 20..22 never go down when a
             // level is completed.
-            pom = 100 * (PRVOBITNI_SADRZAJ_FAJLA[20] - 48) + 10 * (PRVOBITNI_SADRZAJ_FAJLA[21] - 48) + (PRVOBITNI_SADRZAJ_FAJLA[22] - 48);
-            if (pom > brojLevela)
+            otkljucaniLevel = 100 * (PRVOBITNI_SADRZAJ_FAJLA[20] - 48) + 10 * (PRVOBITNI_SADRZAJ_FAJLA[21] - 48) + (PRVOBITNI_SADRZAJ_FAJLA[22] - 48);
+            if (otkljucaniLevel > brojLevela)
             {
                 SADRZAJ_FAJLA_ZA_UPIS = SADRZAJ_FAJLA_ZA_UPIS + PRVOBITNI_SADRZAJ_FAJLA[20];
                 SADRZAJ_FAJLA_ZA_UPIS = SADRZAJ_FAJLA_ZA_UPIS + PRVOBITNI_SADRZAJ_FAJLA[21];
@@ -401,10 +401,10 @@ public partial class Level12 : MonoBehaviour
         
        
         // 23 24 25
-        BROJ_LEVELA = brojLevela;
-        CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA / 100; BROJ_LEVELA %= 100;
-        TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA / 10; BROJ_LEVELA %= 10;
-        DRUGI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA;
+        ostatakBroja = brojLevela;
+        CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja / 100; ostatakBroja %= 100;
+        TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja / 10; ostatakBroja %= 10;
+        DRUGI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja;
         if (DA_LI_JE_LEVEL_ZAVRSEN == 1)
         {
             // A completed level writes 000 at positions 23..25, while an unfinished one stores the
@@ -424,16 +424,16 @@ public partial class Level12 : MonoBehaviour
 
 
         // 26 27 28 29 30 31 32 
-        BROJ_LEVELA = currentPlayerBrojPoena;
+        ostatakBroja = currentPlayerBrojPoena;
         // The score is written as seven digits, e.g. 1234 becomes 0001234. A score of 10,000,000
         // or more would make the first digit two characters long and break the layout.
-        SEDMI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 1000000; BROJ_LEVELA %= 1000000;
-        SESTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 100000; BROJ_LEVELA %= 100000;
-        PETI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 10000; BROJ_LEVELA %= 10000;
-        CETVRTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 1000; BROJ_LEVELA %= 1000;
-        TRECI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 100; BROJ_LEVELA %= 100;
-        DRUGI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 10; BROJ_LEVELA %= 10;
-        PRVI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA;
+        SEDMI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 1000000; ostatakBroja %= 1000000;
+        SESTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 100000; ostatakBroja %= 100000;
+        PETI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 10000; ostatakBroja %= 10000;
+        CETVRTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 1000; ostatakBroja %= 1000;
+        TRECI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 100; ostatakBroja %= 100;
+        DRUGI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 10; ostatakBroja %= 10;
+        PRVI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja;
 
         if (DA_LI_JE_LEVEL_ZAVRSEN == 1)
         {
@@ -455,20 +455,20 @@ public partial class Level12 : MonoBehaviour
         // 33 34 35 36
         if (DA_LI_JE_LEVEL_ZAVRSEN == 1)
         {
-            BROJ_LEVELA = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+            ostatakBroja = UKUPNO_VREME_IGRANJA_TIMED_MODE;
         }
         else
         {
 
-            BROJ_LEVELA = currentPlayerPreostaloVreme;
+            ostatakBroja = currentPlayerPreostaloVreme;
 
         }
   
         // Time is stored as MMSS, e.g. 605 seconds becomes 10 minutes and 5 seconds, written
         // "1005". The reader decodes it as 600*M1 + 60*M2 + 10*S1 + S2, so 99:59 is the largest
         // value that keeps four characters.
-        int SEKUNDE = BROJ_LEVELA % 60;
-        int MINUTI = BROJ_LEVELA / 60;
+        int SEKUNDE = ostatakBroja % 60;
+        int MINUTI = ostatakBroja / 60;
         CETVRTA_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI = MINUTI / 10; MINUTI %= 10;
         TRECI_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI = MINUTI;
         DRUGA_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI = SEKUNDE / 10; SEKUNDE %= 10;
@@ -479,7 +479,7 @@ public partial class Level12 : MonoBehaviour
         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(DRUGA_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI));
         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(PRVA_CIFRA_CETVROCIFRENOG_BROJA_SEKUNDI));
 
-        BROJ_LEVELA = currentPlayerTimedRelaxedMode;
+        ostatakBroja = currentPlayerTimedRelaxedMode;
         // The mode must be a single digit, because position 37 is read back as one character.
         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(currentPlayerTimedRelaxedMode));
 
@@ -490,10 +490,10 @@ public partial class Level12 : MonoBehaviour
         
 
         // 41 42 43
-        BROJ_LEVELA = brojLevela;
-        CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA / 100; BROJ_LEVELA %= 100;
-        TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA / 10; BROJ_LEVELA %= 10;
-        DRUGI_CIFRA_TROBROJNOG_BROJA_LEVELA = BROJ_LEVELA;
+        ostatakBroja = brojLevela;
+        CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja / 100; ostatakBroja %= 100;
+        TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja / 10; ostatakBroja %= 10;
+        DRUGI_CIFRA_TROBROJNOG_BROJA_LEVELA = ostatakBroja;
 
         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(CETVRTI_CIFRA_TROBROJNOG_BROJA_LEVELA));
         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(TRECI_CIFRA_TROBROJNOG_BROJA_LEVELA));
@@ -575,14 +575,14 @@ public partial class Level12 : MonoBehaviour
 
                 if (currentPlayerBrojPoena > PROMENLJIVA_ZA_POREDJENJE)
                     {
-                        BROJ_LEVELA = currentPlayerBrojPoena;
-                        SEDMI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 1000000; BROJ_LEVELA %= 1000000;
-                        SESTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 100000; BROJ_LEVELA %= 100000;
-                        PETI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 10000; BROJ_LEVELA %= 10000;
-                        CETVRTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 1000; BROJ_LEVELA %= 1000;
-                        TRECI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 100; BROJ_LEVELA %= 100;
-                        DRUGI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA / 10; BROJ_LEVELA %= 10;
-                        PRVI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = BROJ_LEVELA;
+                        ostatakBroja = currentPlayerBrojPoena;
+                        SEDMI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 1000000; ostatakBroja %= 1000000;
+                        SESTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 100000; ostatakBroja %= 100000;
+                        PETI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 10000; ostatakBroja %= 10000;
+                        CETVRTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 1000; ostatakBroja %= 1000;
+                        TRECI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 100; ostatakBroja %= 100;
+                        DRUGI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja / 10; ostatakBroja %= 10;
+                        PRVI_CIFRA_SEDMOCIFRENOG_BROJA_POENA = ostatakBroja;
 
                         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(SEDMI_CIFRA_SEDMOCIFRENOG_BROJA_POENA));
                         SADRZAJ_FAJLA_ZA_UPIS += (Convert.ToString(SESTI_CIFRA_SEDMOCIFRENOG_BROJA_POENA));

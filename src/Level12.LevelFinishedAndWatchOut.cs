@@ -91,7 +91,7 @@ public partial class Level12
 		indexPoslednjeIspusteneZvezdiceTime = 0;
 		
 		// postavimo parametre u prvom nizu za cekanje
-		for(int i = 0; i < 1000; i++)
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			vremeCekanjaZaPrikazPoena[i] = 0.0f;
 			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
@@ -142,7 +142,7 @@ public partial class Level12
 		// Points move into the total at 4000 per second of frame time, cut to a whole number: a
 		// 0.016 s frame moves 64 points. A frame shorter than 1/4000 s moves none, so that frame
 		// takes the else branch.
-		int prebacujemoOvolikoPoenaUFrame = (int) (4000.0f * dt);
+		int prebacujemoOvolikoPoenaUFrame = (int) (BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * dt);
 		
 		// Clamping keeps the displayed score from going below zero on the last frame.
 		if(prebacujemoOvolikoPoenaUFrame > brojPoenaKojiSePrikazujuUScore)
@@ -178,7 +178,7 @@ public partial class Level12
 				
 				// Time drains at 400 seconds per second of frame time. A 0.016 s frame takes 6
 				// seconds, worth 6 * BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-				int prebacujemoOvaKolikoSekundiUFrame = (int) (400.0f * dt);
+				int prebacujemoOvaKolikoSekundiUFrame = (int) (VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * dt);
 				
 				if(prebacujemoOvaKolikoSekundiUFrame > vremeKojeSePrikazujeUTime)
 				{
@@ -202,7 +202,7 @@ public partial class Level12
 		
 		// This counts down every waiting batch. When a batch expires, its points are added to the
 		// shown total and its slot is freed.
-		for(int i = 0; i < 1000; i++)
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i] == true)
 			{
@@ -234,13 +234,13 @@ public partial class Level12
 				animacijaUTokuScoreLevelCompleted[indexPoslednjeIspusteneZvezdiceScore] = true;
 				zvezdicaScore[indexPoslednjeIspusteneZvezdiceScore].SetActive(true);
 
-				if(ukupanPrebaceniBrojPoena <= 1000)
+				if(ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40.0f;
 				}
 
-				if(ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
+				if(ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0.0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0.0f;
@@ -265,13 +265,13 @@ public partial class Level12
 					animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
 					zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
 
-					if(ukupanPrebaceniBrojPoena <= 1000)
+					if(ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 					{
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40.0f;
 					}
 					
-					if(ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
+					if(ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
 					{
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0.0f;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0.0f;
@@ -308,10 +308,11 @@ public partial class Level12
 				{
 					// The sine bulge is near zero at the start and end of the flight and largest
 					// midway, which bends a straight line into an arc. Since 3.14 is just under
-					// pi, the end offset is tiny rather than exactly zero. Score stars use -r and
-					// time stars use +r, so the two streams curve in opposite directions.
-					float r = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-					trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-r + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					// pi, the end offset is tiny rather than exactly zero. Score stars use
+					// -razlikaPutanjeX and time stars use +razlikaPutanjeX, so the two streams curve in
+					// opposite directions.
+					float razlikaPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-razlikaPutanjeX + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] - POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 					trenutnaPozicijaZvezdiceIzScoreKoordinataY[i] = 544.0f + ((krajnjaPozicijaZvezdiceIzScoreKoordinataY[i] - 544.0f) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
 					
 					zvezdicaScore[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzScoreKoordinataX[i], trenutnaPozicijaZvezdiceIzScoreKoordinataY[i], 0.0f);
@@ -342,8 +343,8 @@ public partial class Level12
 				}
 				else
 				{
-					float r = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-					trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697.0f + (r + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] - 697.0f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					float razlikaPutanjeX = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697.0f + (razlikaPutanjeX + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] - 697.0f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 					trenutnaPozicijaZvezdiceIzTimeKoordinataY[i] = 544.0f + (krajnjaPozicijaZvezdiceIzTimeKoordinataY[i] - 544.0f) * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 					
 					zvezdicaTime[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzTimeKoordinataX[i], trenutnaPozicijaZvezdiceIzTimeKoordinataY[i], 0.0f);
@@ -360,7 +361,7 @@ public partial class Level12
 		}
 		
 		// prva zvezdica je bar 1000 poena
-		if(postavljenaZvezdica1 == false && brojPoenaIgracaLevelCompleted >= 1000 && animiranjeZvezdice1UToku == false)
+		if(postavljenaZvezdica1 == false && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && animiranjeZvezdice1UToku == false)
 		{
 			brojZvezdica = 1;
 			
@@ -521,7 +522,7 @@ public partial class Level12
 		}
 		
 		cekamoPrikazPoena = false;
-		for(int i = 0; i < 1000; i++)
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if(uTokuVremeZaCekanjeZaPrikazPoena[i] == true)
 			{
@@ -539,14 +540,14 @@ public partial class Level12
 		
 		// The time display is built from four single digits using division and remainder by these
 		// two constants.
-		int pomocniBrojZaVremeMinSek = vreme / UKUPAN_BROJ_PREDMETA;
-		int pomocniBrojZaVreme = vreme % UKUPAN_BROJ_PREDMETA;
+		int minuti = vreme / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vreme % UKUPAN_BROJ_PREDMETA;
 		
-		int sekundi1 = pomocniBrojZaVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int sekundi10 = pomocniBrojZaVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int sekundi1 = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int sekundi10 = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
-		int minuti1 = pomocniBrojZaVremeMinSek % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int minuti10 = pomocniBrojZaVremeMinSek / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int minuti1 = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int minuti10 = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
 		// updateuj gameobjekt textTime kojem se tacno odredjuje vreme
 		textTime.text = "Time:   " + Convert.ToString(minuti10) + Convert.ToString(minuti1)
@@ -597,13 +598,13 @@ public partial class Level12
 		alphaZvezdice3 = 1.0f;
 	}
 
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject dugme)
 	{
 		bool value = false;
 
 		// This is a reference comparison: only the OK button reacts. Sprite 1 of mustraWatchOutOK
 		// is the hover look and sprite 0 the normal one.
-		if(watchOutOK == xxx)
+		if(watchOutOK == dugme)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			value = true;
@@ -620,11 +621,11 @@ public partial class Level12
 	/// <summary>
 	/// Returns 1 for the OK button and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject dugme)
 	{
 		int value = 0;
 		
-		if(watchOutOK == xxx)
+		if(watchOutOK == dugme)
 		{
 			value = 1;
 		}
@@ -664,8 +665,8 @@ public partial class Level12
 			vrednostAlphe = 1.0f;
 		}
 
-		float povecanje;
-		povecanje = vrednostAlphe;
+		float providnost;
+		providnost = vrednostAlphe;
 
 		// ispisemo da je animacija zavrsena
 		if(timeOfAnimationWatchOut > 0.25f)
@@ -674,13 +675,13 @@ public partial class Level12
 		}
 
 		// postavimo boju za pozadinu WatchOut
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, povecanje);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, providnost);
 
 		// postavimo boju za OK dugme WatchOut
-		watchOutOK.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, povecanje);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, providnost);
 
 		// postavimo boju za Strelica WatchOut
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, povecanje);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, providnost);
 		
 		// animiramo tj. pozicioniramo strelicu
 		trenutnaPozicijaXWatchOutStrelica = 697.0f;
@@ -700,7 +701,7 @@ public partial class Level12
 		r = zavrsniColorNaslov.r * vrednostAlphe;
 		g = zavrsniColorNaslov.g * vrednostAlphe;
 		b = zavrsniColorNaslov.b * vrednostAlphe;
-		a = zavrsniColorNaslov.a * povecanje;
+		a = zavrsniColorNaslov.a * providnost;
 
 		textUMeniju[0].color = new Color(r, g, b, a);
 
@@ -710,7 +711,7 @@ public partial class Level12
 			r = zavrsniKolorText.r * vrednostAlphe;
 			g = zavrsniKolorText.g * vrednostAlphe;
 			b = zavrsniKolorText.b * vrednostAlphe;
-			a = zavrsniKolorText.a * povecanje;
+			a = zavrsniKolorText.a * providnost;
 
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}
@@ -732,8 +733,8 @@ public partial class Level12
 			vrednostAlphe = 0.0f;
 		}
 		
-		float povecanje;
-		povecanje = vrednostAlphe;
+		float providnost;
+		providnost = vrednostAlphe;
 		
 		// ispisemo da je animacija zavrsena
 		if(timeOfAnimationWatchOut > 0.25f)
@@ -742,13 +743,13 @@ public partial class Level12
 		}
 		
 		// postavimo boju za pozadinu WatchOut
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, povecanje);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, providnost);
 		
 		// postavimo boju za OK dugme WatchOut
-		watchOutOK.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, povecanje);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, providnost);
 		
 		// postavimo boju za Strelica WatchOut
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, povecanje);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( vrednostAlphe, vrednostAlphe, vrednostAlphe, providnost);
 
 		// animiramo tj. pozicioniramo strelicu
 		trenutnaPozicijaXWatchOutStrelica = 697.0f;
@@ -765,7 +766,7 @@ public partial class Level12
 		r = zavrsniColorNaslov.r * vrednostAlphe;
 		g = zavrsniColorNaslov.g * vrednostAlphe;
 		b = zavrsniColorNaslov.b * vrednostAlphe;
-		a = zavrsniColorNaslov.a * povecanje;
+		a = zavrsniColorNaslov.a * providnost;
 
 		textUMeniju[0].color = new Color(r, g, b, a);
 
@@ -775,7 +776,7 @@ public partial class Level12
 			r = zavrsniKolorText.r * vrednostAlphe;
 			g = zavrsniKolorText.g * vrednostAlphe;
 			b = zavrsniKolorText.b * vrednostAlphe;
-			a = zavrsniKolorText.a * povecanje;
+			a = zavrsniKolorText.a * providnost;
 
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}

@@ -33,17 +33,17 @@ public partial class Level12 : MonoBehaviour {
 	/********************************************************** Timed/Free play START************************************************************/
 	
 	// Vraca true ako TimedRelaxedMode dugme predstavlja OK
-	public bool MouseOverRelaxedMode(GameObject xxx){
-		bool xx = false;
+	public bool MouseOverRelaxedMode(GameObject dugme){
+		bool misJeIznadDugmeta = false;
 
 		// This is a reference comparison: only the OK object itself gets the hover sprite in slot
 		// 1.
-		if(relaxedModeOK == xxx){
+		if(relaxedModeOK == dugme){
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-			xx = true;
+			misJeIznadDugmeta = true;
 		}
 
-		return xx;
+		return misJeIznadDugmeta;
 	}
 	
 	public void MouseNotOverRelaxedMode (){
@@ -53,13 +53,13 @@ public partial class Level12 : MonoBehaviour {
 	/// <summary>
 	/// This returns 1 when the OK button was pressed and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx){
-		int i = 0;
-		if(relaxedModeOK == xxx){
-			i = 1;
+	public int PritisnutoDugmeRelaxedMode(GameObject dugme){
+		int rezultat = 0;
+		if(relaxedModeOK == dugme){
+			rezultat = 1;
 		}
 		
-		return i;
+		return rezultat;
 	}
 
 	public void SetTimeOfAnimationRelaxedModeToZero(){
@@ -68,96 +68,96 @@ public partial class Level12 : MonoBehaviour {
 
 	
 	public bool LevelFadeInRelaxedMode (Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool x = false;
+		bool animacijaZavrsena = false;
 
 		timeOfAnimationRelaxedMode += Time.deltaTime;
 		// The fade lasts 0.25 s. After 0.1 s the factor is 0.4. The same factor scales the RGB and
 		// the alpha, so colours also rise from black.
-		float xxx = 1.0f * timeOfAnimationRelaxedMode / (1.0f*0.25f);
+		float vrednostAlphe = 1.0f * timeOfAnimationRelaxedMode / (1.0f*0.25f);
 		
-		if(xxx > 1.0f){
-			xxx = 1.0f;
+		if(vrednostAlphe > 1.0f){
+			vrednostAlphe = 1.0f;
 		}		
-		float alpha = 1.0f * xxx;
+		float alpha = 1.0f * vrednostAlphe;
 		
 		// True is returned only once the timer is strictly past 0.25 s. Fade in and fade out share
 		// this timer, so it must be reset with SetTimeOfAnimationRelaxedModeToZero between them.
 		if(timeOfAnimationRelaxedMode > 0.25f){
-			x = true;
+			animacijaZavrsena = true;
 		}
 
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(xxx,xxx,xxx,alpha);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(xxx,xxx,xxx,alpha);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(vrednostAlphe,vrednostAlphe,vrednostAlphe,alpha);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(vrednostAlphe,vrednostAlphe,vrednostAlphe,alpha);
 		
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
-		foreach (Image r in images)
+		foreach (Image slika in images)
 		{
-			r.color = new Color(xxx,xxx,xxx,alpha);
+			slika.color = new Color(vrednostAlphe,vrednostAlphe,vrednostAlphe,alpha);
 		}
 		
-		float r1 =  zavrsniColorNaslov.r * xxx;
-		float g1 =  zavrsniColorNaslov.g * xxx;
-		float b1 =  zavrsniColorNaslov.b * xxx;
+		float r1 =  zavrsniColorNaslov.r * vrednostAlphe;
+		float g1 =  zavrsniColorNaslov.g * vrednostAlphe;
+		float b1 =  zavrsniColorNaslov.b * vrednostAlphe;
 		float a1 =  zavrsniColorNaslov.a * alpha;
 
 		textUMeniju[0].color = new Color(r1, g1, b1, a1);
 
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
-			r1 =  zavrsniKolorText.r * xxx;
-			g1 =  zavrsniKolorText.g * xxx;
-			b1 =  zavrsniKolorText.b * xxx;
+			r1 =  zavrsniKolorText.r * vrednostAlphe;
+			g1 =  zavrsniKolorText.g * vrednostAlphe;
+			b1 =  zavrsniKolorText.b * vrednostAlphe;
 			a1 =  zavrsniKolorText.a * alpha;
 		
 			textUMeniju[i].color = new Color(r1, g1, b1, a1);
 		}
 
-		return x;
+		return animacijaZavrsena;
 	}
 
 	public bool LevelFadeOutRelaxedMode (Color zavrsniColorNaslov, Color zavrsniKolorText){
-		bool x = false;
+		bool animacijaZavrsena = false;
 		
 		timeOfAnimationRelaxedMode += Time.deltaTime;
 		// This mirrors the fade in: after 0.1 s the factor is 0.6, and it clamps at 0.
-		float xxx = 1.0f - 1.0f * timeOfAnimationRelaxedMode / (1.0f*0.25f);
+		float vrednostAlphe = 1.0f - 1.0f * timeOfAnimationRelaxedMode / (1.0f*0.25f);
 		
-		if(xxx < 0){
-			xxx = 0.0f;
+		if(vrednostAlphe < 0){
+			vrednostAlphe = 0.0f;
 		}		
 
-		float alpha = xxx;
+		float alpha = vrednostAlphe;
 		
 		if(timeOfAnimationRelaxedMode > 0.25f){
-			x = true;
+			animacijaZavrsena = true;
 		}
 				
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(xxx,xxx,xxx,alpha);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(xxx,xxx,xxx,alpha);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(vrednostAlphe,vrednostAlphe,vrednostAlphe,alpha);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(vrednostAlphe,vrednostAlphe,vrednostAlphe,alpha);
 		
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
-		foreach (Image r in images)
+		foreach (Image slika in images)
 		{
-			r.color = new Color(xxx,xxx,xxx,alpha);
+			slika.color = new Color(vrednostAlphe,vrednostAlphe,vrednostAlphe,alpha);
 		}
 
-		float r1 =  zavrsniColorNaslov.r * xxx;
-		float g1 =  zavrsniColorNaslov.g * xxx;
-		float b1 =  zavrsniColorNaslov.b * xxx;
+		float r1 =  zavrsniColorNaslov.r * vrednostAlphe;
+		float g1 =  zavrsniColorNaslov.g * vrednostAlphe;
+		float b1 =  zavrsniColorNaslov.b * vrednostAlphe;
 		float a1 =  zavrsniColorNaslov.a * alpha;
 
 		textUMeniju[0].color = new Color(r1, g1, b1, a1);
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 
-			r1 =  zavrsniKolorText.r * xxx;
-			g1 =  zavrsniKolorText.g * xxx;
-			b1 =  zavrsniKolorText.b * xxx;
+			r1 =  zavrsniKolorText.r * vrednostAlphe;
+			g1 =  zavrsniKolorText.g * vrednostAlphe;
+			b1 =  zavrsniKolorText.b * vrednostAlphe;
 			a1 =  zavrsniKolorText.a * alpha;
 			
 			textUMeniju[i].color = new Color(r1, g1, b1, a1);
 		}
 		
-		return x;
+		return animacijaZavrsena;
 	}
 
 	public void AktivirajRelaxedMode(string[] stringoviRelaxedMode, int fontSizeNaslov, int fontSizeText){  // 12.6.2016
@@ -208,7 +208,7 @@ public partial class Level12 : MonoBehaviour {
 		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(0,0,0,0);
 		
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
-		foreach (Image r in images){r.color = new Color(0,0,0,0);}
+		foreach (Image slika in images){slika.color = new Color(0,0,0,0);}
 
 		for(int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; ++i){
 			textUMeniju[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
@@ -236,31 +236,31 @@ public partial class Level12 : MonoBehaviour {
 		
 		// The slot number is one higher than the index, so index 0 reads and writes Player1.text.
 		// A missing file throws here, and nothing is written.
-		string upis = File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
-		string odredjeno = string.Empty;
+		string prvobitniSadrzajFajla = File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
+		string sadrzajFajlaZaUpis = string.Empty;
 		
 		// The file must hold at least 37 characters, or this loop throws before anything is
 		// written. Characters 0 to 36 are copied unchanged.
 		for(int i = 0; i < 37; ++i){
-			odredjeno = odredjeno + upis[i];
+			sadrzajFajlaZaUpis = sadrzajFajlaZaUpis + prvobitniSadrzajFajla[i];
 		}
 		
 		// Character 37 is replaced by the mode digit: 1 for timed, 0 otherwise. If the file is
 		// exactly 37 characters long, the digit is appended instead.
 		if(currentPlayerTimedRelaxedMode == 0){
-			odredjeno = odredjeno + '0';
+			sadrzajFajlaZaUpis = sadrzajFajlaZaUpis + '0';
 		}
 		else{
-			odredjeno = odredjeno + '1';
+			sadrzajFajlaZaUpis = sadrzajFajlaZaUpis + '1';
 		}
 		
 		// The rest of the file, from index 38 on, is copied unchanged, so the length stays the
 		// same.
-		for(int i = 38; i < upis.Length; ++i){
-			odredjeno = odredjeno  + upis[i];
+		for(int i = 38; i < prvobitniSadrzajFajla.Length; ++i){
+			sadrzajFajlaZaUpis = sadrzajFajlaZaUpis  + prvobitniSadrzajFajla[i];
 		}
 		
-		File.WriteAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text", odredjeno);
+		File.WriteAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text", sadrzajFajlaZaUpis);
 	}
 
 	
@@ -274,9 +274,9 @@ public partial class Level12 : MonoBehaviour {
 		animacijaUTokuKlikUPrazno = true;
 		klikUPrazno.SetActive(true);
 		
-		Vector3 aa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-		klikUPraznoKoordinataX = aa.x;
-		klikUPraznoKoordinataY = aa.y;
+		Vector3 pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		klikUPraznoKoordinataX = pozicijaMisa.x;
+		klikUPraznoKoordinataY = pozicijaMisa.y;
 		
 		klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
 		// The pulse starts fully transparent so it does not show before the first
@@ -296,9 +296,9 @@ public partial class Level12 : MonoBehaviour {
 			alpha = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 			if(alpha < 0){ alpha = 0.0f; } // Zbog preciznosti racunanja
 			
-			float korakX;
-			korakX = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if(korakX < 0){ korakX = 0.0f; } // Zbog preciznosti racunanja 
+			float velicina;
+			velicina = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if(velicina < 0){ velicina = 0.0f; } // Zbog preciznosti racunanja 
 
 			// On the frame that passes the total time, the sprite is hidden and not drawn again.
 			// The last partial step is never shown.
@@ -310,7 +310,7 @@ public partial class Level12 : MonoBehaviour {
 			}
 			else{
 				klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
-				klikUPrazno.transform.localScale = new Vector3(korakX, korakX, 1);
+				klikUPrazno.transform.localScale = new Vector3(velicina, velicina, 1);
 				klikUPrazno.GetComponent<Renderer>().material.color = new Color(alpha,alpha,alpha,alpha);
 			}
 		}

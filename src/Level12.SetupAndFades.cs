@@ -128,13 +128,13 @@ public partial class Level12 : MonoBehaviour
     /*--------------------------------
     * UKUPNO POENA IZ SLIKE I PROLASCI POENA NA NARANDZASTE ZVEZDICE
     ---------------------------------*/ 
-    private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+    private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
     /*--------------------------------
     * VREME PRE ISPISA POENA IZ SLIKE NA NARANDZASTE ZVEZDICE
     ---------------------------------*/ 
-    private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-    private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+    private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
     private GameObject[] predmeti = new GameObject[60];
     private GameObject[] zvezdicaZaHint = new GameObject[60];
@@ -358,22 +358,22 @@ public partial class Level12 : MonoBehaviour
             // The badge prefab is chosen from the point value: 100 gives prefab 0 and 250 gives
             // prefab 1. Any other value falls back to prefab 0 unless it equals
             // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU.
-            int brojStarniceSaPoenima = 0;
+            int indexPrikazPoena = 0;
             if (brojPoenaPredmeta[i] == 100)
             {
-                brojStarniceSaPoenima = 0;
+                indexPrikazPoena = 0;
             }
 
             if (brojPoenaPredmeta[i] == 250)
             {
-                brojStarniceSaPoenima = 1;
+                indexPrikazPoena = 1;
             }
 
             if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
             {
-                brojStarniceSaPoenima = 2;
+                indexPrikazPoena = 2;
             }
-            prikazPoena[i] = GameObject.Instantiate(mustraPrikazPoena[brojStarniceSaPoenima], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity);
+            prikazPoena[i] = GameObject.Instantiate(mustraPrikazPoena[indexPrikazPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity);
         }
 
         for (int i = 0; i < 3000; i++)

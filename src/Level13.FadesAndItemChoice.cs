@@ -53,8 +53,7 @@ public partial class Level13 : MonoBehaviour
     /// </summary>
     public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
     {
-        bool necuUciUOvuForPetlju = cheatOn;
-        bool vratiFalseUpdateFunkciji = false;
+        bool zavrsenaAnimacija = false;
         float linearInterpolacija, alpha;
         timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;
         // Linear blend from the start value toward the end value. For example, with a start of 0
@@ -70,7 +69,7 @@ public partial class Level13 : MonoBehaviour
         // Completion is reported on the frame after the value reaches 1, because the check is
         // strictly greater than 0.25.
         if (timeOfAnimationFadeIn > 0.25f)
-            vratiFalseUpdateFunkciji = true;
+            zavrsenaAnimacija = true;
 
 
         pozadina.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
@@ -116,7 +115,7 @@ public partial class Level13 : MonoBehaviour
         {
             // With cheatOn, found names stay visible in red. Otherwise a found name is made fully
             // transparent, so only the names still being searched for appear.
-            if (necuUciUOvuForPetlju)
+            if (cheatOn)
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                     ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, alpha);
                 else
@@ -133,7 +132,7 @@ public partial class Level13 : MonoBehaviour
         zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
         zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
 
-        return vratiFalseUpdateFunkciji;
+        return zavrsenaAnimacija;
     }
 
     /// <summary>
@@ -142,7 +141,7 @@ public partial class Level13 : MonoBehaviour
     /// </summary>
     public bool LevelFadeInSveElementeOsimImenaPredmeta(bool cheatOn)
     {
-        bool vratiFalseUpdateFunkciji = false;
+        bool zavrsenaAnimacija = false;
 
         timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;
         float linearInterpolacija = timeOfAnimationFadeIn / 0.25f;
@@ -152,7 +151,7 @@ public partial class Level13 : MonoBehaviour
 
 
         if (timeOfAnimationFadeIn > 0.25f)
-            vratiFalseUpdateFunkciji = true;
+            zavrsenaAnimacija = true;
 
 
         pozadina.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
@@ -193,7 +192,7 @@ public partial class Level13 : MonoBehaviour
         zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
         zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
 
-        return vratiFalseUpdateFunkciji;
+        return zavrsenaAnimacija;
     }
 
     /// <summary>
@@ -203,9 +202,8 @@ public partial class Level13 : MonoBehaviour
     /// </summary>
     public bool LevelFadeInImenaPredmeta(bool cheatOn)
     {
-        bool vratiFalseUpdateFunkciji = false;
+        bool zavrsenaAnimacija = false;
 
-        bool necuUciUOvuForPetlju = cheatOn;
         float[] linearInterpolacijaSlova = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] alphaSlova = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] skaliranjeSlova = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -235,7 +233,7 @@ public partial class Level13 : MonoBehaviour
         }
 
         if (timeOfAnimationFadeIn > 1.8000001f)
-            vratiFalseUpdateFunkciji = true;
+            zavrsenaAnimacija = true;
 
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
@@ -256,13 +254,13 @@ public partial class Level13 : MonoBehaviour
 
         // On the final frame every name is forced to scale 1, so the pop never leaves a name
         // enlarged when the animation stops.
-        if (vratiFalseUpdateFunkciji == true)
+        if (zavrsenaAnimacija == true)
             for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                 skaliranjeSlova[i] = 1;
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
-            if (necuUciUOvuForPetlju)
+            if (cheatOn)
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                     ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, alphaSlova[i]);
                 else
@@ -276,7 +274,7 @@ public partial class Level13 : MonoBehaviour
             ispisPredmeta[i].transform.localScale = new Vector3(skaliranjeSlova[i] * scaleIspisaPredmeta[i], skaliranjeSlova[i], 1f);
         }
 
-        return vratiFalseUpdateFunkciji;
+        return zavrsenaAnimacija;
     }
 
     /// <summary>
@@ -286,24 +284,21 @@ public partial class Level13 : MonoBehaviour
     /// </summary>
     public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
     {
-        bool necuUciUOvuForPetlju = cheatOn;
-        bool vratiFalseUpdateFunkciji = false;
+        bool zavrsenaAnimacija = false;
         float linearInterpolacija, alpha;
 
-        float pocetnaVrednostZatamnjenjaLevel4 = pocetnaVrednostZatamnjenja;
-        float krajnjaVrednostZatamnjenjaLevel4 = krajnjaVrednostZatamnjenja;
 
         timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;
-        linearInterpolacija = pocetnaVrednostZatamnjenjaLevel4 - (pocetnaVrednostZatamnjenjaLevel4 - krajnjaVrednostZatamnjenjaLevel4)
+        linearInterpolacija = pocetnaVrednostZatamnjenja - (pocetnaVrednostZatamnjenja - krajnjaVrednostZatamnjenja)
             * timeOfAnimationFadeIn / 0.25f;
         // The value is clamped first to the target and then to 0, so it never undershoots either.
-        if (linearInterpolacija < krajnjaVrednostZatamnjenjaLevel4)
-            linearInterpolacija = krajnjaVrednostZatamnjenjaLevel4;
+        if (linearInterpolacija < krajnjaVrednostZatamnjenja)
+            linearInterpolacija = krajnjaVrednostZatamnjenja;
         if (linearInterpolacija < 0f)
             linearInterpolacija = 0f;
         alpha = linearInterpolacija;
         if (timeOfAnimationFadeIn > 0.25f)
-            vratiFalseUpdateFunkciji = true;
+            zavrsenaAnimacija = true;
 
         pozadina.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
         podlogaZaHint.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
@@ -319,7 +314,7 @@ public partial class Level13 : MonoBehaviour
             predmeti[i].GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
             // Cheat circles are faded only when cheating is on and the object is still wanted but
             // not yet found. The other circles keep whatever colour they already had.
-            if (necuUciUOvuForPetlju && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (cheatOn && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
         }
 
@@ -335,7 +330,7 @@ public partial class Level13 : MonoBehaviour
             zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
-            if (necuUciUOvuForPetlju)
+            if (cheatOn)
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                     ispisPredmeta[i].color = new Color(1.0f, 0.0f, 0.0f, alpha);
                 else
@@ -365,7 +360,7 @@ public partial class Level13 : MonoBehaviour
         zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
         zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(linearInterpolacija, linearInterpolacija, linearInterpolacija, alpha);
 
-        return vratiFalseUpdateFunkciji;
+        return zavrsenaAnimacija;
     }
 
     /// <summary>
@@ -376,14 +371,12 @@ public partial class Level13 : MonoBehaviour
     /// </summary>
     public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
     {
-        bool necuUciUOvuForPetlju = cheatOn;
-        int trenutnaProstorijaIIndeksKojiPredmetTrazi = cheatOnSwitch;
 
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 
         if (uzetiSnimljenePodatke)
             UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);
-        else if (!necuUciUOvuForPetlju)
+        else if (!cheatOn)
         {
             currentPlayerBrojPoena = 0;
             currentPlayerOsvojenBrojZvezdica = 0;
@@ -396,9 +389,9 @@ public partial class Level13 : MonoBehaviour
             counter = 0;
             // -100 marks an empty slot. Random.Range with int arguments only returns 0 up to
             // UKUPAN_BROJ_PREDMETA - 1, so the marker can never match a real index.
-            int[] pomocniNizBrojTraziKoji = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+            int[] izabraniIndeksi = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
             for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
-                pomocniNizBrojTraziKoji[i] = -100;
+                izabraniIndeksi[i] = -100;
 
             {
                 // Draws repeatedly and rejects duplicates until enough distinct indices are
@@ -406,14 +399,14 @@ public partial class Level13 : MonoBehaviour
                 // UKUPAN_BROJ_PREDMETA, or the loop never ends.
                 while (counter < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
                 {
-                    int a = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
-                    bool zanemariBroj = true;
+                    int slucajniIndeks = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
+                    bool nijeIzabran = true;
                     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
-                        if (pomocniNizBrojTraziKoji[i] == a)
-                            zanemariBroj = false;
-                    if (zanemariBroj == true)
+                        if (izabraniIndeksi[i] == slucajniIndeks)
+                            nijeIzabran = false;
+                    if (nijeIzabran == true)
                     {
-                        pomocniNizBrojTraziKoji[counter] = a;
+                        izabraniIndeksi[counter] = slucajniIndeks;
                         counter++;
                     }
                 }
@@ -424,7 +417,7 @@ public partial class Level13 : MonoBehaviour
                 currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
                 currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
                 for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++)
-                    if (i == pomocniNizBrojTraziKoji[k])
+                    if (i == izabraniIndeksi[k])
                         currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
             }
         }
@@ -445,8 +438,8 @@ public partial class Level13 : MonoBehaviour
             // In cheat mode, block number cheatOnSwitch selects consecutive objects. With 10 names
             // per block, block 2 selects indices 20 to 29. The whole block must fit inside
             // UKUPAN_BROJ_PREDMETA.
-            for (int i = trenutnaProstorijaIIndeksKojiPredmetTrazi * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i <
-                (trenutnaProstorijaIIndeksKojiPredmetTrazi + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+            for (int i = cheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i <
+                (cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
             {
                 currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
             }
@@ -489,14 +482,14 @@ public partial class Level13 : MonoBehaviour
             // then split by UKUPAN_BROJ_REDOVA_U_MENIJU into a leading and a trailing digit, and
             // each is printed separately. A part whose leading quotient needs more than one digit
             // prints extra characters.
-            int ostatakOduzimanjaPredmeta = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int celobrojniDeoDeljenjaPredmeta = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int ostatakSekundeModulo = ostatakOduzimanjaPredmeta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int celobrojniDeoDeljenjaSekunde = ostatakOduzimanjaPredmeta / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int ostatakMinutModulo = celobrojniDeoDeljenjaPredmeta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int celobrojniDeoDeljenjaMinut = celobrojniDeoDeljenjaPredmeta / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + Convert.ToString(celobrojniDeoDeljenjaMinut) + Convert.ToString(ostatakMinutModulo) + ":" + Convert.ToString(celobrojniDeoDeljenjaSekunde) + Convert.ToString(ostatakSekundeModulo);
+            textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
         }
 
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
@@ -515,7 +508,6 @@ public partial class Level13 : MonoBehaviour
     /// </summary>
     public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
     {
-        int trenutnaProstorijaIIndeksKojiPredmetTrazi = cheatOnSwitch;
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 
         // The font size is set here because this path skips the fade that would otherwise prepare
@@ -547,8 +539,8 @@ public partial class Level13 : MonoBehaviour
             currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
             currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
         }
-        for (int i = trenutnaProstorijaIIndeksKojiPredmetTrazi * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i <
-            (trenutnaProstorijaIIndeksKojiPredmetTrazi + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+        for (int i = cheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i <
+            (cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
         }
@@ -583,16 +575,16 @@ public partial class Level13 : MonoBehaviour
             textTime.text = "  RELAXED";
         else
         {
-            int ostatakOduzimanjaPredmeta = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int celobrojniDeoDeljenjaPredmeta = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
 
-            int ostatakSekundeModulo = ostatakOduzimanjaPredmeta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int celobrojniDeoDeljenjaSekunde = ostatakOduzimanjaPredmeta / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            int ostatakMinutModulo = celobrojniDeoDeljenjaPredmeta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int celobrojniDeoDeljenjaMinut = celobrojniDeoDeljenjaPredmeta / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + Convert.ToString(celobrojniDeoDeljenjaMinut) + Convert.ToString(ostatakMinutModulo) + ":" + Convert.ToString(celobrojniDeoDeljenjaSekunde) + Convert.ToString(ostatakSekundeModulo);
+            textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
         }
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
 
@@ -621,31 +613,31 @@ public partial class Level13 : MonoBehaviour
     /// Hovering a button shows its highlighted sprite and resets the other buttons to normal, so
     /// only one stays lit.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekat)
     {
-        int RadLBandRMB2 = 0;
+        int indeksZumiranja = 0;
         // While zooming is on, the zoom button uses the second pair of sprites (indices 2 and 3),
         // so mustraZoomIn must have at least four entries.
         if (zumiranjeUkljuceno == true)
-            RadLBandRMB2 = 2;
+            indeksZumiranja = 2;
 
         bool vratiTrueAkoJesteMouseOver = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == objekat)
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                     vratiTrueAkoJesteMouseOver = true;
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[RadLBandRMB2].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
             vratiTrueAkoJesteMouseOver = true;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == objekat)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[RadLBandRMB2 + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             vratiTrueAkoJesteMouseOver = true;
@@ -653,7 +645,7 @@ public partial class Level13 : MonoBehaviour
 
         // The hint button reacts only when the room has a hint. It lights up and counts as a hover
         // only once its charge time is full; before that, only the other buttons are reset.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == objekat && DaLiPostojiHintUProstoriji() == true)
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -661,7 +653,7 @@ public partial class Level13 : MonoBehaviour
                 vratiTrueAkoJesteMouseOver = true;
             }
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[RadLBandRMB2].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
         }
 
         return vratiTrueAkoJesteMouseOver;

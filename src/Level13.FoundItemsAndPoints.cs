@@ -17,14 +17,14 @@ public partial class Level13 : MonoBehaviour {
 		zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [mustra_za_zoomIn].GetComponent<SpriteRenderer> ().sprite;
 		hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
 	}
-	public bool MouseOverZoomIn(GameObject xxx) {
+	public bool MouseOverZoomIn(GameObject dugme) {
 		int mustra_za_zoomIn = 0;
 		if (zumiranjeUkljuceno) {
 			mustra_za_zoomIn = 2;
 		}
 		bool vratiMiRezultat=false;
 		
-		if (zoomIn == xxx) {
+		if (zoomIn == dugme) {
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [mustra_za_zoomIn+1].GetComponent<SpriteRenderer> ().sprite;
 			// Hovering zoom resets the other two buttons to their normal sprite, so only one
 			// button looks hovered at a time.
@@ -46,63 +46,62 @@ public partial class Level13 : MonoBehaviour {
 	}
 	
 	//vracanje rednog broja potrazenog predmeta, ukoliko je trazeni predmet pronadjen :
-	public int PritisnutoDugme(GameObject xxx) {
+	public int PritisnutoDugme(GameObject objekat) {
 		// -10 means nothing usable was pressed. 101 is hint, but only when
 		// DaLiPostojiHintUProstoriji allows it, 109 is back to menu and 102 is zoom. An item
 		// returns its own index. Later checks overwrite earlier ones.
-		int ref_broj_targeta = -10;
+		int rezultat = -10;
 		
 		
-		if (hintHint == xxx) {
+		if (hintHint == objekat) {
 			if (DaLiPostojiHintUProstoriji()) {
-				ref_broj_targeta = 101;
+				rezultat = 101;
 			}
 		}
-		if (backToMainMenu == xxx) {
-			ref_broj_targeta = 109;
+		if (backToMainMenu == objekat) {
+			rezultat = 109;
 		}
-		if (zoomIn == xxx) {
-			ref_broj_targeta = 102;
+		if (zoomIn == objekat) {
+			rezultat = 102;
 		}
 		
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
-			if (predmeti [i] == xxx) {
+			if (predmeti [i] == objekat) {
 				//ali samo u tom slucaju ako se taj datiIndex trazi:
 				if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
 					if (currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
-						ref_broj_targeta = i;
+						rezultat = i;
 					}
 				}	
 			}
 		}
 	
-		return ref_broj_targeta;
+		return rezultat;
 	}
 	//////////////////////////////////
 	/////////Stampanje / Animiranje 
 	
 	public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn) {
-		bool cheatsOn = cheatOn;
 		// The item is marked found before it animates, so clicking it again during the animation
 		// makes PritisnutoDugme return -10.
 		currentPlayerDaLiJeNadjenDatiPredmet [i] = 1;
-		int brojNadjenih0do4 = -1;
-		// brojNadjenih0do4 becomes the item's position among the sought items only, which is its
+		int pozicija = -1;
+		// pozicija becomes the item's position among the sought items only, which is its
 		// row in ispisPredmeta. For example, with sought flags 1,0,1,1 and i = 3, three flags are
 		// counted, so the row is 2.
 		for (int k=0; k<=i; k++) {
 			if (currentPlayerDaLiSeTraziDatiPredmet [k] == 1) {
-				brojNadjenih0do4++;		
+				pozicija++;		
 			}
 		}		
 		
 		// With cheats on, the list entry turns red and the item's cheat circle is hidden.
 		// Otherwise the entry is made fully transparent.
-		if (cheatsOn) {
-			ispisPredmeta [brojNadjenih0do4].color = new Color(1f,0f,0f,1f);
+		if (cheatOn) {
+			ispisPredmeta [pozicija].color = new Color(1f,0f,0f,1f);
 			krugZaVaranje[i].SetActive(false);
 		} else {
-			ispisPredmeta [brojNadjenih0do4].color = new Color(0f,0f,0f,0f);
+			ispisPredmeta [pozicija].color = new Color(0f,0f,0f,0f);
 		}
 		animiranjeNadjenogPredmeta = true;		
 		animacija1UToku [i] = true;
@@ -267,18 +266,18 @@ public partial class Level13 : MonoBehaviour {
 
 				} else {
 					//pocetna kordinata X i Y:					
-					float pocetna_kordinata=aktuelnaPozicijaXPoen[i];
-					float krajnja_kordinata=-647f;
-					float pocetna_kordinata1=aktuelnaPozicijaYPoen[i];
-					float krajnja_kordinata1=534f;
+					float pocetna_kordinataX=aktuelnaPozicijaXPoen[i];
+					float krajnja_kordinataX=-647f;
+					float pocetna_kordinataY=aktuelnaPozicijaYPoen[i];
+					float krajnja_kordinataY=534f;
 					
 					float proteklo_vreme=timeOfAnimationPoeni[i];
 					float konacno_vreme=vremeAnimiranjaPoena[i];
 					
 					// This is a straight-line move from the item's start position to the fixed
 					// score corner (-647, 534), linear in time.
-					float trenutna_kordinataX = pocetna_kordinata + (	(krajnja_kordinata - pocetna_kordinata) *	( (float)(proteklo_vreme/konacno_vreme) )	);
-					float trenutna_kordinataY = pocetna_kordinata1 + (	(krajnja_kordinata1 - pocetna_kordinata1) *	( (float)(proteklo_vreme/konacno_vreme) )	);
+					float trenutna_kordinataX = pocetna_kordinataX + (	(krajnja_kordinataX - pocetna_kordinataX) *	(proteklo_vreme/konacno_vreme)	);
+					float trenutna_kordinataY = pocetna_kordinataY + (	(krajnja_kordinataY - pocetna_kordinataY) *	(proteklo_vreme/konacno_vreme)	);
 					
 					float vrednosti_uvecanja=vrednostZumiranja*1f;					
 					prikazPoena[i].transform.localScale = new Vector3(vrednosti_uvecanja, vrednosti_uvecanja, 1);
@@ -340,10 +339,10 @@ public partial class Level13 : MonoBehaviour {
 					ZVEZDICA_POEN_ALPHA[i]=1f-(timeOfAnimationZvezdicaPoen[i]/2f);
 					if (ZVEZDICA_POEN_ALPHA[i] < 0f) ZVEZDICA_POEN_ALPHA[i]=0f;
 					
-					float pocetna_kordinata=aktuelnaPozicijaXZvezdicaPoen[i];					
+					float pocetna_kordinataX=aktuelnaPozicijaXZvezdicaPoen[i];					
 					float proteklo_vreme=timeOfAnimationZvezdicaPoen[i];
 					
-					float trenutna_kordinataX = pocetna_kordinata;
+					float trenutna_kordinataX = pocetna_kordinataX;
 					float trenutna_kordinataY = aktuelnaPozicijaYZvezdicaPoen[i]-10*proteklo_vreme;
 					
 					prikazZvezdicaPoen[i].transform.localPosition = new Vector3(trenutna_kordinataX, trenutna_kordinataY, 1f);
@@ -424,9 +423,9 @@ public partial class Level13 : MonoBehaviour {
 			} else {
 				// The size factor follows half a sine wave over 0.5 s. It goes 1 to 1.5 at 0.25 s
 				// and back to about 1 at the end.
-				float ScaleX=1f+(0.5f)*( 	    	  (Mathf.Sin( (3.14f*timeOfAnimationScore)/0.5f)) 	  );
+				float koeficijentUvecanja=1f+(0.5f)*( 	    	  (Mathf.Sin( (3.14f*timeOfAnimationScore)/0.5f)) 	  );
 	
-				textScore.fontSize = (int)(ScaleX*WATCH_OUT_TRECI_RED_KOORDINATA_Y); 
+				textScore.fontSize = (int)(koeficijentUvecanja*WATCH_OUT_TRECI_RED_KOORDINATA_Y); 
 			}				
 		}
 	}
@@ -444,15 +443,15 @@ public partial class Level13 : MonoBehaviour {
 				// used only for display.
 				currentPlayerFloatPreostaloVreme -= Time.deltaTime;			
 				currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;				
-				int minuti = (int)currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-				int sekunde = (int)currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;						
+				int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
+				int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;						
 				
-				int jediniceSekundi = (int)sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int jedinice = (int)sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;				
-				int jediniceMinuta = (int)minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int desetice = (int)minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;				
+				int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 								
-				textTime.text = "Time:   "+Convert.ToString(desetice)+Convert.ToString(jediniceMinuta)+":"+Convert.ToString(jedinice)+Convert.ToString(jediniceSekundi);
+				textTime.text = "Time:   "+Convert.ToString(desetkaMinuta)+Convert.ToString(jediniceMinuta)+":"+Convert.ToString(desetkaSekundi)+Convert.ToString(jediniceSekundi);
 			}
 		}	
 	}
@@ -587,7 +586,7 @@ public partial class Level13 : MonoBehaviour {
 		if (trenutnoVremePunjenjaHint>UKUPNO_VREME_PUNJENJA_HINT) {
 			trenutnoVremePunjenjaHint=UKUPNO_VREME_PUNJENJA_HINT;
 		}
-		float FillAmount = (float)(trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT);
+		float FillAmount = trenutnoVremePunjenjaHint/UKUPNO_VREME_PUNJENJA_HINT;
 		buttonZaHint.image.fillAmount = FillAmount;		
 	}
 }

@@ -70,9 +70,9 @@ public partial class Level13 : MonoBehaviour
 						// Linear travel from start to target over 2 s, plus a sine wobble of 50 *
 						// zoom with three periods across the flight. The Y target is offset by -50
 						// so the star arrives at the top of the circle it then follows.
-						trenutnaPozicijaXZvezdiceZaHint[i] = pocetnaPozicijaXHint + (krajnjaPozicijaXHint - pocetnaPozicijaXHint) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50f * Mathf.Sin(3 * 2 * Mathf.PI * (float) (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f); 
+						trenutnaPozicijaXZvezdiceZaHint[i] = pocetnaPozicijaXHint + (krajnjaPozicijaXHint - pocetnaPozicijaXHint) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50f * Mathf.Sin(3 * 2 * Mathf.PI * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f); 
 						
-						trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50f) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50f * Mathf.Sin(3 * 2 * Mathf.PI * (float) (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f);
+						trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50f) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50f * Mathf.Sin(3 * 2 * Mathf.PI * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f);
 						
 						float alphaHint = this.alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos (5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 						
@@ -109,8 +109,8 @@ public partial class Level13 : MonoBehaviour
 				}
 				else if (animacija2HintUToku[i] == true) 
 				{
-					trenutnaPozicijaXZvezdiceZaHint[i] =  krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2 * (float) this.timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					trenutnaPozicijaYZvezdiceZaHint[i] =  krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2 * (float) this.timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
+					trenutnaPozicijaXZvezdiceZaHint[i] =  krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2 * this.timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
+					trenutnaPozicijaYZvezdiceZaHint[i] =  krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2 * this.timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					float alphaHint = this.alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos (5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 
 					this.zvezdicaZaHint[i].SetActive(true);
@@ -136,13 +136,13 @@ public partial class Level13 : MonoBehaviour
 				} 				
 				else if (animacija3HintUToku[i] == true)
 				{
-					trenutnaPozicijaXZvezdiceZaHint[i] =  krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2 * ((float) this.timeOfAnimationHint3[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2); 
-					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2 * ((float) this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2));
+					trenutnaPozicijaXZvezdiceZaHint[i] =  krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2 * this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2); 
+					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2 * (this.timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2));
 					
 					// The fade uses star 0's phase-3 time for every star, so all stars fade
 					// together. The time carried over from phase 2 starts near 5, so the alpha
 					// falls from full to zero over about 2 s.
-					float alphaHint =  this.alphaZvezdiceZaHint[i] - ((float) (timeOfAnimationHint3[i] - 5f) / 2f);
+					float alphaHint =  this.alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5f) / 2f);
 					if (alphaHint <= 0f) alphaHint = 0f;
 					this.zvezdicaZaHint[i].transform.localPosition = new Vector3(
 																		trenutnaPozicijaXZvezdiceZaHint[i],
@@ -176,16 +176,16 @@ public partial class Level13 : MonoBehaviour
 	/// </summary>
 	public bool DaLiPostojiHintUProstoriji () {
 		bool result = false;
-		int brojPoznatihPredmeta = 0;
+		int brAktivnihPredmeta = 0;
 		
 		for (int indexPredmeta = 0; indexPredmeta < UKUPAN_BROJ_PREDMETA; indexPredmeta++)
 		{
 			if (this.currentPlayerDaLiSeTraziDatiPredmet[indexPredmeta] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[indexPredmeta] == 0)
 			{
-				brojPoznatihPredmeta++;
+				brAktivnihPredmeta++;
 			}
 		}
-		if (brojPoznatihPredmeta > 0)
+		if (brAktivnihPredmeta > 0)
 		{
 			result= true;
 		}
@@ -219,28 +219,28 @@ public partial class Level13 : MonoBehaviour
 			}
 			pocetnaPozicijaXHint = - 927f;
 			pocetnaPozicijaYHint = - 512f;
-			int i_pom = 0;
+			int brAktivnihPredmeta = 0;
 			int brojacPredmetaZaHint = 0;
 			// Holds at most 12 indices. More than 12 searched-and-unfound items would overflow
 			// this array.
-			int[] indexPredemtaKojiSeTrazeU1Prostoriji = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+			int[] indeksiAktivnihPredmeta = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 			for (i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 			{
 				if (this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 				{
-					indexPredemtaKojiSeTrazeU1Prostoriji[brojacPredmetaZaHint] = i; 
+					indeksiAktivnihPredmeta[brojacPredmetaZaHint] = i; 
 					brojacPredmetaZaHint++; 
-					i_pom++;
+					brAktivnihPredmeta++;
 				}
 			}
 			// The integer Random.Range excludes the upper bound, so the pick is always a valid
-			// index while i_pom > 0, which the check above guarantees.
-			int randomPickovanaVrednostZaHint = Random.Range(0, i_pom);
+			// index while brAktivnihPredmeta > 0, which the check above guarantees.
+			int slucajniIndeksOdAktivnihPredmeta = Random.Range(0, brAktivnihPredmeta);
 			
-			krajnjaPozicijaXHint = this.aktuelnaPozicijaXPredmeta[indexPredemtaKojiSeTrazeU1Prostoriji[randomPickovanaVrednostZaHint]];
-			krajnjaPozicijaYHint = this.aktuelnaPozicijaYPredmeta[indexPredemtaKojiSeTrazeU1Prostoriji[randomPickovanaVrednostZaHint]];
+			krajnjaPozicijaXHint = this.aktuelnaPozicijaXPredmeta[indeksiAktivnihPredmeta[slucajniIndeksOdAktivnihPredmeta]];
+			krajnjaPozicijaYHint = this.aktuelnaPozicijaYPredmeta[indeksiAktivnihPredmeta[slucajniIndeksOdAktivnihPredmeta]];
 			
-			redniBrojPredmetaNaKojiPokazujeHint = indexPredemtaKojiSeTrazeU1Prostoriji[randomPickovanaVrednostZaHint];
+			redniBrojPredmetaNaKojiPokazujeHint = indeksiAktivnihPredmeta[slucajniIndeksOdAktivnihPredmeta];
 			
 			for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE-4; j++)
 			{
@@ -355,7 +355,7 @@ public partial class Level13 : MonoBehaviour
 	// ova & narednu funkciju koristi Level13.cs::DeactivateMouse(); unutar  objekta LEVEL, da azurira parametre iz fajla player.text
 	public void UpdateFileOAktivnomIgracu (int index, int levelZavrsen) 
 	{
-		int levelZavrsenBrojac = levelZavrsen; // ovde se uzima vrednost 1 ukolio je level zavrsen; 0 ukoliko nije
+		// levelZavrsen: ovde se uzima vrednost 1 ukolio je level zavrsen; 0 ukoliko nije
 		string igrac;		
 		// The rebuilt string must keep exactly the same length and character offsets as the file
 		// it was read from. Each block below appends a fixed number of characters, copied or
@@ -387,13 +387,13 @@ public partial class Level13 : MonoBehaviour
 		stoticniDeo = pom / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		pom %= UKUPAN_BROJ_REDOVA_U_MENIJU;
 		hiljaditiDeo = pom;
-		if (levelZavrsenBrojac == 1)
+		if (levelZavrsen == 1)
 		{
 			// Subtracting 48 ('0') turns each ASCII digit into its value, for example "045"
 			// becomes 45. Any non-digit character at these offsets produces a wrong number rather
 			// than an exception.
-			int pom1 = 100*(igrac[20] - 48) + 10*(igrac[21] - 48) + (igrac[22] - 48);
-			if (pom1 > brojLevela) 
+			int otkljucaniLevel = 100*(igrac[20] - 48) + 10*(igrac[21] - 48) + (igrac[22] - 48);
+			if (otkljucaniLevel > brojLevela) 
 			{
 				podaciUPlayerFajluAzurirani += igrac[20];
 				podaciUPlayerFajluAzurirani += igrac[21];
@@ -424,7 +424,7 @@ public partial class Level13 : MonoBehaviour
 		
 		// Completing a level clears offsets 23..25 to "000". Otherwise they hold the current level
 		// number.
-		if (levelZavrsenBrojac == 1)
+		if (levelZavrsen == 1)
 		{
 			podaciUPlayerFajluAzurirani += '0';
 			podaciUPlayerFajluAzurirani += '0';
@@ -469,7 +469,7 @@ public partial class Level13 : MonoBehaviour
 		
 		// A completed level resets the saved score to zero, along with the time below and the item
 		// flags, so the next entry starts fresh.
-		if (levelZavrsenBrojac == 1)
+		if (levelZavrsen == 1)
 		{
 			podaciUPlayerFajluAzurirani += "0000000";
 		}
@@ -487,7 +487,7 @@ public partial class Level13 : MonoBehaviour
 		
 		
 		//unos preostalog vremena--------------------------------
-		if (levelZavrsenBrojac == 1)
+		if (levelZavrsen == 1)
 		{
 			// On completion the full timed-mode duration is stored.
 			// UKUPNO_VREME_IGRANJA_TIMED_MODE is never assigned in this class, so it is 0 unless
@@ -555,7 +555,7 @@ public partial class Level13 : MonoBehaviour
 		// svaka prostorija: [index + i*2]	  [index + i*2 + 1] 	
 		for (i = 0; i < UKUPAN_BROJ_PREDMETA; i++) //slova 100 - 220
 		{
-			if (levelZavrsenBrojac == 1)
+			if (levelZavrsen == 1)
 			{
 				podaciUPlayerFajluAzurirani += "00";
 			}
@@ -580,9 +580,9 @@ public partial class Level13 : MonoBehaviour
 			// higher star count replaces the stored one. A count of 10 or more would write two
 			// characters and shift the layout.
 			if (i == brojLevela - 1) {
-				if (levelZavrsenBrojac == 1) {
-					int provera = igrac[300 + i] - 48;
-					if (currentPlayerOsvojenBrojZvezdica > provera)
+				if (levelZavrsen == 1) {
+					int brojZvezdicaPostojeceNaNivou = igrac[300 + i] - 48;
+					if (currentPlayerOsvojenBrojZvezdica > brojZvezdicaPostojeceNaNivou)
 					{
 						podaciUPlayerFajluAzurirani += System.Convert.ToString(currentPlayerOsvojenBrojZvezdica);
 					}
@@ -613,18 +613,18 @@ public partial class Level13 : MonoBehaviour
 		// 2. kada je int nivLevelZavrsen = 0 tada se samo ponavlja podatak iz player.text fajla
 		
 		// u ovoj for petlji se ispituju slova od 1000 do 1200. (svaki level ima svoja 10 slova: 1000 - 1009, 1010 - 1019,...,1190 - 1199)
-		int qwqw;
+		int najboljiBrojPoena;
 		for (i = 0; i < UKUPAN_BROJ_NIVOA; i++)
 		{
 			// Each level's best score is a 10-character record at 1000 + 10 * (level - 1): seven
 			// score digits followed by three further characters. It is rewritten only on
 			// completion with a strictly higher score, and then the last three characters become
 			// "000".
-			if (i == brojLevela - 1 && levelZavrsenBrojac == 1)
+			if (i == brojLevela - 1 && levelZavrsen == 1)
 			{
-				qwqw = 1000000*(igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i] - 48) + 100000 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 1] - 48) + 10000 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 2] - 48) + 1000 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 3] - 48) 
+				najboljiBrojPoena = 1000000*(igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i] - 48) + 100000 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 1] - 48) + 10000 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 2] - 48) + 1000 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 3] - 48) 
 						+ 100 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 4] - 48) + 10 * (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i + 5] - 48) + (igrac[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU*i +6] - 48); 
-				if (currentPlayerBrojPoena > qwqw) // trenutni score je veci od najboljeg score-a
+				if (currentPlayerBrojPoena > najboljiBrojPoena) // trenutni score je veci od najboljeg score-a
 				{
 					//sprema cuvamo prvih 7 slova
 					pom = currentPlayerBrojPoena;

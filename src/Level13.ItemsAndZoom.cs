@@ -380,12 +380,12 @@ public partial class Level13 : MonoBehaviour
             // The flight time of a popup is its straight-line distance to the score panel centre
             // divided by BRZINA_POMERANJA_POENA, so every popup flies at the same speed. Example:
             // an offset of (300, 400) gives a distance of 500, so a speed of 1000 means 0.5.
-            float aktuelna_brzina_pomeranja_poena_x_osa = POEN_KOORDINATA_X[a] - SCORE_KOORDINATA_X;
-            float aktuelna_brzina_pomeranja_poena_y_osa = POEN_KOORDINATA_Y[a] - SCORE_KOORDINATA_Y;
-            float aktuelna_brzina_pomeranja_poena_ukupna = (float) Mathf.Sqrt(aktuelna_brzina_pomeranja_poena_x_osa * aktuelna_brzina_pomeranja_poena_x_osa
-                    + aktuelna_brzina_pomeranja_poena_y_osa * aktuelna_brzina_pomeranja_poena_y_osa);
+            float rastojanjeXkoordinata = POEN_KOORDINATA_X[a] - SCORE_KOORDINATA_X;
+            float rastojanjeYkoordinata = POEN_KOORDINATA_Y[a] - SCORE_KOORDINATA_Y;
+            float rastojanjeIzmedjuDveTackeNaEkranu = Mathf.Sqrt(rastojanjeXkoordinata * rastojanjeXkoordinata
+                    + rastojanjeYkoordinata * rastojanjeYkoordinata);
 
-            vremeAnimiranjaPoena[a] = aktuelna_brzina_pomeranja_poena_ukupna / BRZINA_POMERANJA_POENA;
+            vremeAnimiranjaPoena[a] = rastojanjeIzmedjuDveTackeNaEkranu / BRZINA_POMERANJA_POENA;
         }
 
         for(int a = 0; a < UKUPAN_BROJ_PREDMETA; a++)
@@ -612,8 +612,8 @@ public partial class Level13 : MonoBehaviour
 
             // The test uses the position after this frame's delta, which is zero here, so it
             // measures the item where it stands now.
-            float aktuelnoRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = (float)System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-            float aktuelnoRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = (float)System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+            float aktuelnoRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+            float aktuelnoRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
             if (aktuelnoRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
             {

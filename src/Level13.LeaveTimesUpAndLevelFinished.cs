@@ -13,7 +13,7 @@ public partial class Level13 : MonoBehaviour {
 		zumiranjeUkljuceno = false;
 		
 		
-int variabla = 0;
+int indeksZumiranja = 0;
 
 		// The helper calls come before any repositioning.
 		InicijalizujPromenljiveZaAnimaciju ();
@@ -29,8 +29,8 @@ int variabla = 0;
 		pozadina.transform.localPosition = new Vector3 (pozadinaCentarXOsa, pozadinaCentarYOsa, 1);
 		pozadina.transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1);
 		
-		// variabla is always 0 here, so the zoom button gets sprite 0 of mustraZoomIn.
-		zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[variabla].GetComponent<SpriteRenderer>().sprite;
+		// indeksZumiranja is always 0 here, so the zoom button gets sprite 0 of mustraZoomIn.
+		zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			// Each object goes back to its own entry in PREDMET_KOORDINATA_X/Y. Both arrays need
@@ -68,29 +68,29 @@ int variabla = 0;
 ///////////////
 ///////////////
 
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject dugme)
 	{
-				bool vratiOmoguceniIzlaz = false;
+				bool misJeIznadDugmeta = false;
 
 				// Hovering one button puts the other back to sprite 0. Index 1 is the hover sprite
 				// and index 0 the normal one, so at most one button looks hovered. The result is
-				// true only when xxx is one of the two buttons.
-				if (leaveCurrentLevelYes == xxx) 
+				// true only when dugme is one of the two buttons.
+				if (leaveCurrentLevelYes == dugme) 
 				{
 					leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 					leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
-					vratiOmoguceniIzlaz = true;
+					misJeIznadDugmeta = true;
 				} //kraj if za leaveCurrentLevelYes.
-				if (leaveCurrentLevelNo == xxx) 
+				if (leaveCurrentLevelNo == dugme) 
 				{
 					leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 					leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
-					vratiOmoguceniIzlaz = true;
+					misJeIznadDugmeta = true;
 				} //kraj if za leaveCurrentLevelNo.
 				
 
 
-				return vratiOmoguceniIzlaz;
+				return misJeIznadDugmeta;
 	} //kraj funkcije MouseOverLeaveCurrentLevel
 
 ///////////////
@@ -106,21 +106,21 @@ int variabla = 0;
 
 ///////////////
 
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject dugme)
 	{
-		// 0 means xxx is neither button, 1 means Yes and 2 means No.
-		int vratiOmoguceniIzlaz = 0;
+		// 0 means dugme is neither button, 1 means Yes and 2 means No.
+		int rezultat = 0;
 		
-		if(leaveCurrentLevelYes == xxx)
+		if(leaveCurrentLevelYes == dugme)
 		{
-			vratiOmoguceniIzlaz = 1;
+			rezultat = 1;
 		}//kraj if za leaveCurrentLevelYes.
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == dugme) 
 		{
-			vratiOmoguceniIzlaz = 2;
+			rezultat = 2;
 		}//kraj if za leaveCurrentLevelNo.
 		
-		return vratiOmoguceniIzlaz;
+		return rezultat;
 	}//kraj funkcije PritisnutoDugmeLeaveCurrentLevel
 	
 ///////////////
@@ -302,18 +302,18 @@ int variabla = 0;
 
 ///////////////
 
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject dugme)
 	{
-		bool vratiOmoguceniIzlaz = false;
+		bool misJeIznadDugmeta = false;
 		
 
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == dugme) 
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
-			vratiOmoguceniIzlaz = true;
+			misJeIznadDugmeta = true;
 		} //kraj if za timesUpTryAgain
 
-		return vratiOmoguceniIzlaz;
+		return misJeIznadDugmeta;
 	} //kraj funkcije MouseOverTimesUp
 
 ///////////////////
@@ -327,18 +327,18 @@ int variabla = 0;
 
 ///////////////////
 
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject dugme)
 	{
-		// 0 means xxx is not the Try Again button, 1 means it was pressed.
-		int vratiOmoguceniIzlaz = 0;
+		// 0 means dugme is not the Try Again button, 1 means it was pressed.
+		int rezultat = 0;
 		
 
-		if(timesUpTryAgain == xxx)
+		if(timesUpTryAgain == dugme)
 		{
-			vratiOmoguceniIzlaz = 1;
+			rezultat = 1;
 		}//kraj if za timesUpTryAgain.
 
-		return vratiOmoguceniIzlaz;
+		return rezultat;
 	}//kraj funkcije PritisnutoDugmeTimesUp
 
 ///////////////////
@@ -497,18 +497,18 @@ int variabla = 0;
 
 ///////////////////
 
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject dugme)
 	{
-		bool vratiOmoguceniIzlaz = false;
+		bool misJeIznadDugmeta = false;
 		
 		
-		if (levelFinishedContinue == xxx) 
+		if (levelFinishedContinue == dugme) 
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
-			vratiOmoguceniIzlaz = true;
+			misJeIznadDugmeta = true;
 		} //kraj if za levelFinishedContinue
 		
-		return vratiOmoguceniIzlaz;
+		return misJeIznadDugmeta;
 	} //kraj funkcije MouseOverLevelFinished
 
 ///////////////////
@@ -522,18 +522,18 @@ int variabla = 0;
 
 ///////////////////
 
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject dugme)
 	{
-		// 0 means xxx is not the Continue button, 1 means it was pressed.
-		int vratiOmoguceniIzlaz = 0;
+		// 0 means dugme is not the Continue button, 1 means it was pressed.
+		int rezultat = 0;
 		
 		
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == dugme)
 		{
-			vratiOmoguceniIzlaz = 1;
+			rezultat = 1;
 		}//kraj if za levelFinishedContinue.
 		
-		return vratiOmoguceniIzlaz;
+		return rezultat;
 	}//kraj funkcije PritisnutoDugmeLevelFinished
 
 ///////////////////
@@ -800,7 +800,7 @@ int variabla = 0;
 		
 		// All 1000 per-frame slots are cleared. Each of the three arrays must hold at least 1000
 		// entries.
-		for (int i =0; i < 1000; i++) 
+		for (int i =0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) 
 		{
 			vremeCekanjaZaPrikazPoena[i] = 0;
 			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

@@ -13,13 +13,13 @@ public partial class Level13 : MonoBehaviour
 	/// </summary>
 	public bool LevelFinishedAnimirajPrebacivanjePoena()
 	{
-		bool levelCompletedAnimacijaPrebacivanjePoenaZaprsenaBool = false;
+		bool zavrsenaAnimacija = false;
 		
 		float deltaTime = Time.deltaTime;
 		// Drains the score at about 4000 points per second, scaled by frame time. At 60 fps that
 		// is (int)(4000 * 0.0167) = 66 points per frame; a very short frame can give 0 and move
 		// nothing.
-		int brojPrebacenihPoena = ((int)(4000f * deltaTime));
+		int brojPrebacenihPoena = ((int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime));
 		// Clamp so the displayed score never goes below zero on the last frame.
 		if (brojPrebacenihPoena > brojPoenaKojiSePrikazujuUScore)
 			brojPrebacenihPoena = brojPoenaKojiSePrikazujuUScore;
@@ -47,7 +47,7 @@ public partial class Level13 : MonoBehaviour
 			
 			// Time drains at 400 units per second, scaled by frame time, and each unit is worth
 			// BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-			int brojOduzetihSekundi = (int)(400f * deltaTime);
+			int brojOduzetihSekundi = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 			if (brojOduzetihSekundi > vremeKojeSePrikazujeUTime)
 				brojOduzetihSekundi = vremeKojeSePrikazujeUTime;
 			
@@ -66,7 +66,7 @@ public partial class Level13 : MonoBehaviour
 
 		// Counts down every pending batch and adds it to the result total when its delay has
 		// passed, so several batches can land in the same frame.
-		for (int i = 0; i < 1000; ++i)
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; ++i)
 		{
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i])
 			{
@@ -100,12 +100,12 @@ public partial class Level13 : MonoBehaviour
 				// The target is the big star for the current threshold band: up to 1000 points
 				// goes to star 1, up to BROJ_POENA_DVE_ZVEZDICE goes to the centre (0,0), and
 				// above that goes to star 3.
-				if (ukupanPrebaceniBrojPoena <= 1000)
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40f;
 				}
-				if ((ukupanPrebaceniBrojPoena > 1000) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE))
+				if ((ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE))
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0f;
@@ -130,12 +130,12 @@ public partial class Level13 : MonoBehaviour
 					
 					zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
 					
-					if (ukupanPrebaceniBrojPoena <= 1000)
+					if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 					{
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40f;
 					}
-					if ((ukupanPrebaceniBrojPoena > 1000) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE))
+					if ((ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE))
 					{
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0f;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0f;
@@ -225,7 +225,7 @@ public partial class Level13 : MonoBehaviour
 		// Each big star starts once when the result total passes its threshold and then grows over
 		// 0.5 s. brojZvezdica is set when the animation starts, so its final value is the highest
 		// threshold reached.
-		if ((!postavljenaZvezdica1) && (brojPoenaIgracaLevelCompleted >= 1000) && (!animiranjeZvezdice1UToku))
+		if ((!postavljenaZvezdica1) && (brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA) && (!animiranjeZvezdice1UToku))
 		{
 			brojZvezdica = 1;
 			zvezdica1Velika.SetActive(true);
@@ -351,7 +351,7 @@ public partial class Level13 : MonoBehaviour
 		}
 		
 		cekamoPrikazPoena = false;
-		for (int i = 0; i < 1000; ++i)
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; ++i)
 		{
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i])
 				cekamoPrikazPoena = true;
@@ -362,28 +362,28 @@ public partial class Level13 : MonoBehaviour
 		// Time is split with UKUPAN_BROJ_PREDMETA and UKUPAN_BROJ_REDOVA_U_MENIJU as divisors,
 		// into two digits for whole units and two for fractions. The output is exact digits only
 		// if each split result is below 10.
-		int ukupnoSekundi = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int ukupnoDecSekundi = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-		int desetineSekunde = ukupnoDecSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int stotineSekunde = ukupnoDecSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int sekunde = ukupnoSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int minuti = ukupnoSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		textTime.text = "Time:   " + Convert.ToString (minuti) + Convert.ToString (sekunde) + ":" + Convert.ToString (stotineSekunde) + Convert.ToString (desetineSekunde);
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int jedinicaSekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetkaSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jedinicaMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetkaMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		textTime.text = "Time:   " + Convert.ToString (desetkaMinuta) + Convert.ToString (jedinicaMinuta) + ":" + Convert.ToString (desetkaSekundi) + Convert.ToString (jedinicaSekunde);
 		
 		// Finishing also waits for the big-star growth, so the star count is final before it is
 		// stored.
 		if ((!animiranjeUTokuIzScore) && (!animiranjeUTokuIzTime) && (!cekamoPrikazPoena) 
 		    && (!animiranjeZvezdice1UToku) && (!animiranjeZvezdice2UToku) && (!animiranjeZvezdice3UToku))
 		{
-			levelCompletedAnimacijaPrebacivanjePoenaZaprsenaBool = true;
+			zavrsenaAnimacija = true;
 			currentPlayerBrojPoena = brojPoenaIgracaLevelCompleted;
 			currentPlayerOsvojenBrojZvezdica = brojZvezdica;
 		}
 		else
 		{
-			levelCompletedAnimacijaPrebacivanjePoenaZaprsenaBool = false;
+			zavrsenaAnimacija = false;
 		}
-		return levelCompletedAnimacijaPrebacivanjePoenaZaprsenaBool;
+		return zavrsenaAnimacija;
 	}
 
 
@@ -471,12 +471,12 @@ public partial class Level13 : MonoBehaviour
 		float fadeInWatchOutAlpha = timeOfAnimationWatchOut / 0.25f;
 		if (fadeInWatchOutAlpha > 1.0f)
 			fadeInWatchOutAlpha = 1.0f;
-		float ostaleAlphaGotovihVrednosti = fadeInWatchOutAlpha;
+		float alphaTeksta = fadeInWatchOutAlpha;
 		if (timeOfAnimationWatchOut > 0.25f)
 			levelFadeInWatchOutEndBool = true;
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(fadeInWatchOutAlpha, fadeInWatchOutAlpha, fadeInWatchOutAlpha, ostaleAlphaGotovihVrednosti);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(fadeInWatchOutAlpha, fadeInWatchOutAlpha, fadeInWatchOutAlpha, ostaleAlphaGotovihVrednosti);
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(fadeInWatchOutAlpha, fadeInWatchOutAlpha, fadeInWatchOutAlpha, ostaleAlphaGotovihVrednosti);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(fadeInWatchOutAlpha, fadeInWatchOutAlpha, fadeInWatchOutAlpha, alphaTeksta);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(fadeInWatchOutAlpha, fadeInWatchOutAlpha, fadeInWatchOutAlpha, alphaTeksta);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(fadeInWatchOutAlpha, fadeInWatchOutAlpha, fadeInWatchOutAlpha, alphaTeksta);
 		
 		trenutnaPozicijaXWatchOutStrelica = 697f;
 		// The arrow bobs ±20 around WATCH_OUT_STRELICA_KOORDINATA_Y at 10 rad/s, a period of about
@@ -487,7 +487,7 @@ public partial class Level13 : MonoBehaviour
 		float zavrsniR = zavrsniColorNaslov.r * fadeInWatchOutAlpha;
 		float zavrsniG = zavrsniColorNaslov.g * fadeInWatchOutAlpha;
 		float zavrsniB = zavrsniColorNaslov.b * fadeInWatchOutAlpha;
-		float zavrsniA = zavrsniColorNaslov.a * ostaleAlphaGotovihVrednosti;
+		float zavrsniA = zavrsniColorNaslov.a * alphaTeksta;
 		textUMeniju [0].color = new Color (zavrsniR, zavrsniG, zavrsniB, zavrsniA);
 		
 
@@ -498,7 +498,7 @@ public partial class Level13 : MonoBehaviour
 			zavrsniR = zavrsniKolorText.r * fadeInWatchOutAlpha;
 			zavrsniG = zavrsniKolorText.g * fadeInWatchOutAlpha;
 			zavrsniB = zavrsniKolorText.b * fadeInWatchOutAlpha;
-			zavrsniA = zavrsniKolorText.a * ostaleAlphaGotovihVrednosti;
+			zavrsniA = zavrsniKolorText.a * alphaTeksta;
 			textUMeniju [i].color = new Color (zavrsniR, zavrsniG, zavrsniB, zavrsniA);
 		}
 
@@ -517,12 +517,12 @@ public partial class Level13 : MonoBehaviour
 		float fadeOutWatchOutAlpha = 1.0f - timeOfAnimationWatchOut / 0.25f;
 		if (fadeOutWatchOutAlpha < 0)
 			fadeOutWatchOutAlpha = 0;
-		float ostaleAlphaGotovihVrednosti = fadeOutWatchOutAlpha;
+		float alphaTeksta = fadeOutWatchOutAlpha;
 		if (timeOfAnimationWatchOut > 0.25f)
 			levelFadeOutWatchOutEndBool = true;
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, ostaleAlphaGotovihVrednosti);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, ostaleAlphaGotovihVrednosti);
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, ostaleAlphaGotovihVrednosti);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, alphaTeksta);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, alphaTeksta);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, fadeOutWatchOutAlpha, alphaTeksta);
 		
 		trenutnaPozicijaXWatchOutStrelica = 697f;
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f * Mathf.Sin(10f * timeOfAnimationStrelica);
@@ -531,7 +531,7 @@ public partial class Level13 : MonoBehaviour
 		float zavrsniR = zavrsniColorNaslov.r * fadeOutWatchOutAlpha;
 		float zavrsniG = zavrsniColorNaslov.g * fadeOutWatchOutAlpha;
 		float zavrsniB = zavrsniColorNaslov.b * fadeOutWatchOutAlpha;
-		float zavrsniA = zavrsniColorNaslov.a * ostaleAlphaGotovihVrednosti;
+		float zavrsniA = zavrsniColorNaslov.a * alphaTeksta;
 		textUMeniju [0].color = new Color (zavrsniR, zavrsniG, zavrsniB, zavrsniA);
 		
 		
@@ -540,7 +540,7 @@ public partial class Level13 : MonoBehaviour
 			zavrsniR = zavrsniKolorText.r * fadeOutWatchOutAlpha;
 			zavrsniG = zavrsniKolorText.g * fadeOutWatchOutAlpha;
 			zavrsniB = zavrsniKolorText.b * fadeOutWatchOutAlpha;
-			zavrsniA = zavrsniKolorText.a * ostaleAlphaGotovihVrednosti;
+			zavrsniA = zavrsniKolorText.a * alphaTeksta;
 			textUMeniju [i].color = new Color (zavrsniR, zavrsniG, zavrsniB, zavrsniA);
 		}
 		
@@ -670,27 +670,27 @@ public partial class Level13 : MonoBehaviour
 		if (fadeInRelaxedModeAlpha > 1.0f)
 			fadeInRelaxedModeAlpha = 1.0f;
 
-		float ostaleAlphaGotovihVrednosti = fadeInRelaxedModeAlpha;
+		float alphaTeksta = fadeInRelaxedModeAlpha;
 
 		if (timeOfAnimationRelaxedMode > 0.25f)
 			levelFadeInRelaxedModeEndBool = true;
 
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, ostaleAlphaGotovihVrednosti);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, alphaTeksta);
 
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, ostaleAlphaGotovihVrednosti);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, alphaTeksta);
 
 		// Fetches the child Images again every frame, so images added at runtime are faded too, at
 		// the cost of an allocation per frame.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
 		{
-			image.color = new Color(fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, ostaleAlphaGotovihVrednosti);
+			image.color = new Color(fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, fadeInRelaxedModeAlpha, alphaTeksta);
 		}
 
 		float zavrsniR = zavrsniColorNaslov.r * fadeInRelaxedModeAlpha;
 		float zavrsniG = zavrsniColorNaslov.g * fadeInRelaxedModeAlpha;
 		float zavrsniB = zavrsniColorNaslov.b * fadeInRelaxedModeAlpha;
-		float zavrsniA = zavrsniColorNaslov.a * ostaleAlphaGotovihVrednosti;
+		float zavrsniA = zavrsniColorNaslov.a * alphaTeksta;
 		textUMeniju [0].color = new Color (zavrsniR, zavrsniG, zavrsniB, zavrsniA);
 		
 		
@@ -699,7 +699,7 @@ public partial class Level13 : MonoBehaviour
 			zavrsniR = zavrsniKolorText.r * fadeInRelaxedModeAlpha;
 			zavrsniG = zavrsniKolorText.g * fadeInRelaxedModeAlpha;
 			zavrsniB = zavrsniKolorText.b * fadeInRelaxedModeAlpha;
-			zavrsniA = zavrsniKolorText.a * ostaleAlphaGotovihVrednosti;
+			zavrsniA = zavrsniKolorText.a * alphaTeksta;
 			textUMeniju [i].color = new Color (zavrsniR, zavrsniG, zavrsniB, zavrsniA);
 		}
 		

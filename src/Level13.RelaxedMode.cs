@@ -23,7 +23,7 @@ public partial class Level13 : MonoBehaviour {
 		{
 			alpha = 0;
 		}
-		float alphaObrnut = alpha; 
+		float alphaTeksta = alpha; 
 
 		// Reports completion only on the frame after time passes 0.25 s, and every call keeps
 		// adding deltaTime. The timer is never reset here, so a repeat fade starts already
@@ -35,15 +35,15 @@ public partial class Level13 : MonoBehaviour {
 
 		// RGB is scaled together with alpha, so the panel darkens toward black while it turns
 		// transparent.
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha,alpha,alpha,alphaObrnut);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha,alpha,alpha,alphaObrnut);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha,alpha,alpha,alphaTeksta);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha,alpha,alpha,alphaTeksta);
 
 		// The child Image list is fetched again on each call, so images added or removed under the
 		// panel are still faded.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		foreach(Image img in images)
 		{
-			img.color = new Color(alpha,alpha,alpha,alphaObrnut);
+			img.color = new Color(alpha,alpha,alpha,alphaTeksta);
 		}
 
 		//Text
@@ -51,7 +51,7 @@ public partial class Level13 : MonoBehaviour {
 		float r = zavrsniColorNaslov.r*alpha;
 		float g = zavrsniColorNaslov.g*alpha;
 		float b = zavrsniColorNaslov.b*alpha;
-		float a = zavrsniColorNaslov.a*alphaObrnut;
+		float a = zavrsniColorNaslov.a*alphaTeksta;
 		textUMeniju[0].color = new Color(r,g,b,a);		
 
 		// Row 0 is the title and uses the title color; rows 1..9 use the body color. textUMeniju
@@ -61,7 +61,7 @@ public partial class Level13 : MonoBehaviour {
 			r = zavrsniKolorText.r*alpha;
 			g = zavrsniKolorText.g*alpha;
 			b = zavrsniKolorText.b*alpha;
-			a = zavrsniKolorText.a*alphaObrnut;
+			a = zavrsniKolorText.a*alphaTeksta;
 			textUMeniju[i].color = new Color(r,g,b,a);		
 		}
 		}
@@ -155,11 +155,11 @@ public partial class Level13 : MonoBehaviour {
 		// character at index 37 becomes '0' or '1' from currentPlayerTimedRelaxedMode, and the
 		// rest from 38 on is copied. The file must hold at least 37 characters or indexing throws;
 		// a file of exactly 37 characters gets the flag appended.
-		string noviPodaci = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex+1) + ".text"); 
+		string stariSadrzaj = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex+1) + ".text"); 
 		string noviSadrzaj = string.Empty;
 		for(int i=0; i<37;i++)
 		{
-			noviSadrzaj = noviSadrzaj + noviPodaci[i];
+			noviSadrzaj = noviSadrzaj + stariSadrzaj[i];
 		}
 		if(currentPlayerTimedRelaxedMode == 0)
 		{
@@ -171,9 +171,9 @@ public partial class Level13 : MonoBehaviour {
 		}
 		// Starts at 38 so that the old character at index 37 is dropped, keeping the file length
 		// unchanged when the file is long enough.
-		for(int j=38; j<noviPodaci.Length;j++)
+		for(int j=38; j<stariSadrzaj.Length;j++)
 		{
-			noviSadrzaj = noviSadrzaj + noviPodaci[j];
+			noviSadrzaj = noviSadrzaj + stariSadrzaj[j];
 		}
 		System.IO.File.WriteAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex+1) + ".text", noviSadrzaj); 
 	}
@@ -201,13 +201,13 @@ public partial class Level13 : MonoBehaviour {
 			timeOfAnimationKlikUPrazno += Time.deltaTime;
 
 			//Alpha ima funkciju sinus kojom se dobija izgled blago svetlijeg pa tamnijeg
-			float aSinAlpha  = Mathf.Sin(3.14159f*timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if(aSinAlpha<0){aSinAlpha=0;}
-			float alpha = aSinAlpha;
+			float sinusAlpha  = Mathf.Sin(3.14159f*timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if(sinusAlpha<0){sinusAlpha=0;}
+			float alpha = sinusAlpha;
 			//Veliko pa malo, neka bude slicna animacija na alpha =istu sin funkciju
-			float aSinVelicina  = Mathf.Sin(3.14159f*timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if(aSinVelicina<0){aSinVelicina=0;}
-			float dekartovaVelicina = aSinVelicina;
+			float sinusVelicina  = Mathf.Sin(3.14159f*timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if(sinusVelicina<0){sinusVelicina=0;}
+			float velicina = sinusVelicina;
 
 
 			// The last frame past 0.4 s hides the object without applying that frame's values.
@@ -220,7 +220,7 @@ public partial class Level13 : MonoBehaviour {
 			else
 			{
 				klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY,0f);
-				klikUPrazno.transform.localScale = new Vector3(dekartovaVelicina,dekartovaVelicina,1f);
+				klikUPrazno.transform.localScale = new Vector3(velicina,velicina,1f);
 				klikUPrazno.GetComponent<Renderer>().material.color = new Color(alpha,alpha,alpha,alpha);
 			}
 		}

@@ -89,9 +89,9 @@ public partial class Level13 : MonoBehaviour {
 	private float[] alphaZvezdiceIzTime = new float[70];
 	private float[] timeOfAnimationZvezdicaIzTime = new float[70];
 	private bool[]  animacijaUTokuTimeLevelCompleted = new bool[70];
-	private int[]   brojPoenaKojiPrebacujemoUFrame = new int[1000];
-	private bool[]  uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-	private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+	private int[]   brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private bool[]  uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	private GameObject[] predmeti = new GameObject[60];
 	private GameObject[] zvezdicaZaHint = new GameObject[60];
 	private GameObject[] krugZaVaranje = new GameObject[60];
@@ -409,8 +409,8 @@ public partial class Level13 : MonoBehaviour {
 			// The width is an estimate: every character counts as PROSECNA_SIRINA_SLOVA, whatever
 			// glyph it is. An empty name gives 0 and keeps the standard scale.
 			float ukupnaDefinitivnaSirinaSlovaZaSkaliranjeIspisaPredmeta = 0.0f;
-			string ispisSloika = imenaSvihPredmeta[i];
-			foreach (char c in ispisSloika) {
+			string imePredmeta = imenaSvihPredmeta[i];
+			foreach (char c in imePredmeta) {
 
 				ukupnaDefinitivnaSirinaSlovaZaSkaliranjeIspisaPredmeta += PROSECNA_SIRINA_SLOVA;     // pozitivna sirina svakog znaka
 				
@@ -464,7 +464,6 @@ public partial class Level13 : MonoBehaviour {
 		textTime.transform.localPosition = new Vector3(587.0f,491.0f,0.0f);
 		// The cheat circle shows only for items that are being searched for and are not yet found;
 		// found items stay hidden whether or not the cheat is on.
-		bool stvarniCheatOn = cheatOn;
 		pozadina.SetActive(true);
 		podlogaZaHint.SetActive (true);
 		slikaZaHint.SetActive (true);
@@ -480,7 +479,7 @@ public partial class Level13 : MonoBehaviour {
 			} else {
 				predmeti [i].SetActive (true);
 			}
-			if (stvarniCheatOn && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+			if (cheatOn && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
 				krugZaVaranje [i].SetActive (true);
 			} else {
 				krugZaVaranje [i].SetActive (false);

@@ -101,13 +101,10 @@ public partial class Level14 : MonoBehaviour{
 		// after 0.25 s of accumulated time.
 		bool animacijaFadeInJePotpuna = false;
 
-		bool xxx = cheatOn;
 		
 		float razZatamnjenjaOpste;
 		float razZatamnjenjaPojedinacno;
 		
-		float pvz = pocetnaVrednost;
-		float kvz = krajnjaVrednost;
 		
 
 		
@@ -115,10 +112,11 @@ public partial class Level14 : MonoBehaviour{
 
 		timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;
 
-		// The fade runs linearly from pvz to kvz over 0.25 s. For example, with pvz 0, kvz 1 and
-		// 0.1 s elapsed, the value is 0.4. Only the upper bound of 1 is clamped, so a kvz below
-		// pvz can drop below 0 here.
-		razZatamnjenjaOpste = pvz + ( kvz - pvz )*timeOfAnimationFadeIn/0.25f;
+		// The fade runs linearly from pocetnaVrednost to krajnjaVrednost over 0.25 s. For example,
+		// with pocetnaVrednost 0, krajnjaVrednost 1 and 0.1 s elapsed, the value is 0.4. Only the
+		// upper bound of 1 is clamped, so a krajnjaVrednost below pocetnaVrednost can drop below 0
+		// here.
+		razZatamnjenjaOpste = pocetnaVrednost + ( krajnjaVrednost - pocetnaVrednost )*timeOfAnimationFadeIn/0.25f;
 		if (razZatamnjenjaOpste > 1) {
 			razZatamnjenjaOpste = 1;
 		}
@@ -179,12 +177,11 @@ public partial class Level14 : MonoBehaviour{
 		
 		//-----------  zvezdicaZaHint  ---------------------//
 
-		float razZatamnj = razZatamnjenjaPojedinacno;
 
 		for (int j = 0; j < 8; j++) {
 			// Each hint star keeps its own alpha as a ceiling. The fade scales it rather than
 			// replacing it, so a star at 0.5 reaches at most 0.5.
-			float novaVrednost = razZatamnj * alphaZvezdiceZaHint[j];
+			float novaVrednost = razZatamnjenjaPojedinacno * alphaZvezdiceZaHint[j];
 			zvezdicaZaHint[j].GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, novaVrednost);
 		}
 		
@@ -194,7 +191,7 @@ public partial class Level14 : MonoBehaviour{
 		for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
 			// In cheat mode, found names stay visible in red. Otherwise found names are fully
 			// transparent, and only names still to be found fade in.
-			if (xxx) {
+			if (cheatOn) {
 				// The found flag is looked up through the slot-to-object map, so slot j shows the
 				// state of its own object.
 				if (currentPlayerDaLiJeNadjenDatiPredmet[ nizIndexaDaLiSeTraziDatiPredmet[j] ] == 1) {
@@ -311,10 +308,9 @@ public partial class Level14 : MonoBehaviour{
 		
 		//-----------  zvezdicaZaHint  ---------------------//
 		
-		float razZatamnj = razZatamnjenjaPojedinacno;
 		
 		for (int j = 0; j < 8; j++) {
-			float novaVrednost = razZatamnj * alphaZvezdiceZaHint[j];
+			float novaVrednost = razZatamnjenjaPojedinacno * alphaZvezdiceZaHint[j];
 			zvezdicaZaHint[j].GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, novaVrednost);
 		}
 
@@ -342,7 +338,6 @@ public partial class Level14 : MonoBehaviour{
 		
 		bool animacijaFadeInJePotpuna = false;
 		
-		bool xxx = cheatOn;
 		
 		
 		float[] razZatamnjenjaOpste = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -422,7 +417,7 @@ public partial class Level14 : MonoBehaviour{
 		//-------  ispisPredmeta color, scale  --------//
 
 		for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
-			if (xxx) {
+			if (cheatOn) {
 				if (currentPlayerDaLiJeNadjenDatiPredmet[ nizIndexaDaLiSeTraziDatiPredmet[j] ] == 1) {
 					ispisPredmeta[j].color = new Color (1f, 0f, 0f, razZatamnjenjaPojedinacno[j]);
 					// X is multiplied by the per-slot width factor and Y by the pop scale alone,
@@ -460,24 +455,23 @@ public partial class Level14 : MonoBehaviour{
 		
 		bool animacijaFadeOutJePotpuna = false;
 		
-		bool xxx = cheatOn;
 		
 		float razZatamnjenjaOpste;
 		float razZatamnjenjaPojedinacno;
 		
-		float pvz = pocetnaVrednostZatamnjenja;
-		float kvz = krajnjaVrednostZatamnjenja;
 		
 
 		//-------------  POCETNE VREDNOSTI FADE OUT  -------------//
 
 		timeOfAnimationFadeIn = timeOfAnimationFadeIn + Time.deltaTime;
 
-		// This runs linearly from pvz down to kvz over 0.25 s. It is clamped at kvz and at 0 but
-		// not above pvz. For example, with pvz 1, kvz 0 and 0.1 s elapsed, the value is 0.6.
-		razZatamnjenjaOpste = pvz - ( pvz - kvz )*timeOfAnimationFadeIn/0.25f;
-		if (razZatamnjenjaOpste < kvz) {
-			razZatamnjenjaOpste = kvz;
+		// This runs linearly from pocetnaVrednostZatamnjenja down to krajnjaVrednostZatamnjenja
+		// over 0.25 s. It is clamped at krajnjaVrednostZatamnjenja and at 0 but not above
+		// pocetnaVrednostZatamnjenja. For example, with pocetnaVrednostZatamnjenja 1,
+		// krajnjaVrednostZatamnjenja 0 and 0.1 s elapsed, the value is 0.6.
+		razZatamnjenjaOpste = pocetnaVrednostZatamnjenja - ( pocetnaVrednostZatamnjenja - krajnjaVrednostZatamnjenja )*timeOfAnimationFadeIn/0.25f;
+		if (razZatamnjenjaOpste < krajnjaVrednostZatamnjenja) {
+			razZatamnjenjaOpste = krajnjaVrednostZatamnjenja;
 		}
 		if (razZatamnjenjaOpste < 0) {
 			razZatamnjenjaOpste = 0;
@@ -515,7 +509,7 @@ public partial class Level14 : MonoBehaviour{
 			
 			// Cheat circles are repainted only for objects that are wanted and not yet found. All
 			// other circles keep whatever color they had.
-			if (xxx) {
+			if (cheatOn) {
 				if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) {
 					if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
 						krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color (razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaPojedinacno);
@@ -556,7 +550,7 @@ public partial class Level14 : MonoBehaviour{
 		//------  ispisPredmeta  -------//
 
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
-			if (xxx) {
+			if (cheatOn) {
 				if (currentPlayerDaLiJeNadjenDatiPredmet[ nizIndexaDaLiSeTraziDatiPredmet[i] ] == 1) {
 					ispisPredmeta[i].color = new Color (1f, 0f, 0f, razZatamnjenjaPojedinacno);
 				} else {
@@ -586,20 +580,19 @@ public partial class Level14 : MonoBehaviour{
 
 		//------  prikazZvezdica  ------//
 		
-		float razZatamn = razZatamnjenjaPojedinacno;
 		
 		// The fixed count of 3000 must match the length of both prikazZvezdicaPoen and
 		// ZVEZDICA_POEN_ALPHA.
 		for (int j = 0; j < 3000; j++) {
 			// Each score star keeps its own alpha as a ceiling, as the hint stars do.
-			float novaVrednost = razZatamn * ZVEZDICA_POEN_ALPHA[j];
+			float novaVrednost = razZatamnjenjaPojedinacno * ZVEZDICA_POEN_ALPHA[j];
 			prikazZvezdicaPoen[j].GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, novaVrednost);
 		}
 		
 		//-----  hintZvezdice  ------//
 		
 		for (int j = 0; j < 8; j++) {
-			float novaVrednost = razZatamn * alphaZvezdiceZaHint[j];
+			float novaVrednost = razZatamnjenjaPojedinacno * alphaZvezdiceZaHint[j];
 			zvezdicaZaHint[j].GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, novaVrednost);
 		}
 		
@@ -630,10 +623,8 @@ public partial class Level14 : MonoBehaviour{
 
 		//-----  cheatanje	u Start()  -------//
 
-		bool xxx = cheatOn;
 		// In this method the cheat switch carries a room number, and it is used only when cheatOn
 		// is true, to pick that room's block of objects.
-		int trenutnaProstorijaU2DMENU = cheatOnSwitch;
 
 
 
@@ -660,7 +651,7 @@ public partial class Level14 : MonoBehaviour{
 
 			//------  UCITAJ PODATKE KAO DA SE TEK IGRAC REGISTROVAO  ------//
 
-				if (! xxx) {
+				if (! cheatOn) {
 
 
 					currentPlayerBrojPoena = 0;
@@ -679,10 +670,10 @@ public partial class Level14 : MonoBehaviour{
 					int brojac = 0;
 					// Slot values start at -100. Random.Range(0, n) never returns a negative
 					// number, so no real object index can match a slot that is still empty.
-					int[] jadaTraziPredmet = new int[ UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE ];
+					int[] izabraniIndeksi = new int[ UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE ];
 
 					for (int n = 0; n < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; n++) {
-						jadaTraziPredmet[n] = -100;
+						izabraniIndeksi[n] = -100;
 					}
 
 
@@ -695,12 +686,12 @@ public partial class Level14 : MonoBehaviour{
 
 						// The integer overload of Random.Range excludes its upper bound, so the
 						// result is in 0..UKUPAN_BROJ_PREDMETA-1.
-						int slucajBrojOdNulaDo9 = UnityEngine.Random.Range (0,UKUPAN_BROJ_PREDMETA);
+						int slucajniIndeks = UnityEngine.Random.Range (0,UKUPAN_BROJ_PREDMETA);
 						bool dozvoljenaVrednost = true;
 
 						for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 
-							if (jadaTraziPredmet[i] == slucajBrojOdNulaDo9) {
+							if (izabraniIndeksi[i] == slucajniIndeks) {
 								dozvoljenaVrednost = false;
 							}
 						}
@@ -709,7 +700,7 @@ public partial class Level14 : MonoBehaviour{
 						// again on the next pass.
 						if (dozvoljenaVrednost == true) {
 
-							jadaTraziPredmet[brojac] = slucajBrojOdNulaDo9;
+							izabraniIndeksi[brojac] = slucajniIndeks;
 							brojac++;
 						}
 					}
@@ -725,7 +716,7 @@ public partial class Level14 : MonoBehaviour{
 						currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 						
 						for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
-							if (i == jadaTraziPredmet[j]) {
+							if (i == izabraniIndeksi[j]) {
 								currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 							}
 						}
@@ -759,7 +750,7 @@ public partial class Level14 : MonoBehaviour{
 				// This marks the room's contiguous block. For example, room 2 with 3 objects per
 				// room marks indices 6, 7 and 8. (room+1)*count must not exceed
 				// UKUPAN_BROJ_PREDMETA.
-				for (int i = trenutnaProstorijaU2DMENU*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (trenutnaProstorijaU2DMENU+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
+				for (int i = cheatOnSwitch*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 					
 					currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 				}
@@ -820,11 +811,11 @@ public partial class Level14 : MonoBehaviour{
 			// The remaining time is split into a quotient and a remainder by UKUPAN_BROJ_PREDMETA.
 			// Each part is then split into two digits with UKUPAN_BROJ_REDOVA_U_MENIJU, and the
 			// digits are concatenated with a colon between the two parts.
-			int mm = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int ss = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
+			int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
 			
-			int s1 = ss%UKUPAN_BROJ_REDOVA_U_MENIJU; int s2 = ss/UKUPAN_BROJ_REDOVA_U_MENIJU; int s11 = mm%UKUPAN_BROJ_REDOVA_U_MENIJU; int s22 = mm/UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + Convert.ToString(s22) + Convert.ToString(s11) + ":" + Convert.ToString(s2) + Convert.ToString(s1);
+			int jedinicaSekunde = sekunde%UKUPAN_BROJ_REDOVA_U_MENIJU; int desetkaSekundi = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU; int jedinicaMinuta = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU; int desetkaMinuta = minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
 		}
 		textScore.text = Convert.ToString(currentPlayerBrojPoena);
 		
@@ -855,7 +846,6 @@ public partial class Level14 : MonoBehaviour{
 		
 		//-----  cheatanje	u Start()  -------//
 		
-		int trenutnaProstorijaU2DMENU = cheatOnSwitch;
 		
 		
 		
@@ -901,7 +891,7 @@ public partial class Level14 : MonoBehaviour{
 		
 		// The room block is chosen by the argument alone, with the same range rule as the cheat
 		// branch above.
-		for (int i = trenutnaProstorijaU2DMENU*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (trenutnaProstorijaU2DMENU+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
+		for (int i = cheatOnSwitch*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			
 			currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 		}
@@ -954,11 +944,11 @@ public partial class Level14 : MonoBehaviour{
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = "  RELAXED";
 		} else {
-			int mm = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int ss = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
+			int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
 			
-			int s1 = ss%UKUPAN_BROJ_REDOVA_U_MENIJU; int s2 = ss/UKUPAN_BROJ_REDOVA_U_MENIJU; int s11 = mm%UKUPAN_BROJ_REDOVA_U_MENIJU; int s22 = mm/UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + Convert.ToString(s22) + Convert.ToString(s11) + ":" + Convert.ToString(s2) + Convert.ToString(s1);
+			int jedinicaSekunde = sekunde%UKUPAN_BROJ_REDOVA_U_MENIJU; int desetkaSekundi = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU; int jedinicaMinuta = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU; int desetkaMinuta = minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta) + ":" + Convert.ToString(desetkaSekundi) + Convert.ToString(jedinicaSekunde);
 		}
 		textScore.text = Convert.ToString(currentPlayerBrojPoena);
 		
@@ -1000,38 +990,38 @@ public partial class Level14 : MonoBehaviour{
 	 * 
 	 * ---------------------------------------------------------------*/
 
-	public bool MouseOver(GameObject xxx){
+	public bool MouseOver(GameObject objekat){
 
 		// When zoom is on, the offset of 2 selects the second pair of zoom sprites. Within each
 		// pair, index 0 is the normal sprite and index 1 is the highlighted one.
-		int uvecanjeUnderscore = 0;
+		int indeksZumiranja = 0;
 		if (zumiranjeUkljuceno) {
-			uvecanjeUnderscore = 2;
+			indeksZumiranja = 2;
 		}
 		
 		bool ispodKurs = false;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			// Only an object that is wanted and not yet found counts as being under the cursor.
 			// Found or unwanted objects do not react.
-			if ( predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 ) {
+			if ( predmeti[i] == objekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 ) {
 				ispodKurs = true;
 			}
 		}
 
 				//------  BackToMainMenu, Zoom In, Zoom Out  -----//
 		
-		if ( backToMainMenu == xxx) {
+		if ( backToMainMenu == objekat) {
 			// Highlighting one button puts the other buttons back to their normal sprites, so only
 			// one stays highlighted.
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0+uvecanjeUnderscore].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0+indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
 			ispodKurs = true;
 		}
 		
-		if (zoomIn == xxx) {
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0+uvecanjeUnderscore+1].GetComponent<SpriteRenderer>().sprite;
+		if (zoomIn == objekat) {
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0+indeksZumiranja+1].GetComponent<SpriteRenderer>().sprite;
 
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -1041,7 +1031,7 @@ public partial class Level14 : MonoBehaviour{
 
 		// The hint button is highlighted and reported only once charging has finished. While it is
 		// charging, the other buttons are still reset but false is returned.
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji()) {
+		if (hintHint == objekat && DaLiPostojiHintUProstoriji()) {
 
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
 				hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
@@ -1050,7 +1040,7 @@ public partial class Level14 : MonoBehaviour{
 			}
 			
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0+uvecanjeUnderscore].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0+indeksZumiranja].GetComponent<SpriteRenderer>().sprite;
 
 		}
 		

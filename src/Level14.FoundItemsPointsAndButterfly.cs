@@ -14,13 +14,13 @@ public partial class Level14 : MonoBehaviour
 		hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public bool MouseOverZoomIn (GameObject xxx)
+	public bool MouseOverZoomIn (GameObject dugme)
 	{
 		int pomeranje = 0; if (zumiranjeUkljuceno == true) { pomeranje = 2; }
 
 		bool rezultat = false;
 
-		if (zoomIn == xxx)
+		if (zoomIn == dugme)
 		{
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [pomeranje+1].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer> ().sprite;
@@ -40,23 +40,23 @@ public partial class Level14 : MonoBehaviour
 		hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugme (GameObject xxx)
+	public int PritisnutoDugme (GameObject objekat)
 	{
 		int rezultat = -10;
 
 		// Hint clicks count only while the room has a hint. Otherwise the click falls through to
 		// -10.
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji () == true) { rezultat = 101; }
+		if (hintHint == objekat && DaLiPostojiHintUProstoriji () == true) { rezultat = 101; }
 
-		if (backToMainMenu == xxx) { rezultat = 109; }
-		if (zoomIn == xxx) { rezultat = 102; }
+		if (backToMainMenu == objekat) { rezultat = 109; }
+		if (zoomIn == objekat) { rezultat = 102; }
 
 		for (int i=0; i < UKUPAN_BROJ_PREDMETA; i++) 
 		{
 			// An object match overrides any button code because this loop runs last. Only objects
 			// still being searched for and not yet found can be returned, so a click during an
 			// object's found animation returns -10 or a button code.
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) 
+			if (predmeti [i] == objekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) 
 			{
 				rezultat = i;
 			}
@@ -75,14 +75,13 @@ public partial class Level14 : MonoBehaviour
 
 		int brojacIspisa = -1;
 		int keepTrack = -1;
-		int keep = i;
 
 		// Counts the searched objects at indices 0 to i, so brojacIspisa is i's position in the
 		// on-screen list. With searched flags [1,0,1,1] and i = 3 it is 2. i must itself be
 		// searched, which PritisnutoDugme guarantees; otherwise the result can be -1.
-		for (int aa = 0; aa <= keep; aa++) 
+		for (int k = 0; k <= i; k++) 
 		{
-			if (currentPlayerDaLiSeTraziDatiPredmet [aa] == 1)
+			if (currentPlayerDaLiSeTraziDatiPredmet [k] == 1)
 			{
 				keepTrack = keepTrack + 1;
 			}
@@ -171,12 +170,12 @@ public partial class Level14 : MonoBehaviour
 				{
 					float currScale;
 
-					float drugiDeoRezultataAnimiranjePredmetnaScale=((1.0f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja);
+					float scaleNajvece=((1.0f+PROCENAT_UVECANJA_ANIMACIJA_1)*vrednostZumiranja);
 
 					// Shrinks linearly from (1 + PROCENAT_UVECANJA_ANIMACIJA_1) times the zoom
 					// value to zero while spinning 1500 degrees per second. After 0.2 s the object
 					// has turned 300 degrees.
-					currScale = (drugiDeoRezultataAnimiranjePredmetnaScale - ((drugiDeoRezultataAnimiranjePredmetnaScale)*timeOfAnimation2 [i] / UKUPNO_VREME_ANIMIRANJA_2));
+					currScale = (scaleNajvece - ((scaleNajvece)*timeOfAnimation2 [i] / UKUPNO_VREME_ANIMIRANJA_2));
 
 					predmeti[i].transform.localScale = new Vector3(currScale, currScale, 1.0f);
 
@@ -289,16 +288,16 @@ public partial class Level14 : MonoBehaviour
 
 				else
 				{
-					float iks0 = -647.0f, iks1 = aktuelnaPozicijaXPoen[i];
-					float ipsilon0 = 534.0f, ipsilon1 = aktuelnaPozicijaYPoen[i];
+					float koordinataXKrajnje = -647.0f, koordinataXPocetne = aktuelnaPozicijaXPoen[i];
+					float koordinataYKrajnje = 534.0f, koordinataYPocetne = aktuelnaPozicijaYPoen[i];
 
 					// Points move in a straight line from the object's position to (-647, 534). At
 					// half of vremeAnimiranjaPoena[i] they are midway.
-					float currScaleX = iks1 + (iks0 - iks1)*(timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-					float currScaleY = ipsilon1 + (ipsilon0 - ipsilon1)*(timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+					float aktuelnaX = koordinataXPocetne + (koordinataXKrajnje - koordinataXPocetne)*(timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
+					float aktuelnaY = koordinataYPocetne + (koordinataYKrajnje - koordinataYPocetne)*(timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
 
 					prikazPoena[i].transform.localScale = new Vector3 (vrednostZumiranja, vrednostZumiranja, 1.0f);
-					prikazPoena [i].transform.localPosition = new Vector3 (currScaleX, currScaleY, 1.0f);
+					prikazPoena [i].transform.localPosition = new Vector3 (aktuelnaX, aktuelnaY, 1.0f);
 
 					if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice [i] >= timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice [i])
 					{
@@ -321,8 +320,8 @@ public partial class Level14 : MonoBehaviour
 
 						animacijaUTokuZvezdicaPoen [MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice [i]] = true;
 
-						aktuelnaPozicijaXZvezdicaPoen [MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice [i]] = currScaleX + Random.Range (-20.0f, 20.0f);
-						aktuelnaPozicijaYZvezdicaPoen [MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice [i]] = currScaleY + Random.Range (-20.0f, 0.0f);
+						aktuelnaPozicijaXZvezdicaPoen [MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice [i]] = aktuelnaX + Random.Range (-20.0f, 20.0f);
+						aktuelnaPozicijaYZvezdicaPoen [MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice [i]] = aktuelnaY + Random.Range (-20.0f, 0.0f);
 
 						ZVEZDICA_POEN_ALPHA [MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice [i]] = 1.0f;
 
@@ -369,10 +368,10 @@ public partial class Level14 : MonoBehaviour
 					ZVEZDICA_POEN_ALPHA [i] = 1.0f - timeOfAnimationZvezdicaPoen [i] / 2.0f;
 					if (ZVEZDICA_POEN_ALPHA [i] < 0.0f) {ZVEZDICA_POEN_ALPHA [i] = 0.0f;}
 
-					float currScaleX = aktuelnaPozicijaXZvezdicaPoen [i];
-					float currScaleY = aktuelnaPozicijaYZvezdicaPoen [i] - 10.0f * timeOfAnimationZvezdicaPoen [i];
+					float xKoordinataPrikazaZvezdice = aktuelnaPozicijaXZvezdicaPoen [i];
+					float yKoordinataPrikazaZvezdice = aktuelnaPozicijaYZvezdicaPoen [i] - 10.0f * timeOfAnimationZvezdicaPoen [i];
 
-					prikazZvezdicaPoen[i].transform.localPosition = new Vector3 (currScaleX, currScaleY, 1.0f);
+					prikazZvezdicaPoen[i].transform.localPosition = new Vector3 (xKoordinataPrikazaZvezdice, yKoordinataPrikazaZvezdice, 1.0f);
 
 					prikazZvezdicaPoen [i].transform.localScale = new Vector3 (vrednostZumiranja * scaleZvezdicaPoen [i], vrednostZumiranja * scaleZvezdicaPoen [i], 1.0f);
 
@@ -477,9 +476,9 @@ public partial class Level14 : MonoBehaviour
 			{
 				// Pulses the font over 0.5 s. The factor peaks at 1.5 at 0.25 s and returns close
 				// to 1, and size 40 is restored at the end.
-				float pomeranje=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/ 0.5f);
+				float koeficijentUvecanja=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/ 0.5f);
 
-				textScore.fontSize = (int)(pomeranje*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(koeficijentUvecanja*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
 			}
 		}
 	}
@@ -500,9 +499,9 @@ public partial class Level14 : MonoBehaviour
 
 			// Shows whole seconds as MM:SS. 125 s gives "02:05". The layout holds up to 5999 s.
 			int brojMinuta = currentPlayerPreostaloVreme / 60;
-			int brojSekundiUIstorazlomnomDelu = currentPlayerPreostaloVreme % 60;
-			int cifra3 = brojSekundiUIstorazlomnomDelu % 10;
-			int cifra2 = brojSekundiUIstorazlomnomDelu / 10;
+			int brojSekundi = currentPlayerPreostaloVreme % 60;
+			int cifra3 = brojSekundi % 10;
+			int cifra2 = brojSekundi / 10;
 			int cifra1 = brojMinuta % 10;
 			int cifra0 = brojMinuta / 10;
 			textTime.text = "Time:   " + System.Convert.ToString (cifra0) + System.Convert.ToString (cifra1) + ":" + System.Convert.ToString (cifra2) + System.Convert.ToString (cifra3);
@@ -511,7 +510,7 @@ public partial class Level14 : MonoBehaviour
 
 	public void PostaviPocetneVrednostiZaZanimacijuLeptir()
 	{
-		int x = Random.Range (0, 100);
+		int slucajniBroj = Random.Range (0, 100);
 
 		zanimacijaUTokuLeptir = true;
 		timeOfAnimationZanimacijeLeptir = 0.0f;
@@ -519,9 +518,9 @@ public partial class Level14 : MonoBehaviour
 
 		scaleLeptir = SCALE_NORMAL_LEPTIR*vrednostZumiranja;
 
-		// x is 0 to 99, so MAX_BROJ_ZVEZDICA_PO_POENU also sets the odds out of 100 that the first
+		// slucajniBroj is 0 to 99, so MAX_BROJ_ZVEZDICA_PO_POENU also sets the odds out of 100 that the first
 		// butterfly flies right to left. Otherwise the blue one flies left to right.
-		if (x < MAX_BROJ_ZVEZDICA_PO_POENU )
+		if (slucajniBroj < MAX_BROJ_ZVEZDICA_PO_POENU )
 		{
 			redniBrojZanimacijeLeptir = 1;
 
@@ -539,7 +538,7 @@ public partial class Level14 : MonoBehaviour
 			zanimacijaLeptir.transform.localScale = new Vector3 (scaleLeptir, scaleLeptir, 1.0f);
 		}
 
-		if (x >= MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (slucajniBroj >= MAX_BROJ_ZVEZDICA_PO_POENU)
 		{
 			redniBrojZanimacijeLeptir = 2;
 

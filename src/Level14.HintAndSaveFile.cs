@@ -199,12 +199,12 @@ public partial class Level14 : MonoBehaviour {
 		
 			// Picks one remaining item at random. Range with ints excludes the upper bound, so the
 			// pick is always a valid index here.
-			int j0 = UnityEngine.Random.Range(0, brPredmetaKojiSeTrazeIkojiNisuNadjeni);
+			int slucajniIndeks = UnityEngine.Random.Range(0, brPredmetaKojiSeTrazeIkojiNisuNadjeni);
 			
-			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[indeksiZaPredmeteKojiSeTrazeIkojiNisuNadjeni[j0]];
-			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[indeksiZaPredmeteKojiSeTrazeIkojiNisuNadjeni[j0]];
+			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[indeksiZaPredmeteKojiSeTrazeIkojiNisuNadjeni[slucajniIndeks]];
+			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[indeksiZaPredmeteKojiSeTrazeIkojiNisuNadjeni[slucajniIndeks]];
 		
-			redniBrojPredmetaNaKojiPokazujeHint = indeksiZaPredmeteKojiSeTrazeIkojiNisuNadjeni[j0];
+			redniBrojPredmetaNaKojiPokazujeHint = indeksiZaPredmeteKojiSeTrazeIkojiNisuNadjeni[slucajniIndeks];
 		
 			for (int k = 0; k < 8; k++)
 			{
@@ -326,7 +326,6 @@ public partial class Level14 : MonoBehaviour {
 	/// </summary>
 	public void UpdateFileOAktivnomIgracu(int index, int levelZavrsen)
  	{
- 		int pecatiUglavnom = levelZavrsen;
  		string s;
 		// The first two characters are always written as "A2". The text copied from index 2 fills
 		// the rest of the header.
@@ -343,16 +342,16 @@ public partial class Level14 : MonoBehaviour {
 		}
 
 		int br = brojLevela;
-		// Splits the level number into three digits despite the names. For example, level 14 gives
-		// 0, 1 and 4. Levels above 999 would not fit the field.
-		int hiljade = br / 100;
+		// Splits the level number into three digits. For example, level 14 gives 0, 1 and 4.
+		// Levels above 999 would not fit the field.
+		int stotineBrojaLevela = br / 100;
 		br = br % 100;
-		int stotine = br / 10;
+		int desetineBrojaLevela = br / 10;
 		br = br % 10;
-		int desetice = br / 1;
+		int jedinicaBrojaLevela = br / 1;
 
 
-		if (pecatiUglavnom == 1)
+		if (levelZavrsen == 1)
 		{
 			// Offsets 20 to 22 hold the highest level reached as three digits. It is raised to
 			// this level only when the level is completed and is not already higher.
@@ -365,9 +364,9 @@ public partial class Level14 : MonoBehaviour {
 			}
 			else
 			{
-				sadrzajFajla = sadrzajFajla + System.Convert.ToString(hiljade);
-				sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotine);
-				sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetice);
+				sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotineBrojaLevela);
+				sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetineBrojaLevela);
+				sadrzajFajla = sadrzajFajla + System.Convert.ToString(jedinicaBrojaLevela);
 			}
 		}
 		else
@@ -378,15 +377,15 @@ public partial class Level14 : MonoBehaviour {
 		}
 
 		br = brojLevela;
-		hiljade = br / 100;
+		stotineBrojaLevela = br / 100;
 		br = br % 100;
-		stotine = br / 10;
+		desetineBrojaLevela = br / 10;
 		br = br % 10;
-		desetice = br / 1;
+		jedinicaBrojaLevela = br / 1;
 
 		// Offsets 23 to 25 hold the level to resume. A completed level stores 000, so there is
 		// nothing to resume.
-		if (pecatiUglavnom == 1)
+		if (levelZavrsen == 1)
 		{
 	  		sadrzajFajla = sadrzajFajla + "0";
 	  		sadrzajFajla = sadrzajFajla + "0";
@@ -394,9 +393,9 @@ public partial class Level14 : MonoBehaviour {
 	  	}
 	  	else
 	  	{
-	  		sadrzajFajla = sadrzajFajla + System.Convert.ToString(hiljade);
-	  		sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotine);
-	  		sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetice);
+	  		sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotineBrojaLevela);
+	  		sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetineBrojaLevela);
+	  		sadrzajFajla = sadrzajFajla + System.Convert.ToString(jedinicaBrojaLevela);
 	  	}
 
 
@@ -405,11 +404,11 @@ public partial class Level14 : MonoBehaviour {
 		br = currentPlayerBrojPoena;
 		// The score is written as exactly seven digits. For example, 12345 becomes "0012345". A
 		// score of ten million or more would put two characters in the first digit.
-		int desetMil = br / 1000000;
+		int milioni = br / 1000000;
 		br = br % 1000000;
-		int miliona = br / 100000;
+		int stotineHiljada = br / 100000;
 		br = br % 100000;
-		int stotHiljada = br / 10000;
+		int desetineHiljada = br / 10000;
 		br = br % 10000;
 		int hiljada = br / 1000;
 		br = br % 1000;
@@ -419,15 +418,15 @@ public partial class Level14 : MonoBehaviour {
 		br = br % 10;
 		int jedinica = br;
 
-		if (pecatiUglavnom == 1)
+		if (levelZavrsen == 1)
 		{
 			sadrzajFajla = sadrzajFajla + "0000000";
 		}
 		else
 		{
-			sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetMil);
-			sadrzajFajla = sadrzajFajla + System.Convert.ToString(miliona);
-			sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotHiljada);
+			sadrzajFajla = sadrzajFajla + System.Convert.ToString(milioni);
+			sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotineHiljada);
+			sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetineHiljada);
 			sadrzajFajla = sadrzajFajla + System.Convert.ToString(hiljada);
 			sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotina);
 			sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetica);
@@ -435,7 +434,7 @@ public partial class Level14 : MonoBehaviour {
 		}
 
 		// A completed level stores the full timed-mode duration so the next attempt starts fresh.
-		if (pecatiUglavnom == 1)
+		if (levelZavrsen == 1)
 		{
 			br = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		}
@@ -464,15 +463,15 @@ public partial class Level14 : MonoBehaviour {
 		sadrzajFajla = sadrzajFajla + s[40];
 
 		br = brojLevela;
-		hiljade = br / 100;
+		stotineBrojaLevela = br / 100;
 		br = br % 100;
-		stotine = br / 10;
+		desetineBrojaLevela = br / 10;
 		br = br % 10;
-		desetice = br / 1;
+		jedinicaBrojaLevela = br / 1;
 
-		sadrzajFajla = sadrzajFajla + System.Convert.ToString(hiljade);
-		sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotine);
-		sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetice);
+		sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotineBrojaLevela);
+		sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetineBrojaLevela);
+		sadrzajFajla = sadrzajFajla + System.Convert.ToString(jedinicaBrojaLevela);
 
 		
 		for (int m = 44; m < 100; m++)
@@ -487,7 +486,7 @@ public partial class Level14 : MonoBehaviour {
       	// clears them all to "00" for the next attempt.
       	for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++)
 		{
-			if (pecatiUglavnom == 1)
+			if (levelZavrsen == 1)
 			{
 				sadrzajFajla = sadrzajFajla + "00";
 			}
@@ -514,7 +513,7 @@ public partial class Level14 : MonoBehaviour {
   		{
 			if (i2 == brojLevela - 1)
 			{
-			  if (pecatiUglavnom == 1)
+			  if (levelZavrsen == 1)
 			  {
 				// Stars per level are stored as one digit from offset 300, one per level, and are
 				// only ever raised, never lowered.
@@ -551,27 +550,27 @@ public partial class Level14 : MonoBehaviour {
   		// only when the level was completed.
   		for (int i2 = 0; i2 < UKUPAN_BROJ_NIVOA; i2++)
   		{
-	           if (i2 == brojLevela - 1 && pecatiUglavnom == 1)
+	           if (i2 == brojLevela - 1 && levelZavrsen == 1)
 	           {
-				 int statusOldPoeni, statusNewPoeni;
+				 int najboljiBrojPoena, noviBrojPoena;
 				 // Reads a seven-digit best score from the ten-character slot for this level, at
 				 // 1000 + 10 * level index. For example, "0012345" gives 12345.
-				 statusOldPoeni = 1000000 * (s[1000 + 10 * i2] - 48)
+				 najboljiBrojPoena = 1000000 * (s[1000 + 10 * i2] - 48)
 							    + 100000 * (s[1000 + 10 * i2 + 1] - 48)
 							    + 10000 * (s[1000 + 10 * i2 + 2] - 48)
 							    + 1000 * (s[1000 + 10 * i2 + 3] - 48)
 							    + 100 * (s[1000 + 10 * i2 + 4] - 48)
 							    + 10 * (s[1000 + 10 * i2 + 5] - 48)
 							    + (s[1000 + 10 * i2 + 6] - 48);
-				 statusNewPoeni = currentPlayerBrojPoena;
-				if (statusNewPoeni > statusOldPoeni)
+				 noviBrojPoena = currentPlayerBrojPoena;
+				if (noviBrojPoena > najboljiBrojPoena)
 				{
 					br = currentPlayerBrojPoena;
-					desetMil = br / 1000000;
+					milioni = br / 1000000;
 					br = br % 1000000;
-					miliona = br / 100000;
+					stotineHiljada = br / 100000;
 					br = br % 100000;
-					stotHiljada = br / 10000;
+					desetineHiljada = br / 10000;
 					br = br % 10000;
 					hiljada = br / 1000;
 					br = br % 1000;
@@ -581,9 +580,9 @@ public partial class Level14 : MonoBehaviour {
 					br = br % 10;
 					jedinica = br;
 
-					sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetMil);
-					sadrzajFajla = sadrzajFajla + System.Convert.ToString(miliona);
-					sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotHiljada);
+					sadrzajFajla = sadrzajFajla + System.Convert.ToString(milioni);
+					sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotineHiljada);
+					sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetineHiljada);
 					sadrzajFajla = sadrzajFajla + System.Convert.ToString(hiljada);
 					sadrzajFajla = sadrzajFajla + System.Convert.ToString(stotina);
 					sadrzajFajla = sadrzajFajla + System.Convert.ToString(desetica);

@@ -628,7 +628,7 @@ public partial class Level14 : MonoBehaviour {
 
         //za 16:9
 
-        float omjer1 = 1152 / 648f;
+        float odnosEkrana = 1152 / 648f;
 
 
         // During a hint the user's drag is discarded for every frame.
@@ -639,7 +639,7 @@ public partial class Level14 : MonoBehaviour {
 
             // This is about 1024 - 150 = 874. The hinted object is kept within this distance of
             // the centre on X.
-            maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = (omjer1 * 1152) / 2 - 150;
+            maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa = (odnosEkrana * 1152) / 2 - 150;
             // Objects above the centre may sit up to 426 units away, and objects below only 234.
             if(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
             {
@@ -653,12 +653,12 @@ public partial class Level14 : MonoBehaviour {
 
             // The deltas were just zeroed, so these values are the absolute position of the hinted
             // object.
-            float apsolutnoRastojanjeMisaOdCentraEkranaX = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-            float apsolutnoRastojanjeMisaOdCentraEkranaY = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+            float apsolutnoRastojanjeOdCentraEkranaDoObjektaXOsa = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+            float apsolutnoRastojanjeOdCentraEkranaDoObjektaYOsa = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
 
             // Outside the limit, the view moves a fixed 20 units per call toward the centre. The
             // speed therefore depends on frame rate and can overshoot by up to 20 units.
-            if (apsolutnoRastojanjeMisaOdCentraEkranaX > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
+            if (apsolutnoRastojanjeOdCentraEkranaDoObjektaXOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
             {
                 if (aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {
@@ -672,7 +672,7 @@ public partial class Level14 : MonoBehaviour {
 
             // The same stepping rule applies on Y: a 20-unit push toward the centre whenever the
             // object is past its vertical limit.
-            if (apsolutnoRastojanjeMisaOdCentraEkranaY > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
+            if (apsolutnoRastojanjeOdCentraEkranaDoObjektaYOsa > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
             {
                 if (aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {
@@ -690,13 +690,13 @@ public partial class Level14 : MonoBehaviour {
         // The clamp keeps the background centre within ±1024 on X and ±576 on Y. The clamped delta
         // is also applied to every object, so objects and background stay aligned even at the
         // edge.
-        if (pozadinaCentarXOsa + deltaMousePosX > omjer1 * 1152 / 2)  //ako je tacka koju preklapa slika sa desne strane maxa
+        if (pozadinaCentarXOsa + deltaMousePosX > odnosEkrana * 1152 / 2)  //ako je tacka koju preklapa slika sa desne strane maxa
         {
-            deltaMousePosX = omjer1 * 1152 / 2 - pozadinaCentarXOsa;
+            deltaMousePosX = odnosEkrana * 1152 / 2 - pozadinaCentarXOsa;
         }
-        if (pozadinaCentarXOsa + deltaMousePosX < -omjer1 * 1152 / 2)  //ako je tacka koju preklapa slika sa leve strane maxa
+        if (pozadinaCentarXOsa + deltaMousePosX < -odnosEkrana * 1152 / 2)  //ako je tacka koju preklapa slika sa leve strane maxa
         {
-            deltaMousePosX = -omjer1 * 1152 / 2 - pozadinaCentarXOsa;
+            deltaMousePosX = -odnosEkrana * 1152 / 2 - pozadinaCentarXOsa;
         }
         // Here 1152 / 2 is integer division and yields exactly 576.
         if (pozadinaCentarYOsa + deltaMousePosY > 1152 / 2)  //ako je tacka koju preklapa slika sa gornje strane maxa

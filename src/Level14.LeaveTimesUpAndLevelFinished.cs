@@ -96,13 +96,13 @@ public partial class Level14 : MonoBehaviour
     //----------------------------------------------
     // MouseOverLeaveCurrentLevel
     //----------------------------------------------
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)                      // gleda da li se kursor nalazi iznad nekog od dugmica
+    public bool MouseOverLeaveCurrentLevel(GameObject dugme)                      // gleda da li se kursor nalazi iznad nekog od dugmica
     {                                                                               // u meniju
-        // Returns false and changes no sprite when xxx is neither button or is null. Resetting the
+        // Returns false and changes no sprite when dugme is neither button or is null. Resetting the
         // sprites in that case is left to MouseNotOverLeaveCurrentLevel.
         bool mouseJeIznadDugmeta = false;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == dugme)
         {
             // Both buttons are set every time, so moving straight from one button to the other
             // never leaves two highlighted. Index 1 is the hover sprite and index 0 the normal
@@ -112,7 +112,7 @@ public partial class Level14 : MonoBehaviour
 
             mouseJeIznadDugmeta = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == dugme)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -136,17 +136,17 @@ public partial class Level14 : MonoBehaviour
     // PritisnutoDugmeLeaveCurrentLevel
     //----------------------------------------------
     // vraca broj kliknutog dugmeta
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)     // 1 - YES, 2 - NO
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject dugme)     // 1 - YES, 2 - NO
     {
-        // 0 means no button matched, including a null xxx. Yes and No are separate objects, so at
+        // 0 means no button matched, including a null dugme. Yes and No are separate objects, so at
         // most one branch can match.
         int brojKliknutogGameObject = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == dugme)
         {
             brojKliknutogGameObject = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == dugme)
         {
             brojKliknutogGameObject = 2;
         }
@@ -360,13 +360,13 @@ public partial class Level14 : MonoBehaviour
     //----------------------------------------------
     // MouseOverTimesUp
     //----------------------------------------------
-    public bool MouseOverTimesUp(GameObject xxx)                    // gleda da li se kursor nalazi iznad nekog od dugmica
+    public bool MouseOverTimesUp(GameObject dugme)                    // gleda da li se kursor nalazi iznad nekog od dugmica
     {                                                               // u meniju
-        // Returns false and leaves the sprite as it is when xxx is not the retry button.
+        // Returns false and leaves the sprite as it is when dugme is not the retry button.
         // MouseNotOverTimesUp puts back the normal sprite.
         bool mouseJeIznadDugmeta = false;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == dugme)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -388,12 +388,12 @@ public partial class Level14 : MonoBehaviour
     // PritisnutoDugmeTimesUp
     //----------------------------------------------
     // vraca broj kliknutog dugmeta
-    public int PritisnutoDugmeTimesUp(GameObject xxx)     // 1 - Try Again
+    public int PritisnutoDugmeTimesUp(GameObject dugme)     // 1 - Try Again
     {
         // 0 means the retry button was not hit.
         int brojKliknutogGameObject = 0;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == dugme)
         {
             brojKliknutogGameObject = 1;
         }
@@ -582,11 +582,11 @@ public partial class Level14 : MonoBehaviour
     //----------------------------------------------
     // MouseOverLevelFinished
     //----------------------------------------------
-    public bool MouseOverLevelFinished(GameObject xxx)                      // gleda da li se kursor nalazi iznad nekog od dugmica
+    public bool MouseOverLevelFinished(GameObject dugme)                      // gleda da li se kursor nalazi iznad nekog od dugmica
     {                                                               // u meniju
         bool mouseJeIznadDugmeta = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == dugme)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -608,11 +608,11 @@ public partial class Level14 : MonoBehaviour
     // PritisnutoDugmeLevelFinished
     //----------------------------------------------
     // vraca broj kliknutog dugmeta
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)     // 1 - Continue
+    public int PritisnutoDugmeLevelFinished(GameObject dugme)     // 1 - Continue
     {
         int brojKliknutogGameObject = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == dugme)
         {
             brojKliknutogGameObject = 1;
         }
@@ -889,7 +889,7 @@ public partial class Level14 : MonoBehaviour
         indexPoslednjeIspusteneZvezdiceTime = 0;
 
         // inicijalizacija pocetnih vrednosti
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             // The per-frame arrays are cleared over a fixed 1000 entries, so each must hold at
             // least that many.

@@ -10,22 +10,22 @@ public partial class Level14 : MonoBehaviour {
         // Leftover score drains at 4000 points per second of frame time. At 60 fps (deltaTime
         // about 0.0167) that is 66 points per frame. The cast truncates, so a very short frame
         // moves nothing.
-        int brojPoenaKojiIdeNaScoreSaTimeeba = (int)(4000 * timeSinceLastFrame);
+        int brojPoenaKojiSePrebacujuUOvomFrameu = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * timeSinceLastFrame);
         // Clamp to what is left so the displayed score never goes below zero and the final step
         // takes exactly the remainder.
-        if (brojPoenaKojiIdeNaScoreSaTimeeba > brojPoenaKojiSePrikazujuUScore) {
-            brojPoenaKojiIdeNaScoreSaTimeeba = brojPoenaKojiSePrikazujuUScore;
+        if (brojPoenaKojiSePrebacujuUOvomFrameu > brojPoenaKojiSePrikazujuUScore) {
+            brojPoenaKojiSePrebacujuUOvomFrameu = brojPoenaKojiSePrikazujuUScore;
         }
-        brojPoenaKojiSePrikazujuUScore -= brojPoenaKojiIdeNaScoreSaTimeeba;
-        ukupanPrebaceniBrojPoena += brojPoenaKojiIdeNaScoreSaTimeeba;
+        brojPoenaKojiSePrikazujuUScore -= brojPoenaKojiSePrebacujuUOvomFrameu;
+        ukupanPrebaceniBrojPoena += brojPoenaKojiSePrebacujuUOvomFrameu;
 
-        int brojPoenaKojiIdeNaScoreSaTime;
-        if (brojPoenaKojiIdeNaScoreSaTimeeba > 0) {
+        int brojSekundiKojiSePrebacujeUOvomFrameu;
+        if (brojPoenaKojiSePrebacujuUOvomFrameu > 0) {
             // The delay is one star's flight time plus this frame, because the countdown loop
             // below already subtracts this frame. The chunk is therefore credited as the star
             // lands.
             vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeSinceLastFrame;
-            brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiIdeNaScoreSaTimeeba;
+            brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiSePrebacujuUOvomFrameu;
             uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
             indexZaCekanje++;
         } else if (currentPlayerTimedRelaxedMode == 0) {
@@ -33,24 +33,24 @@ public partial class Level14 : MonoBehaviour {
 
             // Time drains at 400 units per second of frame time, clamped so the displayed time
             // never goes below zero.
-            brojPoenaKojiIdeNaScoreSaTime = (int)(400 * timeSinceLastFrame);
-            if (brojPoenaKojiIdeNaScoreSaTime > vremeKojeSePrikazujeUTime) {
-                brojPoenaKojiIdeNaScoreSaTime = vremeKojeSePrikazujeUTime;
+            brojSekundiKojiSePrebacujeUOvomFrameu = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * timeSinceLastFrame);
+            if (brojSekundiKojiSePrebacujeUOvomFrameu > vremeKojeSePrikazujeUTime) {
+                brojSekundiKojiSePrebacujeUOvomFrameu = vremeKojeSePrikazujeUTime;
             }
-            vremeKojeSePrikazujeUTime -= brojPoenaKojiIdeNaScoreSaTime;
-            if (brojPoenaKojiIdeNaScoreSaTime > 0) {
+            vremeKojeSePrikazujeUTime -= brojSekundiKojiSePrebacujeUOvomFrameu;
+            if (brojSekundiKojiSePrebacujeUOvomFrameu > 0) {
                 // Each time unit is converted into BROJ_POENA_ZA_JEDNU_SEKUNDU points before it
                 // joins the running total.
-                brojPoenaKojiIdeNaScoreSaTimeeba = brojPoenaKojiIdeNaScoreSaTime * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-                ukupanPrebaceniBrojPoena += brojPoenaKojiIdeNaScoreSaTimeeba;
-                brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiIdeNaScoreSaTimeeba;
+                brojPoenaKojiSePrebacujuUOvomFrameu = brojSekundiKojiSePrebacujeUOvomFrameu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+                ukupanPrebaceniBrojPoena += brojPoenaKojiSePrebacujuUOvomFrameu;
+                brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiSePrebacujuUOvomFrameu;
                 uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
                 indexZaCekanje++;
             }
         }
 
         // azuriram vremena za cekanje svih prebacivanja poena, ukoliko neko istekne promenim brojPoenaIgracaLevelCompleted
-        for (int i = 0; i < 1000; i++) {
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
             if (uTokuVremeZaCekanjeZaPrikazPoena[i]) {
                 vremeCekanjaZaPrikazPoena[i] -= timeSinceLastFrame;
                 if (vremeCekanjaZaPrikazPoena[i] < 0f) {
@@ -79,11 +79,11 @@ public partial class Level14 : MonoBehaviour {
                 // The target is chosen from the transferred total, not the credited one, so each
                 // star flies to the large star it is about to help earn: at or below 1000 points
                 // the first, up to BROJ_POENA_DVE_ZVEZDICE the second, above that the third.
-                if (ukupanPrebaceniBrojPoena <= 1000) {
+                if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA) {
                     krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
                     krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40;
                 }
-                if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
+                if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
                     krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0;
                     krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0;
                 }
@@ -99,11 +99,11 @@ public partial class Level14 : MonoBehaviour {
             animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
             zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
 
-            if (ukupanPrebaceniBrojPoena <= 1000) {
+            if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA) {
                 krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
                 krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40;
             }
-            if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
+            if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
                 krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0;
                 krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0;
             }
@@ -166,7 +166,7 @@ public partial class Level14 : MonoBehaviour {
         }
 
         // animiram velike zvezdice
-        if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= 1000 && !animiranjeZvezdice1UToku) {
+        if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && !animiranjeZvezdice1UToku) {
             // brojZvezdica holds the highest threshold whose large star has started. It is written
             // to the player only when the tally finishes.
             brojZvezdica = 1;
@@ -276,13 +276,13 @@ public partial class Level14 : MonoBehaviour {
         }
         
         cekamoPrikazPoena = false;
-        for (int i = 0; i < 1000; i++) {
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
             if (uTokuVremeZaCekanjeZaPrikazPoena[i]) {
                 cekamoPrikazPoena = true;
             }
         }
 
-        int brojCifriTime;
+        int minuti;
         int sekunde;
         int pojedinacna, deseta;
         int pojedinacnaMinut, desetaMinut;
@@ -290,12 +290,12 @@ public partial class Level14 : MonoBehaviour {
         textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
         // The displayed time is split by integer division and remainder into four single digits
         // shown as two pairs around the colon.
-        brojCifriTime = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+        minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
         sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
         pojedinacna = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
         deseta = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        pojedinacnaMinut = brojCifriTime % UKUPAN_BROJ_REDOVA_U_MENIJU;
-        desetaMinut = brojCifriTime / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        pojedinacnaMinut = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        desetaMinut = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
         textTime.text = "Time:   " + System.Convert.ToString(desetaMinut) + System.Convert.ToString(pojedinacnaMinut)
            + ":" + System.Convert.ToString(deseta) + System.Convert.ToString(pojedinacna);
 
@@ -343,14 +343,14 @@ public partial class Level14 : MonoBehaviour {
     /// Hover swaps the OK button to the sprite of mustraWatchOutOK[1]. MouseNotOverWatchOut
     /// restores sprite [0].
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx) {
-        bool mysOverDugme = false;
+    public bool MouseOverWatchOut(GameObject dugme) {
+        bool misJeIznadDugmeta = false;
         // da li je iznad watchOutOK dugmeta
-        if (watchOutOK == xxx) {
+        if (watchOutOK == dugme) {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-            mysOverDugme = true;
+            misJeIznadDugmeta = true;
         }
-        return mysOverDugme;
+        return misJeIznadDugmeta;
     }
 
     public void MouseNotOverWatchOut() {
@@ -360,10 +360,10 @@ public partial class Level14 : MonoBehaviour {
     /// <summary>
     /// Returns 1 only when the pressed object is the OK button itself, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx) {
+    public int PritisnutoDugmeWatchOut(GameObject dugme) {
         int dugmePritisnuto = 0;
         // da li je pritisnut watchOutOK
-        if (watchOutOK == xxx) {
+        if (watchOutOK == dugme) {
             dugmePritisnuto = 1;
         }
         return dugmePritisnuto;
@@ -534,24 +534,24 @@ public partial class Level14 : MonoBehaviour {
     /// Hover swaps the relaxed-mode OK button to the sprite of mustraRelaxedModeOK[1].
     /// MouseNotOverRelaxedMode restores sprite [0].
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx) {
-        bool mysOverDugme = false;
+    public bool MouseOverRelaxedMode(GameObject dugme) {
+        bool misJeIznadDugmeta = false;
         // da li je iznad relaxedModeOK dugmeta
-        if (relaxedModeOK == xxx) {
+        if (relaxedModeOK == dugme) {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-            mysOverDugme = true;
+            misJeIznadDugmeta = true;
         }
-        return mysOverDugme;
+        return misJeIznadDugmeta;
     }
 
     public void MouseNotOverRelaxedMode() {
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+    public int PritisnutoDugmeRelaxedMode(GameObject dugme) {
         int dugmePritisnuto = 0;
         // da li je pritisnut relaxedModeOK
-        if (relaxedModeOK == xxx) {
+        if (relaxedModeOK == dugme) {
             dugmePritisnuto = 1;
         }
         return dugmePritisnuto;

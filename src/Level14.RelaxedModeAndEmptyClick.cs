@@ -19,54 +19,54 @@ public partial class Level14 : MonoBehaviour {
     /// before a new fade.
     /// </summary>
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText) {
-        bool zavrsenFadeOutPause = false;
+        bool zavrsenFadeOut = false;
 
         timeOfAnimationRelaxedMode += Time.deltaTime;
 
         // Fade lasts 0.25 s: brightness and alpha fall linearly from 1 to 0, clamped at 0, so at
         // 0.125 s both are 0.5.
-        float deltaFloat = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
-        if (deltaFloat < 0) {
-            deltaFloat = 0;
+        float razZatamnjenjaOpste = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
+        if (razZatamnjenjaOpste < 0) {
+            razZatamnjenjaOpste = 0;
         }
-        float deltaAlpha = deltaFloat;
+        float razZatamnjenjaPojedinacno = razZatamnjenjaOpste;
 
         // Reports completion only on the first frame strictly past 0.25 s, so the caller should
         // keep calling until this returns true.
         if (timeOfAnimationRelaxedMode > 0.25f) {
-            zavrsenFadeOutPause = true;
+            zavrsenFadeOut = true;
         }
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(deltaFloat, deltaFloat, deltaFloat, deltaAlpha);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaPojedinacno);
 
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(deltaFloat, deltaFloat, deltaFloat, deltaAlpha);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaPojedinacno);
 
         // Re-collects the images every frame, so children added or removed under the menu are
         // still faded.
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (Image image in images) {
-            image.color = new Color(deltaFloat, deltaFloat, deltaFloat, deltaAlpha);
+            image.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaPojedinacno);
         }
 
         // Text colours are scaled toward black as well as made transparent, with the title using
         // its own end colour.
-        float deltaFontR = zavrsniColorNaslov.r * deltaFloat;
-        float deltaFontG = zavrsniColorNaslov.g * deltaFloat;
-        float deltaFontB = zavrsniColorNaslov.b * deltaFloat;
-        float deltaFontA = zavrsniColorNaslov.a * deltaAlpha;
+        float deltaFontR = zavrsniColorNaslov.r * razZatamnjenjaOpste;
+        float deltaFontG = zavrsniColorNaslov.g * razZatamnjenjaOpste;
+        float deltaFontB = zavrsniColorNaslov.b * razZatamnjenjaOpste;
+        float deltaFontA = zavrsniColorNaslov.a * razZatamnjenjaPojedinacno;
         textUMeniju[0].color = new Color(deltaFontR, deltaFontG, deltaFontB, deltaFontA);
 
         // Expects textUMeniju to hold at least 10 entries; the same holds for the other loops over
         // this count.
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-            deltaFontR = zavrsniKolorText.r * deltaFloat;
-            deltaFontG = zavrsniKolorText.g * deltaFloat;
-            deltaFontB = zavrsniKolorText.b * deltaFloat;
-            deltaFontA = zavrsniKolorText.a * deltaAlpha;
+            deltaFontR = zavrsniKolorText.r * razZatamnjenjaOpste;
+            deltaFontG = zavrsniKolorText.g * razZatamnjenjaOpste;
+            deltaFontB = zavrsniKolorText.b * razZatamnjenjaOpste;
+            deltaFontA = zavrsniKolorText.a * razZatamnjenjaPojedinacno;
             textUMeniju[i].color = new Color(deltaFontR, deltaFontG, deltaFontB, deltaFontA);
         }
 
 
-        return zavrsenFadeOutPause;
+        return zavrsenFadeOut;
     }
 
     /// <summary>
@@ -205,11 +205,11 @@ public partial class Level14 : MonoBehaviour {
 
             // Half a sine over 0.4 s: brightness, alpha and scale rise to 1 at 0.2 s and return to
             // 0 at 0.4 s.
-            float deltaFloat = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-            if (deltaFloat < 0) {
-                deltaFloat = 0;
+            float razZatamnjenjaOpste = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+            if (razZatamnjenjaOpste < 0) {
+                razZatamnjenjaOpste = 0;
             }
-            float deltaAlpha = deltaFloat;
+            float razZatamnjenjaPojedinacno = razZatamnjenjaOpste;
 
             float scale = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
             if (scale < 0) {
@@ -232,7 +232,7 @@ public partial class Level14 : MonoBehaviour {
 
                 klikUPrazno.transform.localScale = new Vector3(scale, scale, 1);
 
-                klikUPrazno.GetComponent<Renderer>().material.color = new Color(deltaFloat, deltaFloat, deltaFloat, deltaAlpha);
+                klikUPrazno.GetComponent<Renderer>().material.color = new Color(razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaOpste, razZatamnjenjaPojedinacno);
             }
         }
     }

@@ -120,10 +120,10 @@ public partial class Level14 : MonoBehaviour {
 	bool[]						animacijaUTokuZvezdicaPoen								= new bool[3000];
 
 	// Nizovi koji se prosledjuju u nizu Frame Frame sluzi kao pribroj u svaki Frame update
-	int[]						brojPoenaKojiPrebacujemoUFrame							= new int[1000];
+	int[]						brojPoenaKojiPrebacujemoUFrame							= new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-	bool[]						uTokuVremeZaCekanjeZaPrikazPoena						= new bool[1000];
-	float[]						vremeCekanjaZaPrikazPoena								= new float[1000];
+	bool[]						uTokuVremeZaCekanjeZaPrikazPoena						= new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	float[]						vremeCekanjaZaPrikazPoena								= new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
 
 	GameObject[]				predmeti												= new GameObject[60];
@@ -195,13 +195,13 @@ public partial class Level14 : MonoBehaviour {
 				
 		for(int i = 0; i < 8; i++) {
 			// Vreme pojavljivanja zvezdice je definisano brojem 0.08. i: 0 - 7 =>  0 - 0.56	RAZLIKA OD 0.08
-			float brojZaTime = (float)i * (0.08f);
+			float opadajucaAlpha = i * (0.08f);
 			
 			trenutnaPozicijaXZvezdiceZaHint[i] = -927.0f;
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512.0f;
 			
 			alphaZvezdiceZaHint[i] = 1.0f 
-				- brojZaTime;
+				- opadajucaAlpha;
 		}
 		sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;  // da se u editoru ne vidi jako velika zvezdica
 		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;  // LEPTIR ZA ANIMACIJU
@@ -288,21 +288,21 @@ public partial class Level14 : MonoBehaviour {
 		PostaviSkaliranjeIspisaPredmeta ();		
 
 		//slike
-		pozadina						= (GameObject) Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		podlogaZaHint					= (GameObject) Instantiate(mustraPodlogaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
-		hintHint						= (GameObject) Instantiate(mustraHint[0], new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
-		podlogaZaImenaPredmeta			= (GameObject) Instantiate(mustraPodlogaZaImenaPredmeta, new Vector3(0.0f, -480.0f, 0.0f), Quaternion.identity);
-		zoomIn							= (GameObject) Instantiate(mustraZoomIn[0], new Vector3(928.0f, -480.0f, 0.0f), Quaternion.identity);
-		backToMainMenu					= (GameObject) Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity);
-		score							= (GameObject) Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
+		pozadina						= Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		podlogaZaHint					= Instantiate(mustraPodlogaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
+		hintHint						= Instantiate(mustraHint[0], new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
+		podlogaZaImenaPredmeta			= Instantiate(mustraPodlogaZaImenaPredmeta, new Vector3(0.0f, -480.0f, 0.0f), Quaternion.identity);
+		zoomIn							= Instantiate(mustraZoomIn[0], new Vector3(928.0f, -480.0f, 0.0f), Quaternion.identity);
+		backToMainMenu					= Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity);
+		score							= Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
 		textScore.gameObject.transform.localPosition = new Vector3(-887.0f, 491.0f, 0.0f);
-		time							= (GameObject) Instantiate(mustraTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
+		time							= Instantiate(mustraTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
 		textTime.gameObject.transform.localPosition = new Vector3(587.0f, 491.0f, 0.0f);
 		for(int i=0; i < UKUPAN_BROJ_PREDMETA; i++) {
-			predmeti[i]					= (GameObject) Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+			predmeti[i]					= Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
 		}
 		for(int i=0; i < UKUPAN_BROJ_PREDMETA; i++) {
-			krugZaVaranje[i]			= (GameObject) Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+			krugZaVaranje[i]			= Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
 		}
 		for(int i=0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 			// Only the searched-for names get text slots. Indices from
@@ -317,7 +317,7 @@ public partial class Level14 : MonoBehaviour {
 
 		slikaZaHint.transform.localPosition = new Vector3(-927.0f, -512.0f, 0.0f);
 		for(int i=0; i < 8; i++) {
-			zvezdicaZaHint[i]			= (GameObject) Instantiate(mustraZvezdicaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
+			zvezdicaZaHint[i]			= Instantiate(mustraZvezdicaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
 			// Hint star size is multiplied by the current zoom value, so the stars match the
 			// zoomed scene.
 			zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0.0f);   // Zvezdice za hint
@@ -336,35 +336,35 @@ public partial class Level14 : MonoBehaviour {
 			if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
 				index = 2;
 			}
-			prikazPoena[i]					= (GameObject) Instantiate(mustraPrikazPoena[index], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+			prikazPoena[i]					= Instantiate(mustraPrikazPoena[index], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
 		}
 		// All 3000 point-star objects are created up front and reused. The spawned objects are
 		// then never created during play; they are only moved and toggled.
 		for(int i=0; i <  3000; i++) {
-			prikazZvezdicaPoen[i]					= (GameObject) Instantiate(mustraZvezdicaPoen, new Vector3(0.0f, 0.0f, 1.0f), Quaternion.identity);
+			prikazZvezdicaPoen[i]					= Instantiate(mustraZvezdicaPoen, new Vector3(0.0f, 0.0f, 1.0f), Quaternion.identity);
 		}
-		zanimacijaLeptir					= (GameObject) Instantiate(mustraZanimacijaLeptir, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		zanimacijaLeptirBlue					= (GameObject) Instantiate(mustraZanimacijaLeptirBlue, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		zanimacijaLeptir					= Instantiate(mustraZanimacijaLeptir, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		zanimacijaLeptirBlue					= Instantiate(mustraZanimacijaLeptirBlue, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 		zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
 		zanimacijaLeptirBlue.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
-		leaveCurrentLevelPozadina						= (GameObject) Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		leaveCurrentLevelYes						= (GameObject) Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
-		leaveCurrentLevelNo							= (GameObject) Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
+		leaveCurrentLevelPozadina						= Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		leaveCurrentLevelYes						= Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
+		leaveCurrentLevelNo							= Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
 		
-		timesUpPozadina				= (GameObject) Instantiate(mustraTimesUpPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		timesUpTryAgain				= (GameObject) Instantiate(mustraTimesUpTryAgain[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
+		timesUpPozadina				= Instantiate(mustraTimesUpPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		timesUpTryAgain				= Instantiate(mustraTimesUpTryAgain[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
 		
-		levelFinishedPozadina			= (GameObject) Instantiate(mustraLevelFinishedPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		levelFinishedContinue		= (GameObject) Instantiate(mustraLevelFinishedContinue[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
+		levelFinishedPozadina			= Instantiate(mustraLevelFinishedPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		levelFinishedContinue		= Instantiate(mustraLevelFinishedContinue[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
 		
-		watchOutPozadina			= (GameObject) Instantiate(mustraWatchOutPozadina, new Vector3(687.0f, 50.0f, 0.0f), Quaternion.identity);
-		watchOutOK					= (GameObject) Instantiate(mustraWatchOutOK[0], new Vector3(687.0f, WATCH_OUT_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
-		watchOutStrelica			= (GameObject) Instantiate(mustraWatchOutStrelica, new Vector3(697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
+		watchOutPozadina			= Instantiate(mustraWatchOutPozadina, new Vector3(687.0f, 50.0f, 0.0f), Quaternion.identity);
+		watchOutOK					= Instantiate(mustraWatchOutOK[0], new Vector3(687.0f, WATCH_OUT_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
+		watchOutStrelica			= Instantiate(mustraWatchOutStrelica, new Vector3(697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
 		// The warning arrow is turned 180 degrees around z.
 		watchOutStrelica.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 180.0f);
 
-		relaxedModePozadina			= (GameObject) Instantiate(mustraRelaxedModePozadina, new Vector3(597.0f, 50.0f, 0.0f), Quaternion.identity);
-		relaxedModeOK				= (GameObject) Instantiate(mustraRelaxedModeOK[0], new Vector3(597.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
+		relaxedModePozadina			= Instantiate(mustraRelaxedModePozadina, new Vector3(597.0f, 50.0f, 0.0f), Quaternion.identity);
+		relaxedModeOK				= Instantiate(mustraRelaxedModeOK[0], new Vector3(597.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
 		// Mode 0 shows the toggle off. Any other value shows it on.
 		if (currentPlayerTimedRelaxedMode == 0) {
 			levelTimedRelaxedModeToggle.isOn = false;
@@ -373,12 +373,12 @@ public partial class Level14 : MonoBehaviour {
 			levelTimedRelaxedModeToggle.isOn = true;
 		}
 		
-		zvezdica1Velika								= (GameObject) Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
-		zvezdica2Velika								= (GameObject) Instantiate(mustraZvezdicaVelika, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		zvezdica3Velika								= (GameObject) Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
-		zvezdica1VelikaGhost						= (GameObject) Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
-		zvezdica2VelikaGhost						= (GameObject) Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-		zvezdica3VelikaGhost						= (GameObject) Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica1Velika								= Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica2Velika								= Instantiate(mustraZvezdicaVelika, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		zvezdica3Velika								= Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica1VelikaGhost						= Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica2VelikaGhost						= Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		zvezdica3VelikaGhost						= Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
 		
 		// The side stars are tilted 20 degrees in opposite directions, with the middle star
 		// upright. The ghost copies use the same angles so they overlap.
@@ -388,15 +388,15 @@ public partial class Level14 : MonoBehaviour {
 		zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(-0.0f, 0.0f, -20.0f);
 			
 		for(int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
-			zvezdicaScore[i]			                = (GameObject) Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
+			zvezdicaScore[i]			                = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
 		}
 		
 		for(int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
-			zvezdicaTime[i]			                = (GameObject) Instantiate(mustraZvezdicaTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
+			zvezdicaTime[i]			                = Instantiate(mustraZvezdicaTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
 		}
 		
 		textLevelCompleted.gameObject.transform.localPosition = new Vector3(TEXT_LEVEL_COMPLETED_KOORDINATA_X, 115.0f, 0.0f);
-		klikUPrazno											= (GameObject) Instantiate(mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0.0f), Quaternion.identity);
+		klikUPrazno											= Instantiate(mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0.0f), Quaternion.identity);
 	}
 	
 	public void PostaviSkaliranjeIspisaPredmeta() {
