@@ -230,7 +230,7 @@ public partial class Level15 : MonoBehaviour {
 			if (timeZaIspisImenaPredmeta [i] < 0.72f) {
 				scaleZaFadeInImenaPredmeta [i] = (float)0.8 + 0.5f * timeZaIspisImenaPredmeta [i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 			} else {
-				scaleZaFadeInImenaPredmeta [i] = (float)UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta [i] - 0.72f) / 0.39999998f / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+				scaleZaFadeInImenaPredmeta [i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta [i] - 0.72f) / 0.39999998f / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 				if(scaleZaFadeInImenaPredmeta [i]<1f){
 					scaleZaFadeInImenaPredmeta [i] = 1f;
 				}
@@ -395,14 +395,14 @@ public partial class Level15 : MonoBehaviour {
 				// Draws until it has UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE distinct indices, throwing
 				// away repeats. This only ends if there are at least that many items in total.
 				while (brojac < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE) {
-					int slucajniIndeks = Random.Range ((int)0, (int)UKUPAN_BROJ_PREDMETA);
-					bool boolZa = true;
+					int slucajniIndeks = Random.Range (0, UKUPAN_BROJ_PREDMETA);
+					bool daLiJePredmetNov = true;
 					for(int i=0;i<UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE;i++){
 						if (odabraniIndeksi [i] == slucajniIndeks) {
-							boolZa = false;
+							daLiJePredmetNov = false;
 						}
 					}
-					if (boolZa) {	
+					if (daLiJePredmetNov) {	
 						odabraniIndeksi [brojac] = slucajniIndeks;
 						brojac += 1;
 					}
@@ -462,11 +462,11 @@ public partial class Level15 : MonoBehaviour {
 		} else {	
 			int preostalaVremenaMinute = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
 			int preostalaVremenaSekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-			int ispisDecimalaSekundi=preostalaVremenaSekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int ispisJedinicaSekundi=preostalaVremenaSekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int ispisDecimalaMinuti=preostalaVremenaMinute%UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int ispisJedinicaMinuti=preostalaVremenaMinute/UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + System.Convert.ToString (ispisJedinicaMinuti) + System.Convert.ToString (ispisDecimalaMinuti) + ":" + System.Convert.ToString (ispisJedinicaSekundi) + System.Convert.ToString (ispisDecimalaSekundi);
+			int ispisJedinicaSekundi=preostalaVremenaSekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int ispisDecimalaSekundi=preostalaVremenaSekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int ispisJedinicaMinuti=preostalaVremenaMinute%UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int ispisDecimalaMinuti=preostalaVremenaMinute/UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + System.Convert.ToString (ispisDecimalaMinuti) + System.Convert.ToString (ispisJedinicaMinuti) + ":" + System.Convert.ToString (ispisDecimalaSekundi) + System.Convert.ToString (ispisJedinicaSekundi);
 		}
 		textScore.text = System.Convert.ToString (currentPlayerBrojPoena);
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
@@ -540,11 +540,11 @@ public partial class Level15 : MonoBehaviour {
 		} else {	
 			int preostalaVremenaMinute = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
 			int preostalaVremenaSekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-			int ispisDecimalaSekundi=preostalaVremenaSekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int ispisJedinicaSekundi=preostalaVremenaSekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int ispisDecimalaMinuti=preostalaVremenaMinute%UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int ispisJedinicaMinuti=preostalaVremenaMinute/UKUPAN_BROJ_REDOVA_U_MENIJU;
-			textTime.text = "Time:   " + System.Convert.ToString (ispisJedinicaMinuti) + System.Convert.ToString (ispisDecimalaMinuti) + ":" + System.Convert.ToString (ispisJedinicaSekundi) + System.Convert.ToString (ispisDecimalaSekundi);
+			int ispisJedinicaSekundi=preostalaVremenaSekunde%UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int ispisDecimalaSekundi=preostalaVremenaSekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int ispisJedinicaMinuti=preostalaVremenaMinute%UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int ispisDecimalaMinuti=preostalaVremenaMinute/UKUPAN_BROJ_REDOVA_U_MENIJU;
+			textTime.text = "Time:   " + System.Convert.ToString (ispisDecimalaMinuti) + System.Convert.ToString (ispisJedinicaMinuti) + ":" + System.Convert.ToString (ispisDecimalaSekundi) + System.Convert.ToString (ispisJedinicaSekundi);
 		}
 		textScore.text = System.Convert.ToString (currentPlayerBrojPoena);
 
@@ -578,7 +578,7 @@ public partial class Level15 : MonoBehaviour {
 	/// menu button, the zoom button, or a charged hint button. The hovered button gets its lit
 	/// sprite and the other two get their plain one.
 	/// </summary>
-	public bool MouseOver(GameObject xxx){
+	public bool MouseOver(GameObject objekatPodKursorom){
 		int switchZumiranjaIskljucicPomocniBroj =0;
 		// The zoom sprites come in pairs: entries 0 and 1 are used when zoom is off, 2 and 3 when
 		// it is on. The second entry of each pair is the hovered look.
@@ -587,17 +587,17 @@ public partial class Level15 : MonoBehaviour {
 		}
 		bool mouseOverNekog = false;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-			if ((predmeti [i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i]==1) &&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0) ) {
+			if ((predmeti [i] == objekatPodKursorom) && (currentPlayerDaLiSeTraziDatiPredmet[i]==1) &&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0) ) {
 				mouseOverNekog = true;
 			}
 		}
-		if (backToMainMenu ==xxx) {
+		if (backToMainMenu ==objekatPodKursorom) {
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [1].GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [switchZumiranjaIskljucicPomocniBroj].GetComponent<SpriteRenderer> ().sprite;
 			mouseOverNekog = true;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == objekatPodKursorom) {
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [switchZumiranjaIskljucicPomocniBroj + 1].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
@@ -606,7 +606,7 @@ public partial class Level15 : MonoBehaviour {
 		// The hint button lights up and counts as hovered only when a hint exists in the room and
 		// its charge is full. The other buttons are reset either way. The hint sprite is not reset
 		// here when uncharged.
-		if ((hintHint == xxx)&&(DaLiPostojiHintUProstoriji())) {
+		if ((hintHint == objekatPodKursorom)&&(DaLiPostojiHintUProstoriji())) {
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
 				hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [1].GetComponent<SpriteRenderer> ().sprite;
 				mouseOverNekog = true;

@@ -22,13 +22,13 @@ public partial class Level15 : MonoBehaviour {
 		hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer>().sprite;
 	}
 		
-	public bool MouseOverZoomIn(GameObject xxx) {
+	public bool MouseOverZoomIn(GameObject objekatPodKursorom) {
 		int indexZaMenjanje = 0;
 		if (zumiranjeUkljuceno) {
 			indexZaMenjanje = 2;
 		}
 		bool ret = false;
-		if (zoomIn == xxx) {
+		if (zoomIn == objekatPodKursorom) {
 			// The + 1 picks the hover sprite of the current zoom pair.
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [indexZaMenjanje + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer>().sprite;
@@ -58,21 +58,21 @@ public partial class Level15 : MonoBehaviour {
 	/// override earlier ones. Item indices share this range with the button codes, so they stay
 	/// apart only while the item count is at most 101.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx) {
+	public int PritisnutoDugme(GameObject kliknutiObjekat) {
 		int ret = -10;
 
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji()) {
+		if (hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji()) {
 			ret = 101;
 		}
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == kliknutiObjekat) {
 			ret = 109;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == kliknutiObjekat) {
 			ret = 102;
 		}
 
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 
+			if (predmeti [i] == kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 
 				&& currentPlayerDaLiJeNadjenDatiPredmet[i] == 0
 				) {
 				ret = i;
@@ -86,7 +86,7 @@ public partial class Level15 : MonoBehaviour {
 	#region PREDMETI
 
 	public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn) {
-		bool cheatOn1 = cheatOn;
+		bool switchCheatOn = cheatOn;
 		// Marked as found first, so PritisnutoDugme no longer returns this item.
 		currentPlayerDaLiJeNadjenDatiPredmet [i] = 1;
 
@@ -102,7 +102,7 @@ public partial class Level15 : MonoBehaviour {
 
 		// With the cheat on, the row turns red and the cheat circle goes away. Otherwise the row
 		// becomes fully transparent.
-		if (cheatOn1) {	
+		if (switchCheatOn) {	
 			ispisPredmeta [rednibrojPredmeta].color = new Color (1.0f, 0, 0, 1);
 			krugZaVaranje[i].SetActive(false);
 		} else {
@@ -260,12 +260,12 @@ public partial class Level15 : MonoBehaviour {
 					// The points fly in a straight line from where the item was to the fixed spot
 					// (-647, 534) over vremeAnimiranjaPoena[i] seconds. If the start x is -47,
 					// then halfway through x = -47 + (-600 × 0.5) = -347.
-					float xxKoordinatauPomnoziVremenom = -647.0f - aktuelnaPozicijaXPoen[i];
-					float finalnaX = aktuelnaPozicijaXPoen[i] + xxKoordinatauPomnoziVremenom * (timeOfAnimationPoeni [i]/ vremeAnimiranjaPoena [i]);
+					float ukupanPomerajX = -647.0f - aktuelnaPozicijaXPoen[i];
+					float finalnaX = aktuelnaPozicijaXPoen[i] + ukupanPomerajX * (timeOfAnimationPoeni [i]/ vremeAnimiranjaPoena [i]);
 
 
-					float yyKoordinatauPomnoziVremenom = 534.0f - aktuelnaPozicijaYPoen[i];
-					float finalnaY = aktuelnaPozicijaYPoen[i] + yyKoordinatauPomnoziVremenom * (timeOfAnimationPoeni [i]/ vremeAnimiranjaPoena [i]);
+					float ukupanPomerajY = 534.0f - aktuelnaPozicijaYPoen[i];
+					float finalnaY = aktuelnaPozicijaYPoen[i] + ukupanPomerajY * (timeOfAnimationPoeni [i]/ vremeAnimiranjaPoena [i]);
 
 					// The scale is set again every frame, so a change of zoom takes effect while
 					// the points fly.
@@ -426,9 +426,9 @@ public partial class Level15 : MonoBehaviour {
 				textScore.fontSize = 40;
 			} else {
 				// The font size swells on a half sine over 0.5 s. At 0.25 s it peaks at 1.5 ×
-				// WATCH_OUT_TRECI_RED_KOORDINATA_Y, and when the pulse ends it returns to 40.
+				// SCORE_VELICINA_FONTA, and when the pulse ends it returns to 40.
 				float scale1 = 1.0f + 0.5f * Mathf.Sin (3.14f * timeOfAnimationScore / 0.5f);
-				textScore.fontSize = (int)(scale1 * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(scale1 * SCORE_VELICINA_FONTA);
 			}
 		}
 
@@ -450,16 +450,16 @@ public partial class Level15 : MonoBehaviour {
 				// passed.
 				currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-				int sekunda_sa_dve_cifre = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-				int prva_stepenica = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+				int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+				int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 
-				int treca_pozicija = prva_stepenica % UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int druga_pozicija = prva_stepenica/UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int deseticeSekundi = sekunde/UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-				int peta_pozicija = sekunda_sa_dve_cifre%UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int cetvrta_pozicija = sekunda_sa_dve_cifre/UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int jediniceMinuta = minuti%UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int deseticeMinuta = minuti/UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-				textTime.text = "Time:   " + System.Convert.ToString (cetvrta_pozicija) + System.Convert.ToString (peta_pozicija) + ":" + System.Convert.ToString (druga_pozicija) + System.Convert.ToString (treca_pozicija);
+				textTime.text = "Time:   " + System.Convert.ToString (deseticeMinuta) + System.Convert.ToString (jediniceMinuta) + ":" + System.Convert.ToString (deseticeSekundi) + System.Convert.ToString (jediniceSekundi);
 			}
 		}
 	}
@@ -473,14 +473,14 @@ public partial class Level15 : MonoBehaviour {
 
 		// The int overload gives 0 to 99. The first butterfly appears when the roll is below
 		// MAX_BROJ_ZVEZDICA_PO_POENU.
-		int ret = (int)UnityEngine.Random.Range (0, 100);
+		int slucajanBroj = UnityEngine.Random.Range (0, 100);
 
 		zanimacijaUTokuLeptir = true;
 		timeOfAnimationZanimacijeLeptir = 0.0f;
 		protekloVremeOdPrethodneZanimacijeLeptir = 0;
 		scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-		if (ret < MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (slucajanBroj < MAX_BROJ_ZVEZDICA_PO_POENU) {
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0.0f;
 			pocetnaPozicijaXZanimacijeLeptir = 1300;
@@ -495,7 +495,7 @@ public partial class Level15 : MonoBehaviour {
 
 		} 
 
-		if (ret >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (slucajanBroj >= MAX_BROJ_ZVEZDICA_PO_POENU) {
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0;
 			pocetnaPozicijaXZanimacijeLeptir = -1300;

@@ -190,29 +190,29 @@ public partial class Level15 : MonoBehaviour
       pocetnaPozicijaYHint = -512f; // tacno izvan ekrana sa dole strane
 
       int brojac = 0;
-      int brojac_for_auxiliary_array = 0;
+      int indeksUNizu = 0;
       // The array must hold every pending item. There must never be more items that are searched
       // for and still unfound than UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE.
-      int[] auxiliary_array = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+      int[] indeksiNenadjenihPredmeta = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
       for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
       {
         if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
         {
-          auxiliary_array[brojac_for_auxiliary_array] = i;
-          brojac_for_auxiliary_array++;
+          indeksiNenadjenihPredmeta[indeksUNizu] = i;
+          indeksUNizu++;
           brojac++;
         }
       }
 
       // The upper bound is exclusive, so the result is an index in 0..brojac-1. The check above
       // guarantees brojac >= 1.
-      int indeks_predmeta_u_auxiliary_array = UnityEngine.Random.Range(0, brojac);
+      int slucajniIndeks = UnityEngine.Random.Range(0, brojac);
 
-      krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[auxiliary_array[indeks_predmeta_u_auxiliary_array]];
-      krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[auxiliary_array[indeks_predmeta_u_auxiliary_array]];
+      krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[indeksiNenadjenihPredmeta[slucajniIndeks]];
+      krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[indeksiNenadjenihPredmeta[slucajniIndeks]];
 
       // AnimirajHint re-reads the target position through this index every frame.
-      redniBrojPredmetaNaKojiPokazujeHint = auxiliary_array[indeks_predmeta_u_auxiliary_array];
+      redniBrojPredmetaNaKojiPokazujeHint = indeksiNenadjenihPredmeta[slucajniIndeks];
 
       for (int i = 0; i < 8; i++)
       {
@@ -351,7 +351,7 @@ public partial class Level15 : MonoBehaviour
     }
 
     //++++++++++++++++++++++++++ ispisi: podaci o progresu igraca ++++++++++++
-    int stotine, desetice, jedinice, hiljade, stohiljade, desetinehiljade, milioni;
+    int stotine, desetice, jedinice, deseticeHiljada, hiljade, stotineHiljada, milioni;
     int modAritmetickePromenljive;
 
     modAritmetickePromenljive = brojLevela;
@@ -411,11 +411,11 @@ public partial class Level15 : MonoBehaviour
     modAritmetickePromenljive = currentPlayerBrojPoena;
     milioni = modAritmetickePromenljive / 1000000;
     modAritmetickePromenljive = modAritmetickePromenljive % 1000000;
-    desetinehiljade = modAritmetickePromenljive / 100000;
+    stotineHiljada = modAritmetickePromenljive / 100000;
     modAritmetickePromenljive = modAritmetickePromenljive % 100000;
-    hiljade = modAritmetickePromenljive / 10000;
+    deseticeHiljada = modAritmetickePromenljive / 10000;
     modAritmetickePromenljive = modAritmetickePromenljive % 10000;
-    stohiljade = modAritmetickePromenljive / 1000;
+    hiljade = modAritmetickePromenljive / 1000;
     modAritmetickePromenljive = modAritmetickePromenljive % 1000;
     stotine = modAritmetickePromenljive / 100;
     modAritmetickePromenljive = modAritmetickePromenljive % 100;
@@ -431,9 +431,9 @@ public partial class Level15 : MonoBehaviour
     else
     {
       writeText = writeText + System.Convert.ToString(milioni);
-      writeText = writeText + System.Convert.ToString(desetinehiljade);
+      writeText = writeText + System.Convert.ToString(stotineHiljada);
+      writeText = writeText + System.Convert.ToString(deseticeHiljada);
       writeText = writeText + System.Convert.ToString(hiljade);
-      writeText = writeText + System.Convert.ToString(stohiljade);
       writeText = writeText + System.Convert.ToString(stotine);
       writeText = writeText + System.Convert.ToString(desetice);
       writeText = writeText + System.Convert.ToString(jedinice);
@@ -450,7 +450,7 @@ public partial class Level15 : MonoBehaviour
 
     // Offsets 33-36 are read back as minutes (two digits), then seconds (two digits). For example,
     // 754 s is stored as "1234".
-    int stohiljadah = modAritmetickePromenljive % UKUPAN_BROJ_PREDMETA;
+    int sekunde = modAritmetickePromenljive % UKUPAN_BROJ_PREDMETA;
     modAritmetickePromenljive = modAritmetickePromenljive / UKUPAN_BROJ_PREDMETA;
     desetice = modAritmetickePromenljive / 10;
     modAritmetickePromenljive = modAritmetickePromenljive % 10;
@@ -459,8 +459,8 @@ public partial class Level15 : MonoBehaviour
     writeText = writeText + System.Convert.ToString(desetice);
     writeText = writeText + System.Convert.ToString(jedinice);
 
-    desetice = stohiljadah / 10;
-    jedinice = stohiljadah % 10;
+    desetice = sekunde / 10;
+    jedinice = sekunde % 10;
 
     writeText = writeText + System.Convert.ToString(desetice);
     writeText = writeText + System.Convert.ToString(jedinice);
@@ -561,11 +561,11 @@ public partial class Level15 : MonoBehaviour
           modAritmetickePromenljive = currentPlayerBrojPoena;
           milioni = modAritmetickePromenljive / 1000000;
           modAritmetickePromenljive = modAritmetickePromenljive % 1000000;
-          desetinehiljade = modAritmetickePromenljive / 100000;
+          stotineHiljada = modAritmetickePromenljive / 100000;
           modAritmetickePromenljive = modAritmetickePromenljive % 100000;
-          hiljade = modAritmetickePromenljive / 10000;
+          deseticeHiljada = modAritmetickePromenljive / 10000;
           modAritmetickePromenljive = modAritmetickePromenljive % 10000;
-          stohiljade = modAritmetickePromenljive / 1000;
+          hiljade = modAritmetickePromenljive / 1000;
           modAritmetickePromenljive = modAritmetickePromenljive % 1000;
           stotine = modAritmetickePromenljive / 100;
           modAritmetickePromenljive = modAritmetickePromenljive % 100;
@@ -574,9 +574,9 @@ public partial class Level15 : MonoBehaviour
           jedinice = modAritmetickePromenljive;
 
           writeText = writeText + System.Convert.ToString(milioni);
-          writeText = writeText + System.Convert.ToString(desetinehiljade);
+          writeText = writeText + System.Convert.ToString(stotineHiljada);
+          writeText = writeText + System.Convert.ToString(deseticeHiljada);
           writeText = writeText + System.Convert.ToString(hiljade);
-          writeText = writeText + System.Convert.ToString(stohiljade);
           writeText = writeText + System.Convert.ToString(stotine);
           writeText = writeText + System.Convert.ToString(desetice);
           writeText = writeText + System.Convert.ToString(jedinice);

@@ -59,21 +59,21 @@ public partial class Level15 : MonoBehaviour
 	}
 
 	//LeaveCurrentLevel
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx) 
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom) 
 	{
-		// This returns true only when xxx is one of the two buttons. The hovered one gets its
+		// This returns true only when objekatPodKursorom is one of the two buttons. The hovered one gets its
 		// index 1 sprite and the other goes back to index 0, so moving straight between buttons
 		// never leaves both highlighted.
 		bool povrativnaVrednost = false;
 		
-		if (leaveCurrentLevelYes == xxx)
+		if (leaveCurrentLevelYes == objekatPodKursorom)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 			povrativnaVrednost = true;
 		}
 
-		if (leaveCurrentLevelNo == xxx)
+		if (leaveCurrentLevelNo == objekatPodKursorom)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -89,17 +89,17 @@ public partial class Level15 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) 
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat) 
 	{
-		// It returns 0 when xxx is neither button, 1 for yes and 2 for no.
+		// It returns 0 when kliknutiObjekat is neither button, 1 for yes and 2 for no.
 		int povrativnaVrednost = 0;
 		
-		if (leaveCurrentLevelYes == xxx)
+		if (leaveCurrentLevelYes == kliknutiObjekat)
 		{
 			povrativnaVrednost = 1;
 		}
 		
-		if (leaveCurrentLevelNo == xxx)
+		if (leaveCurrentLevelNo == kliknutiObjekat)
 		{
 			povrativnaVrednost = 2;
 		}
@@ -118,15 +118,15 @@ public partial class Level15 : MonoBehaviour
 
 		// The timer only grows here. Reset it with SetTimeOfAnimationLeaveCurrentLevelToZero
 		// before the fade in and again before the fade out, because both read the same timer. With
-		// 0.1 s frames, provera goes 0.4, 0.8, then is held at 1 from 0.3 s.
+		// 0.1 s frames, osvetljenost goes 0.4, 0.8, then is held at 1 from 0.3 s.
 		timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
-		float provera = timeOfAnimationLeaveCurrentLevel / 0.25f;
+		float osvetljenost = timeOfAnimationLeaveCurrentLevel / 0.25f;
 
-		if (provera > 1) {
-			provera = 1;
+		if (osvetljenost > 1) {
+			osvetljenost = 1;
 		}
 
-		float alphaVrednost = provera;
+		float alphaVrednost = osvetljenost;
 
 		// This reports done only once the timer is past 0.25 s. A frame landing exactly on 0.25
 		// draws full color but still returns false, so the caller calls one more frame.
@@ -136,24 +136,24 @@ public partial class Level15 : MonoBehaviour
 
         // RGB is scaled together with alpha, so the dialog comes in from black as well as from
         // transparent.
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 		
 		// Row 0 is the title and uses zavrsniColorNaslov. Every other row uses zavrsniKolorText.
-		// The passed colors are what the rows reach when provera is 1.
-		float r = zavrsniColorNaslov.r * provera;
-		float g = zavrsniColorNaslov.g * provera;
-		float b = zavrsniColorNaslov.b * provera;
+		// The passed colors are what the rows reach when osvetljenost is 1.
+		float r = zavrsniColorNaslov.r * osvetljenost;
+		float g = zavrsniColorNaslov.g * osvetljenost;
+		float b = zavrsniColorNaslov.b * osvetljenost;
 		float a = zavrsniColorNaslov.a * alphaVrednost;
 		
 		textUMeniju[0].color = new Color(r, g, b, a);
 
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * provera;
-			g = zavrsniKolorText.g * provera;
-			b = zavrsniKolorText.b * provera;
+			r = zavrsniKolorText.r * osvetljenost;
+			g = zavrsniKolorText.g * osvetljenost;
+			b = zavrsniKolorText.b * osvetljenost;
 			a = zavrsniKolorText.a * alphaVrednost;
 			
 			textUMeniju[i].color = new Color(r, g, b, a);
@@ -167,37 +167,37 @@ public partial class Level15 : MonoBehaviour
 		bool povrativnaVrednost = false;
 
 		timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
-		// This mirrors the fade in. With 0.1 s frames, provera goes 0.6, 0.2, then is held at 0
+		// This mirrors the fade in. With 0.1 s frames, osvetljenost goes 0.6, 0.2, then is held at 0
 		// from 0.3 s.
-		float provera = 1f - (timeOfAnimationLeaveCurrentLevel / 0.25f);
+		float osvetljenost = 1f - (timeOfAnimationLeaveCurrentLevel / 0.25f);
 
-		if (provera < 0) {
-			provera = 0;
+		if (osvetljenost < 0) {
+			osvetljenost = 0;
 		}
 
-		float alphaVrednost = provera;
+		float alphaVrednost = osvetljenost;
 		
 		if (timeOfAnimationLeaveCurrentLevel > 0.25f) {
 			povrativnaVrednost = true;
 		}
 
-        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
+        leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        leaveCurrentLevelYes.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        leaveCurrentLevelNo.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
-		float r = zavrsniColorNaslov.r * provera;
-		float g = zavrsniColorNaslov.g * provera;
-		float b = zavrsniColorNaslov.b * provera;
-		float a = zavrsniColorNaslov.a * provera;
+		float r = zavrsniColorNaslov.r * osvetljenost;
+		float g = zavrsniColorNaslov.g * osvetljenost;
+		float b = zavrsniColorNaslov.b * osvetljenost;
+		float a = zavrsniColorNaslov.a * osvetljenost;
 		
 		textUMeniju[0].color = new Color(r, g, b, a);
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * provera;
-			g = zavrsniKolorText.g * provera;
-			b = zavrsniKolorText.b * provera;
-			a = zavrsniKolorText.a * provera;
+			r = zavrsniKolorText.r * osvetljenost;
+			g = zavrsniKolorText.g * osvetljenost;
+			b = zavrsniKolorText.b * osvetljenost;
+			a = zavrsniKolorText.a * osvetljenost;
 			
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}
@@ -263,12 +263,12 @@ public partial class Level15 : MonoBehaviour
 	}
 	
 	//TimesUp
-	public bool MouseOverTimesUp(GameObject xxx) 
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom) 
 	{
 		bool povrativnaVrednost = false;
 		
 		// There is only one button here, so true is returned only for try again.
-		if (timesUpTryAgain == xxx)
+		if (timesUpTryAgain == objekatPodKursorom)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			povrativnaVrednost = true;
@@ -282,12 +282,12 @@ public partial class Level15 : MonoBehaviour
 		timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeTimesUp(GameObject xxx) 
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat) 
 	{
 		// It returns 0 for any other object and 1 for try again.
 		int povrativnaVrednost = 0;
 		
-		if (timesUpTryAgain == xxx)
+		if (timesUpTryAgain == kliknutiObjekat)
 		{
 			povrativnaVrednost = 1;
 		}
@@ -305,34 +305,34 @@ public partial class Level15 : MonoBehaviour
 		bool povrativnaVrednost = false;
 
 		timeOfAnimationTimesUp += Time.deltaTime;
-		float provera = timeOfAnimationTimesUp / 0.25f;
+		float osvetljenost = timeOfAnimationTimesUp / 0.25f;
 
-		if (provera > 1) {
-			provera = 1;
+		if (osvetljenost > 1) {
+			osvetljenost = 1;
 		}
 
-		float alphaVrednost = provera;
+		float alphaVrednost = osvetljenost;
 
 		if (timeOfAnimationTimesUp > 0.25f) {
 			povrativnaVrednost = true;
 		}
 
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 		
-		float r = zavrsniColorNaslov.r * provera;
-		float g = zavrsniColorNaslov.g * provera;
-		float b = zavrsniColorNaslov.b * provera;
-		float a = zavrsniColorNaslov.a * provera;
+		float r = zavrsniColorNaslov.r * osvetljenost;
+		float g = zavrsniColorNaslov.g * osvetljenost;
+		float b = zavrsniColorNaslov.b * osvetljenost;
+		float a = zavrsniColorNaslov.a * osvetljenost;
 		
 		textUMeniju[0].color = new Color(r, g, b, a);
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * provera;
-			g = zavrsniKolorText.g * provera;
-			b = zavrsniKolorText.b * provera;
-			a = zavrsniKolorText.a * provera;
+			r = zavrsniKolorText.r * osvetljenost;
+			g = zavrsniKolorText.g * osvetljenost;
+			b = zavrsniKolorText.b * osvetljenost;
+			a = zavrsniKolorText.a * osvetljenost;
 			
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}
@@ -344,34 +344,34 @@ public partial class Level15 : MonoBehaviour
 		bool povrativnaVrednost = false;
 
 		timeOfAnimationTimesUp += Time.deltaTime;
-		float provera = 1f - (timeOfAnimationTimesUp / 0.25f);
+		float osvetljenost = 1f - (timeOfAnimationTimesUp / 0.25f);
 
-		if (provera < 0) {
-			provera = 0;
+		if (osvetljenost < 0) {
+			osvetljenost = 0;
 		}
 
-		float alphaVrednost = provera;
+		float alphaVrednost = osvetljenost;
 		
 		if (timeOfAnimationTimesUp > 0.25f) {
 			povrativnaVrednost = true;
 		}
 
-        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
+        timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
-		float r = zavrsniColorNaslov.r * provera;
-		float g = zavrsniColorNaslov.g * provera;
-		float b = zavrsniColorNaslov.b * provera;
-		float a = zavrsniColorNaslov.a * provera;
+		float r = zavrsniColorNaslov.r * osvetljenost;
+		float g = zavrsniColorNaslov.g * osvetljenost;
+		float b = zavrsniColorNaslov.b * osvetljenost;
+		float a = zavrsniColorNaslov.a * osvetljenost;
 		
 		textUMeniju[0].color = new Color(r, g, b, a);
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * provera;
-			g = zavrsniKolorText.g * provera;
-			b = zavrsniKolorText.b * provera;
-			a = zavrsniKolorText.a * provera;
+			r = zavrsniKolorText.r * osvetljenost;
+			g = zavrsniKolorText.g * osvetljenost;
+			b = zavrsniKolorText.b * osvetljenost;
+			a = zavrsniKolorText.a * osvetljenost;
 			
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}
@@ -427,11 +427,11 @@ public partial class Level15 : MonoBehaviour
 	}
 
     //LevelFinished
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool povrativnaVrednost = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             povrativnaVrednost = true;
@@ -445,11 +445,11 @@ public partial class Level15 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         int povrativnaVrednost = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
             povrativnaVrednost = 1;
         }
@@ -467,14 +467,14 @@ public partial class Level15 : MonoBehaviour
         bool povrativnaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float provera = timeOfAnimationLevelFinished / 0.25f;
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
 
-        if (provera > 1)
+        if (osvetljenost > 1)
         {
-            provera = 1;
+            osvetljenost = 1;
         }
 
-        float alphaVrednost = provera;
+        float alphaVrednost = osvetljenost;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
@@ -482,24 +482,24 @@ public partial class Level15 : MonoBehaviour
         }
 
         // Only the ghost stars fade in here. The full stars are faded only on the way out.
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        textLevelCompleted.color = new Color(provera, provera, provera, alphaVrednost);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
-        float r = zavrsniColorNaslov.r * provera;
-        float g = zavrsniColorNaslov.g * provera;
-        float b = zavrsniColorNaslov.b * provera;
+        float r = zavrsniColorNaslov.r * osvetljenost;
+        float g = zavrsniColorNaslov.g * osvetljenost;
+        float b = zavrsniColorNaslov.b * osvetljenost;
         float a = zavrsniColorNaslov.a * alphaVrednost;
 
         textUMeniju[0].color = new Color(r, g, b, a);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * provera;
-            g = zavrsniKolorText.g * provera;
-            b = zavrsniKolorText.b * provera;
+            r = zavrsniKolorText.r * osvetljenost;
+            g = zavrsniKolorText.g * osvetljenost;
+            b = zavrsniKolorText.b * osvetljenost;
             a = zavrsniKolorText.a * alphaVrednost;
 
             textUMeniju[i].color = new Color(r, g, b, a);
@@ -516,21 +516,21 @@ public partial class Level15 : MonoBehaviour
         // SetTimeOfAnimationLevelFinishedToZero before the button fade, or the button starts
         // already fully shown.
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float provera = timeOfAnimationLevelFinished / 0.25f;
+        float osvetljenost = timeOfAnimationLevelFinished / 0.25f;
 
-        if (provera > 1)
+        if (osvetljenost > 1)
         {
-            provera = 1;
+            osvetljenost = 1;
         }
 
-        float alphaVrednost = provera;
+        float alphaVrednost = osvetljenost;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             povrativnaVrednost = true;
         }
 
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
         return povrativnaVrednost;
     }
@@ -540,43 +540,43 @@ public partial class Level15 : MonoBehaviour
         bool povrativnaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
-        float provera = 1f - (timeOfAnimationLevelFinished / 0.25f);
+        float osvetljenost = 1f - (timeOfAnimationLevelFinished / 0.25f);
 
-        if (provera < 0)
+        if (osvetljenost < 0)
         {
-            provera = 0;
+            osvetljenost = 0;
         }
 
-        float alphaVrednost = provera;
+        float alphaVrednost = osvetljenost;
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
             povrativnaVrednost = true;
         }
 
-        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
+        levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica1Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica2Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica3Velika.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica1VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica2VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        zvezdica3VelikaGhost.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
         // The continue button fades out together with the rest of the dialog.
-        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(provera, provera, provera, alphaVrednost);
-        textLevelCompleted.color = new Color(provera, provera, provera, alphaVrednost);
+        levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
+        textLevelCompleted.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
-        float r = zavrsniColorNaslov.r * provera;
-        float g = zavrsniColorNaslov.g * provera;
-        float b = zavrsniColorNaslov.b * provera;
+        float r = zavrsniColorNaslov.r * osvetljenost;
+        float g = zavrsniColorNaslov.g * osvetljenost;
+        float b = zavrsniColorNaslov.b * osvetljenost;
         float a = zavrsniColorNaslov.a * alphaVrednost;
 
         textUMeniju[0].color = new Color(r, g, b, a);
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * provera;
-            g = zavrsniKolorText.g * provera;
-            b = zavrsniKolorText.b * provera;
+            r = zavrsniKolorText.r * osvetljenost;
+            g = zavrsniKolorText.g * osvetljenost;
+            b = zavrsniKolorText.b * osvetljenost;
             a = zavrsniKolorText.a * alphaVrednost;
 
             textUMeniju[i].color = new Color(r, g, b, a);
@@ -693,7 +693,7 @@ public partial class Level15 : MonoBehaviour
         indexPoslednjeIspusteneZvezdiceTime = 0;
 
         // This clears the per-frame transfer slots. The three arrays need at least 1000 entries.
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             vremeCekanjaZaPrikazPoena[i] = 0f;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

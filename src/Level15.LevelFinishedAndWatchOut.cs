@@ -12,27 +12,27 @@ public partial class Level15 : MonoBehaviour {
 		// Called every frame until it returns true; points move from the score and time counters
 		// into the level total, and each batch reaches the total only when its star would have
 		// landed.
-		bool funkcija = false;
+		bool povrativnaVrednost = false;
 
-		float speedTimeAPP = Time.deltaTime;
+		float deltaTime = Time.deltaTime;
 
 		//time
 
-		int vremeZaPrebacitiUScore = (int) (4000f * speedTimeAPP);
+		int brojPoenaUFrejmu = (int) (4000f * deltaTime);
 
 		// Clamping to what is left keeps the score counter from going negative on a long frame; a
 		// frame worth more than the remainder moves only the remainder.
-		if (vremeZaPrebacitiUScore > brojPoenaKojiSePrikazujuUScore){ vremeZaPrebacitiUScore = brojPoenaKojiSePrikazujuUScore; }
+		if (brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore){ brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore; }
 
-		brojPoenaKojiSePrikazujuUScore -= vremeZaPrebacitiUScore;
-		ukupanPrebaceniBrojPoena += vremeZaPrebacitiUScore;
+		brojPoenaKojiSePrikazujuUScore -= brojPoenaUFrejmu;
+		ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
 
-		if (vremeZaPrebacitiUScore > 0){
+		if (brojPoenaUFrejmu > 0){
 
 			// Each batch waits one full star flight before being added to the total, so the total
 			// rises as stars arrive rather than as they leave.
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + speedTimeAPP;
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = vremeZaPrebacitiUScore;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			// indexZaCekanje only grows here and below, and the waiting loops scan a fixed 1000
 			// slots, so a single results screen can queue at most 1000 batches.
@@ -44,26 +44,26 @@ public partial class Level15 : MonoBehaviour {
 			//for relaxed mode
 			if (currentPlayerTimedRelaxedMode == 0){
 
-				vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + speedTimeAPP;
+				vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 
 			
 				// Time drains at 400 units per second, ten times slower than the score, and each
 				// unit is worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-				int poenaSaVremena = (int) (400f * speedTimeAPP);
+				int brojSekundiUFrejmu = (int) (400f * deltaTime);
 
-				if (poenaSaVremena > vremeKojeSePrikazujeUTime){ poenaSaVremena = vremeKojeSePrikazujeUTime; }
+				if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime){ brojSekundiUFrejmu = vremeKojeSePrikazujeUTime; }
 
-				vremeKojeSePrikazujeUTime -= poenaSaVremena;
+				vremeKojeSePrikazujeUTime -= brojSekundiUFrejmu;
 
 				// A chunk that moves no time sets no batch and adds nothing to the total, though
 				// its wait time above has already been written into the slot.
-				if (poenaSaVremena > 0){
+				if (brojSekundiUFrejmu > 0){
 
-					int transformedPoenaSaVremena = poenaSaVremena * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+					int brojPoenaIzVremena = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
 
-					ukupanPrebaceniBrojPoena += transformedPoenaSaVremena;
+					ukupanPrebaceniBrojPoena += brojPoenaIzVremena;
 
-					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = transformedPoenaSaVremena;
+					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaIzVremena;
 					uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 					indexZaCekanje++;
 
@@ -76,10 +76,10 @@ public partial class Level15 : MonoBehaviour {
 
 		// Counts down every queued batch; one that runs out adds its points to the level total and
 		// frees its flag.
-		for (int i = 0; i < 1000; i++){
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++){
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i] == true){
 
-				vremeCekanjaZaPrikazPoena[i] -= speedTimeAPP;
+				vremeCekanjaZaPrikazPoena[i] -= deltaTime;
 
 				if (vremeCekanjaZaPrikazPoena[i] < 0.0f){
 
@@ -93,7 +93,7 @@ public partial class Level15 : MonoBehaviour {
 		}
 
 
-		preostaloVremeDoIzpustanjaSledeceZvezdiceTime -= speedTimeAPP;
+		preostaloVremeDoIzpustanjaSledeceZvezdiceTime -= deltaTime;
 
 		if (brojPoenaKojiSePrikazujuUScore > 0){
 
@@ -110,13 +110,13 @@ public partial class Level15 : MonoBehaviour {
 				// The landing spot follows the points moved so far: up to 1000 goes to the first
 				// big star, up to BROJ_POENA_DVE_ZVEZDICE to the centre, and beyond that to the
 				// third star.
-				if (ukupanPrebaceniBrojPoena <= 1000){
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA){
 
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;			
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40f;
 				}
 
-				if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
+				if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
 
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0f;
@@ -145,13 +145,13 @@ public partial class Level15 : MonoBehaviour {
 					animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
 					zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
 
-					if (ukupanPrebaceniBrojPoena <= 1000){
+					if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA){
 
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;			
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40f;
 					}
 					
-					if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
+					if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE){
 						
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0f;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0f;
@@ -175,7 +175,7 @@ public partial class Level15 : MonoBehaviour {
 		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++){
 			if (animacijaUTokuScoreLevelCompleted[i] == true){
 
-				timeOfAnimationZvezdicaIzScore[i] += speedTimeAPP;
+				timeOfAnimationZvezdicaIzScore[i] += deltaTime;
 
 				if (timeOfAnimationZvezdicaIzScore[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME){
 					animacijaUTokuScoreLevelCompleted[i] = false;
@@ -211,7 +211,7 @@ public partial class Level15 : MonoBehaviour {
 		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++){
 			if (animacijaUTokuTimeLevelCompleted[i] == true){
 				
-				timeOfAnimationZvezdicaIzTime[i] += speedTimeAPP;
+				timeOfAnimationZvezdicaIzTime[i] += deltaTime;
 				
 				if (timeOfAnimationZvezdicaIzTime[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME){
 					animacijaUTokuTimeLevelCompleted[i] = false;
@@ -241,7 +241,7 @@ public partial class Level15 : MonoBehaviour {
 
 
 		//prva velika zvezdica title
-		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= 1000 && !animiranjeZvezdice1UToku){
+		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && !animiranjeZvezdice1UToku){
 
 			// brojZvezdica is set when a star starts, not when it finishes, so it already holds
 			// the new count during the pop-in.
@@ -254,7 +254,7 @@ public partial class Level15 : MonoBehaviour {
 			animiranjeZvezdice1UToku = true;
 		}
 		if (!postavljenaZvezdica1 && animiranjeZvezdice1UToku){
-			timeOfAnimationZvezdica1 += speedTimeAPP;
+			timeOfAnimationZvezdica1 += deltaTime;
 
 			// Over 0.5 s the star grows from 0 to UVECANJE_ZVEZDICE123 while alpha goes from 0.5
 			// to 1; at 0.25 s it is at half size and alpha 0.75.
@@ -292,7 +292,7 @@ public partial class Level15 : MonoBehaviour {
 			animiranjeZvezdice2UToku = true;
 		}
 		if (!postavljenaZvezdica2 && animiranjeZvezdice2UToku){
-			timeOfAnimationZvezdica2 += speedTimeAPP;
+			timeOfAnimationZvezdica2 += deltaTime;
 			
 			if (timeOfAnimationZvezdica2 <= 0.5f){
 				sizeZvezdice2 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica2 / 0.5f;
@@ -329,7 +329,7 @@ public partial class Level15 : MonoBehaviour {
 			animiranjeZvezdice3UToku = true;
 		}
 		if (!postavljenaZvezdica3 && animiranjeZvezdice3UToku){
-			timeOfAnimationZvezdica3 += speedTimeAPP;
+			timeOfAnimationZvezdica3 += deltaTime;
 			
 			if (timeOfAnimationZvezdica3 <= 0.5f){
 				sizeZvezdice3 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica3 / 0.5f;
@@ -373,7 +373,7 @@ public partial class Level15 : MonoBehaviour {
 
 		//cekanje za prikaz poena
 		cekamoPrikazPoena = false;
-		for (int i = 0; i < 1000; i++){
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++){
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i] == true){
 				cekamoPrikazPoena = true;
 			}
@@ -388,17 +388,17 @@ public partial class Level15 : MonoBehaviour {
 		// The time counter is split with UKUPAN_BROJ_PREDMETA and then UKUPAN_BROJ_REDOVA_U_MENIJU
 		// to get the four digits of the "Time:" label; the text is built from exactly these two
 		// divisions.
-		int brojPredmeta = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int preostalaVremenaZaObradu = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
 		
-		int jedinice_minuti = preostalaVremenaZaObradu % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int desetice_minuti = preostalaVremenaZaObradu / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int deseticeSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		
-		int jedinice_sekundi = brojPredmeta % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int desetice_sekundi = brojPredmeta / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
 
-		textTime.text = "Time:   " + System.Convert.ToString(desetice_sekundi) + System.Convert.ToString(jedinice_sekundi) + ":" + System.Convert.ToString(desetice_minuti) + System.Convert.ToString(jedinice_minuti);
+		textTime.text = "Time:   " + System.Convert.ToString(deseticeMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(deseticeSekundi) + System.Convert.ToString(jediniceSekundi);
 
 		
 		// True only when no star is flying, no batch is still waiting and no big star is growing;
@@ -406,7 +406,7 @@ public partial class Level15 : MonoBehaviour {
 		if (animiranjeUTokuIzScore == false && animiranjeUTokuIzTime == false && cekamoPrikazPoena == false &&
 		    animiranjeZvezdice1UToku == false && animiranjeZvezdice2UToku == false && animiranjeZvezdice3UToku == false){
 
-			funkcija = true;
+			povrativnaVrednost = true;
 
 			currentPlayerBrojPoena = brojPoenaIgracaLevelCompleted;
 			currentPlayerOsvojenBrojZvezdica = brojZvezdica;
@@ -414,12 +414,12 @@ public partial class Level15 : MonoBehaviour {
 		}
 		else{
 
-			funkcija = false;
+			povrativnaVrednost = false;
 			
 		}
 	
 		
-		return funkcija;
+		return povrativnaVrednost;
 	}
 
 	/// <summary>
@@ -465,18 +465,18 @@ public partial class Level15 : MonoBehaviour {
 	///////////////// Level Watch_Out ///////////////////
 	///////////////// Level Watch_Out ///////////////////
 	
-	public bool MouseOverWatchOut(GameObject xxx){
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom){
 		
-		bool funkcija = false;
+		bool povrativnaVrednost = false;
 		
 		// Shows the second sprite of mustraWatchOutOK while the pointer is over the OK button;
 		// MouseNotOverWatchOut puts back the first.
-		if (watchOutOK == xxx){
+		if (watchOutOK == objekatPodKursorom){
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-			funkcija = true;
+			povrativnaVrednost = true;
 		}
 		
-		return funkcija;
+		return povrativnaVrednost;
 	}
 	
 	public void MouseNotOverWatchOut(){
@@ -488,15 +488,15 @@ public partial class Level15 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 only when the pressed object is the OK button, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat){
 		
-		int funkcija = 0;
+		int povrativnaVrednost = 0;
 		
-		if (watchOutOK == xxx){
-			funkcija = 1;
+		if (watchOutOK == kliknutiObjekat){
+			povrativnaVrednost = 1;
 		}
 		
-		return funkcija;
+		return povrativnaVrednost;
 	}
 
 	public void SetTimeOfAnimationWatchOutToZero(){
@@ -517,7 +517,7 @@ public partial class Level15 : MonoBehaviour {
 	/// </summary>
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
 		
-		bool funkcija = false;
+		bool povrativnaVrednost = false;
 		
 		timeOfAnimationWatchOut += Time.deltaTime;
 		timeOfAnimationStrelica += Time.deltaTime;
@@ -528,24 +528,24 @@ public partial class Level15 : MonoBehaviour {
 		if (alfaVal > 1.0f) { alfaVal = 1.0f; }
 		
 		
-		float alfaPomocnaFunkcija = alfaVal;
+		float alphaVrednost = alfaVal;
 		
 		if (timeOfAnimationWatchOut > 0.25f){
-			funkcija = true;
+			povrativnaVrednost = true;
 		}
 		
 		// The RGB and the alpha both follow the fade value, so the panel comes up out of black as
 		// well as out of transparency.
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
 
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
 
 			
 		trenutnaPozicijaXWatchOutStrelica = 697f;
 		// The arrow bobs 20 units up and down around WATCH_OUT_STRELICA_KOORDINATA_Y, one full
 		// swing about every 0.63 s.
-		trenutnaPozicijaYWatchOutStrelica = (float) (WATCH_OUT_STRELICA_KOORDINATA_Y + 20f*Mathf.Sin(10f*timeOfAnimationStrelica));
+		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f*Mathf.Sin(10f*timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, (float) 1.0);
 
 
@@ -553,7 +553,7 @@ public partial class Level15 : MonoBehaviour {
 		float vr = zavrsniColorNaslov.r * alfaVal;
 		float vg = zavrsniColorNaslov.g * alfaVal;
 		float vb = zavrsniColorNaslov.b * alfaVal;
-		float va = zavrsniColorNaslov.a * alfaPomocnaFunkcija;
+		float va = zavrsniColorNaslov.a * alphaVrednost;
 		// Row 0 is the title and takes the title colour; the other rows take the body text colour,
 		// each scaled by the fade value.
 		textUMeniju[0].color = new Color(vr,vg,vb,va);
@@ -562,17 +562,17 @@ public partial class Level15 : MonoBehaviour {
 			vr = zavrsniKolorText.r * alfaVal;
 			vg = zavrsniKolorText.g * alfaVal;
 			vb = zavrsniKolorText.b * alfaVal;
-			va = zavrsniKolorText.a * alfaPomocnaFunkcija;
+			va = zavrsniKolorText.a * alphaVrednost;
 			textUMeniju[i].color = new Color(vr,vg,vb,va);
 		}
 
-		return funkcija;
+		return povrativnaVrednost;
 		
 	}
 	
 	public bool LevelFadeOutWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText){
 		
-		bool funkcija = false;
+		bool povrativnaVrednost = false;
 		
 		timeOfAnimationWatchOut += Time.deltaTime;
 		timeOfAnimationStrelica += Time.deltaTime;
@@ -584,21 +584,21 @@ public partial class Level15 : MonoBehaviour {
 		if (alfaVal < 0.0f) { alfaVal = 0.0f; }
 		
 		
-		float alfaPomocnaFunkcija = alfaVal;
+		float alphaVrednost = alfaVal;
 		
 		if (timeOfAnimationWatchOut > 0.25f){
-			funkcija = true;
+			povrativnaVrednost = true;
 		}
 		
 
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
 
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
 		
 		
 		trenutnaPozicijaXWatchOutStrelica = 697f;
-		trenutnaPozicijaYWatchOutStrelica = (float) (WATCH_OUT_STRELICA_KOORDINATA_Y + 20f*Mathf.Sin(10f*timeOfAnimationStrelica));
+		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f*Mathf.Sin(10f*timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, (float) 1.0);
 		
 		
@@ -606,18 +606,18 @@ public partial class Level15 : MonoBehaviour {
 		float vr = zavrsniColorNaslov.r * alfaVal;
 		float vg = zavrsniColorNaslov.g * alfaVal;
 		float vb = zavrsniColorNaslov.b * alfaVal;
-		float va = zavrsniColorNaslov.a * alfaPomocnaFunkcija;
+		float va = zavrsniColorNaslov.a * alphaVrednost;
 		textUMeniju[0].color = new Color(vr,vg,vb,va);
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 			vr = zavrsniKolorText.r * alfaVal;
 			vg = zavrsniKolorText.g * alfaVal;
 			vb = zavrsniKolorText.b * alfaVal;
-			va = zavrsniKolorText.a * alfaPomocnaFunkcija;
+			va = zavrsniKolorText.a * alphaVrednost;
 			textUMeniju[i].color = new Color(vr,vg,vb,va);
 		}
 		
-		return funkcija;
+		return povrativnaVrednost;
 		
 	}
 	
@@ -696,7 +696,7 @@ public partial class Level15 : MonoBehaviour {
 		timeOfAnimationStrelica += Time.deltaTime;
 
 		trenutnaPozicijaXWatchOutStrelica = 697f;
-		trenutnaPozicijaYWatchOutStrelica = (float) (WATCH_OUT_STRELICA_KOORDINATA_Y + 20f*Mathf.Sin(10f*timeOfAnimationStrelica));
+		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f*Mathf.Sin(10f*timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, (float) 1.0);
 		
 	}
@@ -714,16 +714,16 @@ public partial class Level15 : MonoBehaviour {
 	///////////////// LevelRelaxedMode ///////////////////
 	///////////////// LevelRelaxedMode ///////////////////
 	
-	public bool MouseOverRelaxedMode(GameObject xxx){
+	public bool MouseOverRelaxedMode(GameObject objekatPodKursorom){
 		
-		bool funkcija = false;
+		bool povrativnaVrednost = false;
 		
-		if (relaxedModeOK == xxx){
+		if (relaxedModeOK == objekatPodKursorom){
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-			funkcija = true;
+			povrativnaVrednost = true;
 		}
 		
-		return funkcija;
+		return povrativnaVrednost;
 	}
 	
 	public void MouseNotOverRelaxedMode(){
@@ -732,15 +732,15 @@ public partial class Level15 : MonoBehaviour {
 		
 	}
 	
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx){
+	public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat){
 		
-		int funkcija = 0;
+		int povrativnaVrednost = 0;
 		
-		if (relaxedModeOK == xxx){
-			funkcija = 1;
+		if (relaxedModeOK == kliknutiObjekat){
+			povrativnaVrednost = 1;
 		}
 		
-		return funkcija;
+		return povrativnaVrednost;
 	}
 	
 	public void SetTimeOfAnimationRelaxedModeToZero(){
@@ -752,7 +752,7 @@ public partial class Level15 : MonoBehaviour {
 
 	public bool LevelFadeInRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText){
 		
-		bool funkcija = false;
+		bool povrativnaVrednost = false;
 		
 		timeOfAnimationRelaxedMode += Time.deltaTime;
 
@@ -762,21 +762,21 @@ public partial class Level15 : MonoBehaviour {
 		if (alfaVal > 1.0f) { alfaVal = 1.0f; }
 		
 		
-		float alfaPomocnaFunkcija = alfaVal;
+		float alphaVrednost = alfaVal;
 		
 		if (timeOfAnimationRelaxedMode > 0.25f){
-			funkcija = true;
+			povrativnaVrednost = true;
 		}
 		
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
 
 		// Every Image under slikaZaLevelTimedRelaxedMode is looked up again each frame, so images
 		// added at runtime fade in too.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 		
 		foreach (Image o in images){
-			o.color = new Color(alfaVal, alfaVal, alfaVal, alfaPomocnaFunkcija);
+			o.color = new Color(alfaVal, alfaVal, alfaVal, alphaVrednost);
 		}
 
 
@@ -787,18 +787,18 @@ public partial class Level15 : MonoBehaviour {
 		float vr = zavrsniColorNaslov.r * alfaVal;
 		float vg = zavrsniColorNaslov.g * alfaVal;
 		float vb = zavrsniColorNaslov.b * alfaVal;
-		float va = zavrsniColorNaslov.a * alfaPomocnaFunkcija;
+		float va = zavrsniColorNaslov.a * alphaVrednost;
 		textUMeniju[0].color = new Color(vr,vg,vb,va);
 		
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++){
 			vr = zavrsniKolorText.r * alfaVal;
 			vg = zavrsniKolorText.g * alfaVal;
 			vb = zavrsniKolorText.b * alfaVal;
-			va = zavrsniKolorText.a * alfaPomocnaFunkcija;
+			va = zavrsniKolorText.a * alphaVrednost;
 			textUMeniju[i].color = new Color(vr,vg,vb,va);
 		}
 		
-		return funkcija;
+		return povrativnaVrednost;
 		
 	}
 }

@@ -164,9 +164,9 @@ public partial class Level15 : MonoBehaviour
 	private bool[ ] animacijaUTokuTimeLevelCompleted = new bool[ 70 ];
 	
 	//**************************** za precizno padanje jedinog poena ************************************
-	private int[ ] brojPoenaKojiPrebacujemoUFrame = new int[ 1000 ];
-	private bool[ ] uTokuVremeZaCekanjeZaPrikazPoena = new bool[ 1000 ];
-	private float[ ] vremeCekanjaZaPrikazPoena = new float[ 1000 ]; 
+	private int[ ] brojPoenaKojiPrebacujemoUFrame = new int[ MAX_BROJ_FREJMOVA_ZA_CEKANJE ];
+	private bool[ ] uTokuVremeZaCekanjeZaPrikazPoena = new bool[ MAX_BROJ_FREJMOVA_ZA_CEKANJE ];
+	private float[ ] vremeCekanjaZaPrikazPoena = new float[ MAX_BROJ_FREJMOVA_ZA_CEKANJE ]; 
 	
 	private GameObject[ ] predmeti = new GameObject[ 60 ];
 	private GameObject[ ] zvezdicaZaHint = new GameObject[ 60 ];

@@ -491,15 +491,15 @@ public partial class Level16 : MonoBehaviour
                 int rnd = Random.Range(0, UKUPAN_BROJ_PREDMETA);
                 // This flag stays true when rnd is not in the list yet. It is set to false on a
                 // repeat, and the repeated draw is then dropped.
-                bool daLiPredmetVecIzaberan = true;
+                bool daLiJePredmetNov = true;
                 for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
                 {
                     if (redosledDobijanjaNasumicnihPredmeta[j] == rnd)
                     {
-                        daLiPredmetVecIzaberan = false;
+                        daLiJePredmetNov = false;
                     }
                 }
-                if (daLiPredmetVecIzaberan == true)
+                if (daLiJePredmetNov == true)
                 {
                     redosledDobijanjaNasumicnihPredmeta[brojac] = rnd;
                     brojac++;
@@ -738,7 +738,7 @@ public partial class Level16 : MonoBehaviour
     /// returns true when the pointer is over a wanted, unfound item, the menu or zoom button, or a
     /// charged hint button.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
         int uvecaj = 0;
         if (zumiranjeUkljuceno)
@@ -748,32 +748,32 @@ public partial class Level16 : MonoBehaviour
             uvecaj = 2;
         }
 
-        bool bVrednostDaLiJeKliknuto = false;
+        bool bVrednostDaLiJeMisIznad = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Found items and items that are not wanted do not count, so hovering them returns
             // false.
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
-                bVrednostDaLiJeKliknuto = true;
+                bVrednostDaLiJeMisIznad = true;
             }
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + uvecaj].GetComponent<SpriteRenderer>().sprite;
-            bVrednostDaLiJeKliknuto = true;
+            bVrednostDaLiJeMisIznad = true;
         }
-        if (zoomIn == xxx)
+        if (zoomIn == objekatPodKursorom)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + uvecaj].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            bVrednostDaLiJeKliknuto = true;
+            bVrednostDaLiJeMisIznad = true;
         }
-        if (hintHint == xxx)
+        if (hintHint == objekatPodKursorom)
         {
             // If the room has no hint, hovering the hint button changes no sprite and returns
             // false.
@@ -784,13 +784,13 @@ public partial class Level16 : MonoBehaviour
                 if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
                 {
                     hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-                    bVrednostDaLiJeKliknuto = true;
+                    bVrednostDaLiJeMisIznad = true;
                 }
                 backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
                 zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + uvecaj].GetComponent<SpriteRenderer>().sprite;
             }
         }
-        return (bVrednostDaLiJeKliknuto);
+        return (bVrednostDaLiJeMisIznad);
     }
 
 

@@ -7,15 +7,15 @@ public partial class Level16 : MonoBehaviour
     {
         // Zoom sprites come in pairs: 0 and 1 are normal and hover while zoom is off, and 2 and 3
         // are the same while zoom is on.
-        int indexForTheMenu = 0;
+        int indexZaZoomIn = 0;
         
         if (zumiranjeUkljuceno)
         {
-            indexForTheMenu = 2;
+            indexZaZoomIn = 2;
         }
         
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexForTheMenu].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZaZoomIn].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
@@ -25,19 +25,19 @@ public partial class Level16 : MonoBehaviour
 	/// Shows the hover sprite (even index + 1) when the pointer is over the zoom button, and resets
 	/// the other buttons. The method returns true only in that case.
 	/// </summary>
-	public bool MouseOverZoomIn(GameObject xxx)
+	public bool MouseOverZoomIn(GameObject objekatPodKursorom)
 	{
-        int indexForTheMenu = 0;
+        int indexZaZoomIn = 0;
 
         if (zumiranjeUkljuceno)
         {
-            indexForTheMenu = 2;
+            indexZaZoomIn = 2;
         }
 
         bool _mouseOverZoomIn = false;
-		if (zoomIn == xxx)
+		if (zoomIn == objekatPodKursorom)
 		{
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexForTheMenu + 1].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZaZoomIn + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 			_mouseOverZoomIn = true;
@@ -47,15 +47,15 @@ public partial class Level16 : MonoBehaviour
 
     public void MouseNotOverZoomIn()
     {
-        int indexForTheMenu = 0;
+        int indexZaZoomIn = 0;
 
         if (zumiranjeUkljuceno)
         {
-            indexForTheMenu = 2;
+            indexZaZoomIn = 2;
         }
         
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexForTheMenu].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZaZoomIn].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
@@ -64,24 +64,24 @@ public partial class Level16 : MonoBehaviour
     /// 102 for zoom. A matching item that is sought and not yet found overrides these codes with
     /// its own index.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
 	{
 		int index = -10;
 		//--------------------------------------------------------------------------------
 		// PRITISAK NA HINT, BACK TO MAIN MENU, ZOOM IN
 		//--------------------------------------------------------------------------------
-		if ((hintHint == xxx) && (DaLiPostojiHintUProstoriji())) 
+		if ((hintHint == kliknutiObjekat) && (DaLiPostojiHintUProstoriji())) 
 			index = 101;
-		if (backToMainMenu == xxx) 
+		if (backToMainMenu == kliknutiObjekat) 
 			index = 109;
-		if (zoomIn == xxx) 
+		if (zoomIn == kliknutiObjekat) 
 			index = 102;
 		//--------------------------------------------------------------------------------
 		// PROVERA DA LI JE KLIKNUTO NA OBJEKAT KOJI SE TRAZI I KOJI NIJE PRETHODNO NADJEN
 		//--------------------------------------------------------------------------------
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if ((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+			if ((predmeti[i] == kliknutiObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
 			{
 				index = i;
 			}
@@ -92,7 +92,7 @@ public partial class Level16 : MonoBehaviour
 
 	/// <summary>
 	/// Marks item i found and starts its grow phase. Expects item i to be one that is being sought,
-	/// as PritisnutoDugme guarantees; otherwise brojNadjenih points at the previous sought entry,
+	/// as PritisnutoDugme guarantees; otherwise redniBrojPredmeta points at the previous sought entry,
 	/// or at -1 when none precedes it.
 	/// </summary>
 	public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
@@ -101,23 +101,23 @@ public partial class Level16 : MonoBehaviour
 		// Dati predmet se oznaci kao nadjen
 		currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
 		// Za dati predmet se odredi njegov redni broj medju predmetima koji se traze
-		int brojNadjenih = -1;
-		// Counts the sought items among 0..i, so brojNadjenih is i's 0-based slot in the on-screen
+		int redniBrojPredmeta = -1;
+		// Counts the sought items among 0..i, so redniBrojPredmeta is i's 0-based slot in the on-screen
 		// list. With sought flags [1,0,1,1] and i = 3 it gives 2.
 		for (int j = 0; j <= i; j++)
 		{
 			if (currentPlayerDaLiSeTraziDatiPredmet[j] == 1)
-				brojNadjenih++;
+				redniBrojPredmeta++;
 		}
 		// Promeni se boja prikaza datog predmeta na text-u na uspesno nadjen
 		if (cheatMode)
 		{
-			ispisPredmeta[brojNadjenih].color = new Color(1.0F, 0.0F, 0.0F, 1.0F);
+			ispisPredmeta[redniBrojPredmeta].color = new Color(1.0F, 0.0F, 0.0F, 1.0F);
 			krugZaVaranje[i].SetActive(false);
 		}
 		else
 		{
-			ispisPredmeta[brojNadjenih].color = new Color(0.0F, 0.0F, 0.0F, 0.0F);
+			ispisPredmeta[redniBrojPredmeta].color = new Color(0.0F, 0.0F, 0.0F, 0.0F);
 		}
 		// Postavi animaciju pronalaska na true
 		animiranjeNadjenogPredmeta = true;
@@ -342,7 +342,7 @@ public partial class Level16 : MonoBehaviour
     public void AnimirajZvezdicePoena()
     {
         // Scans all 3000 star slots, so every star array must hold at least 3000 entries.
-        for (int i = 0; i < 3000; i++)
+        for (int i = 0; i < MAX_ZVEZDICA_POEN; i++)
         {
             if (animacijaUTokuZvezdicaPoen[i] == true)
             {
@@ -373,7 +373,7 @@ public partial class Level16 : MonoBehaviour
         }
         //--------------------------------------------------------------------------------
         animiranjeZvezdicaPoen = false;
-        for (int i = 0; i < 3000; i++)
+        for (int i = 0; i < MAX_ZVEZDICA_POEN; i++)
         {
             if (animacijaUTokuZvezdicaPoen[i] == true)
                 animiranjeZvezdicaPoen = true;
@@ -409,7 +409,7 @@ public partial class Level16 : MonoBehaviour
 
         // Zvezdica poen:
         animiranjeZvezdicaPoen = false;
-        for (int i = 0; i < 3000; i++)
+        for (int i = 0; i < MAX_ZVEZDICA_POEN; i++)
         {
             timeOfAnimationZvezdicaPoen[i] = 0.0F;
             animacijaUTokuZvezdicaPoen[i] = false;
@@ -464,9 +464,9 @@ public partial class Level16 : MonoBehaviour
                 // and falls back near 1; since 3.14 is just short of π, the final snap to 40 sets
                 // the exact size.
                 float scaleScore = 1.0F + 0.5F * Mathf.Sin(3.14F * timeOfAnimationScore / 0.5F);
-                // The font size is the pulse factor times WATCH_OUT_TRECI_RED_KOORDINATA_Y,
+                // The font size is the pulse factor times SCORE_VELICINA_FONTA,
                 // truncated to an int.
-                textScore.fontSize = (int)(scaleScore * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(scaleScore * SCORE_VELICINA_FONTA);
             }
         }
     }
@@ -488,11 +488,11 @@ public partial class Level16 : MonoBehaviour
                 // The four displayed values come from the quotient and remainder by
                 // UKUPAN_BROJ_PREDMETA, each split again by UKUPAN_BROJ_REDOVA_U_MENIJU. Each
                 // value is concatenated as it stands, with no padding.
-                int hr = (currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA) / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int mn = (currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA) % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int sc = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA) % UKUPAN_BROJ_REDOVA_U_MENIJU;
-                int sc1 = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA) / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                textTime.text = "Time:   " + System.Convert.ToString(hr) + System.Convert.ToString(mn) + ":" + System.Convert.ToString(sc1) + System.Convert.ToString(sc);
+                int desetineMinuta = (currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA) / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jediniceMinuta = (currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA) % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int jediniceSekundi = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA) % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                int desetineSekundi = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA) / UKUPAN_BROJ_REDOVA_U_MENIJU;
+                textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
             }
         }
     }
@@ -650,7 +650,7 @@ public partial class Level16 : MonoBehaviour
         }
 
         // The fill is the charged fraction, so halfway through the charge time it shows 0.5.
-        float pronalazakResenja = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
-        buttonZaHint.image.fillAmount = pronalazakResenja;
+        float vremeUProcentima = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
+        buttonZaHint.image.fillAmount = vremeUProcentima;
     }
 }

@@ -32,12 +32,12 @@ public partial class Level16 : MonoBehaviour
 						// Y aims 50 units below the target. Phase 2 starts its orbit at angle 0,
 						// where cos gives -50, so it continues from the same point.
 						this.trenutnaPozicijaYZvezdiceZaHint [i] = this.pocetnaPozicijaYHint + (this.krajnjaPozicijaYHint - this.pocetnaPozicijaYHint - 50.0f) * ((this.timeOfAnimationHint1 [i] - i * KASNJENJE_ZVEZDICE) / 2.0f) + vrednostZumiranja * 50 * Mathf.Sin (3 * 2 * 3.141592f * (this.timeOfAnimationHint1 [i] - i * KASNJENJE_ZVEZDICE) / 2.0f);
-						float fr = this.alphaZvezdiceZaHint [i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs (0.3f * Mathf.Cos (5 * this.timeOfAnimationHint1 [i] + i * KASNJENJE_ZVEZDICE)));
+						float alpha = this.alphaZvezdiceZaHint [i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs (0.3f * Mathf.Cos (5 * this.timeOfAnimationHint1 [i] + i * KASNJENJE_ZVEZDICE)));
 						zvezdicaZaHint [i].SetActive (true);
 						zvezdicaZaHint [i].transform.localPosition = new Vector3 (trenutnaPozicijaXZvezdiceZaHint [i], trenutnaPozicijaYZvezdiceZaHint [i], 0);
 						zvezdicaZaHint [i].transform.localScale = new Vector3 (vrednostZumiranja * this.sizeZvezdiceZaHint [i], vrednostZumiranja * this.sizeZvezdiceZaHint [i], 0);
 						zvezdicaZaHint [i].transform.localEulerAngles = new Vector3 (0, 0, -BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
-						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, fr);
+						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alpha);
 					}
 					this.timeOfAnimationHint1 [i] += Time.deltaTime;
 					if (this.timeOfAnimationHint1 [i] > (2.0f + i * KASNJENJE_ZVEZDICE)) {
@@ -58,12 +58,12 @@ public partial class Level16 : MonoBehaviour
 					// its timer passes 5 s.
 					this.trenutnaPozicijaXZvezdiceZaHint [i] = this.krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin (2.0f * this.timeOfAnimationHint2 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					this.trenutnaPozicijaYZvezdiceZaHint [i] = this.krajnjaPozicijaYHint- vrednostZumiranja * 50 * Mathf.Cos (2.0f * this.timeOfAnimationHint2 [i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					float fr = this.alphaZvezdiceZaHint [i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs (0.3f * Mathf.Cos (5 * this.timeOfAnimationHint1 [i] + i * KASNJENJE_ZVEZDICE)));
+					float alpha = this.alphaZvezdiceZaHint [i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs (0.3f * Mathf.Cos (5 * this.timeOfAnimationHint1 [i] + i * KASNJENJE_ZVEZDICE)));
 					zvezdicaZaHint [i].SetActive (true);
 					zvezdicaZaHint [i].transform.localPosition = new Vector3 (trenutnaPozicijaXZvezdiceZaHint [i], trenutnaPozicijaYZvezdiceZaHint [i], 0);
 					zvezdicaZaHint [i].transform.localScale = new Vector3 (vrednostZumiranja * this.sizeZvezdiceZaHint [i], vrednostZumiranja * this.sizeZvezdiceZaHint [i], 0);
 					zvezdicaZaHint [i].transform.localEulerAngles = new Vector3 (0, 0, -BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
-					zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, fr);
+					zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alpha);
 					this.timeOfAnimationHint2 [i] += Time.deltaTime;
 					if (this.timeOfAnimationHint2 [i] > 5.0f) {
 						this.animacija2HintUToku [i] = false;
@@ -80,14 +80,14 @@ public partial class Level16 : MonoBehaviour
 					this.trenutnaPozicijaYZvezdiceZaHint [i] = this.krajnjaPozicijaYHint- vrednostZumiranja * 50 * Mathf.Cos (2.0f * this.timeOfAnimationHint3  [i]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// The fade starts at 5 s and drops alpha by 1 over the next 2 s. It is clamped
 					// at 0 below.
-					float fr = this.alphaZvezdiceZaHint [i] - ((this.timeOfAnimationHint3 [i]-5.0f)/2.0f);
-					if (fr <= 0.0f) {
-						fr = 0.0f;
+					float alpha = this.alphaZvezdiceZaHint [i] - ((this.timeOfAnimationHint3 [i]-5.0f)/2.0f);
+					if (alpha <= 0.0f) {
+						alpha = 0.0f;
 					}
 					zvezdicaZaHint [i].transform.localPosition = new Vector3 (trenutnaPozicijaXZvezdiceZaHint [i], trenutnaPozicijaYZvezdiceZaHint [i], 0);
 					zvezdicaZaHint [i].transform.localScale = new Vector3 (vrednostZumiranja * this.sizeZvezdiceZaHint [i], vrednostZumiranja * this.sizeZvezdiceZaHint [i], 0);
 					zvezdicaZaHint [i].transform.localEulerAngles = new Vector3 (0, 0, -BRZINA_OKRETANJA_ZVEZDICE * this.timeOfAnimationHintTotal);
-					zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, fr);
+					zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alpha);
 					this.timeOfAnimationHint3 [i] += Time.deltaTime;
 					// At 7 s the star is hidden and leaves all phases.
 					if (this.timeOfAnimationHint3 [i] >= 7.0f) {
@@ -157,11 +157,11 @@ public partial class Level16 : MonoBehaviour
 			}
 			// The upper bound is exclusive, and the count is at least 1 because of the check
 			// above. So the index always picks one of the collected items.
-			int neslucajnaPromenljiva = UnityEngine.Random.Range (0, brojDatihPredmetaZaTrazenje);
+			int slucajniIndeks = UnityEngine.Random.Range (0, brojDatihPredmetaZaTrazenje);
 			// ne brisati uvek koristiti random
-			this.krajnjaPozicijaXHint = this.aktuelnaPozicijaXPredmeta [datiPredmeti [neslucajnaPromenljiva]];
-			this.krajnjaPozicijaYHint = this.aktuelnaPozicijaYPredmeta [datiPredmeti [neslucajnaPromenljiva]];
-			this.redniBrojPredmetaNaKojiPokazujeHint = datiPredmeti [neslucajnaPromenljiva];
+			this.krajnjaPozicijaXHint = this.aktuelnaPozicijaXPredmeta [datiPredmeti [slucajniIndeks]];
+			this.krajnjaPozicijaYHint = this.aktuelnaPozicijaYPredmeta [datiPredmeti [slucajniIndeks]];
+			this.redniBrojPredmetaNaKojiPokazujeHint = datiPredmeti [slucajniIndeks];
 			for (i = 0; i < 8; i++) {
 				this.trenutnaPozicijaXZvezdiceZaHint [i] = this.pocetnaPozicijaXHint;
 				this.trenutnaPozicijaYZvezdiceZaHint [i] = this.pocetnaPozicijaYHint;
@@ -261,19 +261,19 @@ public partial class Level16 : MonoBehaviour
 		}
 		// dodaj na sadrzinu fajla trenutne podatke koji ce biti uneti nakon zavrsetka trenutnog levela-------------
 		// razbij svaki broj u vise brojeva
-		int brojNivoa340 = this.brojLevela;
+		int brojNivoa1 = this.brojLevela;
 		// Three-digit split, for example 16 → 0, 1, 6 → "016". A level above 999 would write more
 		// than three characters.
-		int brojNivoaStotine1 = brojNivoa340/100;
-		brojNivoa340 = brojNivoa340%100;
-		int brojNivoaDecimale1 = brojNivoa340/10;
-		brojNivoa340 = brojNivoa340%10;
-		int brojNivoaJedinice1 = brojNivoa340;
+		int brojNivoaStotine1 = brojNivoa1/100;
+		brojNivoa1 = brojNivoa1%100;
+		int brojNivoaDecimale1 = brojNivoa1/10;
+		brojNivoa1 = brojNivoa1%10;
+		int brojNivoaJedinice1 = brojNivoa1;
 		if (level_zavrsen == 1) {
 			// stare
-			int brojNivoa341 = 100*(input [20]-48) + 10*(input [21]-48)  + (input [22]-48);
+			int sacuvaniBrojNivoa = 100*(input [20]-48) + 10*(input [21]-48)  + (input [22]-48);
 			// novi
-			if(brojNivoa341 > this.brojLevela){
+			if(sacuvaniBrojNivoa > this.brojLevela){
 				sadrzinaRedaFajla += input[20];
 				sadrzinaRedaFajla += input[21];
 				sadrzinaRedaFajla += input [22];
@@ -288,12 +288,12 @@ public partial class Level16 : MonoBehaviour
 			sadrzinaRedaFajla += input [22];
 		}
 		// razbij svaki broj u vise brojeva
-		int brojNivoa343 = this.brojLevela;
-		int brojNivoaStotine2 = brojNivoa343/100;
-		brojNivoa343 = brojNivoa343%100;
-		int brojNivoaDecimale2 = brojNivoa343/10;
-		brojNivoa343 = brojNivoa343%10;
-		int brojNivoaJedinice2 = brojNivoa343;
+		int brojNivoa2 = this.brojLevela;
+		int brojNivoaStotine2 = brojNivoa2/100;
+		brojNivoa2 = brojNivoa2%100;
+		int brojNivoaDecimale2 = brojNivoa2/10;
+		brojNivoa2 = brojNivoa2%10;
+		int brojNivoaJedinice2 = brojNivoa2;
 		// Characters 23–25 hold the level in progress. They are cleared to "000" once the level is
 		// finished.
 		if (level_zavrsen == 1) {
@@ -306,22 +306,22 @@ public partial class Level16 : MonoBehaviour
 			sadrzinaRedaFajla += Convert.ToString(brojNivoaJedinice2 );
 		}
 		// razbij svaki broj u vise brojeva
-		int brojPoena340 = this.currentPlayerBrojPoena;
+		int brojPoena1 = this.currentPlayerBrojPoena;
 		// Seven-digit split, for example 4567 → "0004567". A score of 10,000,000 or more would
 		// make the first part two characters long.
-		int brojPoenaMilioni1 = brojPoena340/1000000;
-		brojPoena340 = brojPoena340%1000000;
-		int brojPoenaStotineHiljada1 = brojPoena340/100000;
-		brojPoena340 = brojPoena340%100000;
-		int brojPoenaDeseticeHiljada1 = brojPoena340/10000;
-		brojPoena340 = brojPoena340%10000;
-		int brojPoenaHiljada1 = brojPoena340/1000;
-		brojPoena340 = brojPoena340%1000;
-		int brojPoenaStotine1 = brojPoena340/100;
-		brojPoena340 = brojPoena340%100;
-		int brojPoenaDecimale1 = brojPoena340/10;
-		brojPoena340 = brojPoena340%10;
-		int brojPoenaJedinice1 = brojPoena340;
+		int brojPoenaMilioni1 = brojPoena1/1000000;
+		brojPoena1 = brojPoena1%1000000;
+		int brojPoenaStotineHiljada1 = brojPoena1/100000;
+		brojPoena1 = brojPoena1%100000;
+		int brojPoenaDeseticeHiljada1 = brojPoena1/10000;
+		brojPoena1 = brojPoena1%10000;
+		int brojPoenaHiljada1 = brojPoena1/1000;
+		brojPoena1 = brojPoena1%1000;
+		int brojPoenaStotine1 = brojPoena1/100;
+		brojPoena1 = brojPoena1%100;
+		int brojPoenaDecimale1 = brojPoena1/10;
+		brojPoena1 = brojPoena1%10;
+		int brojPoenaJedinice1 = brojPoena1;
 		// Characters 26–32 hold the running score. They are zeroed when the level is finished.
 		if (level_zavrsen == 1) {
 			sadrzinaRedaFajla += "0000000";
@@ -336,25 +336,25 @@ public partial class Level16 : MonoBehaviour
 		}
 		// vreme za tražene predmete
 		// razbij svaki broj u vise brojeva
-		int preostaloVreme340;
+		int preostaloVreme1;
 		// When the level is finished, the stored time resets to the full timed-mode total for the
 		// next play.
 		if (level_zavrsen == 1) {
-			preostaloVreme340 = this.UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			preostaloVreme1 = this.UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		} else {
-			preostaloVreme340 = this.currentPlayerPreostaloVreme;
+			preostaloVreme1 = this.currentPlayerPreostaloVreme;
 		}
-		int preostaloVremeSekunde1 = preostaloVreme340 % UKUPAN_BROJ_PREDMETA;
-		int preostaloVremeMinuti1 = preostaloVreme340/UKUPAN_BROJ_PREDMETA;
-		int preostaloVremeMinutiStotine1 = preostaloVremeMinuti1/UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int preostaloVremeSekunde1 = preostaloVreme1 % UKUPAN_BROJ_PREDMETA;
+		int preostaloVremeMinuti1 = preostaloVreme1/UKUPAN_BROJ_PREDMETA;
+		int preostaloVremeMinutiDecimale1 = preostaloVremeMinuti1/UKUPAN_BROJ_REDOVA_U_MENIJU;
 		preostaloVremeMinuti1 = preostaloVremeMinuti1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int preostaloVremeMinutiDecimale1 = preostaloVremeMinuti1;
+		int preostaloVremeMinutiJedinice1 = preostaloVremeMinuti1;
 		int preostaloVremeSekundeDecimale1 = preostaloVremeSekunde1/UKUPAN_BROJ_REDOVA_U_MENIJU;
 		preostaloVremeSekunde1 = preostaloVremeSekunde1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
 		int preostaloVremeSekundeJedinice1 = preostaloVremeSekunde1;
 		// Characters 33–36 hold the remaining time as four single digits.
-		sadrzinaRedaFajla += Convert.ToString(preostaloVremeMinutiStotine1);
 		sadrzinaRedaFajla += Convert.ToString(preostaloVremeMinutiDecimale1);
+		sadrzinaRedaFajla += Convert.ToString(preostaloVremeMinutiJedinice1);
 		sadrzinaRedaFajla += Convert.ToString(preostaloVremeSekundeDecimale1);
 		sadrzinaRedaFajla += Convert.ToString(preostaloVremeSekundeJedinice1);
 		// vrati vrednost da li je trenutno relaxed ili timed mode
@@ -365,12 +365,12 @@ public partial class Level16 : MonoBehaviour
 		sadrzinaRedaFajla += input [39];
 		sadrzinaRedaFajla += input [40];
 		// razbij svaki broj u vise brojeva
-		int brojNivoa345 = this.brojLevela;
-		int brojNivoaStotine3 = brojNivoa345/100;
-		brojNivoa345 = brojNivoa345%100;
-		int brojNivoaDecimale3 = brojNivoa345/10;
-		brojNivoa345 = brojNivoa345%10;
-		int brojNivoaJedinice3 = brojNivoa345;
+		int brojNivoa3 = this.brojLevela;
+		int brojNivoaStotine3 = brojNivoa3/100;
+		brojNivoa3 = brojNivoa3%100;
+		int brojNivoaDecimale3 = brojNivoa3/10;
+		brojNivoa3 = brojNivoa3%10;
+		int brojNivoaJedinice3 = brojNivoa3;
 		// Characters 41–43 always get the current level.
 		sadrzinaRedaFajla += Convert.ToString(brojNivoaStotine3);
 		sadrzinaRedaFajla += Convert.ToString(brojNivoaDecimale3 );
@@ -418,20 +418,20 @@ public partial class Level16 : MonoBehaviour
 				// A new best score writes 7 digits plus "000" so the slot stays 10 characters
 				// long. Otherwise the old slot is copied as is.
 				if (this.currentPlayerBrojPoena > brojPoenaTrenutnogLevela) {
-					int brojPoena3400 = this.currentPlayerBrojPoena;
-					int brojPoenaMilioni2 = brojPoena3400/1000000;
-					brojPoena3400 = brojPoena3400%1000000;
-					int brojPoenaStotineHiljada2 = brojPoena3400/100000;
-					brojPoena3400 = brojPoena3400%100000;
-					int brojPoenaDeseticeHiljada2 = brojPoena3400/10000;
-					brojPoena3400 = brojPoena3400%10000;
-					int brojPoenaHiljada2 = brojPoena3400/1000;
-					brojPoena3400 = brojPoena3400%1000;
-					int brojPoenaStotine2 = brojPoena3400/100;
-					brojPoena3400 = brojPoena3400%100;
-					int brojPoenaDecimale2 = brojPoena3400/10;
-					brojPoena3400 = brojPoena3400%10;
-					int brojPoenaJedinice2 = brojPoena3400;
+					int brojPoena2 = this.currentPlayerBrojPoena;
+					int brojPoenaMilioni2 = brojPoena2/1000000;
+					brojPoena2 = brojPoena2%1000000;
+					int brojPoenaStotineHiljada2 = brojPoena2/100000;
+					brojPoena2 = brojPoena2%100000;
+					int brojPoenaDeseticeHiljada2 = brojPoena2/10000;
+					brojPoena2 = brojPoena2%10000;
+					int brojPoenaHiljada2 = brojPoena2/1000;
+					brojPoena2 = brojPoena2%1000;
+					int brojPoenaStotine2 = brojPoena2/100;
+					brojPoena2 = brojPoena2%100;
+					int brojPoenaDecimale2 = brojPoena2/10;
+					brojPoena2 = brojPoena2%10;
+					int brojPoenaJedinice2 = brojPoena2;
 					sadrzinaRedaFajla += Convert.ToString(brojPoenaMilioni2);
 					sadrzinaRedaFajla += Convert.ToString(brojPoenaStotineHiljada2);
 					sadrzinaRedaFajla += Convert.ToString(brojPoenaDeseticeHiljada2);

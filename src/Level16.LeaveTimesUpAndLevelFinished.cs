@@ -12,7 +12,7 @@ public partial class Level16 : MonoBehaviour
     {
         vrednostZumiranja = 1.0f;
         zumiranjeUkljuceno = false;
-        int indexOfMainMus = 0;
+        int indexZaZoomIn = 0;
 
         InicijalizujPromenljiveZaAnimaciju();
         InicijalizujPromenljiveZaPoene();
@@ -27,7 +27,7 @@ public partial class Level16 : MonoBehaviour
         pozadina.transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
 
         // Index 0 selects the zoom button's default sprite.
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexOfMainMus].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZaZoomIn].GetComponent<SpriteRenderer>().sprite;
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
@@ -69,17 +69,17 @@ public partial class Level16 : MonoBehaviour
     /// one button also resets the other, so at most one stays highlighted. Returns false for any
     /// other object without changing the sprites.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
     {
         bool mouseOverButton = false;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == objekatPodKursorom)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == objekatPodKursorom)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -98,15 +98,15 @@ public partial class Level16 : MonoBehaviour
     /// <summary>
     /// Returns 0 for no dialog button, 1 for Yes and 2 for No.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
         int indexDugmeta = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == kliknutiObjekat)
         {
             indexDugmeta = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == kliknutiObjekat)
         {
             indexDugmeta = 2;
         }
@@ -280,11 +280,11 @@ public partial class Level16 : MonoBehaviour
         }
     }
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom)
     {
         bool mouseOverButton = false;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == objekatPodKursorom)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
@@ -301,11 +301,11 @@ public partial class Level16 : MonoBehaviour
     /// <summary>
     /// Returns 1 for the try-again button and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
         int indexDugmeta = 0;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == kliknutiObjekat)
         {
             indexDugmeta = 1;
         }
@@ -451,11 +451,11 @@ public partial class Level16 : MonoBehaviour
         }
     }
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool mouseOverButton = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
@@ -472,11 +472,11 @@ public partial class Level16 : MonoBehaviour
     /// <summary>
     /// Returns 1 for the continue button and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         int indexDugmeta = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
             indexDugmeta = 1;
         }

@@ -17,37 +17,37 @@ public partial class Level16 : MonoBehaviour {
 
         // All rates below scale with the frame time, so the count-up takes the same wall-clock
         // time at any frame rate.
-        float time = Time.deltaTime;
+        float deltaTime = Time.deltaTime;
 
 
         // prebacivanje poena
 
-        int din;
+        int brojPoenaUFrejmu;
 
         // Moves about 4000 points per second out of the score display. For example, a 0.016 s
         // frame gives (int)64 = 64 points. The cast truncates, so a very short frame can move 0
         // points. That falls into the time branch below even though score remains.
-        din = (int) (4000f * time);
+        brojPoenaUFrejmu = (int) (4000f * deltaTime);
 
         // Clamping keeps the displayed score from going negative on the last frame.
-        if (din > brojPoenaKojiSePrikazujuUScore) {
-            din = brojPoenaKojiSePrikazujuUScore;
+        if (brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore) {
+            brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
         }
 
-        brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - din;
+        brojPoenaKojiSePrikazujuUScore = brojPoenaKojiSePrikazujuUScore - brojPoenaUFrejmu;
 
         // This running total already counts points still in flight. It decides which big star the
         // next small star flies to, before the points are shown in the level-completed total.
-        ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + din; 
+        ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu; 
 
-        int dinTs;
+        int brojSekundiUFrejmu;
 
-        if (din > 0) {
+        if (brojPoenaUFrejmu > 0) {
 
             // The points are not added to the shown total now. They are queued with a delay equal
             // to one star's flight time, so the total rises as the matching star lands.
-            vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + time;
-            brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] = din;
+            vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
+            brojPoenaKojiPrebacujemoUFrame [indexZaCekanje] = brojPoenaUFrejmu;
             uTokuVremeZaCekanjeZaPrikazPoena [indexZaCekanje] = true;
             // Each queued entry takes a new slot in the 1000-entry buffers. The index is never
             // reset in this method, so it only grows.
@@ -58,22 +58,22 @@ public partial class Level16 : MonoBehaviour {
             // only after the score has been drained.
             if (currentPlayerTimedRelaxedMode == 0) {
 
-                vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + time;
+                vremeCekanjaZaPrikazPoena [indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 
                 // Drains about 400 time units per second. For example, a 0.016 s frame gives
                 // (int)6.4 = 6 units, worth 6 * BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-                dinTs = (int)(400f * time);
-                if (dinTs > vremeKojeSePrikazujeUTime) {
-                    dinTs = vremeKojeSePrikazujeUTime;
+                brojSekundiUFrejmu = (int)(400f * deltaTime);
+                if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime) {
+                    brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
                 }
-                vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - dinTs;
+                vremeKojeSePrikazujeUTime = vremeKojeSePrikazujeUTime - brojSekundiUFrejmu;
 
                 // The check happens after the subtraction. The frame that brings the time to
                 // exactly 0 still queues points for the units it removed.
-                if ((vremeKojeSePrikazujeUTime > 0) || (dinTs > 0)) {
-                    din = dinTs * BROJ_POENA_ZA_JEDNU_SEKUNDU;
-                    ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + din;
-                    brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = din;
+                if ((vremeKojeSePrikazujeUTime > 0) || (brojSekundiUFrejmu > 0)) {
+                    brojPoenaUFrejmu = brojSekundiUFrejmu * BROJ_POENA_ZA_JEDNU_SEKUNDU;
+                    ukupanPrebaceniBrojPoena = ukupanPrebaceniBrojPoena + brojPoenaUFrejmu;
+                    brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
 
                     uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
                     indexZaCekanje = indexZaCekanje + 1;
@@ -83,11 +83,11 @@ public partial class Level16 : MonoBehaviour {
 
         // da vidimo da li je vreme isteklo
 
-        for (int ind = 0; ind < 1000; ind++) {
+        for (int ind = 0; ind < MAX_BROJ_FREJMOVA_ZA_CEKANJE; ind++) {
 
             if (uTokuVremeZaCekanjeZaPrikazPoena[ind]) {
 
-                vremeCekanjaZaPrikazPoena [ind] = vremeCekanjaZaPrikazPoena [ind] - time;
+                vremeCekanjaZaPrikazPoena [ind] = vremeCekanjaZaPrikazPoena [ind] - deltaTime;
 
                 if (vremeCekanjaZaPrikazPoena [ind] < 0) {
 
@@ -104,7 +104,7 @@ public partial class Level16 : MonoBehaviour {
 
         //zvezdice
 
-        preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - time;
+        preostaloVremeDoIzpustanjaSledeceZvezdiceTime = preostaloVremeDoIzpustanjaSledeceZvezdiceTime - deltaTime;
 
         // A new small star is released at most every 0.1 s. Stars come from the score while any
         // score remains, otherwise from the time.
@@ -124,12 +124,12 @@ public partial class Level16 : MonoBehaviour {
                 // The target depends on the points transferred so far. Up to 1000 points go to
                 // star 1, up to BROJ_POENA_DVE_ZVEZDICE go to the centre (0,0), and anything above
                 // goes to star 3.
-                if (ukupanPrebaceniBrojPoena <= 1000) {
+                if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA) {
                     krajnjaPozicijaZvezdiceIzScoreKoordinataX [indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
                     krajnjaPozicijaZvezdiceIzScoreKoordinataY [indexPoslednjeIspusteneZvezdiceScore] = -40f;
                 }
 
-                if ((ukupanPrebaceniBrojPoena > 1000) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)) {
+                if ((ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)) {
                     krajnjaPozicijaZvezdiceIzScoreKoordinataX [indexPoslednjeIspusteneZvezdiceScore] = 0f;
                     krajnjaPozicijaZvezdiceIzScoreKoordinataY [indexPoslednjeIspusteneZvezdiceScore] = 0f;
                 }
@@ -152,12 +152,12 @@ public partial class Level16 : MonoBehaviour {
 
                     zvezdicaTime [indexPoslednjeIspusteneZvezdiceTime].SetActive (true);
 
-                    if (ukupanPrebaceniBrojPoena <= 1000) {
+                    if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA) {
                         krajnjaPozicijaZvezdiceIzTimeKoordinataX [indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
                         krajnjaPozicijaZvezdiceIzTimeKoordinataY [indexPoslednjeIspusteneZvezdiceTime] = -40f;
                     }
 
-                    if ((ukupanPrebaceniBrojPoena > 1000) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)) {
+                    if ((ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA) && (ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)) {
                         krajnjaPozicijaZvezdiceIzTimeKoordinataX [indexPoslednjeIspusteneZvezdiceTime] = 0f;
                         krajnjaPozicijaZvezdiceIzTimeKoordinataY [indexPoslednjeIspusteneZvezdiceTime] = 0f;
                     }
@@ -183,7 +183,7 @@ public partial class Level16 : MonoBehaviour {
 
             if (animacijaUTokuScoreLevelCompleted [ind]) {
 
-                timeOfAnimationZvezdicaIzScore [ind] = timeOfAnimationZvezdicaIzScore [ind] + time;
+                timeOfAnimationZvezdicaIzScore [ind] = timeOfAnimationZvezdicaIzScore [ind] + deltaTime;
 
                 if (timeOfAnimationZvezdicaIzScore [ind] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME) {
                     animacijaUTokuScoreLevelCompleted [ind] = false;
@@ -222,7 +222,7 @@ public partial class Level16 : MonoBehaviour {
 
             if (animacijaUTokuTimeLevelCompleted [ind]) {
 
-                timeOfAnimationZvezdicaIzTime [ind] = timeOfAnimationZvezdicaIzTime [ind] + time;
+                timeOfAnimationZvezdicaIzTime [ind] = timeOfAnimationZvezdicaIzTime [ind] + deltaTime;
 
                 if (timeOfAnimationZvezdicaIzTime [ind] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME) {
                     animacijaUTokuTimeLevelCompleted [ind] = false;
@@ -258,7 +258,7 @@ public partial class Level16 : MonoBehaviour {
             // Each big star starts its grow once when the shown total crosses its threshold. Its
             // "postavljena" flag then blocks a restart until
             // SetNaInicijalnoParametreVelikihZvezdica clears it.
-            if ( (brojPoenaIgracaLevelCompleted >= 1000) && (animiranjeZvezdice1UToku == false) ) {
+            if ( (brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA) && (animiranjeZvezdice1UToku == false) ) {
                
                 brojZvezdica = 1;
                    
@@ -275,7 +275,7 @@ public partial class Level16 : MonoBehaviour {
 
                 // The grow lasts 0.5 s, scaling from 0 to UVECANJE_ZVEZDICE123 while alpha goes
                 // from 0.5 to 1. For example, at 0.25 s the scale is half and alpha is 0.75.
-                timeOfAnimationZvezdica1 = timeOfAnimationZvezdica1 + time;
+                timeOfAnimationZvezdica1 = timeOfAnimationZvezdica1 + deltaTime;
 
                 if (timeOfAnimationZvezdica1 <= 0.5f) {
                     sizeZvezdice1 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica1 / 0.5f;
@@ -327,7 +327,7 @@ public partial class Level16 : MonoBehaviour {
 
             if ( (postavljenaZvezdica2 == false) && (animiranjeZvezdice2UToku == true) ){
 
-                timeOfAnimationZvezdica2 = timeOfAnimationZvezdica2 + time;
+                timeOfAnimationZvezdica2 = timeOfAnimationZvezdica2 + deltaTime;
 
                 if (timeOfAnimationZvezdica2 <= 0.5f) {
                     sizeZvezdice2 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica2 / 0.5f;
@@ -378,7 +378,7 @@ public partial class Level16 : MonoBehaviour {
 
             if ( (postavljenaZvezdica3 == false) && (animiranjeZvezdice3UToku == true) ){
 
-                timeOfAnimationZvezdica3 = timeOfAnimationZvezdica3 + time;
+                timeOfAnimationZvezdica3 = timeOfAnimationZvezdica3 + deltaTime;
 
                 if (timeOfAnimationZvezdica3 <= 0.5f) {
                     sizeZvezdice3 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica3 / 0.5f;
@@ -425,7 +425,7 @@ public partial class Level16 : MonoBehaviour {
         }
 
         cekamoPrikazPoena = false;
-        for (int ind = 0; ind < 1000; ind++) {
+        for (int ind = 0; ind < MAX_BROJ_FREJMOVA_ZA_CEKANJE; ind++) {
             if (uTokuVremeZaCekanjeZaPrikazPoena [ind]) {
                 cekamoPrikazPoena = true;
             }
@@ -437,8 +437,7 @@ public partial class Level16 : MonoBehaviour {
 
         // The clock digits come from the remaining time by division and remainder with these
         // constants, so the readout counts down along with the transfer.
-        int ostatak = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-        int sekunde = ostatak;
+        int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
         int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
         int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
 
@@ -495,10 +494,10 @@ public partial class Level16 : MonoBehaviour {
     /// Swaps to the highlighted sprite only when the hovered object is the OK button. Returns
     /// whether that was the case.
     /// </summary>
-    public bool MouseOverWatchOut( GameObject xxx) {
+    public bool MouseOverWatchOut( GameObject objekatPodKursorom) {
         bool mouseOver = false;
 
-        if (watchOutOK == xxx) {
+        if (watchOutOK == objekatPodKursorom) {
             watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
             mouseOver = true;
         }
@@ -517,10 +516,10 @@ public partial class Level16 : MonoBehaviour {
     /// <summary>
     /// Returns 1 when the pressed object is the OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut( GameObject xxx) {
+    public int PritisnutoDugmeWatchOut( GameObject kliknutiObjekat) {
         int pritisnutoDugmeWatchOut = 0;
 
-        if (watchOutOK == xxx) {
+        if (watchOutOK == kliknutiObjekat) {
             pritisnutoDugmeWatchOut = 1;
         }
 
@@ -748,11 +747,11 @@ public partial class Level16 : MonoBehaviour {
 
     // ---------------------------------------------- relaxed mode
 
-    public bool MouseOverRelaxedMode( GameObject xxx) {
+    public bool MouseOverRelaxedMode( GameObject objekatPodKursorom) {
         bool mouseOver = false;
 
 
-        if (relaxedModeOK == xxx) {
+        if (relaxedModeOK == objekatPodKursorom) {
             relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK [1].GetComponent<SpriteRenderer> ().sprite;
             mouseOver = true;
         }
@@ -764,11 +763,11 @@ public partial class Level16 : MonoBehaviour {
         relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK [0].GetComponent<SpriteRenderer> ().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode( GameObject xxx) {
+    public int PritisnutoDugmeRelaxedMode( GameObject kliknutiObjekat) {
         int pritisnutoDugmeRelaxedMode = 0;
 
 
-        if (relaxedModeOK == xxx) {
+        if (relaxedModeOK == kliknutiObjekat) {
             pritisnutoDugmeRelaxedMode = 1;
         }
 

@@ -142,12 +142,12 @@ public partial class Level16 : MonoBehaviour {
 	
 	// Promenljive koje govore koliko smo vec dobili razlicitih poruka od predmeta - pogodjaka, ukljucujuci i ove brojke koje vec imamo u bazi (a koje su dobijene u prethodnim while petljama).
 	
-	private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+	private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	
 	// Pomocni nizovi za cuvanje poruka za poene.
 	
-	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-	private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	private bool[] animacijaUTokuZvezdicaPoen = new bool[3000];
 
 	// VRACANJE PORUKA ZA poene SA FS-A - END /

@@ -62,10 +62,10 @@ public partial class Level17 : MonoBehaviour
 
 				// With cheatOn, found names stay visible in red. Without it, found names are
 				// hidden and only unfound ones fade in.
-				bool animacijaStartFadeInIspisa = cheatOn;
+				bool cheatUkljucen = cheatOn;
 				bool animacijaEndFadeIn = false;
 
-				float tmpValue, tmpValue2;
+				float osvetljenost, alfa;
 
 				float pocetnaVrednostZaFadeIn = pocetnaVrednost;
 				float krajnjaVrednostZaFadeIn = krajnjaVrednost;
@@ -76,14 +76,14 @@ public partial class Level17 : MonoBehaviour
 				// clamped, at 1. With start 0.2 and end 1, at 0.125 s the value is 0.2 + 0.8*0.5 =
 				// 0.6. The timer only grows here, so the caller has to reset timeOfAnimationFadeIn
 				// before each fade.
-				tmpValue = pocetnaVrednostZaFadeIn + (krajnjaVrednostZaFadeIn - pocetnaVrednostZaFadeIn) * timeOfAnimationFadeIn / 0.25f;
+				osvetljenost = pocetnaVrednostZaFadeIn + (krajnjaVrednostZaFadeIn - pocetnaVrednostZaFadeIn) * timeOfAnimationFadeIn / 0.25f;
 
-				if (tmpValue > 1) {
+				if (osvetljenost > 1) {
 
-						tmpValue = 1;
+						osvetljenost = 1;
 				}
 
-				tmpValue2 = tmpValue;
+				alfa = osvetljenost;
 
 
 				// Returns true on the first frame past 0.25 s. By then the ramp has reached its
@@ -95,36 +95,36 @@ public partial class Level17 : MonoBehaviour
 
 
 
-				pozadina.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				podlogaZaHint.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				hintHint.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				pozadina.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				podlogaZaHint.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				hintHint.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
-				podlogaZaImenaPredmeta.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				zoomIn.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				backToMainMenu.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				podlogaZaImenaPredmeta.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				zoomIn.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				backToMainMenu.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
-				score.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				time.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				score.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				time.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-						predmeti [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-						krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						predmeti [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+						krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 				images = slikaZaHint.GetComponentsInChildren<Image> ();
 
 				foreach (Image image in images) {
 
-						image.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						image.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 				// Score and time text stay white. Only their alpha follows the fade, unlike the
 				// sprites, which are also darkened.
-				textScore.color = new Color (1f, 1f, 1f, tmpValue2);
-				textTime.color = new Color (1f, 1f, 1f, tmpValue2);
+				textScore.color = new Color (1f, 1f, 1f, alfa);
+				textTime.color = new Color (1f, 1f, 1f, alfa);
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-						prikazPoena [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						prikazPoena [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 
@@ -132,26 +132,26 @@ public partial class Level17 : MonoBehaviour
 
 						// Each hint star keeps its own alpha relative to the fade, so a star with
 						// alpha 0.5 peaks at half the fade value.
-						float alphaCurent = tmpValue2 * alphaZvezdiceZaHint [i];
+						float alphaCurent = alfa * alphaZvezdiceZaHint [i];
 
-						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, alphaCurent);
+						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alphaCurent);
 
 				}
 
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 
-						if (animacijaStartFadeInIspisa) {
+						if (cheatUkljucen) {
 
 								if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
 
-										ispisPredmeta [i].color = new Color (1f, 0f, 0f, tmpValue2);
+										ispisPredmeta [i].color = new Color (1f, 0f, 0f, alfa);
 
 										ispisPredmeta [i].transform.localScale = new Vector3 (scaleIspisaPredmeta [i], 1f, 1f);
 
 								} else {
 
-										ispisPredmeta [i].color = new Color (1f, 1f, 1, tmpValue2);
+										ispisPredmeta [i].color = new Color (1f, 1f, 1, alfa);
 
 										ispisPredmeta [i].transform.localScale = new Vector3 (scaleIspisaPredmeta [i], 1f, 1f);
 
@@ -165,7 +165,7 @@ public partial class Level17 : MonoBehaviour
 										ispisPredmeta [i].transform.localScale = new Vector3 (scaleIspisaPredmeta [i], 1f, 1f);
 
 								} else {
-										ispisPredmeta [i].color = new Color (1f, 1f, 1, tmpValue2);
+										ispisPredmeta [i].color = new Color (1f, 1f, 1, alfa);
 
 										ispisPredmeta [i].transform.localScale = new Vector3 (scaleIspisaPredmeta [i], 1f, 1f);
 
@@ -175,8 +175,8 @@ public partial class Level17 : MonoBehaviour
 
 				}
 
-				zanimacijaLeptir.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				zanimacijaLeptirBlue.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				zanimacijaLeptir.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				zanimacijaLeptirBlue.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 				return animacijaEndFadeIn;
 
@@ -187,20 +187,20 @@ public partial class Level17 : MonoBehaviour
 
 				bool animacijaEndFadeIn = false;
 
-				float tmpValue, tmpValue2;
+				float osvetljenost, alfa;
 
 
 				timeOfAnimationFadeIn += Time.deltaTime;
 				// Always ramps from 0 to 1, with no start or end parameters, and the names are
 				// left untouched. cheatOn is not read here.
-				tmpValue = timeOfAnimationFadeIn / 0.25f;
+				osvetljenost = timeOfAnimationFadeIn / 0.25f;
 
-				if (tmpValue > 1) {
+				if (osvetljenost > 1) {
 
-						tmpValue = 1;
+						osvetljenost = 1;
 				}
 
-				tmpValue2 = tmpValue;
+				alfa = osvetljenost;
 
 
 				if (timeOfAnimationFadeIn > 0.25f) {
@@ -210,48 +210,48 @@ public partial class Level17 : MonoBehaviour
 
 
 
-				pozadina.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				podlogaZaHint.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				hintHint.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				pozadina.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				podlogaZaHint.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				hintHint.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
-				podlogaZaImenaPredmeta.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				zoomIn.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				backToMainMenu.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				podlogaZaImenaPredmeta.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				zoomIn.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				backToMainMenu.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
-				score.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				time.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				score.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				time.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-						predmeti [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-						krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						predmeti [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+						krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 				images = slikaZaHint.GetComponentsInChildren<Image> ();
 
 				foreach (Image image in images) {
 
-						image.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						image.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
-				textScore.color = new Color (1f, 1f, 1f, tmpValue2);
-				textTime.color = new Color (1f, 1f, 1f, tmpValue2);
+				textScore.color = new Color (1f, 1f, 1f, alfa);
+				textTime.color = new Color (1f, 1f, 1f, alfa);
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-						prikazPoena [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						prikazPoena [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 
 				for (int i = 0; i < 8; i++) {
 
-						float alphaCurent = tmpValue2 * alphaZvezdiceZaHint [i];
+						float alphaCurent = alfa * alphaZvezdiceZaHint [i];
 
-						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, alphaCurent);
+						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alphaCurent);
 
 				}
 
 
-				zanimacijaLeptir.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				zanimacijaLeptirBlue.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				zanimacijaLeptir.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				zanimacijaLeptirBlue.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 				return animacijaEndFadeIn;
 
@@ -262,13 +262,13 @@ public partial class Level17 : MonoBehaviour
 
 				bool animacijaEndFadeIn = false;
 
-				bool animacijaStartFadeInIspisa = cheatOn;
+				bool cheatUkljucen = cheatOn;
 
 
 
-				float[] tmpValueFadeInForIspisPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
-				float[] tmpValueFadeInForIspisPredmeta2 = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
-				float[] tmpValueScaleForIspisPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+				float[] alfaIspisaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+				float[] osvetljenostIspisaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+				float[] scaleZaFadeInImenaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
 
 				// One shared timer drives the stagger. Slot i starts
@@ -287,21 +287,21 @@ public partial class Level17 : MonoBehaviour
 
 						// Alpha per slot is the time since that slot started, divided by the fade
 						// length and clamped to 0..1. Slots not yet started get 0.
-						tmpValueFadeInForIspisPredmeta [i] = (timeOfAnimationFadeIn - i * KASNJENJE_ISPISA_SLEDECEG_PREDMETA) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+						alfaIspisaPredmeta [i] = (timeOfAnimationFadeIn - i * KASNJENJE_ISPISA_SLEDECEG_PREDMETA) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 
-						if (tmpValueFadeInForIspisPredmeta [i] < 0) {
+						if (alfaIspisaPredmeta [i] < 0) {
 
-								tmpValueFadeInForIspisPredmeta [i] = 0;
+								alfaIspisaPredmeta [i] = 0;
 						}
 
 
-						if (tmpValueFadeInForIspisPredmeta [i] > 1) {
+						if (alfaIspisaPredmeta [i] > 1) {
 
-								tmpValueFadeInForIspisPredmeta [i] = 1;
+								alfaIspisaPredmeta [i] = 1;
 						}
 
 
-						tmpValueFadeInForIspisPredmeta2 [i] = tmpValueFadeInForIspisPredmeta [i];
+						osvetljenostIspisaPredmeta [i] = alfaIspisaPredmeta [i];
 
 				}
 
@@ -317,7 +317,7 @@ public partial class Level17 : MonoBehaviour
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 
-						tmpValueScaleForIspisPredmeta [i] = 1f;
+						scaleZaFadeInImenaPredmeta [i] = 1f;
 				}
 
 
@@ -330,15 +330,15 @@ public partial class Level17 : MonoBehaviour
 								// Pop-in: the scale grows from 0.8 at 0.5 per fade length. After
 								// 0.72 s it shrinks from UVECANJE_ZVEZDICE123 toward 1 and never
 								// goes below 1.
-								tmpValueScaleForIspisPredmeta [i] = 0.8f + 0.5f * timeZaIspisImenaPredmeta [i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+								scaleZaFadeInImenaPredmeta [i] = 0.8f + 0.5f * timeZaIspisImenaPredmeta [i] / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 
 
 						} else {
 
-								tmpValueScaleForIspisPredmeta [i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta [i] - 0.72f) / 0.39999998f / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+								scaleZaFadeInImenaPredmeta [i] = UVECANJE_ZVEZDICE123 - 0.1f * (timeZaIspisImenaPredmeta [i] - 0.72f) / 0.39999998f / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 
-								if (tmpValueScaleForIspisPredmeta [i] < 1.0f) {
-										tmpValueScaleForIspisPredmeta [i] = 1.0f;
+								if (scaleZaFadeInImenaPredmeta [i] < 1.0f) {
+										scaleZaFadeInImenaPredmeta [i] = 1.0f;
 								}
 
 						}
@@ -351,7 +351,7 @@ public partial class Level17 : MonoBehaviour
 
 						for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 
-								tmpValueScaleForIspisPredmeta [i] = 1f;
+								scaleZaFadeInImenaPredmeta [i] = 1f;
 						}
 
 				}
@@ -360,21 +360,21 @@ public partial class Level17 : MonoBehaviour
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 
-						if (animacijaStartFadeInIspisa) {
+						if (cheatUkljucen) {
 
 								if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
 
-										ispisPredmeta [i].color = new Color (1f, 0f, 0f, tmpValueFadeInForIspisPredmeta [i]);
+										ispisPredmeta [i].color = new Color (1f, 0f, 0f, alfaIspisaPredmeta [i]);
 
 										// The per-name horizontal factor is kept and multiplied by
 										// the pop scale. Height gets only the pop scale.
-										ispisPredmeta [i].transform.localScale = new Vector3 (tmpValueScaleForIspisPredmeta [i] * scaleIspisaPredmeta [i], tmpValueScaleForIspisPredmeta [i], 1f);
+										ispisPredmeta [i].transform.localScale = new Vector3 (scaleZaFadeInImenaPredmeta [i] * scaleIspisaPredmeta [i], scaleZaFadeInImenaPredmeta [i], 1f);
 
 								} else {
 
-										ispisPredmeta [i].color = new Color (1f, 1f, 1, tmpValueFadeInForIspisPredmeta [i]);
+										ispisPredmeta [i].color = new Color (1f, 1f, 1, alfaIspisaPredmeta [i]);
 
-										ispisPredmeta [i].transform.localScale = new Vector3 (tmpValueScaleForIspisPredmeta [i] * scaleIspisaPredmeta [i], tmpValueScaleForIspisPredmeta [i], 1f);
+										ispisPredmeta [i].transform.localScale = new Vector3 (scaleZaFadeInImenaPredmeta [i] * scaleIspisaPredmeta [i], scaleZaFadeInImenaPredmeta [i], 1f);
 								}
 
 						} else {
@@ -382,11 +382,11 @@ public partial class Level17 : MonoBehaviour
 								if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
 										ispisPredmeta [i].color = new Color (0, 0, 0, 0);
 
-										ispisPredmeta [i].transform.localScale = new Vector3 (tmpValueScaleForIspisPredmeta [i] * scaleIspisaPredmeta [i], tmpValueScaleForIspisPredmeta [i], 1f);
+										ispisPredmeta [i].transform.localScale = new Vector3 (scaleZaFadeInImenaPredmeta [i] * scaleIspisaPredmeta [i], scaleZaFadeInImenaPredmeta [i], 1f);
 								} else {
-										ispisPredmeta [i].color = new Color (1f, 1f, 1, tmpValueFadeInForIspisPredmeta [i]);
+										ispisPredmeta [i].color = new Color (1f, 1f, 1, alfaIspisaPredmeta [i]);
 
-										ispisPredmeta [i].transform.localScale = new Vector3 (tmpValueScaleForIspisPredmeta [i] * scaleIspisaPredmeta [i], tmpValueScaleForIspisPredmeta [i], 1f);
+										ispisPredmeta [i].transform.localScale = new Vector3 (scaleZaFadeInImenaPredmeta [i] * scaleIspisaPredmeta [i], scaleZaFadeInImenaPredmeta [i], 1f);
 
 								}
 
@@ -400,11 +400,11 @@ public partial class Level17 : MonoBehaviour
 
 		public bool LevelFadeOut (bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
 		{
-				bool animacijaStartFadeInIspisa = cheatOn;
+				bool cheatUkljucen = cheatOn;
 
 				bool animacijaEndFadeIn = false;
 
-				float tmpValue, tmpValue2;
+				float osvetljenost, alfa;
 
 				float pocetnaVrednostZaFadeIn = pocetnaVrednostZatamnjenja;
 				float krajnjaVrednostZaFadeIn = krajnjaVrednostZatamnjenja;
@@ -416,18 +416,18 @@ public partial class Level17 : MonoBehaviour
 				// Linear ramp down from the start value to the end value over 0.25 s, clamped at
 				// the end value and at 0. With start 1 and end 0.3, at 0.1 s the value is 1 -
 				// 0.7*0.4 = 0.72.
-				tmpValue = pocetnaVrednostZaFadeIn - (pocetnaVrednostZaFadeIn - krajnjaVrednostZaFadeIn) * timeOfAnimationFadeIn / 0.25f;
-				if (tmpValue < krajnjaVrednostZaFadeIn) {
+				osvetljenost = pocetnaVrednostZaFadeIn - (pocetnaVrednostZaFadeIn - krajnjaVrednostZaFadeIn) * timeOfAnimationFadeIn / 0.25f;
+				if (osvetljenost < krajnjaVrednostZaFadeIn) {
 
-						tmpValue = krajnjaVrednostZaFadeIn;
+						osvetljenost = krajnjaVrednostZaFadeIn;
 				}
 
-				if (tmpValue < 0) {
+				if (osvetljenost < 0) {
 
-						tmpValue = 0;
+						osvetljenost = 0;
 				}
 
-				tmpValue2 = tmpValue;
+				alfa = osvetljenost;
 
 
 				if (timeOfAnimationFadeIn > 0.25f) {
@@ -437,26 +437,26 @@ public partial class Level17 : MonoBehaviour
 
 
 
-				pozadina.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				podlogaZaHint.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				hintHint.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				pozadina.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				podlogaZaHint.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				hintHint.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
-				podlogaZaImenaPredmeta.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				zoomIn.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				backToMainMenu.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				podlogaZaImenaPredmeta.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				zoomIn.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				backToMainMenu.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
-				score.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				time.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				score.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				time.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-						predmeti [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						predmeti [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 
 						// Only the circles of sought, unfound items fade, and only with cheatOn.
 						// All other circles keep the color they had.
-						if (animacijaStartFadeInIspisa && (currentPlayerDaLiSeTraziDatiPredmet [i] == 1)) {
+						if (cheatUkljucen && (currentPlayerDaLiSeTraziDatiPredmet [i] == 1)) {
 								if (currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
-										krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+										krugZaVaranje [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 								}
 						} 
 				}
@@ -465,27 +465,27 @@ public partial class Level17 : MonoBehaviour
 
 				foreach (Image image in images) {
 
-						image.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						image.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 
 
 				for (int i = 0; i < 8; i++) {
-						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 
-						if (animacijaStartFadeInIspisa) {
+						if (cheatUkljucen) {
 
 								if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
 
-										ispisPredmeta [i].color = new Color (1f, 0f, 0f, tmpValue2);
+										ispisPredmeta [i].color = new Color (1f, 0f, 0f, alfa);
 
 								} else {
 
-										ispisPredmeta [i].color = new Color (1f, 1f, 1, tmpValue2);
+										ispisPredmeta [i].color = new Color (1f, 1f, 1, alfa);
 
 								}
 
@@ -494,37 +494,37 @@ public partial class Level17 : MonoBehaviour
 								if (currentPlayerDaLiJeNadjenDatiPredmet [nizIndexaDaLiSeTraziDatiPredmet [i]] == 1) {
 										ispisPredmeta [i].color = new Color (0, 0, 0, 0);
 								} else {
-										ispisPredmeta [i].color = new Color (1f, 1f, 1, tmpValue2);
+										ispisPredmeta [i].color = new Color (1f, 1f, 1, alfa);
 								}
 
 						}
 
 				}
 
-				textScore.color = new Color (1f, 1f, 1f, tmpValue2);
-				textTime.color = new Color (1f, 1f, 1f, tmpValue2);
+				textScore.color = new Color (1f, 1f, 1f, alfa);
+				textTime.color = new Color (1f, 1f, 1f, alfa);
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
-						prikazPoena [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+						prikazPoena [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 				}
 
 
 				// The loop bound is fixed at 3000, so prikazZvezdicaPoen and ZVEZDICA_POEN_ALPHA
 				// need at least 3000 entries.
 				for (int i = 0; i < 3000; i++) {
-						prikazZvezdicaPoen [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2 * ZVEZDICA_POEN_ALPHA [i]);
+						prikazZvezdicaPoen [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa * ZVEZDICA_POEN_ALPHA [i]);
 				}
 
 				for (int i = 0; i < 8; i++) {
 
-						float alphaCurent = tmpValue2 * alphaZvezdiceZaHint [i];
+						float alphaCurent = alfa * alphaZvezdiceZaHint [i];
 
-						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, alphaCurent);
+						zvezdicaZaHint [i].GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alphaCurent);
 
 				}
 
-				zanimacijaLeptir.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
-				zanimacijaLeptirBlue.GetComponent<Renderer> ().material.color = new Color (tmpValue, tmpValue, tmpValue, tmpValue2);
+				zanimacijaLeptir.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
+				zanimacijaLeptirBlue.GetComponent<Renderer> ().material.color = new Color (osvetljenost, osvetljenost, osvetljenost, alfa);
 
 
 				return animacijaEndFadeIn;
@@ -536,8 +536,8 @@ public partial class Level17 : MonoBehaviour
 
 
 
-				bool animacijaStartFadeInIspisa = cheatOn;
-				int example = cheatOnSwitch;
+				bool cheatUkljucen = cheatOn;
+				int switchKojiPredmetiSeTraze = cheatOnSwitch;
 
 
 				// The timed or relaxed mode is read first, because the time label below depends on
@@ -554,7 +554,7 @@ public partial class Level17 : MonoBehaviour
 
 				} else {
 
-						if (animacijaStartFadeInIspisa == false) {
+						if (cheatUkljucen == false) {
 
 								currentPlayerBrojPoena = 0;
 
@@ -569,14 +569,14 @@ public partial class Level17 : MonoBehaviour
 								int i = 0;
 
 
-								int[] tmpNiz = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+								int[] odabraniIndeksi = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
 								for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
 
 										// -100 marks an empty slot. Random.Range with int bounds
 										// returns 0 to UKUPAN_BROJ_PREDMETA - 1, so the marker can
 										// never match a drawn index.
-										tmpNiz [j] = -100;
+										odabraniIndeksi [j] = -100;
 
 								}
 
@@ -592,7 +592,7 @@ public partial class Level17 : MonoBehaviour
 
 										for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) {
 
-												if (tmpNiz [j] == randPredmet) {
+												if (odabraniIndeksi [j] == randPredmet) {
 
 														setPredmetTraziSe = false;
 												}
@@ -601,7 +601,7 @@ public partial class Level17 : MonoBehaviour
 
 										if (setPredmetTraziSe == true) {
 
-												tmpNiz [i] = randPredmet;
+												odabraniIndeksi [i] = randPredmet;
 												i++;
 
 										}
@@ -614,7 +614,7 @@ public partial class Level17 : MonoBehaviour
 
 										for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++) {
 
-												if (j == tmpNiz [k]) {
+												if (j == odabraniIndeksi [k]) {
 
 														currentPlayerDaLiSeTraziDatiPredmet [j] = 1;
 
@@ -644,11 +644,11 @@ public partial class Level17 : MonoBehaviour
 								}
 
 
-								// Fixed set: item indices example*K up to (example+1)*K - 1, where
+								// Fixed set: item indices switchKojiPredmetiSeTraze*K up to (switchKojiPredmetiSeTraze+1)*K - 1, where
 								// K is UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE. For example, K = 5 and
 								// cheatOnSwitch = 2 give items 10 to 14. The last index must stay
 								// below UKUPAN_BROJ_PREDMETA.
-								for (int i = example * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (example + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
+								for (int i = switchKojiPredmetiSeTraze * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (switchKojiPredmetiSeTraze + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 										currentPlayerDaLiSeTraziDatiPredmet [i] = 1;
 								}
 
@@ -658,7 +658,7 @@ public partial class Level17 : MonoBehaviour
 
 				}
 
-				int numberOfTrazenihPredmeta = 0;
+				int brojTrazenihPredmeta = 0;
 
 				// Name slots are filled in ascending item index, not in draw order, so the list on
 				// screen is sorted by item index. This needs exactly K flags set to 1, or
@@ -668,18 +668,18 @@ public partial class Level17 : MonoBehaviour
 						if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
 
 
-								ispisPredmeta [numberOfTrazenihPredmeta].text = imenaSvihPredmeta [i];
+								ispisPredmeta [brojTrazenihPredmeta].text = imenaSvihPredmeta [i];
 
-								ispisPredmeta [numberOfTrazenihPredmeta].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [numberOfTrazenihPredmeta], TEXT_PREDMETA_KOORDINATA_Y [numberOfTrazenihPredmeta], 0f);
-								ispisPredmeta [numberOfTrazenihPredmeta].transform.localScale = new Vector3 (scaleIspisaPredmeta [numberOfTrazenihPredmeta], 1f, 1f);
+								ispisPredmeta [brojTrazenihPredmeta].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [brojTrazenihPredmeta], TEXT_PREDMETA_KOORDINATA_Y [brojTrazenihPredmeta], 0f);
+								ispisPredmeta [brojTrazenihPredmeta].transform.localScale = new Vector3 (scaleIspisaPredmeta [brojTrazenihPredmeta], 1f, 1f);
 
-								numberOfTrazenihPredmeta++;
+								brojTrazenihPredmeta++;
 
 						}
 
 				}
 
-				numberOfTrazenihPredmeta = 0;
+				brojTrazenihPredmeta = 0;
 
 				// This builds the slot-to-item map that the fade methods use to look up the found
 				// flag for each name slot. It must run before any of them.
@@ -687,9 +687,9 @@ public partial class Level17 : MonoBehaviour
 
 						if (currentPlayerDaLiSeTraziDatiPredmet [j] == 1) {
 
-								nizIndexaDaLiSeTraziDatiPredmet [numberOfTrazenihPredmeta] = j;
+								nizIndexaDaLiSeTraziDatiPredmet [brojTrazenihPredmeta] = j;
 
-								numberOfTrazenihPredmeta++;
+								brojTrazenihPredmeta++;
 						}
 
 				}
@@ -740,7 +740,7 @@ public partial class Level17 : MonoBehaviour
 		public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton (int cheatOnSwitch)
 		{
 
-				int example = cheatOnSwitch;
+				int switchKojiPredmetiSeTraze = cheatOnSwitch;
 
 				UzmiPodatkeOTimedRelaxedMode (activePlayerIndex);
 
@@ -777,40 +777,40 @@ public partial class Level17 : MonoBehaviour
 				}
 
 
-				for (int i = example * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (example + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
+				for (int i = switchKojiPredmetiSeTraze * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (switchKojiPredmetiSeTraze + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {
 						currentPlayerDaLiSeTraziDatiPredmet [i] = 1;
 				}
 
 
-				int numberOfTrazenihPredmeta = 0;
+				int brojTrazenihPredmeta = 0;
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 
 						if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
 
 
-								ispisPredmeta [numberOfTrazenihPredmeta].text = imenaSvihPredmeta [i];
+								ispisPredmeta [brojTrazenihPredmeta].text = imenaSvihPredmeta [i];
 
-								ispisPredmeta [numberOfTrazenihPredmeta].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [numberOfTrazenihPredmeta], TEXT_PREDMETA_KOORDINATA_Y [numberOfTrazenihPredmeta], 0f);
-								ispisPredmeta [numberOfTrazenihPredmeta].transform.localScale = new Vector3 (scaleIspisaPredmeta [numberOfTrazenihPredmeta], 1f, 1f);
+								ispisPredmeta [brojTrazenihPredmeta].transform.localPosition = new Vector3 (TEXT_PREDMETA_KOORDINATA_X [brojTrazenihPredmeta], TEXT_PREDMETA_KOORDINATA_Y [brojTrazenihPredmeta], 0f);
+								ispisPredmeta [brojTrazenihPredmeta].transform.localScale = new Vector3 (scaleIspisaPredmeta [brojTrazenihPredmeta], 1f, 1f);
 								// Names are shown fully opaque at once, without a fade-in.
-								ispisPredmeta [numberOfTrazenihPredmeta].color = new Color (1f, 1f, 1f, 1f);
+								ispisPredmeta [brojTrazenihPredmeta].color = new Color (1f, 1f, 1f, 1f);
 
-								numberOfTrazenihPredmeta++;
+								brojTrazenihPredmeta++;
 
 						}
 
 				}
 
-				numberOfTrazenihPredmeta = 0;
+				brojTrazenihPredmeta = 0;
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 
 						if (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) {
 
-								nizIndexaDaLiSeTraziDatiPredmet [numberOfTrazenihPredmeta] = i;
+								nizIndexaDaLiSeTraziDatiPredmet [brojTrazenihPredmeta] = i;
 
-								numberOfTrazenihPredmeta++;
+								brojTrazenihPredmeta++;
 						}
 
 				}
@@ -873,7 +873,7 @@ public partial class Level17 : MonoBehaviour
 		/// Returns true when the pointer is over a sought, unfound item or over an active button.
 		/// It also swaps the button sprites so only the hovered one is highlighted.
 		/// </summary>
-		public bool MouseOver (GameObject xxx)
+		public bool MouseOver (GameObject objekatNaKom)
 		{
 				int zoomIndex = 0;
 
@@ -885,20 +885,20 @@ public partial class Level17 : MonoBehaviour
 				}
 
 
-				bool intersection = false;
+				bool misJeIznadObjekta = false;
 
 				for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 						
 						// Items that are not sought or are already found do not count as a hit.
-						if ((predmeti [i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)) {
+						if ((predmeti [i] == objekatNaKom) && (currentPlayerDaLiSeTraziDatiPredmet [i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)) {
 								
-								intersection = true;
+								misJeIznadObjekta = true;
 						}
 				}
 
 
 
-				if (backToMainMenu == xxx) {
+				if (backToMainMenu == objekatNaKom) {
 
 						backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [1].GetComponent<SpriteRenderer> ().sprite;
 
@@ -907,11 +907,11 @@ public partial class Level17 : MonoBehaviour
 						zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [zoomIndex].GetComponent<SpriteRenderer> ().sprite;
 
 
-						intersection = true;
+						misJeIznadObjekta = true;
 
 				}
 
-				if (zoomIn == xxx) {
+				if (zoomIn == objekatNaKom) {
 
 						zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [zoomIndex + 1].GetComponent<SpriteRenderer> ().sprite;
 
@@ -920,11 +920,11 @@ public partial class Level17 : MonoBehaviour
 						hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [0].GetComponent<SpriteRenderer> ().sprite;
 
 
-						intersection = true;
+						misJeIznadObjekta = true;
 
 				}
 
-				if (hintHint == xxx) {
+				if (hintHint == objekatNaKom) {
 						// The hint button highlights and counts as a hit only when the room has a
 						// hint and the charge is full. If the room has no hint, the other buttons
 						// keep their current sprites.
@@ -932,7 +932,7 @@ public partial class Level17 : MonoBehaviour
 
 								if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
 										hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [1].GetComponent<SpriteRenderer> ().sprite;
-										intersection = true;
+										misJeIznadObjekta = true;
 								}
 								backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer> ().sprite;
 								zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [zoomIndex].GetComponent<SpriteRenderer> ().sprite;
@@ -940,7 +940,7 @@ public partial class Level17 : MonoBehaviour
 				}
 
 
-				return intersection;
+				return misJeIznadObjekta;
 		}
 
 

@@ -20,7 +20,7 @@ public partial class Level17 : MonoBehaviour {
 		hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public bool MouseOverZoomIn(GameObject mouseOver)
+	public bool MouseOverZoomIn(GameObject objekatNaKom)
 	{
 		int current = 0;
 		if(zumiranjeUkljuceno)
@@ -31,7 +31,7 @@ public partial class Level17 : MonoBehaviour {
 		bool anyButtonMouseOvered = false;
 		// Returns true only when the zoom button is hovered. It then shows the zoom hover sprite
 		// and puts the other buttons back to normal.
-		if( (zoomIn == mouseOver) )
+		if( (zoomIn == objekatNaKom) )
 		{
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[current+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -57,28 +57,28 @@ public partial class Level17 : MonoBehaviour {
 		hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugme(GameObject mouseOver)
+	public int PritisnutoDugme(GameObject objekatNaKom)
 	{
 		int brojJednogPritisnutogDugmeta = -10; //100 i visek je dugme, a brojevi od 0 do UKUPAN_BROJ_PREDMETA su predmeti
 		
 		// The hint counts only while DaLiPostojiHintUProstoriji returns true. Items count only if
 		// searched and not yet found. Later checks overwrite earlier ones.
-		if( (hintHint == mouseOver) && (DaLiPostojiHintUProstoriji())  )
+		if( (hintHint == objekatNaKom) && (DaLiPostojiHintUProstoriji())  )
 		{
 			brojJednogPritisnutogDugmeta = 101;
 		}
-		if( (backToMainMenu == mouseOver)  )
+		if( (backToMainMenu == objekatNaKom)  )
 		{
 			brojJednogPritisnutogDugmeta = 109;
 		}
-		if( (zoomIn == mouseOver) )
+		if( (zoomIn == objekatNaKom) )
 		{
 			brojJednogPritisnutogDugmeta = 102;
 		}
 		
 		for(int i=0; i<UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if(  (predmeti[i] == mouseOver) && (currentPlayerDaLiSeTraziDatiPredmet[i]==1) && (currentPlayerDaLiJeNadjenDatiPredmet[i]==0)  )
+			if(  (predmeti[i] == objekatNaKom) && (currentPlayerDaLiSeTraziDatiPredmet[i]==1) && (currentPlayerDaLiJeNadjenDatiPredmet[i]==0)  )
 			{
 				brojJednogPritisnutogDugmeta = i;
 			}
@@ -519,7 +519,7 @@ public void AnimirajZvezdicePoena()
 				// near 1 at the end. The end branch sets 40 directly rather than relying on the
 				// sine.
 				float vrednostScale =  1 + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
-				textScore.fontSize = (int)(vrednostScale*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(vrednostScale*SCORE_VELICINA_FONTA);
 			}
 		}
 	}
@@ -546,18 +546,18 @@ public void AnimirajZvezdicePoena()
 				// The remaining whole seconds are divided by UKUPAN_BROJ_PREDMETA. The quotient is
 				// shown before the colon and the remainder after it, each split into two digits by
 				// UKUPAN_BROJ_REDOVA_U_MENIJU.
-				int pomocniBrojSekundi = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
+				int pomocniBrojMinuta = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
 	
 				
-				int pomocniBrojMinuta = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+				int pomocniBrojSekundi = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
 				
-				int z = pomocniBrojMinuta%UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int y = pomocniBrojMinuta/UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int sekundiJedinice = pomocniBrojSekundi%UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int sekundiDesetice = pomocniBrojSekundi/UKUPAN_BROJ_REDOVA_U_MENIJU;
 				
-				int s = pomocniBrojSekundi%UKUPAN_BROJ_REDOVA_U_MENIJU;
-				int r = pomocniBrojSekundi/UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int minutaJedinice = pomocniBrojMinuta%UKUPAN_BROJ_REDOVA_U_MENIJU;
+				int minutaDesetice = pomocniBrojMinuta/UKUPAN_BROJ_REDOVA_U_MENIJU;
 				
-				textTime.text = "Time:   " + System.Convert.ToString(r) + System.Convert.ToString(s) + ":" + System.Convert.ToString(y) + System.Convert.ToString(z);
+				textTime.text = "Time:   " + System.Convert.ToString(minutaDesetice) + System.Convert.ToString(minutaJedinice) + ":" + System.Convert.ToString(sekundiDesetice) + System.Convert.ToString(sekundiJedinice);
 			}
 		}
 	}

@@ -123,19 +123,19 @@ public partial class Level17 : MonoBehaviour {
 			pocetnaPozicijaYHint = -512;
 
 			int brojZaIzlistavanje= 0;
-			int celih = 0;
+			int indeksUNizu = 0;
 			int []redniBrojeviPredmetaKojiSeNadje = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 			for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++){
 				if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
-					redniBrojeviPredmetaKojiSeNadje[celih] = i;
-					celih++;
+					redniBrojeviPredmetaKojiSeNadje[indeksUNizu] = i;
+					indeksUNizu++;
 					brojZaIzlistavanje++;
 				}
 			}
-			int indekabZaIzlistavanje = UnityEngine.Random.Range (0, brojZaIzlistavanje);
-			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[redniBrojeviPredmetaKojiSeNadje[indekabZaIzlistavanje]];
-			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[redniBrojeviPredmetaKojiSeNadje[indekabZaIzlistavanje]];
-			redniBrojPredmetaNaKojiPokazujeHint = redniBrojeviPredmetaKojiSeNadje[indekabZaIzlistavanje];
+			int indeksZaIzlistavanje = UnityEngine.Random.Range (0, brojZaIzlistavanje);
+			krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[redniBrojeviPredmetaKojiSeNadje[indeksZaIzlistavanje]];
+			krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[redniBrojeviPredmetaKojiSeNadje[indeksZaIzlistavanje]];
+			redniBrojPredmetaNaKojiPokazujeHint = redniBrojeviPredmetaKojiSeNadje[indeksZaIzlistavanje];
 
 			for(int i = 0; i < 8; i++){
 				trenutnaPozicijaXZvezdiceZaHint[i] = pocetnaPozicijaXHint;
@@ -244,16 +244,16 @@ public partial class Level17 : MonoBehaviour {
 		int s5;
 		int s6;
 		
-		int space = brojLevela;
-		s0 = space / 100;
-		space = space % 100;
-		s1 = space / 10;
-		space = space % 10;
-		s2 = space;
+		int ostatak = brojLevela;
+		s0 = ostatak / 100;
+		ostatak = ostatak % 100;
+		s1 = ostatak / 10;
+		ostatak = ostatak % 10;
+		s2 = ostatak;
 
 		if(boolLevelZavrsen == 1){
-			int brojBez2748 = 100*(text[20] - 48) + 10*(text[21] - 48) + (text[22] - 48);
-			if(brojBez2748 > brojLevela){
+			int sacuvaniBrojLevela = 100*(text[20] - 48) + 10*(text[21] - 48) + (text[22] - 48);
+			if(sacuvaniBrojLevela > brojLevela){
 				s += text[20];
 				s += text[21];
 				s += text[22];
@@ -273,12 +273,12 @@ public partial class Level17 : MonoBehaviour {
 		}
 
 		
-		space = brojLevela;
-		s0 = space / 100;
-		space = space % 100;
-		s1 = space / 10;
-		space = space % 10;
-		s2 = space;
+		ostatak = brojLevela;
+		s0 = ostatak / 100;
+		ostatak = ostatak % 100;
+		s1 = ostatak / 10;
+		ostatak = ostatak % 10;
+		s2 = ostatak;
 
 		if(boolLevelZavrsen == 1){
 			s += "0";
@@ -291,20 +291,20 @@ public partial class Level17 : MonoBehaviour {
 			s += Convert.ToString (s2);
 		}
 
-		space = currentPlayerBrojPoena; //uzmi iz fajla nakon sto si upisao na numberOfScoreText.text
-		s0 = space / 1000000;
-		space = space % 1000000;
-		s1 = space / 100000;
-		space = space % 100000;
-		s2 = space / 10000;
-		space = space % 10000;
-		s3 = space / 1000;
-		space = space % 1000;
-		s4 = space / 100;
-		space = space % 100;
-		s5 = space / 10;
-		space = space % 10;
-		s6 = space;
+		ostatak = currentPlayerBrojPoena; //uzmi iz fajla nakon sto si upisao na numberOfScoreText.text
+		s0 = ostatak / 1000000;
+		ostatak = ostatak % 1000000;
+		s1 = ostatak / 100000;
+		ostatak = ostatak % 100000;
+		s2 = ostatak / 10000;
+		ostatak = ostatak % 10000;
+		s3 = ostatak / 1000;
+		ostatak = ostatak % 1000;
+		s4 = ostatak / 100;
+		ostatak = ostatak % 100;
+		s5 = ostatak / 10;
+		ostatak = ostatak % 10;
+		s6 = ostatak;
 		if(boolLevelZavrsen == 1){
 			s += "0000000";
 		}
@@ -320,18 +320,18 @@ public partial class Level17 : MonoBehaviour {
 
 		
 		if(boolLevelZavrsen == 1){
-			space = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			ostatak = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		}
 		else{
-			space = currentPlayerPreostaloVreme;
+			ostatak = currentPlayerPreostaloVreme;
 		}
 
-		int s7 = space % 60;
-		space = space / 60;
+		int s7 = ostatak % 60;
+		ostatak = ostatak / 60;
 
-		s0 = space / 10;
-		space = space % 10;
-		s1 = space;
+		s0 = ostatak / 10;
+		ostatak = ostatak % 10;
+		s1 = ostatak;
 		s2 = s7 / 10;
 		s7 = s7 % 10;
 		s3 = s7;
@@ -342,23 +342,23 @@ public partial class Level17 : MonoBehaviour {
 		s += Convert.ToString (s3);
 
 		if(boolLevelZavrsen == 1){
-			space = currentPlayerTimedRelaxedMode;
+			ostatak = currentPlayerTimedRelaxedMode;
 		}
 		else{
-			space = currentPlayerTimedRelaxedMode;
+			ostatak = currentPlayerTimedRelaxedMode;
 		}
-		s += Convert.ToString (space);
+		s += Convert.ToString (ostatak);
 
 		s += text[38];
 		s += text[39];
 		s += text[40];
 
-		space = brojLevela;
-		s0 = space / 100;
-		space = space % 100;
-		s1 = space / 10;
-		space = space % 10;
-		s2 = space;
+		ostatak = brojLevela;
+		s0 = ostatak / 100;
+		ostatak = ostatak % 100;
+		s1 = ostatak / 10;
+		ostatak = ostatak % 10;
+		s2 = ostatak;
 
 		s += Convert.ToString (s0);
 		s += Convert.ToString (s1);
@@ -413,20 +413,20 @@ public partial class Level17 : MonoBehaviour {
 			if(i == brojLevela - 1 && boolLevelZavrsen == 1){
 				int pomocna = 1000000 * (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i] - 48) + 100000 * (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1] - 48) + 10000 * (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2] - 48) + 1000 * (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3] - 48) + 100 * (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4] - 48) + 10 * (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5] - 48) + (text[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6] - 48);
 				if(currentPlayerBrojPoena > pomocna){
-					space = currentPlayerBrojPoena; //uzmi iz fajla nakon sto si upisao na numberOfScoreText.text
-					s0 = space / 1000000;
-					space = space % 1000000;
-					s1 = space / 100000;
-					space = space % 100000;
-					s2 = space / 10000;
-					space = space % 10000;
-					s3 = space / 1000;
-					space = space % 1000;
-					s4 = space / 100;
-					space = space % 100;
-					s5 = space / 10;
-					space = space % 10;
-					s6 = space;
+					ostatak = currentPlayerBrojPoena; //uzmi iz fajla nakon sto si upisao na numberOfScoreText.text
+					s0 = ostatak / 1000000;
+					ostatak = ostatak % 1000000;
+					s1 = ostatak / 100000;
+					ostatak = ostatak % 100000;
+					s2 = ostatak / 10000;
+					ostatak = ostatak % 10000;
+					s3 = ostatak / 1000;
+					ostatak = ostatak % 1000;
+					s4 = ostatak / 100;
+					ostatak = ostatak % 100;
+					s5 = ostatak / 10;
+					ostatak = ostatak % 10;
+					s6 = ostatak;
 					s += Convert.ToString (s0);
 					s += Convert.ToString (s1);
 					s += Convert.ToString (s2);

@@ -303,8 +303,8 @@ public partial class Level17: MonoBehaviour
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			float Delta_X = POEN_KOORDINATA_X [i] - (-887f);
 			float Delta_Y = POEN_KOORDINATA_Y [i] - 491f;
-			float FinaCrta = Mathf.Sqrt ((Delta_X * Delta_X) + (Delta_Y * Delta_Y));
-			vremeAnimiranjaPoena [i] = FinaCrta / BRZINA_POMERANJA_POENA;
+			float rastojanje = Mathf.Sqrt ((Delta_X * Delta_X) + (Delta_Y * Delta_Y));
+			vremeAnimiranjaPoena [i] = rastojanje / BRZINA_POMERANJA_POENA;
 		}
 		// Stars are stored flat, MAX_BROJ_ZVEZDICA_PO_POENU per item, item i owning indices MAX*i
 		// through MAX*i + MAX - 1. Every star of an item starts on that item's point display.

@@ -73,21 +73,21 @@ public partial class Level17 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Returns true only when xxx is one of the two dialog buttons. Sprite index 1 is the hovered
+	/// Returns true only when objekatNaKom is one of the two dialog buttons. Sprite index 1 is the hovered
 	/// look and 0 the normal one. Both buttons are set each time, so moving from one button to the
 	/// other leaves only the one under the pointer hovered.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx) {
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatNaKom) {
 		bool LeaveCurrentPreview;
 		
 		LeaveCurrentPreview = false;
-		if(leaveCurrentLevelYes == xxx) {		
+		if(leaveCurrentLevelYes == objekatNaKom) {		
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 			LeaveCurrentPreview = true;		
 		}
 
-		if(leaveCurrentLevelNo == xxx) {
+		if(leaveCurrentLevelNo == objekatNaKom) {
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
 			LeaveCurrentPreview = true;		
@@ -105,15 +105,15 @@ public partial class Level17 : MonoBehaviour {
 	/// <summary>
 	/// Result: 0 for neither button, 1 for Yes, 2 for No.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) {
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject objekatNaKom) {
 		int active;
 		
 		active = 0;		
-		if(leaveCurrentLevelYes == xxx) {
+		if(leaveCurrentLevelYes == objekatNaKom) {
 			active = 1;			
 		}
 
-		if(leaveCurrentLevelNo == xxx) {
+		if(leaveCurrentLevelNo == objekatNaKom) {
 			active = 2;
 		}
 		
@@ -281,11 +281,11 @@ public partial class Level17 : MonoBehaviour {
 	/// Returns true only for the try-again button, using the same 0/1 sprite convention as the
 	/// leave-level buttons.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx) {
+	public bool MouseOverTimesUp(GameObject objekatNaKom) {
 		bool tryAgainPreview;
 		
 		tryAgainPreview = false;		
-		if(timesUpTryAgain == xxx) {
+		if(timesUpTryAgain == objekatNaKom) {
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;				
 			tryAgainPreview = true;		
 		}
@@ -301,11 +301,11 @@ public partial class Level17 : MonoBehaviour {
 	/// <summary>
 	/// Result: 0 for anything else, 1 for try again.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx) {
+	public int PritisnutoDugmeTimesUp(GameObject objekatNaKom) {
 		int active;
 		
 		active = 0;		
-		if(timesUpTryAgain == xxx) {
+		if(timesUpTryAgain == objekatNaKom) {
 			active = 1;			
 		}		
 		return active;
@@ -443,11 +443,11 @@ public partial class Level17 : MonoBehaviour {
 	}
 
 	
-	public bool MouseOverLevelFinished(GameObject xxx) {
+	public bool MouseOverLevelFinished(GameObject objekatNaKom) {
 		bool levelFinishedPreview;
 			
 		levelFinishedPreview = false;
-		if(levelFinishedContinue == xxx) {
+		if(levelFinishedContinue == objekatNaKom) {
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;				
 			levelFinishedPreview = true;		
 		}
@@ -463,11 +463,11 @@ public partial class Level17 : MonoBehaviour {
 	/// <summary>
 	/// Result: 0 for anything else, 1 for continue.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished(GameObject objekatNaKom) {
 		int active;
 		
 		active = 0;		
-		if(levelFinishedContinue == xxx) {
+		if(levelFinishedContinue == objekatNaKom) {
 			active = 1;		
 		}		
 		return active;
@@ -697,7 +697,7 @@ public partial class Level17 : MonoBehaviour {
 		indexPoslednjeIspusteneZvezdiceScore = 0;
 		indexPoslednjeIspusteneZvezdiceTime = 0;
 		// The three per-step arrays must hold at least 1000 entries, or this loop throws.
-		for(brojac = 0; brojac < 1000; brojac++) {
+		for(brojac = 0; brojac < MAX_BROJ_FREJMOVA_ZA_CEKANJE; brojac++) {
 			vremeCekanjaZaPrikazPoena [brojac] = 0.0f;
 			uTokuVremeZaCekanjeZaPrikazPoena [brojac] = false;
 			brojPoenaKojiPrebacujemoUFrame [brojac] = 0;

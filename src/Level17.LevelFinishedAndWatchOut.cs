@@ -30,7 +30,7 @@ public partial class Level17: MonoBehaviour
 		// grows only when a queued chunk's delay ends.
 		ukupanPrebaceniBrojPoena += brojPoenaKojiPomeramo; 
 
-		int brojPoenaKojiSePrenosiUTime; 
+		int brojSekundiUFrejmu; 
 
 		// za score ------------------------------------------------------------------------------
 		if ( brojPoenaKojiPomeramo>0)
@@ -53,19 +53,19 @@ public partial class Level17: MonoBehaviour
 
 			// Time drains at a tenth of the score rate: at deltaTime 0.0167 that is 6 units per
 			// frame, each worth BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-			brojPoenaKojiSePrenosiUTime = (int) (400.0f * vreme); 
-			if ( brojPoenaKojiSePrenosiUTime > vremeKojeSePrikazujeUTime)
+			brojSekundiUFrejmu = (int) (400.0f * vreme); 
+			if ( brojSekundiUFrejmu > vremeKojeSePrikazujeUTime)
 			{
-				brojPoenaKojiSePrenosiUTime = vremeKojeSePrikazujeUTime; 
+				brojSekundiUFrejmu = vremeKojeSePrikazujeUTime; 
 			}
-			vremeKojeSePrikazujeUTime -= brojPoenaKojiSePrenosiUTime; 
+			vremeKojeSePrikazujeUTime -= brojSekundiUFrejmu; 
 			// Points are queued for every nonzero chunk, including the one that brings the time
 			// to zero.
-			if ( brojPoenaKojiSePrenosiUTime >0)
+			if ( brojSekundiUFrejmu >0)
 			{
 				// This converted amount is added to the transferred total here, because the score
 				// branch above added only zero.
-				brojPoenaKojiPomeramo =brojPoenaKojiSePrenosiUTime* BROJ_POENA_ZA_JEDNU_SEKUNDU; 
+				brojPoenaKojiPomeramo =brojSekundiUFrejmu* BROJ_POENA_ZA_JEDNU_SEKUNDU; 
 				ukupanPrebaceniBrojPoena += brojPoenaKojiPomeramo; 
 				brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaKojiPomeramo; 
 				uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje]  = true; 
@@ -73,7 +73,7 @@ public partial class Level17: MonoBehaviour
 			}
 		}
 		// ------------------------------------------------------------------------------
-		for ( int i = 0; i<1000; i++)
+		for ( int i = 0; i<MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			// A chunk is credited to the level total when its delay passes below zero, then its
 			// slot is freed for the wait check further down.
@@ -105,13 +105,13 @@ public partial class Level17: MonoBehaviour
 				animacijaUTokuScoreLevelCompleted[indexPoslednjeIspusteneZvezdiceScore] = true; 
 				zvezdicaScore[indexPoslednjeIspusteneZvezdiceScore].SetActive(true); 
 				// saljemo po 1000 za sada kao prvi cilj za zvezdicu 1 
-				if ( ukupanPrebaceniBrojPoena<=1000)
+				if ( ukupanPrebaceniBrojPoena<=BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X; 
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40.0f; 
 				}
 				// saljemo po 2500 za sada kao drugi cilj za zvezdicu 2
-				if ( ukupanPrebaceniBrojPoena>1000 && ukupanPrebaceniBrojPoena<= BROJ_POENA_DVE_ZVEZDICE)
+				if ( ukupanPrebaceniBrojPoena>BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena<= BROJ_POENA_DVE_ZVEZDICE)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0.0f; 
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0.0f; 
@@ -135,13 +135,13 @@ public partial class Level17: MonoBehaviour
 				animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true; 
 				zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true); 
 				// saljemo po 1000 za sada kao prvi cilj za zvezdicu 1 
-				if ( ukupanPrebaceniBrojPoena<=1000)
+				if ( ukupanPrebaceniBrojPoena<=BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 					krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X; 
 					krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40.0f; 
 				}
 				// saljemo po 2500 za sada kao drugi cilj za zvezdicu 2
-				if ( ukupanPrebaceniBrojPoena>1000 && ukupanPrebaceniBrojPoena<= BROJ_POENA_DVE_ZVEZDICE)
+				if ( ukupanPrebaceniBrojPoena>BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena<= BROJ_POENA_DVE_ZVEZDICE)
 				{
 					krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0.0f; 
 					krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0.0f; 
@@ -224,7 +224,7 @@ public partial class Level17: MonoBehaviour
 			}
 		}
 		// id do 1000 poena prva zvezdica 
-		if ( postavljenaZvezdica1 == false && brojPoenaIgracaLevelCompleted >= 1000 && animiranjeZvezdice1UToku == false)
+		if ( postavljenaZvezdica1 == false && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && animiranjeZvezdice1UToku == false)
 		{
 			// brojZvezdica is set when a big star begins growing, not when it finishes, so it may
 			// already read 3 while star 3 is still animating.
@@ -369,7 +369,7 @@ public partial class Level17: MonoBehaviour
 
 		// cekamo da se animacije zavrse za score i time levela complete pre nego sto dozvolimo prvi touch 
 		cekamoPrikazPoena  = false; 
-		for ( int i = 0 ;i<1000;i++)
+		for ( int i = 0 ;i<MAX_BROJ_FREJMOVA_ZA_CEKANJE;i++)
 		{
 			if ( uTokuVremeZaCekanjeZaPrikazPoena[i]==true)
 			{
@@ -382,14 +382,14 @@ public partial class Level17: MonoBehaviour
 		textLevelCompleted.text = Convert.ToString(brojPoenaIgracaLevelCompleted);
 
 		// -------------------- svi vremens kraja levela i glavnog menija pri pausa ---------------
-		int vremeTime = vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA; 
-		int sekundeITackica = vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA; 
-		int sekunde = sekundeITackica%UKUPAN_BROJ_REDOVA_U_MENIJU; 
-		int tacticeSekundi = sekundeITackica/UKUPAN_BROJ_REDOVA_U_MENIJU; 
-		int minuti = vremeTime%UKUPAN_BROJ_REDOVA_U_MENIJU ; 
-		int minutitacticeMinuta = vremeTime/UKUPAN_BROJ_REDOVA_U_MENIJU; 
+		int minutiUkupno = vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA; 
+		int sekundeUkupno = vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA; 
+		int jediniceSekundi = sekundeUkupno%UKUPAN_BROJ_REDOVA_U_MENIJU; 
+		int deseticeSekundi = sekundeUkupno/UKUPAN_BROJ_REDOVA_U_MENIJU; 
+		int jediniceMinuta = minutiUkupno%UKUPAN_BROJ_REDOVA_U_MENIJU ; 
+		int deseticeMinuta = minutiUkupno/UKUPAN_BROJ_REDOVA_U_MENIJU; 
 
-		textTime.text = "Time:   " + Convert.ToString(minutitacticeMinuta) + Convert.ToString(minuti)  +":"+ Convert.ToString(tacticeSekundi) + Convert.ToString(sekunde); 
+		textTime.text = "Time:   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta)  +":"+ Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi); 
 		// ----------------------------------------------------------------------
 
 
@@ -486,16 +486,16 @@ public partial class Level17: MonoBehaviour
 		{
 			alpha = 1.0f; 
 		}
-		float startBoja = alpha; 
+		float alfaKanal = alpha; 
 
 		if ( timeOfAnimationWatchOut > 0.25f)
 		{
 			nakonFadeinaWatchOutGotov = true; 
 		}
 
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
-		watchOutOK.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
+		watchOutOK.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
 
 		trenutnaPozicijaXWatchOutStrelica = 697.0f ; 
 		// The arrow bobs 20 units above and below its Y at 10 rad/s, a period of about 0.63 s.
@@ -506,7 +506,7 @@ public partial class Level17: MonoBehaviour
 		float r = zavrsniColorNaslov.r * alpha; 
 		float g = zavrsniColorNaslov.g * alpha; 
 		float b = zavrsniColorNaslov.b * alpha; 
-		float a = zavrsniColorNaslov.a * startBoja; 
+		float a = zavrsniColorNaslov.a * alfaKanal; 
 
 		// Row 0 is the title and uses the title color; every other row up to
 		// UKUPAN_BROJ_REDOVA_U_MENIJU takes the text color.
@@ -517,7 +517,7 @@ public partial class Level17: MonoBehaviour
 			r = zavrsniKolorText.r * alpha; 
 			g = zavrsniKolorText.g * alpha; 
 			b = zavrsniKolorText.b * alpha; 
-			a = zavrsniKolorText.a * startBoja; 
+			a = zavrsniKolorText.a * alfaKanal; 
 			textUMeniju[i].color = new Color(r,g,b,a); 
 		}
 
@@ -538,16 +538,16 @@ public partial class Level17: MonoBehaviour
 			alpha = 0.0f; 
 		}
 
-		float startBoja = alpha; 
+		float alfaKanal = alpha; 
 
 		if ( timeOfAnimationWatchOut > 0.25f)
 		{
 			nakonFadeoutaWatchOutGotov = true; 
 		}
 
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
-		watchOutOK.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
+		watchOutOK.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
 
 		trenutnaPozicijaXWatchOutStrelica = 697.0f ; 
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20.0f* Mathf.Sin((10.0f * (timeOfAnimationStrelica))); 
@@ -557,7 +557,7 @@ public partial class Level17: MonoBehaviour
 		float r = zavrsniColorNaslov.r * alpha; 
 		float g = zavrsniColorNaslov.g * alpha; 
 		float b = zavrsniColorNaslov.b * alpha; 
-		float a = zavrsniColorNaslov.a * startBoja; 
+		float a = zavrsniColorNaslov.a * alfaKanal; 
 
 		textUMeniju[0].color = new Color(r,g,b,a); 
 
@@ -566,7 +566,7 @@ public partial class Level17: MonoBehaviour
 			r = zavrsniKolorText.r * alpha; 
 			g = zavrsniKolorText.g * alpha; 
 			b = zavrsniKolorText.b * alpha; 
-			a = zavrsniKolorText.a * startBoja; 
+			a = zavrsniKolorText.a * alfaKanal; 
 			textUMeniju[i].color = new Color(r,g,b,a); 
 		}
 
@@ -690,28 +690,28 @@ public partial class Level17: MonoBehaviour
 		{
 			alpha = 1.0f; 
 		}
-		float startBoja = alpha; 
+		float alfaKanal = alpha; 
 
 		if ( timeOfAnimationRelaxedMode > 0.25f)
 		{
 			nakonFadeinaRelaxedModeGotov = true; 
 		}
 
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,startBoja); 
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color( alpha,alpha,alpha,alfaKanal); 
 
 		// Child Images are looked up again every frame, so images added under this object while it
 		// fades are included.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();   //  trazimo sve childove koji imaju image da bi mogli da im promenimo alpha za level 
 		foreach(Image img in images) 
 		{
-			img.color = new Color( alpha,alpha,alpha,startBoja); 
+			img.color = new Color( alpha,alpha,alpha,alfaKanal); 
 		}
 
 		float r = zavrsniColorNaslov.r * alpha; 
 		float g = zavrsniColorNaslov.g * alpha; 
 		float b = zavrsniColorNaslov.b * alpha; 
-		float a = zavrsniColorNaslov.a * startBoja; 
+		float a = zavrsniColorNaslov.a * alfaKanal; 
 
 		textUMeniju[0].color = new Color(r,g,b,a); 
 
@@ -720,7 +720,7 @@ public partial class Level17: MonoBehaviour
 			r = zavrsniKolorText.r * alpha; 
 			g = zavrsniKolorText.g * alpha; 
 			b = zavrsniKolorText.b * alpha; 
-			a = zavrsniKolorText.a * startBoja; 
+			a = zavrsniKolorText.a * alfaKanal; 
 			textUMeniju[i].color = new Color(r,g,b,a); 
 		}
 

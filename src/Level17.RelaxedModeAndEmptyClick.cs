@@ -159,24 +159,24 @@ public partial class Level17 : MonoBehaviour {
 		activePlayerIndex = index;
 		docpath = Application.persistentDataPath;
 		// The player file number is one-based: index 0 reads Player1.text.
-		string ptr = File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
-		string ptrNEW = string.Empty;
+		string sadrzajFajla = File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
+		string noviSadrzajFajla = string.Empty;
 
 		for (int i = 0; i < 37; i++) {
-			ptrNEW = ptrNEW+ptr[i];
+			noviSadrzajFajla = noviSadrzajFajla+sadrzajFajla[i];
 		}
 
 		if (currentPlayerTimedRelaxedMode == 0) {
-			ptrNEW = ptrNEW + '0';
+			noviSadrzajFajla = noviSadrzajFajla + '0';
 		} else {
-			ptrNEW = ptrNEW +'1';
+			noviSadrzajFajla = noviSadrzajFajla +'1';
 		}
 
-		for (int i = 38; i < ptr.Length; i++) {
-			ptrNEW = ptrNEW+ptr[i];
+		for (int i = 38; i < sadrzajFajla.Length; i++) {
+			noviSadrzajFajla = noviSadrzajFajla+sadrzajFajla[i];
 		}
 
-		File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", ptrNEW);
+		File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", noviSadrzajFajla);
 
 	}
 

@@ -90,9 +90,9 @@ public partial class Level17 : MonoBehaviour
     float[] alphaZvezdiceIzTime = new float[70];
     float[] timeOfAnimationZvezdicaIzTime = new float[70];
     bool[] animacijaUTokuTimeLevelCompleted = new bool[70];
-    int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
-    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-    float[] vremeCekanjaZaPrikazPoena = new float[1000];
+    int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
     GameObject[] predmeti = new GameObject[60];
     GameObject[] zvezdicaZaHint = new GameObject[60];
     GameObject[] krugZaVaranje = new GameObject[60];
@@ -141,12 +141,12 @@ public partial class Level17 : MonoBehaviour
         {
             // The hint stars fade in steps of 0.08, so alpha runs 1, 0.92, 0.84 and so on down to
             // 0.44 for the eighth star.
-            float promenljiva = i * 0.08f;
+            float faktor = i * 0.08f;
             // All stars start at the hint button position, the same spot used for podlogaZaHint
             // and hintHint in GamePlayUcitaj.
             trenutnaPozicijaXZvezdiceZaHint[i] = - 927f;
             trenutnaPozicijaYZvezdiceZaHint[i] = - 512f;
-            alphaZvezdiceZaHint[i] = 1f - promenljiva;
+            alphaZvezdiceZaHint[i] = 1f - faktor;
         }
         sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;        
         sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;

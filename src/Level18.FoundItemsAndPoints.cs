@@ -24,16 +24,16 @@ public bool MouseOverZoomIn(GameObject dugme)
         {
             zumiranjeUkljucenoNum = 2;
         }
-        bool prelaznoU1If = false;
+        bool misJeIznadObjekta = false;
         if (zoomIn == dugme)
         {
             // The hover sprite is always the normal index plus one.
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeUkljucenoNum + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            prelaznoU1If = true;
+            misJeIznadObjekta = true;
         }
-        return prelaznoU1If;
+        return misJeIznadObjekta;
     }
 public void MouseNotOverZoomIn()
     {
@@ -77,7 +77,7 @@ public int PritisnutoDugme(GameObject dugme)
     }
 public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
-        bool vrednostDebugIf = cheatOn;
+        bool cheatUkljucen = cheatOn;
         currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
         int indexOdgovarajuceLabeleZaPredmet = -1;
         // The label index counts the searched items from 0 to i and subtracts one, so it is i's
@@ -90,7 +90,7 @@ public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
                 indexOdgovarajuceLabeleZaPredmet += 1;
             }
         }
-        if (vrednostDebugIf == true)
+        if (cheatUkljucen == true)
         {
             // The cheat path marks the label red and hides the cheat circle. Otherwise the label
             // becomes fully transparent.
@@ -131,8 +131,8 @@ public void AnimirajNadjenePredmete()
                     timeOfAnimation2[i] = 0f;
                     // The scale is set back to the plain zoom value when phase 1 ends, and the
                     // next frame continues from the phase 2 formula.
-                    float promenljiva1U1If = 1f * vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(promenljiva1U1If, promenljiva1U1If, 1f);
+                    float skala = 1f * vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1f);
                 }
                 else
                 {
@@ -140,9 +140,9 @@ public void AnimirajNadjenePredmete()
                     // PROCENAT_UVECANJA_ANIMACIJA_1, multiplied by the zoom. For example, with a
                     // percentage of 0.5 and a duration of 0.4 s, at 0.2 s the scale is 1.25 times
                     // the zoom.
-                    float promenljiva1U1Else = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 *
+                    float skala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1 *
                             (timeOfAnimation1[i]) / UKUPNO_VREME_ANIMIRANJA_1) * vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(promenljiva1U1Else, promenljiva1U1Else, 1f);
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1f);
                 }
             }
             if (animacija2UToku[i] == true)
@@ -161,14 +161,14 @@ public void AnimirajNadjenePredmete()
                 }
                 else
                 {
-                    float promenljiva1U2Else;
+                    float skala;
                     // Phase 2 starts from the peak scale of phase 1, (1 +
                     // PROCENAT_UVECANJA_ANIMACIJA_1) times the zoom, and shrinks linearly to 0. It
                     // spins at 1500 degrees per second, so after 0.2 s it has turned 300 degrees.
-                    float scaleBezZumiranja = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
-                    promenljiva1U2Else = scaleBezZumiranja -
-                        scaleBezZumiranja * (timeOfAnimation2[i]) / UKUPNO_VREME_ANIMIRANJA_2;
-                    predmeti[i].transform.localScale = new Vector3(promenljiva1U2Else, promenljiva1U2Else, 1f);
+                    float pocetnaSkala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+                    skala = pocetnaSkala -
+                        pocetnaSkala * (timeOfAnimation2[i]) / UKUPNO_VREME_ANIMIRANJA_2;
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1f);
                     float zRotation = (timeOfAnimation2[i]) * 1500f;
                     predmeti[i].transform.localEulerAngles = new Vector3(0, 0, zRotation);
                 }
@@ -258,18 +258,18 @@ public void AnimirajPoene()
                 }
                 else
                 {
-                    float poziticijaCrossX = -647f;
+                    float krajnjaPozicijaX = -647f;
                     float pocetnaPozicijaX = aktuelnaPozicijaXPoen[i];
                     float pocetnaPozicijaY = aktuelnaPozicijaYPoen[i];
-                    float poziticijaCrossY = 534f;
+                    float krajnjaPozicijaY = 534f;
                     // The points move linearly from their start to (-647, 534). Halfway through, a
                     // start X of 0 gives -323.5.
-                    float prelazna_X = pocetnaPozicijaX + (poziticijaCrossX - pocetnaPozicijaX) *
+                    float trenutnaPozicijaX = pocetnaPozicijaX + (krajnjaPozicijaX - pocetnaPozicijaX) *
                         (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
-                    float prelazna_Y = pocetnaPozicijaY + (poziticijaCrossY - pocetnaPozicijaY) *
+                    float trenutnaPozicijaY = pocetnaPozicijaY + (krajnjaPozicijaY - pocetnaPozicijaY) *
                         (timeOfAnimationPoeni[i] / vremeAnimiranjaPoena[i]);
                     prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1f);
-                    prikazPoena[i].transform.localPosition = new Vector3(prelazna_X, prelazna_Y, 1f);
+                    prikazPoena[i].transform.localPosition = new Vector3(trenutnaPozicijaX, trenutnaPozicijaY, 1f);
                     // A new star is dropped each time the elapsed time reaches a random interval.
                     // That interval is the minimum pause plus 0 to 0.1 s.
                     if (timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >=
@@ -290,9 +290,9 @@ public void AnimirajPoene()
                         animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i +
                                 indexRednogBrojaZvezdice[i]] = true;
                         aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i +
-                                indexRednogBrojaZvezdice[i]] = prelazna_X + Random.Range(-20f, 20f);
+                                indexRednogBrojaZvezdice[i]] = trenutnaPozicijaX + Random.Range(-20f, 20f);
                         aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i +
-                                indexRednogBrojaZvezdice[i]] = prelazna_Y + Random.Range(-20f, 0f);
+                                indexRednogBrojaZvezdice[i]] = trenutnaPozicijaY + Random.Range(-20f, 0f);
                         ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU *
                                 i + indexRednogBrojaZvezdice[i]] = 1f;
                         prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i +
@@ -347,9 +347,9 @@ public void AnimirajZvezdicePoena()
                     {
                         ZVEZDICA_POEN_ALPHA[i] = 0f;
                     }
-                    float prelazna_X = aktuelnaPozicijaXZvezdicaPoen[i];
-                    float prelazna_Y = aktuelnaPozicijaYZvezdicaPoen[i] - 10f * timeOfAnimationZvezdicaPoen[i];
-                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(prelazna_X, prelazna_Y, 1f);
+                    float trenutnaPozicijaX = aktuelnaPozicijaXZvezdicaPoen[i];
+                    float trenutnaPozicijaY = aktuelnaPozicijaYZvezdicaPoen[i] - 10f * timeOfAnimationZvezdicaPoen[i];
+                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(trenutnaPozicijaX, trenutnaPozicijaY, 1f);
                     prikazZvezdicaPoen[i].transform.localScale = new
                                 Vector3(vrednostZumiranja * scaleZvezdicaPoen[i], vrednostZumiranja * scaleZvezdicaPoen[i], 1f);
                     prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, ZVEZDICA_POEN_ALPHA[i]);
@@ -431,7 +431,7 @@ public void AnimirajScore()
                 // Font size follows a half sine over 0.5 s and peaks at 1.5 times the base at 0.25
                 // s. The size is truncated to int, and the end branch restores 40.
                 float trenutniScale = 1f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(trenutniScale * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(trenutniScale * SCORE_VELICINA_FONTA);
             }
         }
     }
@@ -452,12 +452,12 @@ public void SmanjujVreme()
             // The remaining whole seconds are split by UKUPAN_BROJ_PREDMETA, and each part is
             // split again by UKUPAN_BROJ_REDOVA_U_MENIJU into the four single digits shown.
             // cetvrtaCifra is printed first and prvaCifra last.
-            int REDNI_BROJ_SEKUNDI = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int REDNI_BROJ_SEKUNDI_B = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int prvaCifra = REDNI_BROJ_SEKUNDI_B % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int drugaCifra = REDNI_BROJ_SEKUNDI_B / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int trecaCifra = REDNI_BROJ_SEKUNDI % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int cetvrtaCifra = REDNI_BROJ_SEKUNDI / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int prvaCifra = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int drugaCifra = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int trecaCifra = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int cetvrtaCifra = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
             textTime.text = "Time:   " + System.Convert.ToString(cetvrtaCifra) + System.Convert.ToString(trecaCifra) +
                     ":" + System.Convert.ToString(drugaCifra) + System.Convert.ToString(prvaCifra);
         }
@@ -598,7 +598,7 @@ public void PuniHint()
         {
             trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
         }
-        float trenutnoVremePunjenjaHintDividedWithUKUPNO_VREME_PUNJENJA_HINT = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
-        buttonZaHint.image.fillAmount = trenutnoVremePunjenjaHintDividedWithUKUPNO_VREME_PUNJENJA_HINT;
+        float vremeUProcentima = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
+        buttonZaHint.image.fillAmount = vremeUProcentima;
     }
 }

@@ -31,12 +31,12 @@ public partial class Level18 : MonoBehaviour {
 						// point of the orbit in phases 2 and 3.
 						trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50 * Mathf.Sin(18.84955592153876f * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f);
 						// Alpha pulses between 70% and 100% of the star's base alpha.
-						float alphaLocalVariable = alphaZvezdiceZaHint[i] * (1f - 0.3f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+						float alpha = alphaZvezdiceZaHint[i] * (1f - 0.3f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 						zvezdicaZaHint[i].SetActive(true);
 						zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
 						zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
 						zvezdicaZaHint[i].transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
-						zvezdicaZaHint[i].GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,alphaLocalVariable);
+						zvezdicaZaHint[i].GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,alpha);
 					}
 					timeOfAnimationHint1[i] = timeOfAnimationHint1[i] + Time.deltaTime;
 					if(timeOfAnimationHint1[i] > 2 + i * KASNJENJE_ZVEZDICE) {
@@ -55,12 +55,12 @@ public partial class Level18 : MonoBehaviour {
 					// at (target X, target Y - 50), where phase 1 ended.
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					float alphaLocalVariable = alphaZvezdiceZaHint[i] * (1f - 0.3f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+					float alpha = alphaZvezdiceZaHint[i] * (1f - 0.3f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 					zvezdicaZaHint[i].SetActive(true);
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
 					zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
 					zvezdicaZaHint[i].transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
-					zvezdicaZaHint[i].GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,alphaLocalVariable);
+					zvezdicaZaHint[i].GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,alpha);
 					timeOfAnimationHint2[i] = timeOfAnimationHint2[i] + Time.deltaTime;
 					if(timeOfAnimationHint2[i] > 5) {
 						animacija2HintUToku[i] = false;
@@ -75,14 +75,14 @@ public partial class Level18 : MonoBehaviour {
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// The fade is driven by the star's own phase-3 clock. Alpha reaches 0 at t = 5 + 2 * base alpha. For example, a base alpha
 					// of 1 reaches 0 at t = 7.
-					float alphaLocalVariable = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2;
-					if(alphaLocalVariable <= 0) {
-						alphaLocalVariable = 0;
+					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / 2;
+					if(alpha <= 0) {
+						alpha = 0;
 					}
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
 					zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
 					zvezdicaZaHint[i].transform.localEulerAngles = new Vector3(0, 0, -BRZINA_OKRETANJA_ZVEZDICE * timeOfAnimationHintTotal);
-					zvezdicaZaHint[i].GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,alphaLocalVariable);
+					zvezdicaZaHint[i].GetComponent<Renderer> ().material.color = new Color (1f,1f,1f,alpha);
 					timeOfAnimationHint3[i] = timeOfAnimationHint3[i] + Time.deltaTime;
 					if(timeOfAnimationHint3[i] >= 7) {
 						zvezdicaZaHint[i].SetActive(false);
@@ -102,7 +102,7 @@ public partial class Level18 : MonoBehaviour {
 	/// Returns true when at least one item is both sought (1) and not yet found (0).
 	/// </summary>
 	public bool DaLiPostojiHintUProstoriji() {
-		bool danoTacno = false;
+		bool postojiHint = false;
 		int brojPredmetaKojiSeTraziAliNisuNadjeni = 0;
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
@@ -110,9 +110,9 @@ public partial class Level18 : MonoBehaviour {
 			}
 		}
 		if(brojPredmetaKojiSeTraziAliNisuNadjeni > 0) {
-			danoTacno = true;
+			postojiHint = true;
 		}
-		return danoTacno;
+		return postojiHint;
 	}
 	
 	/// <summary>
@@ -223,13 +223,13 @@ public partial class Level18 : MonoBehaviour {
 	/// sought at all.
 	/// </summary>
 	public bool LevelCompleted() {
-		bool danoTacno = true;
+		bool levelKompletiran = true;
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			if(currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
-				danoTacno = false;
+				levelKompletiran = false;
 			}
 		}
-		return danoTacno;
+		return levelKompletiran;
 	}
 	
 	/// <summary>
@@ -320,15 +320,15 @@ public partial class Level18 : MonoBehaviour {
 		} else {
 			pomocnaVarijabla = currentPlayerPreostaloVreme;
 		}
-		int stotineLocalPPV = pomocnaVarijabla / 60;
+		int minutiLocalPPV = pomocnaVarijabla / 60;
 		pomocnaVarijabla = pomocnaVarijabla % 60;
 		int deseticeLocalPPV = pomocnaVarijabla / 10;
 		pomocnaVarijabla = pomocnaVarijabla % 10;
 		int jedinicaLocalPPV = pomocnaVarijabla;
-		int desetineLocalPPV = stotineLocalPPV / 10;
-		stotineLocalPPV = stotineLocalPPV % 10;
+		int desetineLocalPPV = minutiLocalPPV / 10;
+		minutiLocalPPV = minutiLocalPPV % 10;
 		linijaZaUpis = linijaZaUpis + System.Convert.ToString(desetineLocalPPV);
-		linijaZaUpis = linijaZaUpis + System.Convert.ToString(stotineLocalPPV);
+		linijaZaUpis = linijaZaUpis + System.Convert.ToString(minutiLocalPPV);
 		linijaZaUpis = linijaZaUpis + System.Convert.ToString(deseticeLocalPPV);
 		linijaZaUpis = linijaZaUpis + System.Convert.ToString(jedinicaLocalPPV);
 

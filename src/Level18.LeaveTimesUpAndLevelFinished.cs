@@ -63,19 +63,19 @@ public partial class Level18 : MonoBehaviour
     }
 
     //LEAVE CURRENT LEVEL
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
     {
         // Hover feedback: index 1 of each mustra array is the highlighted sprite and index 0 the
         // normal one. Highlighting one button resets the other, so only one looks hovered. When
-        // xxx is neither button, this returns false and leaves the sprites as they are.
+        // objekatPodKursorom is neither button, this returns false and leaves the sprites as they are.
         bool pronadjen = false;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == objekatPodKursorom)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             pronadjen = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == objekatPodKursorom)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -90,16 +90,16 @@ public partial class Level18 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
-        // Returns 0 when xxx is neither button, 1 for yes and 2 for no.
+        // Returns 0 when kliknutiObjekat is neither button, 1 for yes and 2 for no.
         int pritisnutoDugme = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == kliknutiObjekat)
         {
             pritisnutoDugme = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == kliknutiObjekat)
         {
             pritisnutoDugme = 2;
         }
@@ -290,10 +290,10 @@ public partial class Level18 : MonoBehaviour
     }
 
     //TIMES UP
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom)
     {
         bool pronadjen = false;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == objekatPodKursorom)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             pronadjen = true;
@@ -306,12 +306,12 @@ public partial class Level18 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
         // Returns 1 for try again and 0 for anything else.
         int pritisnutoDugme = 0;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == kliknutiObjekat)
         {
             pritisnutoDugme = 1;
         }
@@ -471,10 +471,10 @@ public partial class Level18 : MonoBehaviour
     }
 
     //LEVEL FINISHED
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool pronadjen = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             pronadjen = true;
@@ -487,12 +487,12 @@ public partial class Level18 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         // Returns 1 for continue and 0 for anything else.
         int pritisnutoDugme = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
             pritisnutoDugme = 1;
         }
@@ -751,7 +751,7 @@ public partial class Level18 : MonoBehaviour
         indexPoslednjeIspusteneZvezdiceTime = 0;
 
         //setovanje promenljivih vezanih za tajmere za cekanje dok se ne prenesu poeni
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             // Fixed count: the three waiting-timer arrays must hold at least 1000 entries.
             vremeCekanjaZaPrikazPoena[i] = 0f;

@@ -9,22 +9,22 @@ public partial class Level18 : MonoBehaviour {
 		float timeDelta = Time.deltaTime;
 		// The score drains at 4000 points per second, scaled by frame time. At 60 fps (delta about
 		// 0.0167) that is 66 points a frame, clamped so it never goes past what is left.
-		int brPoenaUThisFrame = (int)(4000f * timeDelta);
-		if (brPoenaUThisFrame > brojPoenaKojiSePrikazujuUScore) {
-			brPoenaUThisFrame = brojPoenaKojiSePrikazujuUScore;
+		int brojPoenaUFrejmu = (int)(4000f * timeDelta);
+		if (brojPoenaUFrejmu > brojPoenaKojiSePrikazujuUScore) {
+			brojPoenaUFrejmu = brojPoenaKojiSePrikazujuUScore;
 		}
 		
-		brojPoenaKojiSePrikazujuUScore -= brPoenaUThisFrame;
-		ukupanPrebaceniBrojPoena += brPoenaUThisFrame;
+		brojPoenaKojiSePrikazujuUScore -= brojPoenaUFrejmu;
+		ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
 		
-		int brSekundiUThisFrame;
+		int brojSekundiUFrejmu;
 
-		if (brPoenaUThisFrame > 0) {
+		if (brojPoenaUFrejmu > 0) {
 			// This chunk is credited to the running total only after one little star's flight
 			// time. The extra timeDelta is there because the wait loop below subtracts this same
 			// frame's delta right away.
 			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeDelta;
-			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brPoenaUThisFrame;
+			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = brojPoenaUFrejmu;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			// The slot index only grows; nothing here resets it. The wait arrays and the loops
 			// below cover 1000 slots, so one transfer must finish within 1000 frames that move
@@ -37,24 +37,24 @@ public partial class Level18 : MonoBehaviour {
 				
 				// Leftover time drains at 400 units per second, for example 6 a frame at 60 fps.
 				// This only starts once the score has fully drained.
-				brSekundiUThisFrame = (int)(400f * timeDelta);
-				if (brSekundiUThisFrame > vremeKojeSePrikazujeUTime) {
-					brSekundiUThisFrame = vremeKojeSePrikazujeUTime;
+				brojSekundiUFrejmu = (int)(400f * timeDelta);
+				if (brojSekundiUFrejmu > vremeKojeSePrikazujeUTime) {
+					brojSekundiUFrejmu = vremeKojeSePrikazujeUTime;
 				}
 				
-				vremeKojeSePrikazujeUTime -= brSekundiUThisFrame;
+				vremeKojeSePrikazujeUTime -= brojSekundiUFrejmu;
 												
 				// A wait slot is armed only when some seconds moved this frame. The timer set
 				// above is otherwise rewritten on the next armed frame.
-				if (brSekundiUThisFrame > 0) {
+				if (brojSekundiUFrejmu > 0) {
 					
 					// The seconds moved this frame become points. For example, 6 seconds times
 					// BROJ_POENA_ZA_JEDNU_SEKUNDU.
-					brPoenaUThisFrame = brSekundiUThisFrame*BROJ_POENA_ZA_JEDNU_SEKUNDU;
+					brojPoenaUFrejmu = brojSekundiUFrejmu*BROJ_POENA_ZA_JEDNU_SEKUNDU;
 					
-					ukupanPrebaceniBrojPoena += brPoenaUThisFrame;
+					ukupanPrebaceniBrojPoena += brojPoenaUFrejmu;
 					
-					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje]=brPoenaUThisFrame;
+					brojPoenaKojiPrebacujemoUFrame[indexZaCekanje]=brojPoenaUFrejmu;
 					uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 					indexZaCekanje++;
 				}
@@ -66,7 +66,7 @@ public partial class Level18 : MonoBehaviour {
 		
 		//updejtujemo vreme cekanja
 		int i;
-		for (i=0; i<1000;i++) {
+		for (i=0; i<MAX_BROJ_FREJMOVA_ZA_CEKANJE;i++) {
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i]) {
 				vremeCekanjaZaPrikazPoena[i] -= timeDelta;
 				
@@ -101,12 +101,12 @@ public partial class Level18 : MonoBehaviour {
 				// The target is picked from points already sent, not yet credited. Up to 1000
 				// points, stars fly to big star 1. Up to the two-star threshold they fly to the
 				// centre, and above it to big star 3.
-				if (ukupanPrebaceniBrojPoena <= 1000 ) {
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA ) {
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore]= ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore]= -40f;
 				}
 				
-				if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) {
+				if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) {
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore]= 0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore]= 0f;
 				}
@@ -128,12 +128,12 @@ public partial class Level18 : MonoBehaviour {
 					zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
 					
 					
-					if (ukupanPrebaceniBrojPoena <= 1000 ) {
+					if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA ) {
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime]= -40f;
 					}
 					
-					if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) {
+					if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE ) {
 						krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime]= 0f;
 						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime]= 0f;
 					}					
@@ -223,7 +223,7 @@ public partial class Level18 : MonoBehaviour {
 		
 					
 		//postavljamo zvezdicu I, ako se nije prikazala vec
-		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= 1000 && !animiranjeZvezdice1UToku) {
+		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && !animiranjeZvezdice1UToku) {
 			brojZvezdica=1;
 			zvezdica1Velika.SetActive(true);
 			timeOfAnimationZvezdica1 = 0f;
@@ -340,7 +340,7 @@ public partial class Level18 : MonoBehaviour {
 		}
 			
 		cekamoPrikazPoena = false;
-		for (int l = 0; l < 1000; l++) {
+		for (int l = 0; l < MAX_BROJ_FREJMOVA_ZA_CEKANJE; l++) {
 			if (uTokuVremeZaCekanjeZaPrikazPoena[l]) {
 				cekamoPrikazPoena = true;
 				break;
@@ -401,9 +401,9 @@ public partial class Level18 : MonoBehaviour {
 	}
 	
 //WATCH_OUT	
-	public bool MouseOverWatchOut (GameObject xxx) {
+	public bool MouseOverWatchOut (GameObject objekatPodKursorom) {
 		bool ok = false;
-		if (watchOutOK == xxx) {
+		if (watchOutOK == objekatPodKursorom) {
 			watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			ok = true;
 		}
@@ -420,9 +420,9 @@ public partial class Level18 : MonoBehaviour {
 	/// <summary>
 	/// This returns 1 only when the pressed object is the OK button, and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut (GameObject xxx) {
+	public int PritisnutoDugmeWatchOut (GameObject kliknutiObjekat) {
 		int ans = 0;
-		if (watchOutOK == xxx) {
+		if (watchOutOK == kliknutiObjekat) {
 			ans = 1;
 		}
 		return ans;
@@ -448,19 +448,19 @@ public partial class Level18 : MonoBehaviour {
 		// SetTimeOfAnimationWatchOutToZero first.
 		float alpha = timeOfAnimationWatchOut / 0.25f;
 		if (alpha > 1f) alpha = 1f;
-		float alphaZaPoziciju = alpha;
+		float alphaKanal = alpha;
 		
 		// ok goes true on the first frame past 0.25 s, and alpha is already clamped to 1 by then.
 		if (timeOfAnimationWatchOut > 0.25f) ok = true;
 		
 		//pozadina				
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		//watchOutOK
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		//watchOutStrelica
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		trenutnaPozicijaXWatchOutStrelica = 697f;
 		// The arrow bobs ±20 units around its Y at 10 rad/s, a period of about 0.63 s. It has its
@@ -474,14 +474,14 @@ public partial class Level18 : MonoBehaviour {
 		float rN = zavrsniColorNaslov.r * alpha;
 		float gN = zavrsniColorNaslov.g * alpha;
 		float bN = zavrsniColorNaslov.b * alpha;
-		float aN = zavrsniColorNaslov.a * alphaZaPoziciju;
+		float aN = zavrsniColorNaslov.a * alphaKanal;
 		textUMeniju[0].color = new Color(rN, gN, bN, aN);
 		//text
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
 			float r = zavrsniKolorText.r * alpha;
 			float g = zavrsniKolorText.g * alpha;
 			float b = zavrsniKolorText.b * alpha;
-			float a = zavrsniKolorText.a * alphaZaPoziciju;
+			float a = zavrsniKolorText.a * alphaKanal;
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}		
 		
@@ -500,18 +500,18 @@ public partial class Level18 : MonoBehaviour {
 
 
 		if (alpha < 0f) alpha = 0f;
-		float alphaZaPoziciju = alpha;
+		float alphaKanal = alpha;
 		
 		if (timeOfAnimationWatchOut > 0.25f) ok = true;
 		
 		//pozadina				
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		//watchOutOK
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		//watchOutStrelica
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		trenutnaPozicijaXWatchOutStrelica = 697f;
 		trenutnaPozicijaYWatchOutStrelica =WATCH_OUT_STRELICA_KOORDINATA_Y + 20f * Mathf.Sin(10f*timeOfAnimationStrelica);
@@ -522,14 +522,14 @@ public partial class Level18 : MonoBehaviour {
 		float rN = zavrsniColorNaslov.r * alpha;
 		float gN = zavrsniColorNaslov.g * alpha;
 		float bN = zavrsniColorNaslov.b * alpha;
-		float aN = zavrsniColorNaslov.a * alphaZaPoziciju;
+		float aN = zavrsniColorNaslov.a * alphaKanal;
 		textUMeniju[0].color = new Color(rN, gN, bN, aN);
 		//text
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
 			float r = zavrsniKolorText.r * alpha;
 			float g = zavrsniKolorText.g * alpha;
 			float b = zavrsniKolorText.b * alpha;
-			float a = zavrsniKolorText.a * alphaZaPoziciju;
+			float a = zavrsniKolorText.a * alphaKanal;
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}		
 		
@@ -598,9 +598,9 @@ public partial class Level18 : MonoBehaviour {
 	}
 //RELAXED MODE	
 	
-	public bool MouseOverRelaxedMode (GameObject xxx) {
+	public bool MouseOverRelaxedMode (GameObject objekatPodKursorom) {
 		bool ok = false;
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == objekatPodKursorom) {
 			relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			ok = true;
 		}
@@ -611,9 +611,9 @@ public partial class Level18 : MonoBehaviour {
 		relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeRelaxedMode (GameObject xxx) {
+	public int PritisnutoDugmeRelaxedMode (GameObject kliknutiObjekat) {
 		int ans = 0;
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == kliknutiObjekat) {
 			ans = 1;
 		}
 		return ans;
@@ -636,20 +636,20 @@ public partial class Level18 : MonoBehaviour {
 		
 		float alpha = timeOfAnimationRelaxedMode / 0.25f;
 		if (alpha > 1f) alpha = 1f;
-		float alphaZaPoziciju = alpha;
+		float alphaKanal = alpha;
 		
 		if (timeOfAnimationRelaxedMode > 0.25f) ok = true;
 		
 		//pozadina				
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 		
 		//relaxedModeOK
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
 				
 		//i imamo samo image na slici level time/relaxed mode
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren <Image>();
 		foreach (Image image in images) {
-			image.color = new Color(alpha, alpha, alpha, alphaZaPoziciju);
+			image.color = new Color(alpha, alpha, alpha, alphaKanal);
 		}
 		
 		
@@ -658,14 +658,14 @@ public partial class Level18 : MonoBehaviour {
 		float rN = zavrsniColorNaslov.r * alpha;
 		float gN = zavrsniColorNaslov.g * alpha;
 		float bN = zavrsniColorNaslov.b * alpha;
-		float aN = zavrsniColorNaslov.a * alphaZaPoziciju;
+		float aN = zavrsniColorNaslov.a * alphaKanal;
 		textUMeniju[0].color = new Color(rN, gN, bN, aN);
 		//text
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
 			float r = zavrsniKolorText.r * alpha;
 			float g = zavrsniKolorText.g * alpha;
 			float b = zavrsniKolorText.b * alpha;
-			float a = zavrsniKolorText.a * alphaZaPoziciju;
+			float a = zavrsniKolorText.a * alphaKanal;
 			textUMeniju[i].color = new Color(r, g, b, a);
 		}	
 		return ok;

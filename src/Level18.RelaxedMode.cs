@@ -24,65 +24,65 @@ public partial class Level18 : MonoBehaviour
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
         //True je znak za kraj animacije - time of animation je duzi od 0.25 sekunde
-        bool tmpBool = false;
+        bool animacijaZavrsena = false;
        
         timeOfAnimationRelaxedMode += Time.deltaTime;
 
-        // Linear fade over 0.25 seconds. For example, 0.1 s elapsed gives f = 0.6, and 0.3 s is
-        // clamped to 0. Color and alpha are both scaled by f, so everything darkens toward black
+        // Linear fade over 0.25 seconds. For example, 0.1 s elapsed gives osvetljenost = 0.6, and 0.3 s is
+        // clamped to 0. Color and alpha are both scaled by osvetljenost, so everything darkens toward black
         // while it becomes transparent.
-        float f = 1f - timeOfAnimationRelaxedMode / 0.25f;
+        float osvetljenost = 1f - timeOfAnimationRelaxedMode / 0.25f;
 
         #region stepariTimer
 
-        if (f < 0) { f = 0; }
+        if (osvetljenost < 0) { osvetljenost = 0; }
 
-        float aAlpha = f;
+        float aAlpha = osvetljenost;
         // The true result arrives one frame after the fade reaches 0, so callers see a fully faded
         // last frame before they hide the menu.
         if(timeOfAnimationRelaxedMode > 0.25f)
         {
-            tmpBool = true;
+            animacijaZavrsena = true;
         }
 
         #endregion
 
 
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(f, f, f, aAlpha);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(f, f, f, aAlpha);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, aAlpha);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, aAlpha);
         // Images are collected again on every call, so children added or removed since the last
         // frame are still faded.
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (Image image in images)
         {
-            image.color = new Color(f, f, f, aAlpha);
+            image.color = new Color(osvetljenost, osvetljenost, osvetljenost, aAlpha);
         }
         Color zavrsniColor;
+        float r;
         float g;
-        float h;
-        float j;
-        float k;
+        float b;
+        float a;
 
         zavrsniColor = zavrsniColorNaslov;
-        g = zavrsniColor.r * f;
-        h = zavrsniColor.g * f;
-        j = zavrsniColor.b * f;
-        k = zavrsniColor.a * aAlpha;
-        textUMeniju[0].color = new Color(g, h, j, k);
+        r = zavrsniColor.r * osvetljenost;
+        g = zavrsniColor.g * osvetljenost;
+        b = zavrsniColor.b * osvetljenost;
+        a = zavrsniColor.a * aAlpha;
+        textUMeniju[0].color = new Color(r, g, b, a);
         
 
         // Rows 1-9 share the body color; only row 0, the title, uses the title color.
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             zavrsniColor = zavrsniKolorText;
-            g = zavrsniColor.r * f;
-            h = zavrsniColor.g * f;
-            j = zavrsniColor.b * f;
-            k = zavrsniColor.a * aAlpha;
-            textUMeniju[i].color = new Color(g, h, j, k);
+            r = zavrsniColor.r * osvetljenost;
+            g = zavrsniColor.g * osvetljenost;
+            b = zavrsniColor.b * osvetljenost;
+            a = zavrsniColor.a * aAlpha;
+            textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return tmpBool;
+        return animacijaZavrsena;
     }
 
     public void AktivirajRelaxedMode(string[] stringoviRelaxedMode, int fontSizeNaslov, int fontSizeText)
@@ -183,11 +183,11 @@ public partial class Level18 : MonoBehaviour
         // Rewrites the active player's save file so that only the character at index 37 holds the
         // mode: '1' for relaxed, '0' for timed. Characters 0-36 and 38 to the end are copied
         // unchanged. The file must have at least 38 characters, or the indexing throws.
-        string tmpString = File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex+1) + ".text");
+        string sadrzajFajla = File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex+1) + ".text");
         string rewriteString = string.Empty;
         for (int i = 0; i < 37; i++)
         {
-            rewriteString += tmpString[i];
+            rewriteString += sadrzajFajla[i];
         }
 
         if (currentPlayerTimedRelaxedMode == 0)
@@ -200,9 +200,9 @@ public partial class Level18 : MonoBehaviour
         }
 
         // Starting at 38 skips exactly the one old mode character that the value above replaces.
-        for (int i = 38; i < tmpString.Length; i++)
+        for (int i = 38; i < sadrzajFajla.Length; i++)
         {
-            rewriteString += tmpString[i];
+            rewriteString += sadrzajFajla[i];
         }
 
         File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex+1) + ".text", rewriteString);
@@ -217,9 +217,9 @@ public partial class Level18 : MonoBehaviour
             klikUPrazno.SetActive(true);
             // The mouse position is turned into world space but applied as localPosition, so the
             // two only match when klikUPrazno has no parent offset.
-            Vector3 v3 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            klikUPraznoKoordinataX = v3.x;
-            klikUPraznoKoordinataY = v3.y;
+            Vector3 pozicijaMisa = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            klikUPraznoKoordinataX = pozicijaMisa.x;
+            klikUPraznoKoordinataY = pozicijaMisa.y;
             klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
             // The pulse starts fully transparent, so nothing flashes before the first animation
             // frame.
@@ -234,18 +234,18 @@ public partial class Level18 : MonoBehaviour
 
                 // A half sine over 0.4 seconds: it rises from 0 to 1 at 0.2 s and falls back to 0
                 // at 0.4 s. The negative clamp covers the frame that runs past the end.
-                float f = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+                float osvetljenost = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 
-                if (f < 0) { f = 0; }
+                if (osvetljenost < 0) { osvetljenost = 0; }
 
-                float aAlpha = f;
+                float aAlpha = osvetljenost;
 
                 #region stepariTimer
 
 
-                float s = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+                float skala = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 
-                if (s < 0) { s = 0; }
+                if (skala < 0) { skala = 0; }
                 #endregion
 
                 // Past 0.4 seconds the pulse resets and hides itself, so the last frame does not
@@ -259,8 +259,8 @@ public partial class Level18 : MonoBehaviour
                 else
                 {
                     klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
-                    klikUPrazno.transform.localScale = new Vector3(s, s, 1);
-                    klikUPrazno.GetComponent<Renderer>().material.color = new Color(f, f, f, aAlpha);
+                    klikUPrazno.transform.localScale = new Vector3(skala, skala, 1);
+                    klikUPrazno.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, aAlpha);
                 }
             }
         }

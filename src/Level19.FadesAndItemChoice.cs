@@ -32,9 +32,9 @@ public partial class Level19 : MonoBehaviour
         time.GetComponent<Renderer>().material.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 
         images = slikaZaHint.GetComponentsInChildren<Image>();
-        foreach (Image lerpAlpha in images)
+        foreach (Image slika in images)
         {
-            lerpAlpha.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+            slika.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
         }
 
         // The item and cheat-circle arrays are indexed by item, so both must hold at least
@@ -77,11 +77,11 @@ public partial class Level19 : MonoBehaviour
         bool cheatON = cheatOn;
 
         //boolean konstanta
-        bool odlazakNaPlayOK = false;
+        bool animacijaZavrsena = false;
 
         //numericke konstante
-        float currFloatValueStartos;
-        float currFloatValueStarteAlpha;
+        float osvetljenost;
+        float alfa;
         float floatValueStart = pocetnaVrednost;
         float floatValueEnd = krajnjaVrednost;
 
@@ -89,74 +89,74 @@ public partial class Level19 : MonoBehaviour
         timeOfAnimationFadeIn += Time.deltaTime;
 
         //rad sa float vrednostima koje utiču na animaciju
-        currFloatValueStartos = floatValueStart + ((floatValueEnd - floatValueStart) * timeOfAnimationFadeIn / 0.25f);
-        if (currFloatValueStartos > 1)
+        osvetljenost = floatValueStart + ((floatValueEnd - floatValueStart) * timeOfAnimationFadeIn / 0.25f);
+        if (osvetljenost > 1)
         {
-            currFloatValueStartos = 1;
+            osvetljenost = 1;
         }
-        currFloatValueStarteAlpha = currFloatValueStartos;
+        alfa = osvetljenost;
         // The end flag follows the timer, not the clamped value, so the caller gets true on the
         // first frame after 0.25 s even when the value reached 1 earlier.
         if (timeOfAnimationFadeIn > 0.25f)
         {
-            odlazakNaPlayOK = true;
+            animacijaZavrsena = true;
         }
 
         //prikaz i animacija svih elemenata osim zvezdica
-        pozadina.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Hintovi
-        podlogaZaHint.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
-        hintHint.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        podlogaZaHint.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
+        hintHint.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Ispis imena ciljanih objekata i podloga za ispis imena ciljanih objekata
-        podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Zoom button
-        zoomIn.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        zoomIn.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //BackToMainMenu button
-        backToMainMenu.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Score button
-        score.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        score.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Time button
-        time.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        time.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //efekat tamne prostorije
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            predmeti[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
-            krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+            predmeti[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
+            krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         images = slikaZaHint.GetComponentsInChildren<Image>();
-        foreach (Image lerpAlpha in images)
+        foreach (Image slika in images)
         {
-            lerpAlpha.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+            slika.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         //prikaz poena za svaki pa?en objekat u ovom levelu
-        textScore.color = new Color(1.0f, 1.0f, 1.0f, currFloatValueStarteAlpha);
-        textTime.color = new Color(1.0f, 1.0f, 1.0f, currFloatValueStarteAlpha);
+        textScore.color = new Color(1.0f, 1.0f, 1.0f, alfa);
+        textTime.color = new Color(1.0f, 1.0f, 1.0f, alfa);
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            prikazPoena[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+            prikazPoena[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         /* za razliku od ostalih objekata i sprajtova fadeIn za zvezdice _zvezdicaForLeve i _zvezdicaZaHint
-        koje su ovde fadeIn mora da se „skontruše“ sa alphaForLeveVrednostiIzKonstrukcijeZvezdica parametrom
-        dok je alphaForLeveVrednostiIzKonstrukcijeZvezdica matematičko uprosečavanje
+        koje su ovde fadeIn mora da se „skontruše“ sa alfaZvezdice parametrom
+        dok je alfaZvezdice matematičko uprosečavanje
         koje predstavlja na koje mesto u rasporedu na zvezdicama da se postavi boolean  currentPlayerDaLiJeZvezdicaOsvojenaZaSelektovaniLevel */
         for (int i = 0; i < 8; i++)
         {
             // Each star's stored alpha scales the fade, so a star kept at partial alpha never
             // fades in brighter than its own value. Dividing by 1 leaves the value unchanged.
-            float alphaForLeveVrednostiIzKonstrukcijeZvezdica = currFloatValueStarteAlpha * (alphaZvezdiceZaHint[i] / 1);
+            float alfaZvezdice = alfa * (alphaZvezdiceZaHint[i] / 1);
 
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, alphaForLeveVrednostiIzKonstrukcijeZvezdica);
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfaZvezdice);
         }
 
         //prikaz i animacija svih elemenata osim zvezdica
@@ -170,14 +170,14 @@ public partial class Level19 : MonoBehaviour
                 // filled by LevelOdaberiKojiPredmetiSeTraze before any fade reads it.
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
-                    ispisPredmeta[i].color = new Color(1.00f, 0.0f, 0.0f, currFloatValueStarteAlpha);
+                    ispisPredmeta[i].color = new Color(1.00f, 0.0f, 0.0f, alfa);
                     // Only the width is set from the slot's own scale, and height is reset to 1,
                     // which undoes any pop scaling from LevelFadeInImenaPredmeta.
                     ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
                 }
                 else
                 {
-                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, currFloatValueStarteAlpha);
+                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, alfa);
                     ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
                 }
             }
@@ -190,17 +190,17 @@ public partial class Level19 : MonoBehaviour
                 }
                 else
                 {
-                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, currFloatValueStarteAlpha);
+                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, alfa);
                     ispisPredmeta[i].transform.localScale = new Vector3(scaleIspisaPredmeta[i], 1.0f, 1.0f);
                 }
             }
         }
 
-        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
-        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
-        return odlazakNaPlayOK;
+        return animacijaZavrsena;
     }
 
     /// <summary>
@@ -210,83 +210,83 @@ public partial class Level19 : MonoBehaviour
     public bool LevelFadeInSveElementeOsimImenaPredmeta(bool cheatOn)
     {
         //boolean konstanta
-        bool odlazakNaPlayOK = false;
+        bool animacijaZavrsena = false;
 
         //inkrement float timera za animaciju
         timeOfAnimationFadeIn += Time.deltaTime;
 
         //rad sa float vrednostima koje utiču na animaciju
-        float currFloatValueStartos = 0.0f + (+1.0f - 0.0f) * timeOfAnimationFadeIn / 0.25f;
-        if (currFloatValueStartos > 1)
+        float osvetljenost = 0.0f + (+1.0f - 0.0f) * timeOfAnimationFadeIn / 0.25f;
+        if (osvetljenost > 1)
         {
-            currFloatValueStartos = 1;
+            osvetljenost = 1;
         }
-        float currFloatValueStarteAlpha = currFloatValueStartos;
+        float alfa = osvetljenost;
         if (timeOfAnimationFadeIn > 0.25f)
         {
-            odlazakNaPlayOK = true;
+            animacijaZavrsena = true;
         }
 
         //prikaz i animacija pozadine
-        pozadina.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Hintovi
-        podlogaZaHint.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
-        hintHint.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        podlogaZaHint.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
+        hintHint.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Ispis imena ciljanih objekata i podloga za ispis imena ciljanih objekata
-        podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Zoom button
-        zoomIn.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        zoomIn.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //BackToMainMenu buttone
-        backToMainMenu.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Score button
-        score.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        score.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Time button
-        time.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        time.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //efekat tamne prostorije
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            predmeti[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
-            krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+            predmeti[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
+            krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         images = slikaZaHint.GetComponentsInChildren<Image>();
-        foreach (Image lerpAlpha in images)
+        foreach (Image slika in images)
         {
-            lerpAlpha.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+            slika.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         //prikaz poena za svaki pa?en objekat u ovom levelu
-        textScore.color = new Color(1.0f, 1.0f, 1.0f, currFloatValueStarteAlpha);
-        textTime.color = new Color(1.0f, 1.0f, 1.0f, currFloatValueStarteAlpha);
+        textScore.color = new Color(1.0f, 1.0f, 1.0f, alfa);
+        textTime.color = new Color(1.0f, 1.0f, 1.0f, alfa);
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            prikazPoena[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+            prikazPoena[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         /* za razliku od ostalih objekata i sprajtova fadeIn za zvezdice _zvezdicaForLeve i _zvezdicaZaHint
-        koje su ovde fadeIn mora da se „skontruše“ sa alphaForLeveVrednostiIzKonstrukcijeZvezdica parametrom
-        dok je alphaForLeveVrednostiIzKonstrukcijeZvezdica matematičko uprosečavanje
+        koje su ovde fadeIn mora da se „skontruše“ sa alfaZvezdice parametrom
+        dok je alfaZvezdice matematičko uprosečavanje
         koje predstavlja na koje mesto u rasporedu na zvezdicama da se postavi boolean  currentPlayerDaLiJeZvezdicaOsvojenaZaSelektovaniLevel */
         for (int i = 0; i < 8; i++)
         {
-            float alphaForLeveVrednostiIzKonstrukcijeZvezdica = currFloatValueStarteAlpha * alphaZvezdiceZaHint[i];
+            float alfaZvezdice = alfa * alphaZvezdiceZaHint[i];
 
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, alphaForLeveVrednostiIzKonstrukcijeZvezdica);
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfaZvezdice);
         }
 
-        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
-        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(currFloatValueStartos, currFloatValueStartos, currFloatValueStartos, currFloatValueStarteAlpha);
+        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
-        return odlazakNaPlayOK;
+        return animacijaZavrsena;
     }
 
     /// <summary>
@@ -297,10 +297,10 @@ public partial class Level19 : MonoBehaviour
     public bool LevelFadeInImenaPredmeta(bool cheatOn)
     {
         //konstante
-        bool preostaliCas = false;
+        bool animacijaZavrsena = false;
         bool cheatON = cheatOn;
-        float[] currFloatValueStartos = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
-        float[] currFloatValueStarteFadeInAnimationAlpha = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+        float[] osvetljenost = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+        float[] alfa = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] skalarnaVrednostPrikazivanjaImenaObjekta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 
         //increment float timera za animaciju
@@ -323,23 +323,23 @@ public partial class Level19 : MonoBehaviour
         {
             // Slot alpha is the slot's delayed time over the fade length, clamped to [0, 1]. Slots
             // whose delay has not been reached stay at 0.
-            currFloatValueStartos[i] = (timeOfAnimationFadeIn - i * KASNJENJE_ISPISA_SLEDECEG_PREDMETA) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
-            if (currFloatValueStartos[i] < 0)
+            osvetljenost[i] = (timeOfAnimationFadeIn - i * KASNJENJE_ISPISA_SLEDECEG_PREDMETA) / UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+            if (osvetljenost[i] < 0)
             {
-                currFloatValueStartos[i] = 0;
+                osvetljenost[i] = 0;
             }
-            if (currFloatValueStartos[i] > 1)
+            if (osvetljenost[i] > 1)
             {
-                currFloatValueStartos[i] = 1;
+                osvetljenost[i] = 1;
             }
-            currFloatValueStarteFadeInAnimationAlpha[i] = currFloatValueStartos[i];
+            alfa[i] = osvetljenost[i];
         }
 
         // Past this point every slot is forced to scale 1, so the sequence ends at rest whatever
         // the per-slot clocks reached.
         if (timeOfAnimationFadeIn > 1.8000001f)
         {
-            preostaliCas = true;
+            animacijaZavrsena = true;
         }
 
         //float koji scaline ispis imena predmeta koji se traže
@@ -370,7 +370,7 @@ public partial class Level19 : MonoBehaviour
             }
         }
 
-        if (preostaliCas)
+        if (animacijaZavrsena)
         {
             for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
             {
@@ -385,14 +385,14 @@ public partial class Level19 : MonoBehaviour
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
-                    ispisPredmeta[i].color = new Color(1.00f, 0.0f, 0.0f, currFloatValueStarteFadeInAnimationAlpha[i]);
+                    ispisPredmeta[i].color = new Color(1.00f, 0.0f, 0.0f, alfa[i]);
                     // Width multiplies the pop scale by the slot's base width, while height uses
                     // the pop scale alone.
                     ispisPredmeta[i].transform.localScale = new Vector3(skalarnaVrednostPrikazivanjaImenaObjekta[i] * scaleIspisaPredmeta[i], skalarnaVrednostPrikazivanjaImenaObjekta[i], 1.0f);
                 }
                 else
                 {
-                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, currFloatValueStarteFadeInAnimationAlpha[i]);
+                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, alfa[i]);
                     ispisPredmeta[i].transform.localScale = new Vector3(skalarnaVrednostPrikazivanjaImenaObjekta[i] * scaleIspisaPredmeta[i], skalarnaVrednostPrikazivanjaImenaObjekta[i], 1.0f);
                 }
             }
@@ -405,13 +405,13 @@ public partial class Level19 : MonoBehaviour
                 }
                 else
                 {
-                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, currFloatValueStarteFadeInAnimationAlpha[i]);
+                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, alfa[i]);
                     ispisPredmeta[i].transform.localScale = new Vector3(skalarnaVrednostPrikazivanjaImenaObjekta[i] * scaleIspisaPredmeta[i], skalarnaVrednostPrikazivanjaImenaObjekta[i], 1.0f);
                 }
             }
         }
 
-        return preostaliCas;
+        return animacijaZavrsena;
     }
 
     /// <summary>
@@ -424,11 +424,11 @@ public partial class Level19 : MonoBehaviour
         bool cheatON = cheatOn;
 
         //boolean konstanta
-        bool preostaliCas = false;
+        bool animacijaZavrsena = false;
 
         //numericke konstante
-        float currFloatValue;
-        float currFloatValueAlpha;
+        float osvetljenost;
+        float alfa;
         float floatValueStart = pocetnaVrednostZatamnjenja;
         float floatValueEnd = krajnjaVrednostZatamnjenja;
 
@@ -436,72 +436,72 @@ public partial class Level19 : MonoBehaviour
         timeOfAnimationFadeIn += Time.deltaTime;
 
         //rad sa float vrednostima koje utiču na animaciju
-        currFloatValue = floatValueStart - ((floatValueStart - floatValueEnd) * timeOfAnimationFadeIn / 0.25f);
+        osvetljenost = floatValueStart - ((floatValueStart - floatValueEnd) * timeOfAnimationFadeIn / 0.25f);
 
 
         // The value is clamped first at the requested end, then at 0, so a negative end still
         // bottoms out at 0.
-        if (currFloatValue < floatValueEnd)
+        if (osvetljenost < floatValueEnd)
         {
-            currFloatValue = floatValueEnd;
+            osvetljenost = floatValueEnd;
         }
 
-        if (currFloatValue < 0)
+        if (osvetljenost < 0)
         {
-            currFloatValue = 0.0f;
+            osvetljenost = 0.0f;
         }
 
-        currFloatValueAlpha = currFloatValue;
+        alfa = osvetljenost;
 
         if (timeOfAnimationFadeIn > 0.25f)
         {
-            preostaliCas = true;
+            animacijaZavrsena = true;
         }
 
 
 
 
-        pozadina.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Hintovi
-        podlogaZaHint.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
-        hintHint.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        podlogaZaHint.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
+        hintHint.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Ispis imena ciljanih objekata i podloga za ispis imena ciljanih objekata
-        podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Zoom button
-        zoomIn.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        zoomIn.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //BackToMainMenu button
-        backToMainMenu.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Score button
-        score.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        score.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //Time button
-        time.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        time.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
         //efekat tamne prostorije
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            predmeti[i].GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+            predmeti[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
             // A cheat circle fades only for an item that is searched for and not yet found.
             // Circles of other items keep whatever colour they had.
-            if (cheatON && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+            if (cheatON && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         images = slikaZaHint.GetComponentsInChildren<Image>();
-        foreach (Image lerpAlpha in images)
+        foreach (Image slika in images)
         {
-            lerpAlpha.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+            slika.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         // The stars are first set to plain alpha and then overwritten below with alpha scaled by
         // each star's own value. Only the second write is visible.
         for (int i = 0; i < 8; i++)
         {
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         //prikaz i animacija svih elemenata osim zvezdica
@@ -511,11 +511,11 @@ public partial class Level19 : MonoBehaviour
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
-                    ispisPredmeta[i].color = new Color(1.00f, 0.0f, 0.0f, currFloatValueAlpha);
+                    ispisPredmeta[i].color = new Color(1.00f, 0.0f, 0.0f, alfa);
                 }
                 else
                 {
-                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, currFloatValueAlpha);
+                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, alfa);
                 }
             }
             else
@@ -526,44 +526,44 @@ public partial class Level19 : MonoBehaviour
                 }
                 else
                 {
-                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, currFloatValueAlpha);
+                    ispisPredmeta[i].color = new Color(1.000f, 1.000f, 1.000f, alfa);
                 }
             }
         }
 
         //prikaz poena za svaki pa?en objekat u ovom levelu
-        textScore.color = new Color(1.0f, 1.0f, 1.0f, currFloatValueAlpha);
-        textTime.color = new Color(1.0f, 1.0f, 1.0f, currFloatValueAlpha);
+        textScore.color = new Color(1.0f, 1.0f, 1.0f, alfa);
+        textTime.color = new Color(1.0f, 1.0f, 1.0f, alfa);
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            prikazPoena[i].GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+            prikazPoena[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
         }
 
         // This fixed count of 3000 requires prikazZvezdicaPoen and ZVEZDICA_POEN_ALPHA to hold at
         // least that many entries. Each point star keeps its own alpha ratio while fading.
         for (int i = 0; i < 3000; i++)
         {
-            prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha * ZVEZDICA_POEN_ALPHA[i]);
+            prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa * ZVEZDICA_POEN_ALPHA[i]);
         }
 
         /* za razliku od ostalih objekata i sprajtova fadeIn za zvezdice _zvezdicaForLeve i _zvezdicaZaHint
-        koje su ovde fadeIn mora da se „skontruše“ sa alphaForLeveVrednostiIzKonstrukcijeZvezdica parametrom
-        dok je alphaForLeveVrednostiIzKonstrukcijeZvezdica matematičko uprosečavanje
+        koje su ovde fadeIn mora da se „skontruše“ sa alfaZvezdice parametrom
+        dok je alfaZvezdice matematičko uprosečavanje
         koje predstavlja na koje mesto u rasporedu na zvezdicama da se postavi boolean  currentPlayerDaLiJeZvezdicaOsvojenaZaSelektovaniLevel */
         for (int i = 0; i < 8; i++)
         {
-            float alphaForLeveVrednostiIzKonstrukcijeZvezdica = currFloatValueAlpha * alphaZvezdiceZaHint[i];
+            float alfaZvezdice = alfa * alphaZvezdiceZaHint[i];
 
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, alphaForLeveVrednostiIzKonstrukcijeZvezdica);
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfaZvezdice);
         }
 
 
-        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
-        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(currFloatValue, currFloatValue, currFloatValue, currFloatValueAlpha);
+        zanimacijaLeptirBlue.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alfa);
 
-        return preostaliCas;
+        return animacijaZavrsena;
     }
 
     /// <summary>
@@ -574,7 +574,7 @@ public partial class Level19 : MonoBehaviour
     public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
     {
         bool cheatON = cheatOn;
-        int cheatOnSwit = cheatOnSwitch;
+        int switchKojiPredmetiSeTraze = cheatOnSwitch;
 
         //ovde samo preneh jos da uzmem podatak da li je pokusano vreme u timed o mode-u
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
@@ -617,15 +617,15 @@ public partial class Level19 : MonoBehaviour
                     int randomPredmet = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
                     // Despite its name, this flag is true when the item is not yet chosen, and
                     // only then is it accepted.
-                    bool jeLiPostojiVeDatiRandomPredmetUPomocnomNizu = true;
+                    bool daLiJePredmetNov = true;
                     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                     {
                         if (pomocniNizZaGenerisanjePredmeta[i] == randomPredmet)
                         {
-                            jeLiPostojiVeDatiRandomPredmetUPomocnomNizu = false;
+                            daLiJePredmetNov = false;
                         }
                     }
-                    if (jeLiPostojiVeDatiRandomPredmetUPomocnomNizu == true)
+                    if (daLiJePredmetNov == true)
                     {
                         pomocniNizZaGenerisanjePredmeta[brojac] = randomPredmet;
                         brojac++;
@@ -664,7 +664,7 @@ public partial class Level19 : MonoBehaviour
                 // The cheat selects a contiguous block of items. For example, with 6 items to find
                 // and switch 2, items 12 through 17 are chosen. (switch + 1) times the count must
                 // not exceed UKUPAN_BROJ_PREDMETA.
-                for (int i = cheatOnSwit * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwit + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+                for (int i = switchKojiPredmetiSeTraze * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (switchKojiPredmetiSeTraze + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
                 {
                     currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
                 }
@@ -706,14 +706,14 @@ public partial class Level19 : MonoBehaviour
             // The remaining time is split into two numbers using UKUPAN_BROJ_PREDMETA, and each is
             // split into two digits using UKUPAN_BROJ_REDOVA_U_MENIJU. A value above the two-digit
             // range shows a multi-digit leading part.
-            int xyMin = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int xySec = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int xySec0 = xySec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int xySec1 = xySec / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int xyMin0 = xyMin % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int xyMin1 = xyMin / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int deseticeSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + Convert.ToString(xyMin1) + Convert.ToString(xyMin0) + ":" + Convert.ToString(xySec1) + Convert.ToString(xySec0);
+            textTime.text = "Time:   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
         }
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
 
@@ -733,7 +733,7 @@ public partial class Level19 : MonoBehaviour
     /// </summary>
     public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
     {
-        int cheatOnSwit = cheatOnSwitch;
+        int switchKojiPredmetiSeTraze = cheatOnSwitch;
 
         //ovde samo preneh jos da uzmem podatak da li je pokusano vreme u timed o mode-u
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
@@ -764,7 +764,7 @@ public partial class Level19 : MonoBehaviour
             currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
             currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
         }
-        for (int i = cheatOnSwit * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwit + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+        for (int i = switchKojiPredmetiSeTraze * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (switchKojiPredmetiSeTraze + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
         }
@@ -800,14 +800,14 @@ public partial class Level19 : MonoBehaviour
         if (currentPlayerTimedRelaxedMode == 1) textTime.text = "  RELAXED";
         else
         {
-            int xyMin = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int xySec = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int xySec0 = xySec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int xySec1 = xySec / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int xyMin0 = xyMin % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int xyMin1 = xyMin / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int deseticeSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + Convert.ToString(xyMin1) + Convert.ToString(xyMin0) + ":" + Convert.ToString(xySec1) + Convert.ToString(xySec0);
+            textTime.text = "Time:   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
 
         }
         textScore.text = Convert.ToString(currentPlayerBrojPoena);
@@ -839,59 +839,57 @@ public partial class Level19 : MonoBehaviour
     /// Swaps the hover sprites for the interface buttons and reports whether the object under the
     /// pointer counts as interactive. A searched-for item that is not yet found also counts.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
-        GameObject xy = xxx;
-
-        int capZoom;
+        int zumiranjeShift;
         // mustraZoomIn holds pairs of normal and hover sprites: indices 0 and 1 when zoom is off,
         // 2 and 3 when it is on. That means at least 4 entries are needed.
         if (zumiranjeUkljuceno == false)
         {
-            capZoom = 0;
+            zumiranjeShift = 0;
         }
         else
         {
-            capZoom = 2;
+            zumiranjeShift = 2;
         }
         //konstante i selekcije
-        bool zaRadnikaOverKadjeKo = false;
+        bool misJeIznadObjekta = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Already found or non-target items return false, so they are not highlighted.
-            if (predmeti[i] == xy && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
-                zaRadnikaOverKadjeKo = true;
+                misJeIznadObjekta = true;
             }
         }
-        if (backToMainMenu == xy)
+        if (backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[capZoom].GetComponent<SpriteRenderer>().sprite;
-            zaRadnikaOverKadjeKo = true;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeShift].GetComponent<SpriteRenderer>().sprite;
+            misJeIznadObjekta = true;
         }
-        if (zoomIn == xy)
+        if (zoomIn == objekatPodKursorom)
         {
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[capZoom + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeShift + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            zaRadnikaOverKadjeKo = true;
+            misJeIznadObjekta = true;
         }
         // The hint button lights up and counts as hovered only when this room has a hint and its
         // charge has reached UKUPNO_VREME_PUNJENJA_HINT. Otherwise the other buttons are still
         // reset to normal.
-        if (hintHint == xy && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == objekatPodKursorom && DaLiPostojiHintUProstoriji() == true)
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
                 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-                zaRadnikaOverKadjeKo = true;
+                misJeIznadObjekta = true;
             }
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[capZoom].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeShift].GetComponent<SpriteRenderer>().sprite;
         }
 
-        return zaRadnikaOverKadjeKo;
+        return misJeIznadObjekta;
     }
 }

@@ -22,23 +22,23 @@ public partial class Level19 : MonoBehaviour
     /// Highlights the zoom button only when the hovered object is that button, and resets the other
     /// two buttons. When there is no match, nothing is changed and false is returned.
     /// </summary>
-    public bool MouseOverZoomIn(GameObject zoomInObjectSculpture)
+    public bool MouseOverZoomIn(GameObject objekatPodKursorom)
     {
         int zumiranjeShift = 0;
         if (zumiranjeUkljuceno == true)
             zumiranjeShift = 2;
 
-        bool suglasnost = false;
+        bool misJeIznadObjekta = false;
 
-        if (zoomIn == zoomInObjectSculpture)
+        if (zoomIn == objekatPodKursorom)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + zumiranjeShift + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            suglasnost = true;
+            misJeIznadObjekta = true;
         }
 
-        return suglasnost;
+        return misJeIznadObjekta;
     }
 
     public void MouseNotOverZoomIn()
@@ -86,29 +86,29 @@ public partial class Level19 : MonoBehaviour
     /// </summary>
     public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
-        bool cathOnInternal = cheatOn;
+        bool cheatON = cheatOn;
 
         currentPlayerDaLiJeNadjenDatiPredmet[i] = 1;
 
         // Row of item i in the on-screen list is the number of sought items with index up to i,
         // minus one. For example, sought flags 1,0,1,1 with i = 3 give row 2.
-        int poundRedniBrojPredmetaUListiZaAnimaciju = -1;
+        int redniBrojPredmetaUListiZaAnimaciju = -1;
 
         for (int k = 0; k <= i; k++)
             if (currentPlayerDaLiSeTraziDatiPredmet[k] == 1)
-                poundRedniBrojPredmetaUListiZaAnimaciju++;
+                redniBrojPredmetaUListiZaAnimaciju++;
 
         // With the cheat, the row turns red and the item's cheat circle is hidden. Otherwise the
         // row gets alpha 0, so it disappears.
-        if (cathOnInternal == true)
+        if (cheatON == true)
         {
-            ispisPredmeta[poundRedniBrojPredmetaUListiZaAnimaciju].color = new Color(1, 0, 0, 1);
+            ispisPredmeta[redniBrojPredmetaUListiZaAnimaciju].color = new Color(1, 0, 0, 1);
 
             krugZaVaranje[i].SetActive(false);
         }
         else
         {
-            ispisPredmeta[poundRedniBrojPredmetaUListiZaAnimaciju].color = new Color(0, 0, 0, 0);
+            ispisPredmeta[redniBrojPredmetaUListiZaAnimaciju].color = new Color(0, 0, 0, 0);
         }
 
         animiranjeNadjenogPredmeta = true;
@@ -303,15 +303,15 @@ public partial class Level19 : MonoBehaviour
                     float pocetnaPozicijaY = aktuelnaPozicijaYPoen[i];
                     // Fraction of the flight done. Starting from (0, 0) at half time, the label is
                     // at (-323.5, 267).
-                    float poundRazlikaVremena = (timeOfAnimationPoeni[i]) / vremeAnimiranjaPoena[i];
-                    float razlikaKoordinataX = pocetnaPozicijaX + (krajnjaPozicijaX - pocetnaPozicijaX) * poundRazlikaVremena; //delta X
-                    float razlikaKoordinataY = pocetnaPozicijaY + (krajnjaPozicijaY - pocetnaPozicijaY) * poundRazlikaVremena; //delta Y
+                    float udeoProteklogVremena = (timeOfAnimationPoeni[i]) / vremeAnimiranjaPoena[i];
+                    float trenutnaPozicijaX = pocetnaPozicijaX + (krajnjaPozicijaX - pocetnaPozicijaX) * udeoProteklogVremena;
+                    float trenutnaPozicijaY = pocetnaPozicijaY + (krajnjaPozicijaY - pocetnaPozicijaY) * udeoProteklogVremena;
 
 
 
                     prikazPoena[i].transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1);
 
-                    prikazPoena[i].transform.localPosition = new Vector3(razlikaKoordinataX, razlikaKoordinataY, 1);
+                    prikazPoena[i].transform.localPosition = new Vector3(trenutnaPozicijaX, trenutnaPozicijaY, 1);
 
 
 
@@ -332,8 +332,8 @@ public partial class Level19 : MonoBehaviour
 
                         scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0.0f, 0.3f);
                         animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = true;
-                        aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = razlikaKoordinataX + UnityEngine.Random.Range(-20.0f, 20.0f);
-                        aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = razlikaKoordinataY + UnityEngine.Random.Range(-20.0f, 0.0f);
+                        aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = trenutnaPozicijaX + UnityEngine.Random.Range(-20.0f, 20.0f);
+                        aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = trenutnaPozicijaY + UnityEngine.Random.Range(-20.0f, 0.0f);
 
                         ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]] = 1;
                         prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + indexRednogBrojaZvezdice[i]].SetActive(true);
@@ -382,9 +382,9 @@ public partial class Level19 : MonoBehaviour
                         ZVEZDICA_POEN_ALPHA[i] = 0;
 
 
-                    float razlikaKoordinataX = aktuelnaPozicijaXZvezdicaPoen[i];
-                    float razlikaKoordinataY = (aktuelnaPozicijaYZvezdicaPoen[i] - 10*timeOfAnimationZvezdicaPoen[i]);
-                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(razlikaKoordinataX, razlikaKoordinataY, 1);
+                    float trenutnaPozicijaX = aktuelnaPozicijaXZvezdicaPoen[i];
+                    float trenutnaPozicijaY = (aktuelnaPozicijaYZvezdicaPoen[i] - 10*timeOfAnimationZvezdicaPoen[i]);
+                    prikazZvezdicaPoen[i].transform.localPosition = new Vector3(trenutnaPozicijaX, trenutnaPozicijaY, 1);
                     prikazZvezdicaPoen[i].transform.localScale = new Vector3(vrednostZumiranja * scaleZvezdicaPoen[i], vrednostZumiranja * scaleZvezdicaPoen[i], 1);
                     // Reading Renderer.material gives this renderer its own material instance, so
                     // each sparkle fades on its own.
@@ -488,9 +488,9 @@ public partial class Level19 : MonoBehaviour
             }
             else
             {
-                float sinLineal = 1.0f + 0.5f*(Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f));
+                float faktorVelicine = 1.0f + 0.5f*(Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f));
 
-                textScore.fontSize = (int)(sinLineal*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(faktorVelicine*SCORE_VELICINA_FONTA);
             }
         }
     }
@@ -708,10 +708,10 @@ public partial class Level19 : MonoBehaviour
         if (trenutnoVremePunjenjaHint > UKUPNO_VREME_PUNJENJA_HINT)
             trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
 
-        float razlikaVremena = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
+        float vremeUProcentima = trenutnoVremePunjenjaHint / UKUPNO_VREME_PUNJENJA_HINT;
 
 
 
-        buttonZaHint.image.fillAmount = razlikaVremena;
+        buttonZaHint.image.fillAmount = vremeUProcentima;
     }
 }

@@ -33,13 +33,13 @@ public partial class Level19 : MonoBehaviour {
 						trenutnaPozicijaXZvezdiceZaHint[j] = pocetnaPozicijaXHint + (krajnjaPozicijaXHint - pocetnaPozicijaXHint) * ((timeOfAnimationHint1[j] - j * KASNJENJE_ZVEZDICE) / 2.0f) + vrednostZumiranja * 50f * Mathf.Sin(6 * 3.141592f * (timeOfAnimationHint1[j] - j * KASNJENJE_ZVEZDICE) / 2.0f);
 						trenutnaPozicijaYZvezdiceZaHint[j] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50f) * ((timeOfAnimationHint1[j] - j * KASNJENJE_ZVEZDICE) / 2.0f) + vrednostZumiranja * 50f * Mathf.Sin(6 * 3.141592f * (timeOfAnimationHint1[j] - j * KASNJENJE_ZVEZDICE) / 2.0f);
 
-						float fLers = alphaZvezdiceZaHint[j] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
+						float alpha = alphaZvezdiceZaHint[j] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
 
 						zvezdicaZaHint[j].SetActive (true);
 						zvezdicaZaHint[j].transform.localPosition = new Vector3 (trenutnaPozicijaXZvezdiceZaHint[j], trenutnaPozicijaYZvezdiceZaHint[j], 0);
 						zvezdicaZaHint[j].transform.localScale = new Vector3 (vrednostZumiranja * sizeZvezdiceZaHint[j], vrednostZumiranja * sizeZvezdiceZaHint[j], 0);
 						zvezdicaZaHint[j].transform.localEulerAngles = new Vector3 (0, 0, -BRZINA_OKRETANJA_ZVEZDICE * (timeOfAnimationHintTotal));
-						zvezdicaZaHint[j].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, fLers);
+						zvezdicaZaHint[j].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alpha);
 					}
 					timeOfAnimationHint1[j] = timeOfAnimationHint1[j] + Time.deltaTime;
 					if (timeOfAnimationHint1[j] > 2f + j * KASNJENJE_ZVEZDICE)
@@ -62,13 +62,13 @@ public partial class Level19 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[j] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin (2f * timeOfAnimationHint2[j]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[j] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos (2f * timeOfAnimationHint2[j]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-					float fLers = alphaZvezdiceZaHint[j] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
+					float alpha = alphaZvezdiceZaHint[j] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
 
 					zvezdicaZaHint[j].SetActive (true);
 					zvezdicaZaHint[j].transform.localPosition = new Vector3 (trenutnaPozicijaXZvezdiceZaHint[j], trenutnaPozicijaYZvezdiceZaHint[j], 0);
 					zvezdicaZaHint[j].transform.localScale = new Vector3 (vrednostZumiranja * sizeZvezdiceZaHint[j], vrednostZumiranja * sizeZvezdiceZaHint[j], 0);
 					zvezdicaZaHint[j].transform.localEulerAngles = new Vector3 (0, 0, -BRZINA_OKRETANJA_ZVEZDICE * (timeOfAnimationHintTotal));
-					zvezdicaZaHint[j].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, fLers);
+					zvezdicaZaHint[j].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alpha);
 
 
 					timeOfAnimationHint2[j] = timeOfAnimationHint2[j] + Time.deltaTime;
@@ -86,15 +86,15 @@ public partial class Level19 : MonoBehaviour {
 					trenutnaPozicijaYZvezdiceZaHint[j] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos (2f * timeOfAnimationHint3[j]/ VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// Each star fades by its own phase-three clock, reaching zero alpha two seconds
 					// after 5 s.
-					float fTemp = alphaZvezdiceZaHint[j] - (timeOfAnimationHint3[j] - 5.0f) / 2f;
-					if (fTemp <= 0f)
+					float alpha = alphaZvezdiceZaHint[j] - (timeOfAnimationHint3[j] - 5.0f) / 2f;
+					if (alpha <= 0f)
 					{
-						fTemp = 0;
+						alpha = 0;
 					}
 					zvezdicaZaHint[j].transform.localPosition = new Vector3 (trenutnaPozicijaXZvezdiceZaHint[j], trenutnaPozicijaYZvezdiceZaHint[j], 0);
 					zvezdicaZaHint[j].transform.localScale = new Vector3 (vrednostZumiranja * sizeZvezdiceZaHint[j], vrednostZumiranja * sizeZvezdiceZaHint[j], 0);
 					zvezdicaZaHint[j].transform.localEulerAngles = new Vector3 (0, 0, -BRZINA_OKRETANJA_ZVEZDICE * (timeOfAnimationHintTotal));
-					zvezdicaZaHint[j].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, fTemp);
+					zvezdicaZaHint[j].GetComponent<Renderer> ().material.color = new Color (1, 1, 1, alpha);
 					timeOfAnimationHint3[j] = timeOfAnimationHint3[j] + Time.deltaTime;
 					if (timeOfAnimationHint3[j] >= 7f)
 					{
@@ -301,7 +301,7 @@ public partial class Level19 : MonoBehaviour {
 		// levelZavrsen 0 -> level jos uvek nije zavrsen
 		// levelZavrsen 1 -> level je zavrsen
 
-		int ind = levelZavrsen; // levelZavrsen 1
+		int jeLiLevelZavrsen = levelZavrsen; // levelZavrsen 1
 
 
 		string tempText; 
@@ -328,9 +328,9 @@ public partial class Level19 : MonoBehaviour {
 		c = temp;
 
 		int tempLevel;
-		// With ind equal to 1 the level is finished, so the highest reached level may advance;
+		// With jeLiLevelZavrsen equal to 1 the level is finished, so the highest reached level may advance;
 		// otherwise the stored value is copied unchanged.
-		if (ind == 1) // 20, 21, 22
+		if (jeLiLevelZavrsen == 1) // 20, 21, 22
 		{
 			// The three level digits are weighted 100, UKUPAN_BROJ_REDOVA_U_MENIJU and 1, the same
 			// split used to write them, so the stored value is only overwritten when the finished
@@ -356,7 +356,7 @@ public partial class Level19 : MonoBehaviour {
 		b = temp / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		temp = temp % UKUPAN_BROJ_REDOVA_U_MENIJU;
 		c = temp;
-		if (ind == 1) // level je predjen
+		if (jeLiLevelZavrsen == 1) // level je predjen
 		{
 			// A finished level clears the in-progress level, score and item fields, and the time
 			// is reset to the full timed-mode total below.
@@ -382,7 +382,7 @@ public partial class Level19 : MonoBehaviour {
 		g = temp / UKUPAN_BROJ_REDOVA_U_MENIJU;
 		temp = temp % UKUPAN_BROJ_REDOVA_U_MENIJU;
 		int h = temp;
-		if (ind == 1)
+		if (jeLiLevelZavrsen == 1)
 		{
 			sacuvajText += "0" + "0" + "0" + "0" + "0" + "0" + "0";
 		}
@@ -394,7 +394,7 @@ public partial class Level19 : MonoBehaviour {
 
 
 		//33,34,35,36
-		if (ind == 1)
+		if (jeLiLevelZavrsen == 1)
 		{
 			temp = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		}
@@ -443,7 +443,7 @@ public partial class Level19 : MonoBehaviour {
 		// the next level starts empty.
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) //100 - 219
 		{
-			if (ind == 1)
+			if (jeLiLevelZavrsen == 1)
 			{
 				sacuvajText += "0" + "0";
 			}
@@ -464,7 +464,7 @@ public partial class Level19 : MonoBehaviour {
 		{
 			if (i == (brojLevela - 1))
 			{
-				if (ind == 1)
+				if (jeLiLevelZavrsen == 1)
 				{
 					// Stars for level n sit at position 300 + n - 1 as a single digit; on
 					// completion the stored count is only raised, never lowered.
@@ -499,7 +499,7 @@ public partial class Level19 : MonoBehaviour {
 		int currScorePoeni;
 		for (int i = 0; i < (UKUPAN_BROJ_NIVOA); i++)
 		{
-			if ((i == (brojLevela - 1)) && (ind == 1))
+			if ((i == (brojLevela - 1)) && (jeLiLevelZavrsen == 1))
 			{
 				// Each level owns a block of UKUPAN_BROJ_REDOVA_U_MENIJU characters starting at
 				// 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i; the first seven digits are the best

@@ -14,7 +14,7 @@ public partial class Level19 : MonoBehaviour
         vrednostZumiranja = 1.0f;
         zumiranjeUkljuceno = false;
         // Index into mustraZoomIn used below for the zoom button sprite while zoom is off.
-        int xxx = 0;
+        int zumiranjeShift = 0;
 
         InicijalizujPromenljiveZaAnimaciju();
         InicijalizujPromenljiveZaPoene();
@@ -29,7 +29,7 @@ public partial class Level19 : MonoBehaviour
         pozadina.transform.localPosition = new Vector3(pozadinaCentarXOsa, pozadinaCentarYOsa, 1.0f);
         pozadina.transform.localScale = new Vector3(vrednostZumiranja, vrednostZumiranja, 1.0f);
 
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[xxx].GetComponent<SpriteRenderer>().sprite; // zumIn dugme se prikazuje u zavisnosti od trenutnog stanja zumiranja
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeShift].GetComponent<SpriteRenderer>().sprite; // zumIn dugme se prikazuje u zavisnosti od trenutnog stanja zumiranja
 
         // Items and cheat circles get the same start coordinates, so each circle sits on its item
         // again.
@@ -68,28 +68,28 @@ public partial class Level19 : MonoBehaviour
         }
     }
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         // Hovering one button resets the other to sprite 0, so at most one shows its hover sprite
-        // (index 1). If xxx matches neither, no sprite changes and false is returned;
+        // (index 1). If objekatPodKursorom matches neither, no sprite changes and false is returned;
         // MouseNotOverLeaveCurrentLevel resets both.
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == objekatPodKursorom)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
-            ind = true;
+            povrativnaVrednost = true;
         }
 
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == objekatPodKursorom)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
-            ind = true;
+            povrativnaVrednost = true;
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void MouseNotOverLeaveCurrentLevel()
@@ -98,21 +98,21 @@ public partial class Level19 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
     {
         // 0 means neither button, 1 means yes, 2 means no.
-        int ind = 0;
+        int povrativnaVrednost = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == kliknutiObjekat)
         {
-            ind = 1;
+            povrativnaVrednost = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == kliknutiObjekat)
         {
-            ind = 2;
+            povrativnaVrednost = 2;
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void SetTimeOfAnimationLeaveCurrentLevelToZero()
@@ -122,7 +122,7 @@ public partial class Level19 : MonoBehaviour
 
     public bool LevelFadeInLeaveCurrentLevel(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
 
@@ -142,7 +142,7 @@ public partial class Level19 : MonoBehaviour
         // draws full colour but still returns false, so the caller sees true one frame later.
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
@@ -164,12 +164,12 @@ public partial class Level19 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public bool LevelFadeOutLeaveCurrentLevel(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
 
@@ -187,7 +187,7 @@ public partial class Level19 : MonoBehaviour
 
         if (timeOfAnimationLeaveCurrentLevel > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
@@ -209,7 +209,7 @@ public partial class Level19 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void AktivirajLeaveCurrentLevel(string[] stringoviZaLeaveCurrentLevel, int fontSizeNaslov, int fontSizeText)
@@ -273,17 +273,17 @@ public partial class Level19 : MonoBehaviour
         }
     }
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == objekatPodKursorom)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
-            ind = true;
+            povrativnaVrednost = true;
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void MouseNotOverTimesUp()
@@ -291,16 +291,16 @@ public partial class Level19 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
     {
-        int ind = 0;
+        int povrativnaVrednost = 0;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == kliknutiObjekat)
         {
-            ind = 1;
+            povrativnaVrednost = 1;
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void SetTimeOfAnimationTimesUpToZero()
@@ -310,7 +310,7 @@ public partial class Level19 : MonoBehaviour
 
     public bool LevelFadeInTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationTimesUp += Time.deltaTime;
 
@@ -325,7 +325,7 @@ public partial class Level19 : MonoBehaviour
 
         if (timeOfAnimationTimesUp > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         timesUpPozadina.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
@@ -348,12 +348,12 @@ public partial class Level19 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public bool LevelFadeOutTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationTimesUp += Time.deltaTime;
 
@@ -370,7 +370,7 @@ public partial class Level19 : MonoBehaviour
 
         if (timeOfAnimationTimesUp > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         timesUpPozadina.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
@@ -391,7 +391,7 @@ public partial class Level19 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void AktivirajTimesUp(string[] stringoviZaTimesUp, int fontSizeNaslov, int fontSizeText)
@@ -449,17 +449,17 @@ public partial class Level19 : MonoBehaviour
     }
 
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
-            ind = true;
+            povrativnaVrednost = true;
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void MouseNotOverLevelFinished()
@@ -467,16 +467,16 @@ public partial class Level19 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
-        int ind = 0;
+        int povrativnaVrednost = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == kliknutiObjekat)
         {
-            ind = 1;
+            povrativnaVrednost = 1;
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void SetTimeOfAnimationLevelFinishedToZero()
@@ -486,7 +486,7 @@ public partial class Level19 : MonoBehaviour
 
     public bool LevelFadeInLevelFinished(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
 
@@ -501,7 +501,7 @@ public partial class Level19 : MonoBehaviour
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
@@ -526,7 +526,7 @@ public partial class Level19 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     /// <summary>
@@ -536,7 +536,7 @@ public partial class Level19 : MonoBehaviour
     /// </summary>
     public bool LevelFadeInLevelFinishedContinueButton()
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
 
@@ -551,17 +551,17 @@ public partial class Level19 : MonoBehaviour
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         levelFinishedContinue.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public bool LevelFadeOutLevelFinished(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool ind = false;
+        bool povrativnaVrednost = false;
 
         timeOfAnimationLevelFinished += Time.deltaTime;
 
@@ -578,7 +578,7 @@ public partial class Level19 : MonoBehaviour
 
         if (timeOfAnimationLevelFinished > 0.25f)
         {
-            ind = true;
+            povrativnaVrednost = true;
         }
 
         levelFinishedPozadina.GetComponent<Renderer>().material.color = new Color(lerpTime, lerpTime, lerpTime, alfa);
@@ -606,7 +606,7 @@ public partial class Level19 : MonoBehaviour
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return ind;
+        return povrativnaVrednost;
     }
 
     public void AktivirajLevelFinished(string[] stringoviZaLevelFinished, int fontSizeNaslov, int fontSizeText)
@@ -729,7 +729,7 @@ public partial class Level19 : MonoBehaviour
         indexPoslednjeIspusteneZvezdiceTime = 0;
 
         // 1000 slots are cleared, so each of these arrays needs at least 1000 entries.
-        for (int i = 0; i < 1000; i++)
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
         {
             vremeCekanjaZaPrikazPoena[i] = 0.0f;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

@@ -62,7 +62,7 @@ public partial class Level19 : MonoBehaviour
 		
 		// Counts down every pending credit. A slot adds its points to the final score once its
 		// wait drops below zero, then clears itself so it cannot be credited twice.
-		for (int i = 0; i < 1000; i++)
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i] == true)
 			{
@@ -98,13 +98,13 @@ public partial class Level19 : MonoBehaviour
 				// The target big star depends on points transferred so far. Up to 1000 goes to
 				// star 1, up to BROJ_POENA_DVE_ZVEZDICE goes to the centre star, and above that
 				// goes to star 3.
-				if (ukupanPrebaceniBrojPoena <= 1000)
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 				 	krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] =  ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 			
 				 	krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40;
 				}
-				if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
+				if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
 				{
 				 	krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] =  0;
 			
@@ -128,13 +128,13 @@ public partial class Level19 : MonoBehaviour
 					
 					animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
 					zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
-					if (ukupanPrebaceniBrojPoena <= 1000)
+					if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 					{
 					 	krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] =  ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 				
 					 	krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40;
 					}
-					if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
+					if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
 					{
 					 	krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] =  0;
 				
@@ -235,7 +235,7 @@ public partial class Level19 : MonoBehaviour
 		
 		// Big stars are triggered by the credited score, not by the points transferred. They
 		// therefore appear only after the matching flying stars have landed.
-		if (postavljenaZvezdica1 == false && brojPoenaIgracaLevelCompleted >= 1000 && animiranjeZvezdice1UToku == false)
+		if (postavljenaZvezdica1 == false && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && animiranjeZvezdice1UToku == false)
 		{
 			// brojZvezdica is set when a star starts animating. A later threshold overwrites it
 			// with the higher count.
@@ -388,7 +388,7 @@ public partial class Level19 : MonoBehaviour
 		}
 		
 		cekamoPrikazPoena = false;
-		for (int i = 0; i < 1000; i++)
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i] == true)
 			{
@@ -406,13 +406,13 @@ public partial class Level19 : MonoBehaviour
 		
 		// The clock text is built by splitting displayed time with division and modulo by the
 		// named constants into minute and second digits.
-		int timeSeconds = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int vremePosleMin = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-		int vremeSeconds10 = vremePosleMin % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int sekundePosleMin = vremePosleMin / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int vremeMinutes10 = timeSeconds % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int timeMinutes = timeSeconds / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		textTime.text = "Time:   " + System.Convert.ToString(timeMinutes) + System.Convert.ToString(vremeMinutes10) + ":" + System.Convert.ToString(sekundePosleMin) + System.Convert.ToString(vremeSeconds10);
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int deseticeSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		textTime.text = "Time:   " + System.Convert.ToString(deseticeMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(deseticeSekundi) + System.Convert.ToString(jediniceSekundi);
 		
 		// The level counts as finished only when no star is flying, no credit is pending and no
 		// big star is still growing. Only then are the score and star count written to the player.
@@ -463,11 +463,11 @@ public partial class Level19 : MonoBehaviour
 	/// Shows the hover sprite (index 1) on the OK button and returns true only when the object
 	/// under the pointer is that button.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom)
 	{
 		bool mouseOk = false;
 
-		if (watchOutOK == xxx)
+		if (watchOutOK == objekatPodKursorom)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOk = true;
@@ -490,15 +490,15 @@ public partial class Level19 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when the pressed object is the OK button and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
 	{
-		int braj = 0;
-		if (watchOutOK == xxx)
+		int pritisnutoDugmeWatchOut = 0;
+		if (watchOutOK == kliknutiObjekat)
 		{
-			braj = 1;
+			pritisnutoDugmeWatchOut = 1;
 		}
 
-		return  braj;
+		return  pritisnutoDugmeWatchOut;
 	}
 	
 	public void SetTimeOfAnimationWatchOutToZero()
@@ -527,13 +527,13 @@ public partial class Level19 : MonoBehaviour
 		timeOfAnimationStrelica = timeOfAnimationStrelica + Time.deltaTime;
 
 		//koeficijenti za fazu uvecavanja
-		float cRed = (timeOfAnimationWatchOut) / 0.25f;
-		if (cRed > 1)
+		float osvetljenost = (timeOfAnimationWatchOut) / 0.25f;
+		if (osvetljenost > 1)
 		{
-			cRed = 1;
+			osvetljenost = 1;
 		}
 		
-		float cAlpha = cRed;
+		float cAlpha = osvetljenost;
 
 		// Finished is reported only after 0.25 s. The frame that reports it has already drawn full
 		// colour.
@@ -543,9 +543,9 @@ public partial class Level19 : MonoBehaviour
 		}
 
 		
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
 
 
 		trenutnaPozicijaXWatchOutStrelica = 697f;
@@ -559,9 +559,9 @@ public partial class Level19 : MonoBehaviour
 
 		// Row 0 is the title and takes the title colour. The other rows take the body colour. Both
 		// are scaled by the fade factor.
-		float yRed = 	zavrsniColorNaslov.r * cRed;
-		float yGreen = zavrsniColorNaslov.g * cRed;
-		float yBlue = 	zavrsniColorNaslov.b * cRed;
+		float yRed = 	zavrsniColorNaslov.r * osvetljenost;
+		float yGreen = zavrsniColorNaslov.g * osvetljenost;
+		float yBlue = 	zavrsniColorNaslov.b * osvetljenost;
 		float yAlpha = zavrsniColorNaslov.a * cAlpha;
 		 
 		textUMeniju[0].color = new Color (yRed,yGreen,yBlue,yAlpha);
@@ -570,9 +570,9 @@ public partial class Level19 : MonoBehaviour
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
 			
-			yRed =  zavrsniKolorText.r * cRed;
-			yGreen = zavrsniKolorText.g * cRed;
-			yBlue = zavrsniKolorText.b * cRed;
+			yRed =  zavrsniKolorText.r * osvetljenost;
+			yGreen = zavrsniKolorText.g * osvetljenost;
+			yBlue = zavrsniKolorText.b * osvetljenost;
 			yAlpha = zavrsniKolorText.a * cAlpha;
 
 			textUMeniju[i].color = new Color (yRed,yGreen,yBlue,yAlpha);	
@@ -595,13 +595,13 @@ public partial class Level19 : MonoBehaviour
 		timeOfAnimationStrelica = timeOfAnimationStrelica + Time.deltaTime;
 
 		// Mirror of the fade-in, from 1 down to 0 over 0.25 s, clamped at 0.
-		float cRed = 1-(timeOfAnimationWatchOut) / 0.25f;
-		if (cRed < 0)
+		float osvetljenost = 1-(timeOfAnimationWatchOut) / 0.25f;
+		if (osvetljenost < 0)
 		{
-			cRed = 0;
+			osvetljenost = 0;
 		}
 		
-		float cAlpha = cRed;
+		float cAlpha = osvetljenost;
 
 
 		if (timeOfAnimationWatchOut > 0.25f)
@@ -610,9 +610,9 @@ public partial class Level19 : MonoBehaviour
 		}
 
 		
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
 
 		trenutnaPozicijaXWatchOutStrelica = 697f;
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20f* Mathf.Sin (10f*timeOfAnimationStrelica);
@@ -620,9 +620,9 @@ public partial class Level19 : MonoBehaviour
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1);
 
 
-		float yRed = 	zavrsniColorNaslov.r * cRed;
-		float yGreen = zavrsniColorNaslov.g * cRed;
-		float yBlue = 	zavrsniColorNaslov.b * cRed;
+		float yRed = 	zavrsniColorNaslov.r * osvetljenost;
+		float yGreen = zavrsniColorNaslov.g * osvetljenost;
+		float yBlue = 	zavrsniColorNaslov.b * osvetljenost;
 		float yAlpha = zavrsniColorNaslov.a * cAlpha;
 		 
 		textUMeniju[0].color = new Color (yRed,yGreen,yBlue,yAlpha);
@@ -631,9 +631,9 @@ public partial class Level19 : MonoBehaviour
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
 			
-			yRed =  zavrsniKolorText.r * cRed;
-			yGreen = zavrsniKolorText.g * cRed;
-			yBlue = zavrsniKolorText.b * cRed;
+			yRed =  zavrsniKolorText.r * osvetljenost;
+			yGreen = zavrsniKolorText.g * osvetljenost;
+			yBlue = zavrsniKolorText.b * osvetljenost;
 			yAlpha = zavrsniKolorText.a * cAlpha;
 			
 			textUMeniju[i].color = new Color (yRed,yGreen,yBlue,yAlpha);	
@@ -726,12 +726,12 @@ public partial class Level19 : MonoBehaviour
 	//================================================================
 	//================================================================
 
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)
 	{
 		bool mouseOk = false;
 
 		// Same hover rule as the warning panel, applied to the relaxed-mode OK button.
-		if (relaxedModeOK == xxx)
+		if (relaxedModeOK == objekatPodKursorom)
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;;
 			mouseOk = true;
@@ -750,15 +750,15 @@ public partial class Level19 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when the relaxed-mode OK button is pressed and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
 	{
-		int braj = 0;
-		if (relaxedModeOK == xxx)
+		int pritisnutoDugmeRelaxedMode = 0;
+		if (relaxedModeOK == kliknutiObjekat)
 		{
-			braj = 1;
+			pritisnutoDugmeRelaxedMode = 1;
 		}
 
-		return  braj;
+		return  pritisnutoDugmeRelaxedMode;
 	}
 
 	public void SetTimeOfAnimationRelaxedModeToZero()
@@ -780,13 +780,13 @@ public partial class Level19 : MonoBehaviour
 
 		
 		//koeficijenti za fazu uvecavanja
-		float cRed = (timeOfAnimationRelaxedMode) / 0.25f;
-		if (cRed > 1)
+		float osvetljenost = (timeOfAnimationRelaxedMode) / 0.25f;
+		if (osvetljenost > 1)
 		{
-			cRed = 1;
+			osvetljenost = 1;
 		}
 		
-		float cAlpha = cRed;
+		float cAlpha = osvetljenost;
 		
 		if (timeOfAnimationRelaxedMode > 0.25f)
 		{
@@ -794,18 +794,18 @@ public partial class Level19 : MonoBehaviour
 		}
 		
 		
-		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
-		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(cRed,cRed,cRed,cAlpha);
+		relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
+		relaxedModeOK.GetComponent<Renderer>().material.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);
 
 		// The child images are fetched every frame, so images added under the panel are faded too.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
 
 
-		foreach(Image image in images) {image.color = new Color(cRed,cRed,cRed,cAlpha);}
+		foreach(Image image in images) {image.color = new Color(osvetljenost,osvetljenost,osvetljenost,cAlpha);}
 		
-		float yRed = 	zavrsniColorNaslov.r * cRed;
-		float yGreen = zavrsniColorNaslov.g * cRed;
-		float yBlue = 	zavrsniColorNaslov.b * cRed;
+		float yRed = 	zavrsniColorNaslov.r * osvetljenost;
+		float yGreen = zavrsniColorNaslov.g * osvetljenost;
+		float yBlue = 	zavrsniColorNaslov.b * osvetljenost;
 		float yAlpha = zavrsniColorNaslov.a * cAlpha;
 		
 		textUMeniju[0].color = new Color (yRed,yGreen,yBlue,yAlpha);
@@ -814,9 +814,9 @@ public partial class Level19 : MonoBehaviour
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
 			
-			yRed =  zavrsniKolorText.r * cRed;
-			yGreen = zavrsniKolorText.g * cRed;
-			yBlue = zavrsniKolorText.b * cRed;
+			yRed =  zavrsniKolorText.r * osvetljenost;
+			yGreen = zavrsniKolorText.g * osvetljenost;
+			yBlue = zavrsniKolorText.b * osvetljenost;
 			yAlpha = zavrsniKolorText.a * cAlpha;
 			
 			textUMeniju[i].color = new Color (yRed,yGreen,yBlue,yAlpha);	

@@ -20,25 +20,25 @@ public partial class Level19 : MonoBehaviour
     /// </summary>
     public bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {
-        bool animacijaJeASkoncila = false;
+        bool animacijaZavrsena = false;
 
         timeOfAnimationRelaxedMode += Time.deltaTime;
 
         // The same coefficient scales both colour and alpha, so everything darkens as it fades. It
         // is clamped at 0 so overshooting frames cannot give negative colours.
-        float timeCoefficientGhost = 1 - timeOfAnimationRelaxedMode / .25f;
+        float osvetljenost = 1 - timeOfAnimationRelaxedMode / .25f;
 
-        if (timeCoefficientGhost < 0)
-            timeCoefficientGhost = 0;
+        if (osvetljenost < 0)
+            osvetljenost = 0;
 
-        float alphaVrednost = timeCoefficientGhost;
+        float alphaVrednost = osvetljenost;
 
         if (timeOfAnimationRelaxedMode > .25f)
-            animacijaJeASkoncila = true;
+            animacijaZavrsena = true;
 
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(timeCoefficientGhost, timeCoefficientGhost, timeCoefficientGhost, alphaVrednost);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(timeCoefficientGhost, timeCoefficientGhost, timeCoefficientGhost, alphaVrednost);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
 
         // Images are looked up again on every call, so children added under the menu image are
         // also faded.
@@ -46,12 +46,12 @@ public partial class Level19 : MonoBehaviour
 
         foreach (Image childI in images)
         {
-            childI.color = new Color(timeCoefficientGhost, timeCoefficientGhost, timeCoefficientGhost, alphaVrednost);
+            childI.color = new Color(osvetljenost, osvetljenost, osvetljenost, alphaVrednost);
         }
 
-        float r = zavrsniColorNaslov.r * timeCoefficientGhost;
-        float g = zavrsniColorNaslov.g * timeCoefficientGhost;
-        float b = zavrsniColorNaslov.b * timeCoefficientGhost;
+        float r = zavrsniColorNaslov.r * osvetljenost;
+        float g = zavrsniColorNaslov.g * osvetljenost;
+        float b = zavrsniColorNaslov.b * osvetljenost;
         float a = zavrsniColorNaslov.a * alphaVrednost;
 
         // Row 0 is the title and uses the title colour. Rows 1 to 9 use the text colour.
@@ -59,15 +59,15 @@ public partial class Level19 : MonoBehaviour
 
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            r = zavrsniKolorText.r * timeCoefficientGhost;
-            g = zavrsniKolorText.g * timeCoefficientGhost;
-            b = zavrsniKolorText.b * timeCoefficientGhost;
+            r = zavrsniKolorText.r * osvetljenost;
+            g = zavrsniKolorText.g * osvetljenost;
+            b = zavrsniKolorText.b * osvetljenost;
             a = zavrsniKolorText.a * alphaVrednost;
 
             textUMeniju[i].color = new Color(r, g, b, a);
         }
 
-        return animacijaJeASkoncila;
+        return animacijaZavrsena;
     }
 
     //PRILIKOM POKRETANJA LEVELA
@@ -230,12 +230,12 @@ public partial class Level19 : MonoBehaviour
             if (alpha < 0)
                 alpha = 0;
 
-            float affectTransformAndColor = alpha;
+            float alphaKanal = alpha;
 
-            float voidAttackScale = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+            float skala = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 
-            if (voidAttackScale < 0)
-                voidAttackScale = 0;
+            if (skala < 0)
+                skala = 0;
 
             // On the first frame past 0.4 s the pulse hides itself and resets, so it never shows
             // with a negative value.
@@ -248,8 +248,8 @@ public partial class Level19 : MonoBehaviour
             else
             {
                 klikUPrazno.transform.localPosition = new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0.0f);
-                klikUPrazno.transform.localScale = new Vector3(voidAttackScale, voidAttackScale, 1.0f);
-                klikUPrazno.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, affectTransformAndColor);
+                klikUPrazno.transform.localScale = new Vector3(skala, skala, 1.0f);
+                klikUPrazno.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaKanal);
             }
         }
     }
