@@ -114,14 +114,14 @@ public partial class GameManager : MonoBehaviour
         InicijalizujStringove();
 
         // InitMenu's result decides this branch, so stanjeIgreGameManager must be set before here.
-        // It equals MAX_BROJ_REDOVA_MENIJA when there is no player yet, and then the add-player
+        // It equals STANJE_IGRE_ADD_PLAYER when there is no player yet, and then the add-player
         // screen is shown.
-        if (stanjeIgreGameManager == MAX_BROJ_REDOVA_MENIJA)
+        if (stanjeIgreGameManager == (int)enumStanjeIgre.STANJE_IGRE_ADD_PLAYER)
         {
             // Resetting the animation time first lets the add-player screen appear at once instead
             // of animating in.
             menuScript.AddPlayerSetTimeOfAnimationToZero();
-            menuScript.AddPlayerAktiviraj(stringoviZaPodMeniAddPlayer, 60, 60);
+            menuScript.AddPlayerAktiviraj(stringoviZaPodMeniAddPlayer, FONT_SIZE_POD_MENI_ADD_PLAYER_NASLOV, FONT_SIZE_POD_MENI_ADD_PLAYER_TEXT);
             menuScript.AddPlayerZatamni();
         }
     }

@@ -53,53 +53,48 @@ public partial class Level20 : MonoBehaviour
 	
 	public bool LevelFadeInAll(bool cheatOn, float pocetnaVrednost, float krajnjaVrednost)
 	{
-		bool cheatOn1 = cheatOn;
-		
 		bool animacijaGotova = false;
 		
-		float sciValue;
+		float osvetljenje;
 		float alpha;
-		
-		float pocetnaVrednostB = pocetnaVrednost;
-		float krajnjaVrednostB = krajnjaVrednost;
 		
 		
 		timeOfAnimationFadeIn += Time.deltaTime;
 		
 		// Linear interpolation, clamped only above 1. For example, from 0 to 1 at 0.125 s this
 		// gives 0.5.
-		sciValue = pocetnaVrednostB + (krajnjaVrednostB - pocetnaVrednostB)
+		osvetljenje = pocetnaVrednost + (krajnjaVrednost - pocetnaVrednost)
 					* timeOfAnimationFadeIn / 0.25f;
-		if (sciValue > 1.0f)
+		if (osvetljenje > 1.0f)
 		{
-			sciValue = 1.0f;
+			osvetljenje = 1.0f;
 		}
 		
-		alpha = sciValue;
+		alpha = osvetljenje;
 		
 		if (timeOfAnimationFadeIn > 0.25f)
 			animacijaGotova = true;
 		
 		
-		pozadina.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		hintHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		zoomIn.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		score.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		time.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		pozadina.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		hintHint.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		score.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		time.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			predmeti[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		images = slikaZaHint.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
 		{
-			image.color = new Color(sciValue, sciValue, sciValue, alpha);
+			image.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		// Texts stay white and fade only through alpha, unlike the sprites, which also darken.
@@ -108,7 +103,7 @@ public partial class Level20 : MonoBehaviour
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);;
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);;
 		}
 		
 		for (int i = 0; i < 8; i++)
@@ -116,12 +111,12 @@ public partial class Level20 : MonoBehaviour
 			// Multiplying by the stored per-star alpha keeps hidden hint stars hidden while the
 			// scene fades in.
 			float alphaZvezdice = alpha*alphaZvezdiceZaHint[i];
-			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alphaZvezdice);
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alphaZvezdice);
 		}
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			if (cheatOn1) 
+			if (cheatOn) 
 			{
 				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1) 
 				{
@@ -154,10 +149,10 @@ public partial class Level20 : MonoBehaviour
 		}
 		
 		zanimacijaLeptir.GetComponent<Renderer>().
-			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		zanimacijaLeptirBlue.GetComponent<Renderer>().
-			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		return animacijaGotova;
 	}
@@ -168,42 +163,42 @@ public partial class Level20 : MonoBehaviour
 	{
 		bool animacijaGotova = false;
 		
-		float sciValue;
+		float osvetljenje;
 		float alpha;
 
 		timeOfAnimationFadeIn += Time.deltaTime;
 		
-		sciValue = timeOfAnimationFadeIn/0.25f;
-		if (sciValue > 1.0f)
+		osvetljenje = timeOfAnimationFadeIn/0.25f;
+		if (osvetljenje > 1.0f)
 		{
-			sciValue = 1.0f;
+			osvetljenje = 1.0f;
 		}
 		
-		alpha = sciValue;
+		alpha = osvetljenje;
 		
 		if (timeOfAnimationFadeIn > 0.25f)
 			animacijaGotova = true;
 
 		
-		pozadina.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		hintHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		zoomIn.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		score.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		time.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		pozadina.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		hintHint.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		score.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		time.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			predmeti[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+			krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		images = slikaZaHint.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
 		{
-			image.color = new Color(sciValue, sciValue, sciValue, alpha);
+			image.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		textScore.color = new Color(1.0f, 1.0f, 1.0f, alpha);
@@ -211,21 +206,21 @@ public partial class Level20 : MonoBehaviour
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);;
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);;
 		}
 		
 		for (int i = 0; i < 8; i++)
 		{
 			float alphaZvezdice = alpha*alphaZvezdiceZaHint[i];
-			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alphaZvezdice);
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alphaZvezdice);
 		}
 
 		
 		zanimacijaLeptir.GetComponent<Renderer>().
-			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		zanimacijaLeptirBlue.GetComponent<Renderer>().
-			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		return animacijaGotova;
 	}
@@ -236,9 +231,7 @@ public partial class Level20 : MonoBehaviour
 	{
 		bool animacijaGotova = false;
 		
-		bool cheatOn1 = cheatOn;
-		
-		float[] sciValue = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+		float[] osvetljenje = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 		float[] alpha = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 		
 		float[] vrednostZumiranjaImenaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -259,19 +252,19 @@ public partial class Level20 : MonoBehaviour
 			// Alpha is clamped to 0 before a name's start and to 1 after it has faded in. For
 			// example, with a delay of 0.2 and a fade time of 0.5, name 2 at 0.65 s has alpha
 			// (0.65 - 0.4) / 0.5 = 0.5.
-			sciValue[i] = (timeOfAnimationFadeIn - i*KASNJENJE_ISPISA_SLEDECEG_PREDMETA)/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
+			osvetljenje[i] = (timeOfAnimationFadeIn - i*KASNJENJE_ISPISA_SLEDECEG_PREDMETA)/UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA;
 			
-			if (sciValue[i] < 0.0f)
+			if (osvetljenje[i] < 0.0f)
 			{
-				sciValue[i] = 0.0f;
+				osvetljenje[i] = 0.0f;
 			}
 			
-			if (sciValue[i] > 1.0f)
+			if (osvetljenje[i] > 1.0f)
 			{
-				sciValue[i] = 1.0f;
+				osvetljenje[i] = 1.0f;
 			}
 			
-			alpha[i] = sciValue[i];
+			alpha[i] = osvetljenje[i];
 		}
 		
 		if (timeOfAnimationFadeIn > 1.8000001f)
@@ -320,7 +313,7 @@ public partial class Level20 : MonoBehaviour
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			if (cheatOn1) 
+			if (cheatOn) 
 			{
 				// With the cheat on, names already found are drawn red. Without it, found names
 				// are fully transparent.
@@ -370,58 +363,53 @@ public partial class Level20 : MonoBehaviour
 	
 	public bool LevelFadeOut(bool cheatOn, float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
 	{
-		bool cheatOn1 = cheatOn;
-		
 		bool animacijaGotova = false;
 		
-		float sciValue;
+		float osvetljenje;
 		float alpha;
 		
-		float pocetnaVrednostZatamnjenjaB = pocetnaVrednostZatamnjenja;
-		float krajnjaVrednostZatamnjenjaB = krajnjaVrednostZatamnjenja;
-
 		timeOfAnimationFadeIn += Time.deltaTime;
 		
-		sciValue = pocetnaVrednostZatamnjenjaB - (pocetnaVrednostZatamnjenjaB - krajnjaVrednostZatamnjenjaB) 
+		osvetljenje = pocetnaVrednostZatamnjenja - (pocetnaVrednostZatamnjenja - krajnjaVrednostZatamnjenja) 
 						* timeOfAnimationFadeIn/0.25f;
-		if (sciValue < krajnjaVrednostZatamnjenjaB)
-			sciValue = krajnjaVrednostZatamnjenjaB;
-		if (sciValue < 0.0f)
+		if (osvetljenje < krajnjaVrednostZatamnjenja)
+			osvetljenje = krajnjaVrednostZatamnjenja;
+		if (osvetljenje < 0.0f)
 		{
-			sciValue = 0.0f;
+			osvetljenje = 0.0f;
 		}
 		
-		alpha = sciValue;
+		alpha = osvetljenje;
 		
 		if (timeOfAnimationFadeIn > 0.25f)
 			animacijaGotova = true;
 		
 		
-		pozadina.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		hintHint.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		zoomIn.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		score.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
-		time.GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+		pozadina.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		podlogaZaHint.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		hintHint.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		podlogaZaImenaPredmeta.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		zoomIn.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		score.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		time.GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			predmeti[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);
+			predmeti[i].GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 			
 			// Only the circles of wanted, still unfound objects are faded, and only with the cheat
 			// on; other circles keep their current colour.
-			if (cheatOn1 && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
+			if (cheatOn && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
 			{
-				krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+				krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 			}
 		}
 		
 		images = slikaZaHint.GetComponentsInChildren<Image>();
 		foreach (Image image in images)
 		{
-			image.color = new Color(sciValue, sciValue, sciValue, alpha);
+			image.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		
@@ -429,12 +417,12 @@ public partial class Level20 : MonoBehaviour
 		// is the one that takes effect.
 		for (int i = 0; i < 8; i++)
 		{
-			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 	
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
-			if (cheatOn1) 
+			if (cheatOn) 
 			{
 				if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
 				{
@@ -464,28 +452,28 @@ public partial class Level20 : MonoBehaviour
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (sciValue, sciValue, sciValue, alpha);;
+			prikazPoena[i].GetComponent<Renderer>().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);;
 		}
 		
 		// The point-star loop assumes prikazZvezdicaPoen and ZVEZDICA_POEN_ALPHA hold at least
 		// 3000 entries. Each star keeps its own alpha ratio while fading.
 		for (int i = 0; i < 3000; i++)
 		{
-			prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue,
+			prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje,
 			                                                                          alpha*ZVEZDICA_POEN_ALPHA[i]);
 		}
 		
 		for (int i = 0; i < 8; i++)
 		{
 			float alphaZvezdice = alpha*alphaZvezdiceZaHint[i];
-			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(sciValue, sciValue, sciValue, alphaZvezdice);
+			zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alphaZvezdice);
 		}
 
 		zanimacijaLeptir.GetComponent<Renderer>().
-			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		zanimacijaLeptirBlue.GetComponent<Renderer>().
-			material.color = new Color(sciValue, sciValue, sciValue, alpha);
+			material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		return animacijaGotova;
 	}
@@ -494,9 +482,6 @@ public partial class Level20 : MonoBehaviour
 	
 	public void LevelOdaberiKojiPredmetiSeTraze(bool uzetiSnimljenePodatke, bool cheatOn, int cheatOnSwitch)
 	{
-		bool cheatOn1 = cheatOn;
-		int cheatOnSwitch1 = cheatOnSwitch;
-		
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		
 		// Loading from a save skips the score, time and selection reset below; those values must
@@ -506,7 +491,7 @@ public partial class Level20 : MonoBehaviour
 			UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);
 		}
 		
-		else if (!cheatOn1)
+		else if (!cheatOn)
 		{
 			currentPlayerBrojPoena = 0;
 			currentPlayerOsvojenBrojZvezdica = 0;
@@ -516,15 +501,15 @@ public partial class Level20 : MonoBehaviour
 			currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
 			
 			int i = 0;
-			int[] nenasumiraniCeliBrojevi = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+			int[] izvuceniPredmeti = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 			int broj;
-			bool pogresanNasumirani;
+			bool noviPredmet;
 			
 			for (int u = 0; u < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; u++)
 			{
 				// -100 can never equal a drawn index, since Random.Range with ints returns 0 to
 				// UKUPAN_BROJ_PREDMETA - 1. Empty slots therefore never block a valid draw.
-				nenasumiraniCeliBrojevi[u] = -100;
+				izvuceniPredmeti[u] = -100;
 			}
 			
 			// Rejection sampling: a draw already in the list is discarded and redrawn. This needs
@@ -533,20 +518,20 @@ public partial class Level20 : MonoBehaviour
 			while (i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE)
 			{
 				broj = Random.Range(0, UKUPAN_BROJ_PREDMETA);
-				pogresanNasumirani = true;
+				noviPredmet = true;
 				
 				for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++)
 				{
-					if (nenasumiraniCeliBrojevi[j] == broj)
+					if (izvuceniPredmeti[j] == broj)
 					{
-						pogresanNasumirani = false;
+						noviPredmet = false;
 						
 					}
 				}
 				
-				if (pogresanNasumirani)
+				if (noviPredmet)
 				{
-					nenasumiraniCeliBrojevi[i] = broj;
+					izvuceniPredmeti[i] = broj;
 					i++;
 				}
 				
@@ -559,7 +544,7 @@ public partial class Level20 : MonoBehaviour
 				
 				for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++)
 				{
-					if (j == nenasumiraniCeliBrojevi[k])
+					if (j == izvuceniPredmeti[k])
 					{
 						currentPlayerDaLiSeTraziDatiPredmet[j] = 1;
 					}
@@ -582,11 +567,11 @@ public partial class Level20 : MonoBehaviour
 				currentPlayerDaLiJeNadjenDatiPredmet[j] = 0;
 			}
 			
-			// Marks block number cheatOnSwitch1 of consecutive objects. For example, switch 1 with
-			// 5 names per block marks indices 5 to 9. (cheatOnSwitch1 + 1) *
+			// Marks block number cheatOnSwitch of consecutive objects. For example, switch 1 with
+			// 5 names per block marks indices 5 to 9. (cheatOnSwitch + 1) *
 			// UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE must not exceed UKUPAN_BROJ_PREDMETA.
-			for (int k = (cheatOnSwitch1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
-			     k < (cheatOnSwitch1+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++)
+			for (int k = (cheatOnSwitch)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; 
+			     k < (cheatOnSwitch+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; k++)
 			{
 				currentPlayerDaLiSeTraziDatiPredmet[k] = 1;
 			}
@@ -611,13 +596,13 @@ public partial class Level20 : MonoBehaviour
 			}
 		}
 		
-		int indexCounterB = 0;
+		int redniBrojTrazenog = 0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[indexCounterB] = i;
-				indexCounterB++;
+				nizIndexaDaLiSeTraziDatiPredmet[redniBrojTrazenog] = i;
+				redniBrojTrazenog++;
 			}
 		}
 		
@@ -656,12 +641,10 @@ public partial class Level20 : MonoBehaviour
 	
 	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
 	{
-		int cheatOnSwitch1 = cheatOnSwitch;
-		
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		
-		textScore.fontSize = 40;
-		textTime.fontSize = 40;
+		textScore.fontSize = SCORE_VELICINA_FONTA;
+		textTime.fontSize = TIME_VELICINA_FONTA;
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
@@ -688,7 +671,7 @@ public partial class Level20 : MonoBehaviour
 			currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 		}
 		
-		for (int i = (cheatOnSwitch1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch1+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
+		for (int i = (cheatOnSwitch)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i < (cheatOnSwitch+1)*UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 		{
 			currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 		}
@@ -711,13 +694,13 @@ public partial class Level20 : MonoBehaviour
 			}
 		}
 		
-		int indexCounterB = 0;
+		int redniBrojTrazenog = 0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			{
-				nizIndexaDaLiSeTraziDatiPredmet[indexCounterB] = i;
-				indexCounterB++;
+				nizIndexaDaLiSeTraziDatiPredmet[redniBrojTrazenog] = i;
+				redniBrojTrazenog++;
 			}
 		}
 		
@@ -774,22 +757,22 @@ public partial class Level20 : MonoBehaviour
 	}
 	////////////////////////////////////////////////////////////////////////////////
 	
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject objekatPodKursorom)
 	{
-		int dSwitch = 0;
+		int pomeraj = 0;
 		
 		// Sprite indices in mustraZoomIn: 0 is idle and 1 is hover with zoom off; 2 and 3 are the
 		// same with zoom on.
 		if (zumiranjeUkljuceno)
 		{
-			dSwitch = 2;
+			pomeraj = 2;
 		}
 		
 		bool resetCursora = false;
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if (predmeti[i] == xxx)
+			if (predmeti[i] == objekatPodKursorom)
 			{
 				if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 				{
@@ -798,26 +781,26 @@ public partial class Level20 : MonoBehaviour
 			}
 		}
 		
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == objekatPodKursorom)
 		{
 			// Hovering one button puts the other buttons back to their idle sprite.
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[dSwitch].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
 			
 			resetCursora = true;
 		}
 		
-		if (zoomIn == xxx)
+		if (zoomIn == objekatPodKursorom)
 		{
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[dSwitch+1].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 			
 			resetCursora = true;
 		}
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+		if (hintHint == objekatPodKursorom && DaLiPostojiHintUProstoriji())
 		{
 			// An uncharged hint keeps its idle sprite and does not change the cursor, although the
 			// other buttons are still reset.
@@ -829,7 +812,7 @@ public partial class Level20 : MonoBehaviour
 			
 			
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[dSwitch].GetComponent<SpriteRenderer>().sprite;
+			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
 		}
 		
 		return resetCursora;

@@ -6,131 +6,131 @@ public partial class Level20 : MonoBehaviour
 {
     public void MouseNotOver()
     {
-        int x = 0;
+        int pomeraj = 0;
         
         //DEO ZA ZUMIRANJE:
         if (zumiranjeUkljuceno)//Ako se pritisne dugme za zoomInovanje, ovo vazi i za ostale objekte 
         {
-            x = 2;
+            pomeraj = 2;
         }
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[x].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         //KRAJ DELA ZA ZUMIRANJE
     }
  
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject objekatPodKursorom)
     {
         // The zoom sprite sets hold pairs of normal and hover frames. Frames 0 and 1 are used
         // while zoom is off, and frames 2 and 3 while it is on.
-        int x = 0;
+        int pomeraj = 0;
         //DEO ZA ZUMIRANJE:
         if (zumiranjeUkljuceno)//Ako se pritisne dugme za zoomInovanje, ovo vazi i za ostale objekte 
         {
-            x = 2;
+            pomeraj = 2;
         }
         //KRAJ DELA ZA ZUMIRANJE
  
-        bool vratiNa = false;
+        bool mouseOverZoomIn = false;
         //DEO ZA ZUMIRANJE
-        if(zoomIn==xxx)//Ako se Misevi nalaze iznad zoomIn dugmeta
+        if(zoomIn==objekatPodKursorom)//Ako se Misevi nalaze iznad zoomIn dugmeta
         {
             // Hovering zoom shows its hover frame and puts back and hint on frame 0, so only one
             // button looks highlighted.
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[x+1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj+1].GetComponent<SpriteRenderer>().sprite;
  
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
  
-            vratiNa = true;
+            mouseOverZoomIn = true;
         }
         //KRAJ DELA ZA ZUMIRANJE
-        return vratiNa;
+        return mouseOverZoomIn;
     }
  
     public void MouseNotOverZoomIn()
     {
-        int x = 0;
+        int pomeraj = 0;
         //DEO ZA ZUMIRANJE:
         if (zumiranjeUkljuceno)//Ako se pritisne dugme za zoomInovanje, ovo vazi i za ostale objekte 
         {
-            x = 2;
+            pomeraj = 2;
         }
  
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[x].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         //KRAJ DELA ZA ZUMIRANJE
     }
  
-public int PritisnutoDugme(GameObject xxx)
+public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
         // -10 means nothing was hit. Later checks overwrite earlier ones, so an item index wins
         // over the button codes 101 (hint), 109 (back) and 102 (zoom).
-        int vratiNa = -10;
+        int pritisnutoDugme = -10;
         // The hint only counts as pressed when DaLiPostojiHintUProstoriji allows it; otherwise the
         // click falls through.
-        if(hintHint == xxx && DaLiPostojiHintUProstoriji())//Ako postoji mogucnost da korisnik pritisne Hint meni
+        if(hintHint == kliknutiObjekat && DaLiPostojiHintUProstoriji())//Ako postoji mogucnost da korisnik pritisne Hint meni
         {
-            vratiNa = 101;
+            pritisnutoDugme = 101;
         }
  
-        if(backToMainMenu == xxx)
+        if(backToMainMenu == kliknutiObjekat)
         {
-          vratiNa = 109;
+          pritisnutoDugme = 109;
         }
-        if(zoomIn==xxx)//Pritisnuto je zumiranje
+        if(zoomIn==kliknutiObjekat)//Pritisnuto je zumiranje
         {
-            vratiNa = 102;
+            pritisnutoDugme = 102;
         }
  
-        for(int turadi=0;turadi<UKUPAN_BROJ_PREDMETA;turadi++)
+        for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++)
         {
             // Items that are not sought, or are already found, never register as hits, so one item
             // cannot be found twice.
-            if(predmeti[turadi]==xxx && currentPlayerDaLiSeTraziDatiPredmet[turadi]==1 
-                && currentPlayerDaLiJeNadjenDatiPredmet[turadi]==0)//Pritisnuto je dugme jednog od predmeta
+            if(predmeti[i]==kliknutiObjekat && currentPlayerDaLiSeTraziDatiPredmet[i]==1 
+                && currentPlayerDaLiJeNadjenDatiPredmet[i]==0)//Pritisnuto je dugme jednog od predmeta
             {
-                vratiNa = turadi;
+                pritisnutoDugme = i;
             }
         }
  
-        return vratiNa;
+        return pritisnutoDugme;
     }
  
     public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
         // True for a normal find, false when the item was found through the cheat.
-        bool itl19IDtl20=(!cheatOn);
+        bool nadjenBezCheata=(!cheatOn);
  
         currentPlayerDaLiJeNadjenDatiPredmet[i]=1;//azuriranje da li je nadjen
  
         //Algoritam za nalazenje rednog indexa za prikazivanje ispisa o pogotku (nadjenom predmetu):
-        int braci=-1;
+        int redUSpisku=-1;
  
         // Counts sought items at indices 0..i and subtracts one, giving item i's row in the list
-        // of items to find. Example: sought flags 1,0,1,1 with i=3 give braci=2. i must be a
+        // of items to find. Example: sought flags 1,0,1,1 with i=3 give redUSpisku=2. i must be a
         // sought item, and PritisnutoDugme only returns such indices; otherwise the row of an
         // earlier sought item is used, or -1 if there is none.
-        for(int jjj=i;jjj>=0;jjj--)
+        for(int j=i;j>=0;j--)
         {
-            if(currentPlayerDaLiSeTraziDatiPredmet[jjj]==1)
+            if(currentPlayerDaLiSeTraziDatiPredmet[j]==1)
             {
-                braci++;
+                redUSpisku++;
             }
         }
         
  
-        if(itl19IDtl20)
+        if(nadjenBezCheata)
         {    
           // A normal find makes the list entry fully transparent, which hides it from the list.
-          ispisPredmeta[braci].color = new Color(0.0f,0.0f,0.0f,0.0f);
+          ispisPredmeta[redUSpisku].color = new Color(0.0f,0.0f,0.0f,0.0f);
         }
         else
         {
           // A cheat find keeps the entry visible in opaque red and turns off that item's cheat
           // circle.
-          ispisPredmeta[braci].color = new Color(1.0f,0.0f,0.0f,1.0f);//Ispisuje da je predmet nadjen sa ovom strategijom cheata za Level 20
+          ispisPredmeta[redUSpisku].color = new Color(1.0f,0.0f,0.0f,1.0f);//Ispisuje da je predmet nadjen sa ovom strategijom cheata za Level 20
           krugZaVaranje[i].SetActive(false);
         }
  
@@ -168,16 +168,16 @@ public int PritisnutoDugme(GameObject xxx)
                     animacija1UToku[i] = false;
                     animacija2UToku[i] = true;
                     timeOfAnimation2[i] = 0.0f;
-                    float sf = 1.0f*vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(sf, sf, 1.0f);
+                    float skala = 1.0f*vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1.0f);
                 }
                 else
                 {
                     // Phase 1 grows the item linearly from 1 to 1+PROCENAT_UVECANJA_ANIMACIJA_1
                     // times the zoom. Example: with a factor of 0.5, at half the time the scale is
                     // 1.25 times the zoom.
-                    float sf = (1.0f + PROCENAT_UVECANJA_ANIMACIJA_1 * (timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1))*vrednostZumiranja;
-                    predmeti[i].transform.localScale = new Vector3(sf, sf, 1.0f);
+                    float skala = (1.0f + PROCENAT_UVECANJA_ANIMACIJA_1 * (timeOfAnimation1[i] / UKUPNO_VREME_ANIMIRANJA_1))*vrednostZumiranja;
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1.0f);
                 }
             }
  
@@ -202,18 +202,18 @@ public int PritisnutoDugme(GameObject xxx)
                 }
                 else
                 {
-                    float sf;
+                    float skala;
                     // Phase 2 starts at the scale phase 1 ended on and shrinks linearly to zero,
                     // so there is no jump between phases. Example: with a factor of 0.5, at half
                     // the time the scale is 0.75 times the zoom.
-                    float sfp=(1.0f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
-                    sf= sfp - sfp * (timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2) ;
-                    predmeti[i].transform.localScale = new Vector3(sf, sf, 1.0f);
+                    float najvecaSkala=(1.0f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+                    skala= najvecaSkala - najvecaSkala * (timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2) ;
+                    predmeti[i].transform.localScale = new Vector3(skala, skala, 1.0f);
  
                     // Spins at 1500 degrees per second, so half a second of phase 2 turns the item
                     // 750 degrees.
-                    float sf2 = timeOfAnimation2[i] * 1500;
-                    predmeti[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, sf2);
+                    float ugao = timeOfAnimation2[i] * 1500;
+                    predmeti[i].transform.localEulerAngles = new Vector3(0.0f, 0.0f, ugao);
                 }
             }
         }
@@ -462,7 +462,7 @@ public int PritisnutoDugme(GameObject xxx)
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0.0f;
-            textScore.fontSize = 40;
+            textScore.fontSize = SCORE_VELICINA_FONTA;
         }
     }
  
@@ -482,15 +482,15 @@ public int PritisnutoDugme(GameObject xxx)
             {
                 timeOfAnimationScore = 0.0f;
                 animiranjeScore = false;
-                // 40 is the resting size, the same value the forced reset uses.
-                textScore.fontSize = 40;
+                // SCORE_VELICINA_FONTA is the resting size, the same value the forced reset uses.
+                textScore.fontSize = SCORE_VELICINA_FONTA;
             }
             else
             {
                 // Size factor is 1 + 0.5*sin(pi*t/0.5) over half a second. It peaks at 1.5 at
                 // t=0.25 and falls back to about 1 at t=0.5, because 3.14 is slightly below pi.
-                float x = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / (0.5f));
-                textScore.fontSize = (int)((x)* WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                float faktorVelicine = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / (0.5f));
+                textScore.fontSize = (int)((faktorVelicine)* SCORE_VELICINA_FONTA);
             }
             
         }
@@ -511,13 +511,13 @@ public int PritisnutoDugme(GameObject xxx)
  
             // The four digits come from dividing by UKUPAN_BROJ_PREDMETA and then splitting each
             // part by UKUPAN_BROJ_REDOVA_U_MENIJU.
-            int sec1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int sec2 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-            int s1 = sec2 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int s2 = sec2 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int s3 = sec1 % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int s4 = sec1 / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            textTime.text = "Time:   " + Convert.ToString(s4) + Convert.ToString(s3) + ":" + Convert.ToString(s2) + Convert.ToString(s1);
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int sekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            textTime.text = "Time:   " + Convert.ToString(desetineMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(desetineSekundi) + Convert.ToString(jediniceSekundi);
         }
     }
  

@@ -176,16 +176,16 @@ public partial class Level20 : MonoBehaviour {
             pocetnaPozicijaYHint = -512;
 
             int preostaliPredmeti = 0;
-            int brojNadjenihPredmeta = 0;
+            int brojUpisanihIndeksa = 0;
             // This collects the indices of the items still to be found, in a compact list from 0
             // to preostaliPredmeti - 1.
-            int[] daLiSeTraziDatiPredmetNadjen = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+            int[] indeksiPreostalihPredmeta = new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
             for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 {
-                    daLiSeTraziDatiPredmetNadjen[brojNadjenihPredmeta] = i;
-                    brojNadjenihPredmeta++;
+                    indeksiPreostalihPredmeta[brojUpisanihIndeksa] = i;
+                    brojUpisanihIndeksa++;
                     preostaliPredmeti++;
                 }
             }
@@ -195,12 +195,12 @@ public partial class Level20 : MonoBehaviour {
             // range is never empty.
             int predmetZaHint = UnityEngine.Random.Range(0, preostaliPredmeti);
 
-            krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[daLiSeTraziDatiPredmetNadjen[predmetZaHint]];
-            krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[daLiSeTraziDatiPredmetNadjen[predmetZaHint]];
+            krajnjaPozicijaXHint = aktuelnaPozicijaXPredmeta[indeksiPreostalihPredmeta[predmetZaHint]];
+            krajnjaPozicijaYHint = aktuelnaPozicijaYPredmeta[indeksiPreostalihPredmeta[predmetZaHint]];
 
             // AnimirajHint reads the target through this index every frame. It must point at a
             // real item before hintUToku is turned on.
-            redniBrojPredmetaNaKojiPokazujeHint = daLiSeTraziDatiPredmetNadjen[predmetZaHint];
+            redniBrojPredmetaNaKojiPokazujeHint = indeksiPreostalihPredmeta[predmetZaHint];
 
             for (int i = 0; i < 8; i++)
             {
@@ -310,8 +310,6 @@ public partial class Level20 : MonoBehaviour {
     /// </summary>
     public void UpdateFileOAktivnomIgracu(int index, int levelZavrsen)
     {
-        int radimoSa0Flow1Completed = levelZavrsen;
-
         int a, b, c, d, e, f, g;
 
         string PlayerDocFileString;
@@ -328,22 +326,22 @@ public partial class Level20 : MonoBehaviour {
 
         //Prakticno trenutno levelNum koji gledamo, necega gde je radjen poslednji level i levela na kom igrac najvise ide
         //pri nastavku igre se otvara level na kom je poslednji put radjen StoreLevelUponLaunch ili CompleteLevel
-        int bla = brojLevela;
+        int brojOstatak = brojLevela;
         // The level is written as three digits: 7 becomes "007". The value must stay below 1000 to
         // fit.
-        a = bla / 100;
-        bla = bla % 100;
-        b = bla / 10;
-        bla = bla % 10;
-        c = bla;
+        a = brojOstatak / 100;
+        brojOstatak = brojOstatak % 100;
+        b = brojOstatak / 10;
+        brojOstatak = brojOstatak % 10;
+        c = brojOstatak;
 
-        if (radimoSa0Flow1Completed == 1)
+        if (levelZavrsen == 1)
         {
             
             // Characters 20 to 22 hold the highest level reached. The subtraction of 48 turns each
             // ASCII digit into its value. On completion the stored value only ever increases.
-            int bla2 = 100 * (PlayerDocFileString[20] - 48) + 10 * (PlayerDocFileString[21] - 48)+ (PlayerDocFileString[22] - 48) ;
-            if (bla2 > brojLevela)
+            int najveciOdigraniLevel = 100 * (PlayerDocFileString[20] - 48) + 10 * (PlayerDocFileString[21] - 48)+ (PlayerDocFileString[22] - 48) ;
+            if (najveciOdigraniLevel > brojLevela)
             {
                 docStringForEdit += PlayerDocFileString[20];
                 docStringForEdit += PlayerDocFileString[21];
@@ -366,16 +364,16 @@ public partial class Level20 : MonoBehaviour {
 
         
 
-        bla = brojLevela;
-        a = bla / 100;
-        bla = bla % 100;
-        b = bla / 10;
-        bla = bla % 10;
-        c = bla;
+        brojOstatak = brojLevela;
+        a = brojOstatak / 100;
+        brojOstatak = brojOstatak % 100;
+        b = brojOstatak / 10;
+        brojOstatak = brojOstatak % 10;
+        c = brojOstatak;
 
         // Characters 23 to 25 hold the level in progress. They are reset to "000" once the level
         // is completed.
-        if (radimoSa0Flow1Completed == 1)
+        if (levelZavrsen == 1)
         {
             docStringForEdit += "0";
             docStringForEdit += "0";
@@ -388,23 +386,23 @@ public partial class Level20 : MonoBehaviour {
             docStringForEdit += Convert.ToString(c);
         }
         
-        bla = currentPlayerBrojPoena;
+        brojOstatak = currentPlayerBrojPoena;
         // The score takes seven digits at 26 to 32. It must stay below 10,000,000.
-        a = bla / 1000000;
-        bla = bla % 1000000;
-        b = bla / 100000;
-        bla = bla % 100000;
-        c = bla / 10000;
-        bla = bla % 10000;
-        d = bla / 1000;
-        bla = bla % 1000;
-        e = bla / 100;
-        bla = bla % 100;
-        f = bla / 10;
-        bla = bla % 10;
-        g = bla;
+        a = brojOstatak / 1000000;
+        brojOstatak = brojOstatak % 1000000;
+        b = brojOstatak / 100000;
+        brojOstatak = brojOstatak % 100000;
+        c = brojOstatak / 10000;
+        brojOstatak = brojOstatak % 10000;
+        d = brojOstatak / 1000;
+        brojOstatak = brojOstatak % 1000;
+        e = brojOstatak / 100;
+        brojOstatak = brojOstatak % 100;
+        f = brojOstatak / 10;
+        brojOstatak = brojOstatak % 10;
+        g = brojOstatak;
 
-        if (radimoSa0Flow1Completed == 1)
+        if (levelZavrsen == 1)
         {
             docStringForEdit += "0000000";
         }
@@ -418,20 +416,20 @@ public partial class Level20 : MonoBehaviour {
             docStringForEdit += Convert.ToString(f);
             docStringForEdit += Convert.ToString(g);
         }
-        if (radimoSa0Flow1Completed == 1)
+        if (levelZavrsen == 1)
         {
-            bla = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+            brojOstatak = UKUPNO_VREME_IGRANJA_TIMED_MODE;
         }
         else
         {
-            bla = currentPlayerPreostaloVreme;
+            brojOstatak = currentPlayerPreostaloVreme;
         }
         //Vreme se uvek radi
         int preostaliBrojSekundi, preostaliBrojMinuta;
         // The time is stored as MMSS at 33 to 36. For example, 754 seconds becomes "1234". It must
         // stay below 6000 seconds to fit four characters.
-        int ostatak = bla % 60;
-        preostaliBrojMinuta = bla / 60;
+        int ostatak = brojOstatak % 60;
+        preostaliBrojMinuta = brojOstatak / 60;
         a = preostaliBrojMinuta / 10;
         preostaliBrojMinuta = preostaliBrojMinuta % 10;
         b = preostaliBrojMinuta;
@@ -445,20 +443,20 @@ public partial class Level20 : MonoBehaviour {
 
 
         //Sprema u fajl trenutni kliknut Relaxed/Timed mode
-        bla = currentPlayerTimedRelaxedMode;
+        brojOstatak = currentPlayerTimedRelaxedMode;
         // The mode takes one character at 37, so only a single digit fits.
-        docStringForEdit += Convert.ToString(bla);
+        docStringForEdit += Convert.ToString(brojOstatak);
 
         docStringForEdit += PlayerDocFileString[38];
         docStringForEdit += PlayerDocFileString[39];
         docStringForEdit += PlayerDocFileString[40];
 
-        bla = brojLevela;
-        a = bla / 100;
-        bla = bla % 100;
-        b = bla / 10;
-        bla = bla % 10;
-        c = bla;
+        brojOstatak = brojLevela;
+        a = brojOstatak / 100;
+        brojOstatak = brojOstatak % 100;
+        b = brojOstatak / 10;
+        brojOstatak = brojOstatak % 10;
+        c = brojOstatak;
         
         // Characters 41 to 43 always get the current level, in both flows.
         docStringForEdit += Convert.ToString(a);
@@ -471,7 +469,7 @@ public partial class Level20 : MonoBehaviour {
         // 220 assumes this block ends exactly there.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (radimoSa0Flow1Completed == 1)
+            if (levelZavrsen == 1)
             {
                 docStringForEdit += "00";
             }
@@ -490,7 +488,7 @@ public partial class Level20 : MonoBehaviour {
         {
             if (i == brojLevela - 1)
             {
-                if (radimoSa0Flow1Completed == 1)
+                if (levelZavrsen == 1)
                 {
                     // Each level has one star digit at 300 + level - 1. A better result replaces
                     // the stored one, and a worse one keeps it.
@@ -517,7 +515,7 @@ public partial class Level20 : MonoBehaviour {
 
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            if (i == brojLevela - 1 && radimoSa0Flow1Completed == 1)
+            if (i == brojLevela - 1 && levelZavrsen == 1)
             {
                 // Each level's block starts at 1000 + UKUPAN_BROJ_REDOVA_U_MENIJU × i. The first 7
                 // of its 10 characters are the best score. A new best is written with "000" in the
@@ -531,20 +529,20 @@ public partial class Level20 : MonoBehaviour {
                                                     + (PlayerDocFileString[1000 + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6] - 48);
                 if (currentPlayerBrojPoena > istorijskiMaxBrojPoena)
                 {
-                    bla = currentPlayerBrojPoena;
-                    a = bla / 1000000;
-                    bla = bla % 1000000;
-                    b = bla / 100000;
-                    bla = bla % 100000;
-                    c = bla / 10000;
-                    bla = bla % 10000;
-                    d = bla / 1000;
-                    bla = bla % 1000;
-                    e = bla / 100;
-                    bla = bla % 100;
-                    f = bla / 10;
-                    bla = bla % 10;
-                    g = bla;
+                    brojOstatak = currentPlayerBrojPoena;
+                    a = brojOstatak / 1000000;
+                    brojOstatak = brojOstatak % 1000000;
+                    b = brojOstatak / 100000;
+                    brojOstatak = brojOstatak % 100000;
+                    c = brojOstatak / 10000;
+                    brojOstatak = brojOstatak % 10000;
+                    d = brojOstatak / 1000;
+                    brojOstatak = brojOstatak % 1000;
+                    e = brojOstatak / 100;
+                    brojOstatak = brojOstatak % 100;
+                    f = brojOstatak / 10;
+                    brojOstatak = brojOstatak % 10;
+                    g = brojOstatak;
                     docStringForEdit += Convert.ToString(a);
                     docStringForEdit += Convert.ToString(b);
                     docStringForEdit += Convert.ToString(c);

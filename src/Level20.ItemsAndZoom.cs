@@ -570,12 +570,12 @@ public partial class Level20 : MonoBehaviour
                 maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa = 234.0f;
             }
             
-            float apsolutnaVrednostTrenutnePozOrigPredmetaSaPretpostavkomDruT1 = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
-            float apsolutnaVrednostTrenutnePozOrigPredmetaSaPretpostavkomDruT2 = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
+            float apsolutnaPozicijaXPredmeta = System.Math.Abs(aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosX);
+            float apsolutnaPozicijaYPredmeta = System.Math.Abs(aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] + deltaMousePosY);
             // If the item is out of bounds, the scene moves 20 units per frame back toward the
             // centre along that axis until the item is inside again. The bound test uses the
             // delta, which is already zero at this point.
-            if (apsolutnaVrednostTrenutnePozOrigPredmetaSaPretpostavkomDruT1 > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
+            if (apsolutnaPozicijaXPredmeta > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintXOsa)
             {
                 if (aktuelnaPozicijaXPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {
@@ -586,7 +586,7 @@ public partial class Level20 : MonoBehaviour
                     deltaMousePosX = 20;
                 }
             }
-            if (apsolutnaVrednostTrenutnePozOrigPredmetaSaPretpostavkomDruT2 > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
+            if (apsolutnaPozicijaYPredmeta > maxRastojanjeOdCentraEkranaDoObjektaNaKojiPokazujeHintYOsa)
             {
                 if (aktuelnaPozicijaYPredmeta[redniBrojPredmetaNaKojiPokazujeHint] > 0)
                 {

@@ -53,18 +53,18 @@ public partial class Level20 : MonoBehaviour {
 
     /*************************LEAVE CURRENT LEVEL*************************/
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx) {
+    public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom) {
         bool mouseOverLeaveCurrentLevel = false;
 
         // Both checks run. Hovering one button forces the other back to its normal sprite, so at
-        // most one is highlighted. If xxx matches neither, nothing changes and false is returned;
-        // the normal sprites are restored only by MouseNotOverLeaveCurrentLevel.
-        if (leaveCurrentLevelYes == xxx) {
+        // most one is highlighted. If objekatPodKursorom matches neither, nothing changes and false
+        // is returned; the normal sprites are restored only by MouseNotOverLeaveCurrentLevel.
+        if (leaveCurrentLevelYes == objekatPodKursorom) {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverLeaveCurrentLevel = true;
         }
-        if (leaveCurrentLevelNo == xxx) {
+        if (leaveCurrentLevelNo == objekatPodKursorom) {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverLeaveCurrentLevel = true;
@@ -76,14 +76,14 @@ public partial class Level20 : MonoBehaviour {
         leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) {
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat) {
         // The result is 0 for neither button, 1 for Yes and 2 for No.
         int tacnoJednoPritisnutoDugme = 0;
 
-        if (leaveCurrentLevelYes == xxx) {
+        if (leaveCurrentLevelYes == kliknutiObjekat) {
             tacnoJednoPritisnutoDugme = 1;
         }
-        if (leaveCurrentLevelNo == xxx) {
+        if (leaveCurrentLevelNo == kliknutiObjekat) {
             tacnoJednoPritisnutoDugme = 2;
         }
 
@@ -230,10 +230,10 @@ public partial class Level20 : MonoBehaviour {
 
     /*************************TIMES UP*************************/
 
-    public bool MouseOverTimesUp(GameObject xxx) {
+    public bool MouseOverTimesUp(GameObject objekatPodKursorom) {
         bool mouseOverTimesUp = false;
 
-        if (timesUpTryAgain == xxx) {
+        if (timesUpTryAgain == objekatPodKursorom) {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverTimesUp = true;
         }
@@ -243,11 +243,11 @@ public partial class Level20 : MonoBehaviour {
     public void MouseNotOverTimesUp() {
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeTimesUp(GameObject xxx) {
+    public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat) {
         // The result is 0 for no button and 1 for the try-again button.
         int tacnoJednoPritisnutoDugme = 0;
 
-        if (timesUpTryAgain == xxx) {
+        if (timesUpTryAgain == kliknutiObjekat) {
             tacnoJednoPritisnutoDugme = 1;
         }
 
@@ -370,10 +370,10 @@ public partial class Level20 : MonoBehaviour {
 
     /*************************Level Finished*************************/
 
-    public bool MouseOverLevelFinished(GameObject xxx) {
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom) {
         bool mouseOverLevelFinished = false;
 
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == objekatPodKursorom) {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverLevelFinished = true;
         }
@@ -383,11 +383,11 @@ public partial class Level20 : MonoBehaviour {
     public void MouseNotOverLevelFinished() {
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat) {
         // The result is 0 for no button and 1 for the continue button.
         int tacnoJednoPritisnutoDugme = 0;
 
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == kliknutiObjekat) {
             tacnoJednoPritisnutoDugme = 1;
         }
 
@@ -604,9 +604,8 @@ public partial class Level20 : MonoBehaviour {
             trenutnaPozicijaZvezdiceIzScoreKoordinataY[i] = 544;
         }
 
-        // This uses a fixed bound of 1000, so each of the three per-frame point arrays must hold
-        // at least 1000 entries.
-        for (int i = 0; i < 1000; i++) {
+        // Clears every slot of the three waiting-slot arrays.
+        for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
             vremeCekanjaZaPrikazPoena[i] = 0;
             uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
             brojPoenaKojiPrebacujemoUFrame[i] = 0;

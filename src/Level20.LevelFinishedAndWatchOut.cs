@@ -19,7 +19,7 @@ public partial class Level20 : MonoBehaviour {
 		// The portion is frame-rate scaled and truncated to int. Example: deltaTime 0.016 gives 64
 		// points per frame. A frame faster than 0.00025 s yields 0, which would hand control to
 		// the time branch even with score left.
-		int porcija = (int)(4000f * deltaTime);
+		int porcija = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 		// Clamping keeps brojPoenaKojiSePrikazujuUScore from going negative on the last portion.
 		if (porcija > brojPoenaKojiSePrikazujuUScore) {
 			porcija = brojPoenaKojiSePrikazujuUScore;
@@ -48,7 +48,7 @@ public partial class Level20 : MonoBehaviour {
 				vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 				// Example: deltaTime 0.016 gives 6 time units per frame, each worth
 				// BROJ_POENA_ZA_JEDNU_SEKUNDU points.
-				vremePrebaceno = (int)(400f * deltaTime);
+				vremePrebaceno = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 				if (vremePrebaceno > vremeKojeSePrikazujeUTime) 
 					vremePrebaceno = vremeKojeSePrikazujeUTime;
 				vremeKojeSePrikazujeUTime -= vremePrebaceno;
@@ -64,9 +64,8 @@ public partial class Level20 : MonoBehaviour {
 			}
 		}
 		
-		// The upper bound 1000 must match the length of the waiting-slot arrays and the scan near
-		// the end of this method.
-		for(int i = 0; i < 1000; i++) {
+		// Every waiting slot is checked, as in the scan near the end of this method.
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i]) {
 
 				// A slot is credited on the first frame its timer goes below zero. The extra
@@ -96,15 +95,16 @@ public partial class Level20 : MonoBehaviour {
 				indexPoslednjeIspusteneZvezdiceScore++;
 				animacijaUTokuScoreLevelCompleted[indexPoslednjeIspusteneZvezdiceScore] = true;
 				zvezdicaScore[indexPoslednjeIspusteneZvezdiceScore].SetActive(true);
-				// The landing spot follows the running transferred total: up to 1000 the first big
-				// star, up to BROJ_POENA_DVE_ZVEZDICE the centre (0,0), above that the third star.
-				if (ukupanPrebaceniBrojPoena <= 1000) {
+				// The landing spot follows the running transferred total: up to
+				// BROJ_POENA_JEDNA_ZVEZDICA the first big star, up to BROJ_POENA_DVE_ZVEZDICE the
+				// centre (0,0), above that the third star.
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA) {
     				krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] 
 						= ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
     				krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] 
 						= -40;
 				}
-				if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
+				if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] 
 						= 0;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] 
@@ -125,13 +125,13 @@ public partial class Level20 : MonoBehaviour {
 	            		preostaloVremeDoIzpustanjaSledeceZvezdiceTime = 0.1f;
 						animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
 						zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
-						if (ukupanPrebaceniBrojPoena <= 1000) {
+						if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA) {
 		    				krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] 
 								= ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
     						krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] 
 								= -40;
 						}
-						if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
+						if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE) {
 							krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] 
 								= 0;
 							krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] 
@@ -164,13 +164,13 @@ public partial class Level20 : MonoBehaviour {
         		    // mid-flight. 3.14 is close enough to pi that the end value is almost 0.
         		    // Because it sits inside the term scaled by t, the bulge is strongest in the
         		    // second half.
-        		    float yPomeraj = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME 
+        		    float bocniPomeraj = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME 
 								   * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i]
 								   / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-					// Score stars bend with -yPomeraj and time stars with +yPomeraj, so the two
+					// Score stars bend with -bocniPomeraj and time stars with +bocniPomeraj, so the two
 					// streams curve to opposite sides.
 					trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X 
-																	+ (-yPomeraj + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] 
+																	+ (-bocniPomeraj + krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] 
 																	- POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X) 
 																	* timeOfAnimationZvezdicaIzScore[i] 
 																	/ UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
@@ -205,12 +205,12 @@ public partial class Level20 : MonoBehaviour {
 	        	    zvezdicaTime[i].SetActive(false);
 				}
 				else {											
-		    	    float yPomeraj = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME 
+		    	    float bocniPomeraj = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME 
 										* Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] 
 										/ UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
 					// Time stars launch from x 697, not from the score star start position.
 					trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697f 
-																	+ (yPomeraj + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] 
+																	+ (bocniPomeraj + krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] 
 																	- 697f) 
 																	* timeOfAnimationZvezdicaIzTime[i] 
 																	/ UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
@@ -233,7 +233,7 @@ public partial class Level20 : MonoBehaviour {
 	    // Award stars trigger on the credited total, not the transferred total, so they appear
 	    // when the points land. Each starts at scale 0 and alpha 0.5.
 	    if (!postavljenaZvezdica1 
-			&& (brojPoenaIgracaLevelCompleted >= 1000) 
+			&& (brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA) 
 			&& !animiranjeZvezdice1UToku) {
 				// brojZvezdica takes the value of the last star that started. Two thresholds
 				// crossed in the same frame run in order 1, 2, 3, so the final value is the
@@ -355,8 +355,8 @@ public partial class Level20 : MonoBehaviour {
 		}
 		
 		cekamoPrikazPoena = false;
-		// This must scan the same 1000 slots as the credit loop above.
-		for(int i = 0; i < 1000; i++) {
+		// This scans the same slots as the credit loop above.
+		for(int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++) {
 			if (uTokuVremeZaCekanjeZaPrikazPoena[i]) cekamoPrikazPoena = true;
 		}
 
@@ -365,13 +365,13 @@ public partial class Level20 : MonoBehaviour {
 		// Displayed time is split using UKUPAN_BROJ_PREDMETA as the unit size and
 		// UKUPAN_BROJ_REDOVA_U_MENIJU as the digit base, each half shown as two digits. Values
 		// beyond two digits per half lose their high part in the tens digit string.
-		int ukupnoSecondsTime = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-		int ukupnoFramesTime = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
-		int framesOnes = ukupnoFramesTime % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int framesTens = ukupnoFramesTime / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int secondsOnes = ukupnoSecondsTime % UKUPAN_BROJ_REDOVA_U_MENIJU;
-		int secondsTens = ukupnoSecondsTime / UKUPAN_BROJ_REDOVA_U_MENIJU;
-		textTime.text = "Time:   " + System.Convert.ToString(secondsTens) + System.Convert.ToString(secondsOnes) + ":" + System.Convert.ToString(framesTens) + System.Convert.ToString(framesOnes);
+		int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
+		int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+		int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetineSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+		int desetineMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+		textTime.text = "Time:   " + System.Convert.ToString(desetineMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(desetineSekundi) + System.Convert.ToString(jediniceSekundi);
 
 
 		// The result is written back to the player only on the finishing frame. The same values
@@ -409,9 +409,9 @@ public partial class Level20 : MonoBehaviour {
 	}
 	
 	//------------------ Watch Out ------------------------------
-	public bool MouseOverWatchOut(GameObject rect) {
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom) {
 		bool watchOutMouseOver = false;
-		if ( watchOutOK == rect ) {
+		if ( watchOutOK == objekatPodKursorom ) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;  
 			watchOutMouseOver = true;
 		}
@@ -426,9 +426,9 @@ public partial class Level20 : MonoBehaviour {
 		
 	//----------------------------------------------------------
 
-	public int PritisnutoDugmeWatchOut(GameObject rect) {
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat) {
 		int watchOutPritisnutoDugme = 0;
-		if (watchOutOK == rect) {
+		if (watchOutOK == kliknutiObjekat) {
 			watchOutPritisnutoDugme = 1;
 		}
 		return watchOutPritisnutoDugme;
@@ -589,7 +589,7 @@ public partial class Level20 : MonoBehaviour {
 																					   WATCH_OUT_TRECI_RED_KOORDINATA_Y, 
 																					   1f);
 		textUMeniju[(int)WATCH_OUT_ID.CETVRTI_RED].transform.localPosition = new Vector3(687f, 
-																						 -20f, 
+																						 WATCH_OUT_CETVRTI_RED_KOORDINATA_Y, 
 																						 1f);
 		textUMeniju[(int)WATCH_OUT_ID.PETI_RED].transform.localPosition = new Vector3(0, 
 																			  		  0, 
@@ -642,9 +642,9 @@ public partial class Level20 : MonoBehaviour {
 	//----------------------------------------------------------
 
 	//------------------ Relaxed Mode ------------------------------
-	public bool MouseOverRelaxedMode(GameObject rect) {
+	public bool MouseOverRelaxedMode(GameObject objekatPodKursorom) {
 		bool relaxedModeMouseOver = false;
-		if ( relaxedModeOK == rect ) {
+		if ( relaxedModeOK == objekatPodKursorom ) {
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;  
 			relaxedModeMouseOver = true;
 		}
@@ -659,9 +659,9 @@ public partial class Level20 : MonoBehaviour {
 		
 		//----------------------------------------------------------
 
-		public int PritisnutoDugmeRelaxedMode(GameObject rect) {
+		public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat) {
 		int relaxedModePritisnutoDugme = 0;
-		if (relaxedModeOK == rect) {
+		if (relaxedModeOK == kliknutiObjekat) {
 			relaxedModePritisnutoDugme = 1;
 		}
 		return relaxedModePritisnutoDugme;
@@ -697,8 +697,8 @@ public partial class Level20 : MonoBehaviour {
 		// The Image array is fetched again on every frame of the fade, because children may
 		// change.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
-     	foreach(Image fisan in images) {
-			fisan.color = new Color (alfaRatio,alfaRatio,alfaRatio,alfa);	
+     	foreach(Image image in images) {
+			image.color = new Color (alfaRatio,alfaRatio,alfaRatio,alfa);	
 		}
 			
 		float red;

@@ -12,43 +12,43 @@ public partial class Level20 : MonoBehaviour {
 
 
 	public bool LevelFadeOutRelaxedMode (Color zavrsniColorNaslov, Color zavrsniKolorText) {
-		bool krajAnimacijeFadeOutExitModal = false;
+		bool levelFadeOutRelaxedModeFinished = false;
 		timeOfAnimationRelaxedMode += Time.deltaTime;
 		// Fade goes from 1 to 0 over 0.25 seconds. At 0.1 s the factor is 0.6, and it is clamped
 		// at 0 once time passes 0.25 s.
-		float lagerColor = 1.0f - (timeOfAnimationRelaxedMode / 0.25f); //0.25f - vreme animacije
-		if (lagerColor < 0f) {
-			lagerColor = 0f;
+		float osvetljenje = 1.0f - (timeOfAnimationRelaxedMode / 0.25f); //0.25f - vreme animacije
+		if (osvetljenje < 0f) {
+			osvetljenje = 0f;
 		}
-		float lagerColorAlpha = lagerColor;
+		float alpha = osvetljenje;
 		// Reports the end only after a frame past 0.25 s, so the last frame drawn is fully
 		// transparent. timeOfAnimationRelaxedMode is never reset here, so a later fade starts from
 		// the old time unless something else resets it.
 		if (timeOfAnimationRelaxedMode > 0.25f) {
-			krajAnimacijeFadeOutExitModal = true;
+			levelFadeOutRelaxedModeFinished = true;
 		}
-		relaxedModePozadina.GetComponent<Renderer> ().material.color = new Color (lagerColor, lagerColor, lagerColor, lagerColorAlpha);
-		relaxedModeOK.GetComponent<Renderer> ().material.color = new Color (lagerColor, lagerColor, lagerColor, lagerColorAlpha);
+		relaxedModePozadina.GetComponent<Renderer> ().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
+		relaxedModeOK.GetComponent<Renderer> ().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 		// The child Image list is fetched again each frame, so images added or removed under the
 		// menu are still faded.
 		images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image> ();
 		foreach (Image image in images) {
-			image.color = new Color (lagerColor, lagerColor, lagerColor, lagerColorAlpha);
+			image.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		//text u meniju
-		float tmpR = zavrsniColorNaslov.r * lagerColor;
-		float tmpG = zavrsniColorNaslov.g * lagerColor;
-		float tmpB = zavrsniColorNaslov.b * lagerColor;
-		float tmpA = zavrsniColorNaslov.a * lagerColorAlpha;
+		float tmpR = zavrsniColorNaslov.r * osvetljenje;
+		float tmpG = zavrsniColorNaslov.g * osvetljenje;
+		float tmpB = zavrsniColorNaslov.b * osvetljenje;
+		float tmpA = zavrsniColorNaslov.a * alpha;
 		textUMeniju [0].color = new Color (tmpR, tmpG, tmpB, tmpA);
 		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-			tmpR = zavrsniKolorText.r * lagerColor;
-			tmpG = zavrsniKolorText.g * lagerColor;
-			tmpB = zavrsniKolorText.b * lagerColor;
-			tmpA = zavrsniKolorText.a * lagerColorAlpha;
+			tmpR = zavrsniKolorText.r * osvetljenje;
+			tmpG = zavrsniKolorText.g * osvetljenje;
+			tmpB = zavrsniKolorText.b * osvetljenje;
+			tmpA = zavrsniKolorText.a * alpha;
 			textUMeniju [i].color = new Color (tmpR, tmpG, tmpB, tmpA);
 		}
-		return krajAnimacijeFadeOutExitModal;
+		return levelFadeOutRelaxedModeFinished;
 	}
 
 	public void AktivirajRelaxedMode(string[] stringoviRelaxedMode, int fontSizeNaslov, int fontSizeText){
@@ -142,9 +142,9 @@ public partial class Level20 : MonoBehaviour {
 		klikUPrazno.SetActive (true);
 		// The tap's screen position becomes a world point and is used as the pulse's local
 		// position, so the two only match when the pulse's parent has no offset.
-		Vector3 v3 = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-		klikUPraznoKoordinataX = v3.x;
-		klikUPraznoKoordinataY = v3.y;
+		Vector3 pozicijaKlika = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+		klikUPraznoKoordinataX = pozicijaKlika.x;
+		klikUPraznoKoordinataY = pozicijaKlika.y;
 		klikUPrazno.transform.localPosition = new Vector3 (klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
 		// Starts invisible until the first animation frame sets its colour and scale.
 		klikUPrazno.GetComponent<Renderer> ().material.color = new Color (0f, 0f, 0f, 0f);
@@ -155,14 +155,14 @@ public partial class Level20 : MonoBehaviour {
 			timeOfAnimationKlikUPrazno += Time.deltaTime;
 			// Half a sine wave over 0.4 s: alpha and scale rise to 1 at 0.2 s and return to 0 at
 			// 0.4 s. The clamp covers the frame that goes past 0.4 s before the end check below.
-			float lagerColorAlpha = Mathf.Sin (3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if (lagerColorAlpha < 0) {
-				lagerColorAlpha = 0;
+			float alpha = Mathf.Sin (3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if (alpha < 0) {
+				alpha = 0;
 			}
-			float lagerColor = lagerColorAlpha;
-			float lagerScale = Mathf.Sin (3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
-			if (lagerScale < 0) {
-				lagerScale = 0;
+			float osvetljenje = alpha;
+			float skala = Mathf.Sin (3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			if (skala < 0) {
+				skala = 0;
 			}
 			// After 0.4 s the pulse is hidden and its timer reset, so the next tap starts fresh.
 			if (timeOfAnimationKlikUPrazno > UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO) {
@@ -171,8 +171,8 @@ public partial class Level20 : MonoBehaviour {
 				klikUPrazno.SetActive (false);
 			} else {
 				klikUPrazno.transform.localPosition = new Vector3 (klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0);
-				klikUPrazno.transform.localScale = new Vector3 (lagerScale, lagerScale, 1f);
-				klikUPrazno.GetComponent<Renderer> ().material.color = new Color (lagerColor, lagerColor, lagerColor, lagerColorAlpha);
+				klikUPrazno.transform.localScale = new Vector3 (skala, skala, 1f);
+				klikUPrazno.GetComponent<Renderer> ().material.color = new Color (osvetljenje, osvetljenje, osvetljenje, alpha);
 			}
 		}
 	}

@@ -118,9 +118,9 @@ public partial class Level20 : MonoBehaviour
 
 
 
-    int[] brojPoenaKojiPrebacujemoUFrame = new int[999 + 1];
-    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[999 + 1];
-    float[] vremeCekanjaZaPrikazPoena = new float[999 + 1];
+    int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
 
     
@@ -429,8 +429,7 @@ public partial class Level20 : MonoBehaviour
         for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             float pomocnaSirinaPredmeta = 0.0f;
-            string pomocniStringCharove = imenaSvihPredmeta[i];
-            foreach(char pomocniChar in pomocniStringCharove)
+            foreach(char pomocniChar in imenaSvihPredmeta[i])
             {
                 pomocnaSirinaPredmeta = pomocnaSirinaPredmeta + PROSECNA_SIRINA_SLOVA;
             }

@@ -60,7 +60,6 @@ public partial class Level21 : MonoBehaviour
         // Td je u sekundama koliko se radi ovaj fade in (svuda gde je tekst >>>> 0.25f <<<<<<)
         // A je alfa vrednost - od nule do jedinice 
         // trenutnaAlfa = T0 + (Tk - T0) * trenutniTimer / Td (pocetnaVrednost = T0, krajnjaVrednost = Tk)
-        bool izvrsenCheatOn = cheatOn;
         // The same timer is shared by all fade methods in this class, so only one of these fades
         // can run at a time.
         timeOfAnimationFadeIn += Time.deltaTime;
@@ -106,15 +105,15 @@ public partial class Level21 : MonoBehaviour
         {
             // Each hint star keeps its own alpha fraction, so a partly shown star stays
             // proportionally dimmer during the fade.
-            float zeljenaAlfaZvezdiceZaHint1 = trenutnaAlfaSlike * alphaZvezdiceZaHint[i];
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, zeljenaAlfaZvezdiceZaHint1);
+            float zeljenaAlfaZvezdiceZaHint = trenutnaAlfaSlike * alphaZvezdiceZaHint[i];
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, zeljenaAlfaZvezdiceZaHint);
         }
         // za ispis imena predmeta
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) 
         {
             // In cheat mode, names of items already found stay visible in red. Otherwise they are
             // fully hidden, and only names still to be found fade in.
-            if (izvrsenCheatOn == true)
+            if (cheatOn == true)
             {
                 // The display slot i is mapped to the real item index through
                 // nizIndexaDaLiSeTraziDatiPredmet. That array must already be filled by one of the
@@ -205,8 +204,8 @@ public partial class Level21 : MonoBehaviour
         // za zvezdice u hintu
         for (int i = 0; i < 8; i++)
         {
-            float zeljenaAlfaZvezdiceZaHint1 = trenutnaAlfaSlike * alphaZvezdiceZaHint[i];
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, zeljenaAlfaZvezdiceZaHint1);   
+            float zeljenaAlfaZvezdiceZaHint = trenutnaAlfaSlike * alphaZvezdiceZaHint[i];
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, zeljenaAlfaZvezdiceZaHint);   
         }
         // Za playere
         zanimacijaLeptir.GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, trenutnaAlfaSlike);
@@ -228,7 +227,6 @@ public partial class Level21 : MonoBehaviour
     public bool LevelFadeInImenaPredmeta(bool cheatOn)
     {
         bool izvrsenaAnimacijaFadeIn = false;
-        bool izvrsenCheatOn = cheatOn;
         float[] trenutnaAlfa = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] trenutnaAlfaSlike = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
         float[] vrednostZumiranjaPredmeta = new float[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
@@ -287,7 +285,7 @@ public partial class Level21 : MonoBehaviour
         
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
-            if (izvrsenCheatOn == true)
+            if (cheatOn == true)
             {
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                 {
@@ -338,7 +336,6 @@ public partial class Level21 : MonoBehaviour
 	{		
 		bool izvrsenaAnimacijaFadeOut = false;
 		
-        bool izvrsenCheatOn = cheatOn;
         timeOfAnimationFadeIn += Time.deltaTime;
         float pocetnaVrednost = pocetnaVrednostZatamnjenja;
         float krajnjaVrednost = krajnjaVrednostZatamnjenja;
@@ -366,7 +363,7 @@ public partial class Level21 : MonoBehaviour
             predmeti[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, trenutnaAlfaSlike);
             // Cheat circles are darkened only for items that are sought and not yet found. Other
             // circles keep whatever colour they had.
-            if (izvrsenCheatOn == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (cheatOn == true && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 krugZaVaranje[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, trenutnaAlfaSlike);
         }
         // za slike kao decu
@@ -379,7 +376,7 @@ public partial class Level21 : MonoBehaviour
         // za ispis imena predmeta
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) 
         {
-            if (izvrsenCheatOn == true)
+            if (cheatOn == true)
             {    
                 if (currentPlayerDaLiJeNadjenDatiPredmet[nizIndexaDaLiSeTraziDatiPredmet[i]] == 1)
                     ispisPredmeta[i].color = new Color(1f, 0f, 0f, trenutnaAlfaSlike);
@@ -409,8 +406,8 @@ public partial class Level21 : MonoBehaviour
         // za zvezdice u hintu
         for (int i = 0; i < 8; i++)
         {
-            float zeljenaAlfaZvezdiceZaHint2 = trenutnaAlfaSlike * alphaZvezdiceZaHint[i];
-            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, zeljenaAlfaZvezdiceZaHint2);
+            float zeljenaAlfaZvezdiceZaHint = trenutnaAlfaSlike * alphaZvezdiceZaHint[i];
+            zvezdicaZaHint[i].GetComponent<Renderer>().material.color = new Color(trenutnaAlfa, trenutnaAlfa, trenutnaAlfa, zeljenaAlfaZvezdiceZaHint);
         }
 
         // Za playere
@@ -436,8 +433,6 @@ public partial class Level21 : MonoBehaviour
 	{
         // -------------------------------------------------- STAVLJANJE POCETNIH VREDNOSTI ----------------------------------
 
-        bool izvrsenCheatOn = cheatOn;
-        int izvrsenCheatOnSwitchMod = cheatOnSwitch;
 		// Uzima timed i relaxed mode
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 		
@@ -445,7 +440,7 @@ public partial class Level21 : MonoBehaviour
 		{
 		    UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);		
 		}
-		else if (izvrsenCheatOn == false)
+		else if (cheatOn == false)
 		{
 			currentPlayerBrojPoena = 0;
 			currentPlayerOsvojenBrojZvezdica = 0;
@@ -455,28 +450,28 @@ public partial class Level21 : MonoBehaviour
 
         	// random uzimanje koji ce se predmeti traziti (RANDOMIZACIJA)
 
-			int  izvCount= 0;
+			int  brojIzvucenih= 0;
 			// -100 marks an empty slot. It can never equal a drawn index, because
 			// Random.Range(int, int) returns values from 0 to UKUPAN_BROJ_PREDMETA - 1.
-			int[] brojac= new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
+			int[] izvuceniPredmeti= new int[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE];
 			for(int i=0; i< UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
 			{
-		    	brojac[i] = -100;
+		    	izvuceniPredmeti[i] = -100;
 			}
 			
 			// Rejection sampling without duplicates. This loop ends only if UKUPAN_BROJ_PREDMETA
 			// is at least UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE.
-			while (izvCount != UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE) 
+			while (brojIzvucenih != UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE) 
 			{
 				int randomBroj = UnityEngine.Random.Range(0, UKUPAN_BROJ_PREDMETA);
 				bool validno = true;
 		        for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) 
 				{
-					if (brojac[i] == randomBroj) validno = false;
+					if (izvuceniPredmeti[i] == randomBroj) validno = false;
 				}        
 				if (validno == true) {
-		           	brojac[izvCount] = randomBroj;
-					izvCount++;
+		           	izvuceniPredmeti[brojIzvucenih] = randomBroj;
+					brojIzvucenih++;
 				}
 			}
 		
@@ -487,7 +482,7 @@ public partial class Level21 : MonoBehaviour
 				for (int j = 0; j < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; j++) 
 				{
 					// Ako je i je objekat koji se trazi u trenutnoj sceni onda:
-		        	if (i == brojac[j]) currentPlayerDaLiSeTraziDatiPredmet[i] = 1;						
+		        	if (i == izvuceniPredmeti[j]) currentPlayerDaLiSeTraziDatiPredmet[i] = 1;						
 				}
 		    }	
 		}
@@ -507,7 +502,7 @@ public partial class Level21 : MonoBehaviour
 			// Marks the consecutive block of items for group cheatOnSwitch. For example, with 10
 			// sought items, group 2 marks indices 20 to 29. The block must fit within
 			// UKUPAN_BROJ_PREDMETA.
-			for (int i = (izvrsenCheatOnSwitchMod * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i < ((izvrsenCheatOnSwitchMod + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i++)
+			for (int i = (cheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i < ((cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i++)
 				currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
 		}
 		// u ovoj petlji se ispisuju imena predmeta, postavka sredisnje (x i y) koordinate svakog teksta i scale ispisa svakog predmeta ponaosob        
@@ -546,13 +541,13 @@ public partial class Level21 : MonoBehaviour
         {
             // Minutes and seconds are built from quotients and remainders of these constants, then
             // written as four separate digits.
-            int tmpVreme = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
 			int ostatakSekundi =  currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 			int jediniceSekundi = ostatakSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
 			int deseticeSekundi = ostatakSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-			int jediniceMinuta = tmpVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int deseticeMinuta = tmpVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 			textTime.text = "Time:   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
 		}
 		// prikazuje se score convert int u string:
@@ -583,12 +578,11 @@ public partial class Level21 : MonoBehaviour
 	public void LevelOdaberiKojiPredmetiSeTrazeRightMouseButton(int cheatOnSwitch)
 	{
 		// -------------------------------------------------- STAVLJANJE POCETNIH VREDNOSTI ----------------------------------
-		int izvrsenCheatOnSwitch = cheatOnSwitch;
 		// Uzima timed i relaxed mode
 		UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 
-		textScore.fontSize = 40;
-		textTime.fontSize = 40;
+		textScore.fontSize = SCORE_VELICINA_FONTA;
+		textTime.fontSize = TIME_VELICINA_FONTA;
 
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i ++)
 		{
@@ -614,7 +608,7 @@ public partial class Level21 : MonoBehaviour
 			currentPlayerDaLiSeTraziDatiPredmet[i] = 0;
 			currentPlayerDaLiJeNadjenDatiPredmet[i] = 0;
 		}
-		for (int i = (izvrsenCheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i < ((izvrsenCheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i++)
+		for (int i = (cheatOnSwitch * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i < ((cheatOnSwitch + 1) * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE); i++)
 			currentPlayerDaLiSeTraziDatiPredmet[i] = 1;
         // u ovoj petlji se ispisuju imena predmeta, postavka sredisnje (x i y) koordinate svakog teksta i scale ispisa svakog predmeta ponaosob        
         int index = 0;
@@ -647,13 +641,13 @@ public partial class Level21 : MonoBehaviour
 		if (currentPlayerTimedRelaxedMode == 1) textTime.text = "  RELAXED";
         else
         {
-            int tmpVreme = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+            int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
 			int ostatakSekundi =  currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 			int jediniceSekundi = ostatakSekundi % UKUPAN_BROJ_REDOVA_U_MENIJU;
 			int deseticeSekundi = ostatakSekundi / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-			int jediniceMinuta = tmpVreme % UKUPAN_BROJ_REDOVA_U_MENIJU;
-			int deseticeMinuta = tmpVreme / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 			textTime.text = "Time:   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
 		}   
 		// prikazuje se score convert int u string:
@@ -689,62 +683,62 @@ public partial class Level21 : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Swaps button sprites for hover and reports whether xxx is something the player can interact
-	/// with. Sought items count only while they are not yet found.
+	/// Swaps button sprites for hover and reports whether objekatPodKursorom is something the
+	/// player can interact with. Sought items count only while they are not yet found.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject objekatPodKursorom)
     {
-        int pomocnaPromenljiva = 0;
+        int pomeraj = 0;
 		// An offset of 2 picks the second pair of zoom sprites while zoom is on. Within each pair,
 		// index 0 is normal and index 1 is hover, so mustraZoomIn needs 4 entries.
-		if (zumiranjeUkljuceno == true) pomocnaPromenljiva = 2;
+		if (zumiranjeUkljuceno == true) pomeraj = 2;
 		
-        bool vratiReturnMouseOver = false;
+        bool mouseOver = false;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			// ako se traze i nisu jos nadjeni predmeti
-			if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if (predmeti[i] == objekatPodKursorom && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
-				vratiReturnMouseOver = true;
+				mouseOver = true;
 			}
 		}
 		// Hovering one button resets the other buttons to their normal sprites, so only one button
 		// is highlighted at a time.
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == objekatPodKursorom)
 		{
 			backToMainMenu.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<UnityEngine.SpriteRenderer>().sprite;
             hintHint.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraHint[0].GetComponent<UnityEngine.SpriteRenderer>().sprite;
-            zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[pomocnaPromenljiva].GetComponent<UnityEngine.SpriteRenderer>().sprite;
-            vratiReturnMouseOver = true;
+            zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<UnityEngine.SpriteRenderer>().sprite;
+            mouseOver = true;
 		}
         
-		if (zoomIn == xxx)
+		if (zoomIn == objekatPodKursorom)
         {
-			zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[1 + pomocnaPromenljiva].GetComponent<UnityEngine.SpriteRenderer>().sprite;
+			zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[1 + pomeraj].GetComponent<UnityEngine.SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<UnityEngine.SpriteRenderer>().sprite;
             hintHint.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraHint[0].GetComponent<UnityEngine.SpriteRenderer>().sprite;
-            vratiReturnMouseOver = true;
+            mouseOver = true;
         }
 		
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == objekatPodKursorom && DaLiPostojiHintUProstoriji())
 		{   
 			// HINT MORE DA SE POKAZUJE SAMO KAD JE NAPUNJEN
-			bool tmpHintMore = false;
+			bool hintNapunjen = false;
  			// The hint shows its hover sprite and counts as hovered only once it is fully charged.
  			// Otherwise it keeps its current sprite and the method returns false for it.
  			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) 
-				tmpHintMore = true;
+				hintNapunjen = true;
             	
-			if (tmpHintMore == true)
+			if (hintNapunjen == true)
 			{
 				hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
-				vratiReturnMouseOver = true;
+				mouseOver = true;
   			}
 
 			backToMainMenu.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<UnityEngine.SpriteRenderer>().sprite;
-			zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[pomocnaPromenljiva].GetComponent<UnityEngine.SpriteRenderer>().sprite;
+			zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[pomeraj].GetComponent<UnityEngine.SpriteRenderer>().sprite;
 		}	
-        return vratiReturnMouseOver;
+        return mouseOver;
     }
 	
 }

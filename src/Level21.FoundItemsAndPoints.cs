@@ -12,12 +12,12 @@ public partial class Level21 : MonoBehaviour
     {
         // Offset 2 selects the zoomed-in pair of the zoom button sprites, so the button shows the
         // current zoom state.
-        int notOverOffset = 0;
+        int pomeraj = 0;
         if (zumiranjeUkljuceno) {
-            notOverOffset = 2;
+            pomeraj = 2;
         }
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + notOverOffset].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pomeraj].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
@@ -28,34 +28,34 @@ public partial class Level21 : MonoBehaviour
     public bool MouseOverZoomIn(GameObject trenutniObjekat)
     {
 
-        int notOverOffset = 0;
+        int pomeraj = 0;
         if (zumiranjeUkljuceno)
         {
-            notOverOffset = 2;
+            pomeraj = 2;
         }
-        bool moverTrueFalse = false;
+        bool mouseOverZoomIn = false;
         if (zoomIn == trenutniObjekat)
         {
             // The +1 picks the hover variant within the current zoom pair, e.g. index 3 when zoom
             // is on.
-            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + notOverOffset + 1].GetComponent<SpriteRenderer>().sprite;
+            zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pomeraj + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
-            moverTrueFalse = true;
+            mouseOverZoomIn = true;
         }
-        return moverTrueFalse;
+        return mouseOverZoomIn;
     }
 
     public void MouseNotOverZoomIn()
     {
-        int notOverOffset = 0;
+        int pomeraj = 0;
         if (zumiranjeUkljuceno)
         {
-            notOverOffset = 2;
+            pomeraj = 2;
         }
         backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + notOverOffset].GetComponent<SpriteRenderer>().sprite;
+        zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + pomeraj].GetComponent<SpriteRenderer>().sprite;
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
@@ -83,12 +83,12 @@ public partial class Level21 : MonoBehaviour
         {
             indeksPritisnutogObjekta = 102;
         }
-        for (int ii=0;ii<UKUPAN_BROJ_PREDMETA;ii++) {
+        for (int i=0;i<UKUPAN_BROJ_PREDMETA;i++) {
             // Only items that are sought and not yet found respond. Items already found, or never
             // on the list, return -10.
-            if ((predmeti[ii] == trenutniObjekat)&&(currentPlayerDaLiSeTraziDatiPredmet[ii]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[ii]==0))
+            if ((predmeti[i] == trenutniObjekat)&&(currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
             {
-                indeksPritisnutogObjekta = ii;
+                indeksPritisnutogObjekta = i;
             }
         }
         return indeksPritisnutogObjekta;
@@ -101,27 +101,26 @@ public partial class Level21 : MonoBehaviour
     /// </summary>
     public void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn)
     {
-        bool pombool = cheatOn;
         currentPlayerDaLiJeNadjenDatiPredmet[i]=1;
-        int pombr = -1;
-        // pombr becomes the item's position among the sought items, which is its row in
+        int redUSpisku = -1;
+        // redUSpisku becomes the item's position among the sought items, which is its row in
         // ispisPredmeta. With sought items at indices 0, 2 and 5, finding item 5 gives row 2.
-        for (int i1 = i; i1 >= 0; i1--)
+        for (int j = i; j >= 0; j--)
         {
-            if (currentPlayerDaLiSeTraziDatiPredmet[i1]==1)
-                pombr++;
+            if (currentPlayerDaLiSeTraziDatiPredmet[j]==1)
+                redUSpisku++;
         }
 
         // A cheat find colours the list entry red and hides the cheat circle; a normal find makes
         // the entry fully transparent.
-        if (pombool)
+        if (cheatOn)
         {
-            ispisPredmeta[pombr].color = new Color(1f, 0f, 0f, 1f);
+            ispisPredmeta[redUSpisku].color = new Color(1f, 0f, 0f, 1f);
             krugZaVaranje[i].SetActive(false);
         }
         else
         {
-            ispisPredmeta[pombr].color = new Color(0f, 0f, 0f, 0f);
+            ispisPredmeta[redUSpisku].color = new Color(0f, 0f, 0f, 0f);
         }
         animiranjeNadjenogPredmeta = true;
         animacija1UToku[i] = true;
@@ -194,10 +193,10 @@ public partial class Level21 : MonoBehaviour
                 else
                 {
                     float tempScale;
-                    float temptemp = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
+                    float najvecaSkala = (1f + PROCENAT_UVECANJA_ANIMACIJA_1) * vrednostZumiranja;
                     // Shrinks linearly from the phase 1 peak to zero over
                     // UKUPNO_VREME_ANIMIRANJA_2.
-                    tempScale = temptemp - temptemp * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
+                    tempScale = najvecaSkala - najvecaSkala * timeOfAnimation2[i] / UKUPNO_VREME_ANIMIRANJA_2;
                     predmeti[i].transform.localScale = new Vector3(tempScale, tempScale, 1f);
                     // Spins at 1500 degrees per second, i.e. about four turns per second.
                     float tempRotation = timeOfAnimation2[i] * 1500f;
@@ -469,7 +468,7 @@ public partial class Level21 : MonoBehaviour
         {
             animacijaUTokuPoeni[i] = false;
             timeOfAnimationPoeni[i] = 0;
-            textScore.fontSize = 40;
+            textScore.fontSize = SCORE_VELICINA_FONTA;
         }
 
 
@@ -494,14 +493,14 @@ public partial class Level21 : MonoBehaviour
             {
                 timeOfAnimationScore = 0;
                 animiranjeScore = false;
-                textScore.fontSize = 40;
+                textScore.fontSize = SCORE_VELICINA_FONTA;
             }
             else
             {
                 float tempScale = 1f + (0.5f) * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
                 
                 // fontSize is an int, so the scaled size is truncated.
-                textScore.fontSize = (int)(tempScale*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(tempScale*SCORE_VELICINA_FONTA);
             }
         }
     }
@@ -533,12 +532,12 @@ public partial class Level21 : MonoBehaviour
             // two digits by UKUPAN_BROJ_REDOVA_U_MENIJU.
             int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
             int sekunde = currentPlayerPreostaloVreme - minuti * UKUPAN_BROJ_PREDMETA;
-            int sekundecelije = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int sekundedeseticelije = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minutecelije = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minutedeseticelije = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceSekundi = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int deseticeSekundi = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int jediniceMinuta = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int deseticeMinuta = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
 
-            textTime.text = "Time:   " + System.Convert.ToString(minutedeseticelije) + System.Convert.ToString(minutecelije) + ":" + System.Convert.ToString(sekundedeseticelije) + System.Convert.ToString(sekundecelije);
+            textTime.text = "Time:   " + System.Convert.ToString(deseticeMinuta) + System.Convert.ToString(jediniceMinuta) + ":" + System.Convert.ToString(deseticeSekundi) + System.Convert.ToString(jediniceSekundi);
 
         }
     }

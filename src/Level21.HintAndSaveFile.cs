@@ -118,13 +118,13 @@ public partial class Level21 : MonoBehaviour {
 	/// </summary>
 	public bool DaLiPostojiHintUProstoriji() {
 		bool	ret		=	false;
-		int		br_p	=	0;
+		int		brojPreostalihPredmeta	=	0;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
-				br_p++;
+				brojPreostalihPredmeta++;
 			}
 		}
-		if (br_p > 0) {
+		if (brojPreostalihPredmeta > 0) {
 			ret = true;
 		}
 		return ret;
@@ -271,8 +271,6 @@ public partial class Level21 : MonoBehaviour {
 	/// </summary>
 	public void UpdateFileOAktivnomIgracu(int index, int levelZavrsen) {
 
-		int	zadatijeLevelZavrsen = levelZavrsen;
-		
 		string	content;
 		// Characters 0-1 are always replaced with "A2". Characters 2-19 are copied as they were.
 		string	firstPartOfNewFileContent = "A2";
@@ -285,7 +283,7 @@ public partial class Level21 : MonoBehaviour {
 		
 		int		tmpVal_1, tmpVal_100, tmpVal_10, tmpVal_1000;
 		int		tmpVal_10000, tmpVal_100000, tmpVal_1000000;
-		int		tmpFlag;
+		int		snimljenaVrednost;
 		
 		// Three-digit split: level 21 gives 0, 2, 1, written as "021". Levels must stay below
 		// 1000.
@@ -296,12 +294,12 @@ public partial class Level21 : MonoBehaviour {
 		tmpInt		=	tmpInt%10;
 		tmpVal_1	=	tmpInt;
 
-		if (zadatijeLevelZavrsen == 1) {
+		if (levelZavrsen == 1) {
 			// Characters 20-22 hold a three-digit level number. '0' is character code 48, so
 			// subtracting 48 turns a digit character into its value. On completion the stored
 			// value is kept only if it is higher than this level.
-			tmpFlag	=	((content[20]-48)*100) + ((content[21]-48)*10) + (content[22]-48);
-			if (tmpFlag > brojLevela) {
+			snimljenaVrednost	=	((content[20]-48)*100) + ((content[21]-48)*10) + (content[22]-48);
+			if (snimljenaVrednost > brojLevela) {
 				firstPartOfNewFileContent += content[20];
 				firstPartOfNewFileContent += content[21];
 				firstPartOfNewFileContent += content[22];
@@ -324,7 +322,7 @@ public partial class Level21 : MonoBehaviour {
 		tmpVal_1	=	tmpInt;
 		// Characters 23-25 hold 000 after completion, or else this level number so play can resume
 		// here.
-		if (zadatijeLevelZavrsen == 1) {	//AKO JE POSLEDNJI NIVO -> SETUJES SVE NA 0
+		if (levelZavrsen == 1) {	//AKO JE POSLEDNJI NIVO -> SETUJES SVE NA 0
 			firstPartOfNewFileContent += "0";
 			firstPartOfNewFileContent += "0";
 			firstPartOfNewFileContent += "0";
@@ -350,7 +348,7 @@ public partial class Level21 : MonoBehaviour {
 		tmpInt			=	tmpInt%10;
 		tmpVal_1		=	tmpInt;
 		
-		if (zadatijeLevelZavrsen == 1) {
+		if (levelZavrsen == 1) {
 			firstPartOfNewFileContent += "0";
 			firstPartOfNewFileContent += "0";
 			firstPartOfNewFileContent += "0";
@@ -369,7 +367,7 @@ public partial class Level21 : MonoBehaviour {
 		}
 		
 		//TIMED REMAINING TIME 4 DIGIT SEPARATED ONE BY ONE
-		if (zadatijeLevelZavrsen == 1) {
+		if (levelZavrsen == 1) {
 			tmpInt = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		} else {
 			tmpInt = currentPlayerPreostaloVreme;
@@ -412,7 +410,7 @@ public partial class Level21 : MonoBehaviour {
 		// Starting at 100, two characters per item: sought, then found. The block must end at 220,
 		// where the copy resumes, so the item count and these offsets must agree.
 		for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++) {
-			if (zadatijeLevelZavrsen == 1) {
+			if (levelZavrsen == 1) {
 				firstPartOfNewFileContent	+=	"0";
 				firstPartOfNewFileContent	+=	"0";
 			} else {
@@ -428,9 +426,9 @@ public partial class Level21 : MonoBehaviour {
 		//PROVERAVA SE BROJ OSVOJENIH ZVEZDICA
 		for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++) {
 			if (i == brojLevela - 1) {
-				if (zadatijeLevelZavrsen == 1) {
-					tmpFlag	=	(content[300 + i]-48);
-					if (currentPlayerOsvojenBrojZvezdica > tmpFlag) {
+				if (levelZavrsen == 1) {
+					snimljenaVrednost	=	(content[300 + i]-48);
+					if (currentPlayerOsvojenBrojZvezdica > snimljenaVrednost) {
 						firstPartOfNewFileContent	+=	System.Convert.ToString(currentPlayerOsvojenBrojZvezdica);
 					} else {
 						firstPartOfNewFileContent	+=	content[300 + i];
@@ -450,8 +448,8 @@ public partial class Level21 : MonoBehaviour {
 		
 		//PROVERA DA LI JE BROJ POENA ZA OVEJ I LEVEL BOLJI
 		for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++) {
-			if (i == brojLevela-1 && zadatijeLevelZavrsen == 1) {
-				int	aaTestInt = 
+			if (i == brojLevela-1 && levelZavrsen == 1) {
+				int	najboljiBrojPoena = 
 				(1000000*(content[1000+UKUPAN_BROJ_REDOVA_U_MENIJU*i]-48))		+
 				(100000*(content[1000+UKUPAN_BROJ_REDOVA_U_MENIJU*i+1]-48))		+
 				(10000*(content[1000+UKUPAN_BROJ_REDOVA_U_MENIJU*i+2]-48))		+
@@ -460,7 +458,7 @@ public partial class Level21 : MonoBehaviour {
 				(10*(content[1000+UKUPAN_BROJ_REDOVA_U_MENIJU*i+5]-48))			+ 
 				(content[1000+UKUPAN_BROJ_REDOVA_U_MENIJU*i+6]-48);
 				
-				if (currentPlayerBrojPoena > aaTestInt) {
+				if (currentPlayerBrojPoena > najboljiBrojPoena) {
 
 					tmpInt			=	currentPlayerBrojPoena;
 					tmpVal_1000000	=	tmpInt/1000000;

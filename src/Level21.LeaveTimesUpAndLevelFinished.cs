@@ -61,20 +61,20 @@ public partial class Level21 : MonoBehaviour
 		} // kraj for po "i"
     }
 	// ********** za animaciju leave current level ^^^vvv **********
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
 	{
 		bool mouseOverDugme = false;
 		
 		// The two checks are independent. Hovering one button also resets the other to sprite 0,
-		// so at most one button shows the hover sprite at index 1. If xxx is neither button,
-		// nothing changes and false is returned.
-		if(leaveCurrentLevelYes == xxx)
+		// so at most one button shows the hover sprite at index 1. If objekatPodKursorom is neither
+		// button, nothing changes and false is returned.
+		if(leaveCurrentLevelYes == objekatPodKursorom)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 			mouseOverDugme = true;
 		} // kraj if "Leave current level YES"
-		if(leaveCurrentLevelNo == xxx)
+		if(leaveCurrentLevelNo == objekatPodKursorom)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -93,22 +93,22 @@ public partial class Level21 : MonoBehaviour
 		leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 	} // kraj void void MouseNotOverLeaveCurrentLevel()
 	
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
 	{
 		int dugme = 0;
 		// dugme == 1 --> pritisnut je Leave current level YES button
 		// dugme == 2 --> pritisnut je Leave current level NO button
 		
-		if(leaveCurrentLevelYes == xxx)
+		if(leaveCurrentLevelYes == kliknutiObjekat)
 		{
 			dugme = 1;
 		} // kraj if "Leave current level YES"
-		if(leaveCurrentLevelNo == xxx)
+		if(leaveCurrentLevelNo == kliknutiObjekat)
 		{
 			dugme = 2;
 		} // kraj if "Leave current level NO"
 		
-		// Returns 0 when xxx is neither button.
+		// Returns 0 when kliknutiObjekat is neither button.
 		return dugme;
 	} // kraj void void PritisnutoDugmeLeaveCurrentLevel()
 	
@@ -129,16 +129,16 @@ public partial class Level21 : MonoBehaviour
 		
 		timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
 		// Linear ramp over 0.25 s, clamped at 1. With 0.05 s frames, after three frames t = 0.15
-		// and cvet = 0.6, so colors are at 60% of their target and 60% opaque.
-		float cvet = timeOfAnimationLeaveCurrentLevel / 0.25f;
-		if(cvet > 1.0f)
+		// and osvetljenje = 0.6, so colors are at 60% of their target and 60% opaque.
+		float osvetljenje = timeOfAnimationLeaveCurrentLevel / 0.25f;
+		if(osvetljenje > 1.0f)
 		{
-			cvet = 1.0f;
+			osvetljenje = 1.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		// posto je brzina povecavanja osvetljenja i alpha ista
 		// mogu samo jednom da izracunam i vrednost upisujem i u boju i u alpha
-		// ovo je svakako bolja varijanta nego da racunam dva puta --> cvet i alpha
+		// ovo je svakako bolja varijanta nego da racunam dva puta --> osvetljenje i alpha
 		if(timeOfAnimationLeaveCurrentLevel > 0.25f)
 		{
 			// The test is strictly greater than 0.25. A frame that lands exactly on 0.25 draws
@@ -147,24 +147,24 @@ public partial class Level21 : MonoBehaviour
 		} // kraj if "Animacija zavrsena"
 
 		// sve 3 slike u meniju se pojavljuju
-		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(cvet, cvet, cvet, alpha);
-		leaveCurrentLevelYes.GetComponent<Renderer>().material.color      = new Color(cvet, cvet, cvet, alpha);
-		leaveCurrentLevelNo.GetComponent<Renderer>().material.color       = new Color(cvet, cvet, cvet, alpha);
+		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		leaveCurrentLevelYes.GetComponent<Renderer>().material.color      = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		leaveCurrentLevelNo.GetComponent<Renderer>().material.color       = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		// tekst u meniju level fade in
-		float r = zavrsniColorNaslov.r * cvet;
-		float g = zavrsniColorNaslov.g * cvet;
-		float b = zavrsniColorNaslov.b * cvet;
+		float r = zavrsniColorNaslov.r * osvetljenje;
+		float g = zavrsniColorNaslov.g * osvetljenje;
+		float b = zavrsniColorNaslov.b * osvetljenje;
 		float a = zavrsniColorNaslov.a * alpha;
 		// The title row uses zavrsniColorNaslov and the rows from 1 up use zavrsniKolorText. Both
-		// passed colors are reached exactly when cvet is 1, and at cvet 0 the text is transparent
-		// black.
+		// passed colors are reached exactly when osvetljenje is 1, and at osvetljenje 0 the text is
+		// transparent black.
 		textUMeniju[0].GetComponent<Text>().color = new Color(r, g, b, a);
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * cvet;
-			g = zavrsniKolorText.g * cvet;
-			b = zavrsniKolorText.b * cvet;
+			r = zavrsniKolorText.r * osvetljenje;
+			g = zavrsniKolorText.g * osvetljenje;
+			b = zavrsniKolorText.b * osvetljenje;
 			a = zavrsniKolorText.a * alpha;
 			textUMeniju[i].GetComponent<Text>().color = new Color(r, g, b, a);
 		} // kraj for po "i"
@@ -178,39 +178,39 @@ public partial class Level21 : MonoBehaviour
 		bool animacijaZavrsena = false;
 		
 		timeOfAnimationLeaveCurrentLevel += Time.deltaTime;
-		// Mirror of the fade-in: cvet is 1 at t = 0 and 0 once t reaches 0.25. With t = 0.1, cvet
-		// = 0.6.
-		float cvet = 1.0f - timeOfAnimationLeaveCurrentLevel / 0.25f;
-		if(cvet < 0.0f)
+		// Mirror of the fade-in: osvetljenje is 1 at t = 0 and 0 once t reaches 0.25. With t = 0.1,
+		// osvetljenje = 0.6.
+		float osvetljenje = 1.0f - timeOfAnimationLeaveCurrentLevel / 0.25f;
+		if(osvetljenje < 0.0f)
 		{
-			cvet = 0.0f;
+			osvetljenje = 0.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		// posto je brzina povecavanja osvetljenja i alpha ista
 		// mogu samo jednom da izracunam i vrednost upisujem i u boju i u alpha
-		// ovo je svakako bolja varijanta nego da racunam dva puta --> cvet i alpha
+		// ovo je svakako bolja varijanta nego da racunam dva puta --> osvetljenje i alpha
 		if(timeOfAnimationLeaveCurrentLevel > 0.25f)
 		{
 			animacijaZavrsena = true;
 		} // kraj if "Animacija zavrsena"
 
 		// sve 3 slike u meniju fade out
-		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(cvet, cvet, cvet, alpha);
-		leaveCurrentLevelYes.GetComponent<Renderer>().material.color      = new Color(cvet, cvet, cvet, alpha);
-		leaveCurrentLevelNo.GetComponent<Renderer>().material.color       = new Color(cvet, cvet, cvet, alpha);
+		leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		leaveCurrentLevelYes.GetComponent<Renderer>().material.color      = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		leaveCurrentLevelNo.GetComponent<Renderer>().material.color       = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		// tekst u meniju level fade out
-		float r = zavrsniColorNaslov.r * cvet;
-		float g = zavrsniColorNaslov.g * cvet;
-		float b = zavrsniColorNaslov.b * cvet;
-		float a = zavrsniColorNaslov.a * cvet;
+		float r = zavrsniColorNaslov.r * osvetljenje;
+		float g = zavrsniColorNaslov.g * osvetljenje;
+		float b = zavrsniColorNaslov.b * osvetljenje;
+		float a = zavrsniColorNaslov.a * osvetljenje;
 		textUMeniju[0].GetComponent<Text>().color = new Color(r, g, b, a);
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * cvet;
-			g = zavrsniKolorText.g * cvet;
-			b = zavrsniKolorText.b * cvet;
-			a = zavrsniKolorText.a * cvet;
+			r = zavrsniKolorText.r * osvetljenje;
+			g = zavrsniKolorText.g * osvetljenje;
+			b = zavrsniKolorText.b * osvetljenje;
+			a = zavrsniKolorText.a * osvetljenje;
 			textUMeniju[i].GetComponent<Text>().color = new Color(r, g, b, a);
 		} // kraj for po "i"
 		
@@ -285,11 +285,11 @@ public partial class Level21 : MonoBehaviour
 	// ********** za animaciju leave current level ^^^^^ **********
 
 	// ********** za animaciju time's up ^^^vvv **********
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom)
 	{
 		bool mouseOverDugme = false;
 		
-		if(timesUpTryAgain == xxx)
+		if(timesUpTryAgain == objekatPodKursorom)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOverDugme = true;
@@ -303,12 +303,12 @@ public partial class Level21 : MonoBehaviour
 		timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
 	} // kraj void void MouseNotOverTimesUp()
 	
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
 	{
 		int dugme = 0;
 		// dugme == 1 --> pritisnut je try again button
 		
-		if(timesUpTryAgain == xxx)
+		if(timesUpTryAgain == kliknutiObjekat)
 		{
 			dugme = 1;
 		} // kraj if 
@@ -335,33 +335,33 @@ public partial class Level21 : MonoBehaviour
 		bool animacijaZavrsena = false;
 		
 		timeOfAnimationTimesUp += Time.deltaTime;
-		float cvet = timeOfAnimationTimesUp / 0.25f;
-		if(cvet > 1.0f)
+		float osvetljenje = timeOfAnimationTimesUp / 0.25f;
+		if(osvetljenje > 1.0f)
 		{
-			cvet = 1.0f;
+			osvetljenje = 1.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		if(timeOfAnimationTimesUp > 0.25f)
 		{
 			animacijaZavrsena = true;
 		} // kraj if "Animacija zavrsena"
 
 		// obe slike u meniju fade in
-		timesUpPozadina.GetComponent<Renderer>().material.color = new Color(cvet, cvet, cvet, alpha);
-		timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(cvet, cvet, cvet, alpha);
+		timesUpPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		timesUpTryAgain.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		// tekst u meniju time's up fade in
-		float r = zavrsniColorNaslov.r * cvet;
-		float g = zavrsniColorNaslov.g * cvet;
-		float b = zavrsniColorNaslov.b * cvet;
-		float a = zavrsniColorNaslov.a * cvet;
+		float r = zavrsniColorNaslov.r * osvetljenje;
+		float g = zavrsniColorNaslov.g * osvetljenje;
+		float b = zavrsniColorNaslov.b * osvetljenje;
+		float a = zavrsniColorNaslov.a * osvetljenje;
 		textUMeniju[0].GetComponent<Text>().color = new Color(r, g, b, a);
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * cvet;
-			g = zavrsniKolorText.g * cvet;
-			b = zavrsniKolorText.b * cvet;
-			a = zavrsniKolorText.a * cvet;
+			r = zavrsniKolorText.r * osvetljenje;
+			g = zavrsniKolorText.g * osvetljenje;
+			b = zavrsniKolorText.b * osvetljenje;
+			a = zavrsniKolorText.a * osvetljenje;
 			textUMeniju[i].GetComponent<Text>().color = new Color(r, g, b, a);
 		} // kraj for po "i"
 		
@@ -377,33 +377,33 @@ public partial class Level21 : MonoBehaviour
 		bool animacijaZavrsena = false;
 		
 		timeOfAnimationTimesUp += Time.deltaTime;
-		float cvet = 1.0f - timeOfAnimationTimesUp / 0.25f;
-		if(cvet < 0.0f)
+		float osvetljenje = 1.0f - timeOfAnimationTimesUp / 0.25f;
+		if(osvetljenje < 0.0f)
 		{
-			cvet = 0.0f;
+			osvetljenje = 0.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		if(timeOfAnimationTimesUp > 0.25f)
 		{
 			animacijaZavrsena = true;
 		} // kraj if "Animacija zavrsena"
 
 		// obe slike u meniju fade out
-		timesUpPozadina.GetComponent<Renderer>().material.color	= new Color(cvet, cvet, cvet, alpha);
-		timesUpTryAgain.GetComponent<Renderer>().material.color	= new Color(cvet, cvet, cvet, alpha);
+		timesUpPozadina.GetComponent<Renderer>().material.color	= new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		timesUpTryAgain.GetComponent<Renderer>().material.color	= new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		// tekst u meniju time's up fade out
-		float r = zavrsniColorNaslov.r * cvet;
-		float g = zavrsniColorNaslov.g * cvet;
-		float b = zavrsniColorNaslov.b * cvet;
-		float a = zavrsniColorNaslov.a * cvet;
+		float r = zavrsniColorNaslov.r * osvetljenje;
+		float g = zavrsniColorNaslov.g * osvetljenje;
+		float b = zavrsniColorNaslov.b * osvetljenje;
+		float a = zavrsniColorNaslov.a * osvetljenje;
 		textUMeniju[0].GetComponent<Text>().color = new Color(r, g, b, a);
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * cvet;
-			g = zavrsniKolorText.g * cvet;
-			b = zavrsniKolorText.b * cvet;
-			a = zavrsniKolorText.a * cvet;
+			r = zavrsniKolorText.r * osvetljenje;
+			g = zavrsniKolorText.g * osvetljenje;
+			b = zavrsniKolorText.b * osvetljenje;
+			a = zavrsniKolorText.a * osvetljenje;
 			textUMeniju[i].GetComponent<Text>().color = new Color(r, g, b, a);
 		} // kraj for po "i"
 		
@@ -466,11 +466,11 @@ public partial class Level21 : MonoBehaviour
 	// ********** za animaciju time's up ^^^^^ **********
 
 	// ********** za animaciju level completed ^^^vvv **********
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
 	{
 		bool mouseOverDugme = false;
 		
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == objekatPodKursorom)
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOverDugme = true;
@@ -484,12 +484,12 @@ public partial class Level21 : MonoBehaviour
 		levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
 	} // kraj void void MouseNotOverLevelFinished()
 	
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
 	{
 		int dugme = 0;
 		// dugme == 1 --> pritisnut je continue button
 
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == kliknutiObjekat)
 		{
 			dugme = 1;
 		} // kraj if 
@@ -513,35 +513,35 @@ public partial class Level21 : MonoBehaviour
 		bool animacijaZavrsena		= false;
 		
 		timeOfAnimationLevelFinished += Time.deltaTime;
-		float cvet = timeOfAnimationLevelFinished / 0.25f;
-		if(cvet > 1.0f)
+		float osvetljenje = timeOfAnimationLevelFinished / 0.25f;
+		if(osvetljenje > 1.0f)
 		{
-			cvet = 1.0f;
+			osvetljenje = 1.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		if(timeOfAnimationLevelFinished > 0.25f)
 		{
 			animacijaZavrsena = true;
 		} // kraj if "Animacija zavrsena"
 
 		// svi pojedinacno
-		levelFinishedPozadina.GetComponent<Renderer>().material.color    = new Color(cvet, cvet, cvet, alpha);
-		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color     = new Color(cvet, cvet, cvet, alpha);   
-		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color     = new Color(cvet, cvet, cvet, alpha);   
-		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color     = new Color(cvet, cvet, cvet, alpha);   
-		textLevelCompleted.GetComponent<Text>().color					 = new Color(cvet, cvet, cvet, alpha);
+		levelFinishedPozadina.GetComponent<Renderer>().material.color    = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color     = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
+		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color     = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
+		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color     = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
+		textLevelCompleted.GetComponent<Text>().color					 = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		// tekst u meniju level fade in
-		float r = zavrsniColorNaslov.r * cvet;
-		float g = zavrsniColorNaslov.g * cvet;
-		float b = zavrsniColorNaslov.b * cvet;
+		float r = zavrsniColorNaslov.r * osvetljenje;
+		float g = zavrsniColorNaslov.g * osvetljenje;
+		float b = zavrsniColorNaslov.b * osvetljenje;
 		float a = zavrsniColorNaslov.a * alpha;
 		textUMeniju[0].GetComponent<Text>().color = new Color(r, g, b, a);
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * cvet;
-			g = zavrsniKolorText.g * cvet;
-			b = zavrsniKolorText.b * cvet;
+			r = zavrsniKolorText.r * osvetljenje;
+			g = zavrsniKolorText.g * osvetljenje;
+			b = zavrsniKolorText.b * osvetljenje;
 			a = zavrsniKolorText.a * alpha;
 			textUMeniju[i].GetComponent<Text>().color = new Color(r, g, b, a);
 		} // kraj for po "i"
@@ -558,19 +558,19 @@ public partial class Level21 : MonoBehaviour
 		bool animacijaZavrsena = false;
 		
 		timeOfAnimationLevelFinished += Time.deltaTime;
-		float cvet = timeOfAnimationLevelFinished / 0.25f;
-		if(cvet > 1.0f)
+		float osvetljenje = timeOfAnimationLevelFinished / 0.25f;
+		if(osvetljenje > 1.0f)
 		{
-			cvet = 1.0f;
+			osvetljenje = 1.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		if(timeOfAnimationLevelFinished > 0.25f)
 		{
 			animacijaZavrsena = true;
 		} // kraj if "Animacija zavrsena"
 
 		// svi pojedinacno
-		levelFinishedContinue.GetComponent<Renderer>().material.color    = new Color(cvet, cvet, cvet, alpha);   
+		levelFinishedContinue.GetComponent<Renderer>().material.color    = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
 		
 		return animacijaZavrsena;
 	} // kraj void LevelFadeInLevelFinishedContinueButton()
@@ -581,39 +581,39 @@ public partial class Level21 : MonoBehaviour
 		bool animacijaZavrsena	= false;
 		
 		timeOfAnimationLevelFinished += Time.deltaTime;
-		float cvet = 1.0f - timeOfAnimationLevelFinished / 0.25f;
-		if(cvet <= 0.0f)
+		float osvetljenje = 1.0f - timeOfAnimationLevelFinished / 0.25f;
+		if(osvetljenje <= 0.0f)
 		{
-			cvet = 0.0f;
+			osvetljenje = 0.0f;
 		} // kraj if
-		float alpha	= cvet;
+		float alpha	= osvetljenje;
 		if(timeOfAnimationLevelFinished > 0.25f)
 		{
 			animacijaZavrsena = true;
 		} // kraj if "Animacija zavrsena"
 
 		// svi pojedinacno
-		levelFinishedPozadina.GetComponent<Renderer>().material.color    = new Color(cvet, cvet, cvet, alpha);
-		zvezdica1Velika.GetComponent<Renderer>().material.color			 = new Color(cvet, cvet, cvet, alpha);
-		zvezdica2Velika.GetComponent<Renderer>().material.color			 = new Color(cvet, cvet, cvet, alpha);
-		zvezdica3Velika.GetComponent<Renderer>().material.color			 = new Color(cvet, cvet, cvet, alpha);
-		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color     = new Color(cvet, cvet, cvet, alpha);   
-		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color     = new Color(cvet, cvet, cvet, alpha);   
-		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color     = new Color(cvet, cvet, cvet, alpha);   
-		levelFinishedContinue.GetComponent<Renderer>().material.color    = new Color(cvet, cvet, cvet, alpha);
-		textLevelCompleted.GetComponent<Text>().color					 = new Color(cvet, cvet, cvet, alpha);
+		levelFinishedPozadina.GetComponent<Renderer>().material.color    = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		zvezdica1Velika.GetComponent<Renderer>().material.color			 = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		zvezdica2Velika.GetComponent<Renderer>().material.color			 = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		zvezdica3Velika.GetComponent<Renderer>().material.color			 = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		zvezdica1VelikaGhost.GetComponent<Renderer>().material.color     = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
+		zvezdica2VelikaGhost.GetComponent<Renderer>().material.color     = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
+		zvezdica3VelikaGhost.GetComponent<Renderer>().material.color     = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);   
+		levelFinishedContinue.GetComponent<Renderer>().material.color    = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		textLevelCompleted.GetComponent<Text>().color					 = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		
 		// tekst u meniju level fade out
-		float r = zavrsniColorNaslov.r * cvet;
-		float g = zavrsniColorNaslov.g * cvet;
-		float b = zavrsniColorNaslov.b * cvet;
+		float r = zavrsniColorNaslov.r * osvetljenje;
+		float g = zavrsniColorNaslov.g * osvetljenje;
+		float b = zavrsniColorNaslov.b * osvetljenje;
 		float a = zavrsniColorNaslov.a * alpha;
 		textUMeniju[0].GetComponent<Text>().color = new Color(r, g, b, a);
 		for(int i=1; i<UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			r = zavrsniKolorText.r * cvet;
-			g = zavrsniKolorText.g * cvet;
-			b = zavrsniKolorText.b * cvet;
+			r = zavrsniKolorText.r * osvetljenje;
+			g = zavrsniKolorText.g * osvetljenje;
+			b = zavrsniKolorText.b * osvetljenje;
 			a = zavrsniKolorText.a * alpha;
 			textUMeniju[i].GetComponent<Text>().color = new Color(r, g, b, a);
 		} // kraj for po "i"
@@ -725,8 +725,8 @@ public partial class Level21 : MonoBehaviour
 		indexZaCekanje						= 0;
 		indexPoslednjeIspusteneZvezdiceScore= 0;
 		indexPoslednjeIspusteneZvezdiceTime = 0;
-        // The three per-frame transfer arrays must hold at least 1000 elements.
-        for(int i=0; i<1000; i++)
+        // Clears every slot of the three waiting-slot arrays.
+        for(int i=0; i<MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
 			vremeCekanjaZaPrikazPoena[i] = 0.0f;
 			uTokuVremeZaCekanjeZaPrikazPoena[i] = false;

@@ -15,9 +15,9 @@ public partial class Level21 : MonoBehaviour
 		{
 		bool vratiDaAnimacijaJeZavrsena = false;
 
-		float timeProlazak = Time.deltaTime;
+		float deltaTime = Time.deltaTime;
 		//prvo zavrsavamo sa predmetima koji su trosili score od 4000
-		int prebaciNaLevelCompleted = (int)(4000.0f * timeProlazak);
+		int prebaciNaLevelCompleted = (int)(BROJ_POENA_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 		if (prebaciNaLevelCompleted > brojPoenaKojiSePrikazujuUScore) prebaciNaLevelCompleted = brojPoenaKojiSePrikazujuUScore;
 		brojPoenaKojiSePrikazujuUScore -= prebaciNaLevelCompleted;
 		ukupanPrebaceniBrojPoena += prebaciNaLevelCompleted;
@@ -28,17 +28,17 @@ public partial class Level21 : MonoBehaviour
 			// The amount is credited only after one star's flight time. This frame's delta is
 			// added because the countdown loop below subtracts it in this same frame, so the total
 			// rises as the star lands.
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeProlazak;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 			brojPoenaKojiPrebacujemoUFrame[indexZaCekanje] = prebaciNaLevelCompleted;
 			uTokuVremeZaCekanjeZaPrikazPoena[indexZaCekanje] = true;
 			indexZaCekanje++;
 		}
 		else if (currentPlayerTimedRelaxedMode == 0)
 		{
-			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + timeProlazak;
+			vremeCekanjaZaPrikazPoena[indexZaCekanje] = UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME + deltaTime;
 			// Time drains at 400 units per second, truncated to an int. A 0.016 s frame gives 6
 			// (6.4 cut down), and any frame shorter than 1/400 s moves nothing.
-			int prebaciVremeNaLevelCompleted = (int)(400.0f * timeProlazak);
+			int prebaciVremeNaLevelCompleted = (int)(VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU * deltaTime);
 			if (prebaciVremeNaLevelCompleted > vremeKojeSePrikazujeUTime) prebaciVremeNaLevelCompleted = vremeKojeSePrikazujeUTime;
 			vremeKojeSePrikazujeUTime -= prebaciVremeNaLevelCompleted;
 			if (prebaciVremeNaLevelCompleted > 0)
@@ -53,28 +53,28 @@ public partial class Level21 : MonoBehaviour
 			}
 		}
 
-		// All 1000 slots are scanned because indexZaCekanje only grows, so a slot is never reused
-		// within one run of this screen.
-		for (int iii = 0; iii < 1000; iii++)
+		// All MAX_BROJ_FREJMOVA_ZA_CEKANJE slots are scanned because indexZaCekanje only grows, so a
+		// slot is never reused within one run of this screen.
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
 		{
-			if (uTokuVremeZaCekanjeZaPrikazPoena[iii])
+			if (uTokuVremeZaCekanjeZaPrikazPoena[i])
 			{
-				vremeCekanjaZaPrikazPoena[iii] -= timeProlazak;
-				if (vremeCekanjaZaPrikazPoena[iii] < 0)
+				vremeCekanjaZaPrikazPoena[i] -= deltaTime;
+				if (vremeCekanjaZaPrikazPoena[i] < 0)
 				{
-					vremeCekanjaZaPrikazPoena[iii] = 0;
-					uTokuVremeZaCekanjeZaPrikazPoena[iii] = false;
+					vremeCekanjaZaPrikazPoena[i] = 0;
+					uTokuVremeZaCekanjeZaPrikazPoena[i] = false;
 					// The result panel total grows only here, when a queued amount's wait runs
 					// out. The big-star checks below read this total.
-					brojPoenaIgracaLevelCompleted += brojPoenaKojiPrebacujemoUFrame[iii];
-					brojPoenaKojiPrebacujemoUFrame[iii] = 0;
+					brojPoenaIgracaLevelCompleted += brojPoenaKojiPrebacujemoUFrame[i];
+					brojPoenaKojiPrebacujemoUFrame[i] = 0;
 				}
 			}
 		}
 
 		// One shared timer paces both the score stars and the time stars, so only one small star
 		// leaves every 0.1 s.
-		preostaloVremeDoIzpustanjaSledeceZvezdiceTime -= timeProlazak;
+		preostaloVremeDoIzpustanjaSledeceZvezdiceTime -= deltaTime;
 
 		//ciklicno punimo zvezdice na putanju bilo da su poeni, odnosno vreme ili neki spoj.
 		if (brojPoenaKojiSePrikazujuUScore > 0) //mi prvo punimo star ion nzvezdicice koje pokazuju miezostale poene.
@@ -86,12 +86,12 @@ public partial class Level21 : MonoBehaviour
 				animacijaUTokuScoreLevelCompleted[indexPoslednjeIspusteneZvezdiceScore] = true;
 				zvezdicaScore[indexPoslednjeIspusteneZvezdiceScore].SetActive(true);
 				//sada jos samo moramo da odredimo gde se nalazi zvezdica koja ce da ode u te tri pozicije
-				if (ukupanPrebaceniBrojPoena <= 1000)
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = -40.0f;
 				}
-				if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
+				if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
 				{
 					krajnjaPozicijaZvezdiceIzScoreKoordinataX[indexPoslednjeIspusteneZvezdiceScore] = 0.0f;
 					krajnjaPozicijaZvezdiceIzScoreKoordinataY[indexPoslednjeIspusteneZvezdiceScore] = 0.0f;
@@ -115,12 +115,12 @@ public partial class Level21 : MonoBehaviour
 				animacijaUTokuTimeLevelCompleted[indexPoslednjeIspusteneZvezdiceTime] = true;
 				zvezdicaTime[indexPoslednjeIspusteneZvezdiceTime].SetActive(true);
 				//sada jos samo moramo da odredimo gde se nalazi zvezdica koja ce da ode u te tri pozicije
-				if (ukupanPrebaceniBrojPoena <= 1000)
+				if (ukupanPrebaceniBrojPoena <= BROJ_POENA_JEDNA_ZVEZDICA)
 				{
 					krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X;
 					krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = -40.0f;
 				}
-				if (ukupanPrebaceniBrojPoena > 1000 && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
+				if (ukupanPrebaceniBrojPoena > BROJ_POENA_JEDNA_ZVEZDICA && ukupanPrebaceniBrojPoena <= BROJ_POENA_DVE_ZVEZDICE)
 				{
 					krajnjaPozicijaZvezdiceIzTimeKoordinataX[indexPoslednjeIspusteneZvezdiceTime] = 0.0f;
 					krajnjaPozicijaZvezdiceIzTimeKoordinataY[indexPoslednjeIspusteneZvezdiceTime] = 0.0f;
@@ -134,82 +134,80 @@ public partial class Level21 : MonoBehaviour
 			}
 		}
 
-		for (int iii = 0; iii < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; iii++)
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
 		{
-			if (animacijaUTokuScoreLevelCompleted[iii])
+			if (animacijaUTokuScoreLevelCompleted[i])
 			{
-				timeOfAnimationZvezdicaIzScore[iii] += timeProlazak;
-				if (timeOfAnimationZvezdicaIzScore[iii] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
+				timeOfAnimationZvezdicaIzScore[i] += deltaTime;
+				if (timeOfAnimationZvezdicaIzScore[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
 				{
-					animacijaUTokuScoreLevelCompleted[iii] = false;
-					timeOfAnimationZvezdicaIzScore[iii] = 0.0f;
-					zvezdicaScore[iii].SetActive(false);
+					animacijaUTokuScoreLevelCompleted[i] = false;
+					timeOfAnimationZvezdicaIzScore[i] = 0.0f;
+					zvezdicaScore[i].SetActive(false);
 				}
 				else
 				{
 					//najpre se mora napraviti trenutna pozicija u parabolicnoj kretnji
-					float a = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME;
 					// The sine over 0..3.14 rises and falls back near zero at the end of the
 					// flight, bending the path into an arc.
-					float yy = a * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[iii] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					float bocniPomeraj = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
 
 					// X runs from the start position to the target, with the arc offset added and
 					// scaled by elapsed/total. Score stars subtract the offset and time stars add
 					// it, so their arcs bend to opposite sides.
-					trenutnaPozicijaZvezdiceIzScoreKoordinataX[iii] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + ((float)(-yy) +
-																		 krajnjaPozicijaZvezdiceIzScoreKoordinataX[iii] -
+					trenutnaPozicijaZvezdiceIzScoreKoordinataX[i] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X + (-bocniPomeraj +
+																		 krajnjaPozicijaZvezdiceIzScoreKoordinataX[i] -
 																		 POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X)
-																		 * timeOfAnimationZvezdicaIzScore[iii] /
+																		 * timeOfAnimationZvezdicaIzScore[i] /
 																		 UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
 					// Y moves in a straight line from 544 down to the target Y.
-					trenutnaPozicijaZvezdiceIzScoreKoordinataY[iii] = 544.0f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY[iii] - 544.0f) * timeOfAnimationZvezdicaIzScore[iii] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					zvezdicaScore[iii].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzScoreKoordinataX[iii], trenutnaPozicijaZvezdiceIzScoreKoordinataY[iii], 0.0f);
+					trenutnaPozicijaZvezdiceIzScoreKoordinataY[i] = 544.0f + (krajnjaPozicijaZvezdiceIzScoreKoordinataY[i] - 544.0f) * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					zvezdicaScore[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzScoreKoordinataX[i], trenutnaPozicijaZvezdiceIzScoreKoordinataY[i], 0.0f);
 					// Alpha falls from 1 to 0.5 over the flight. The zero clamp cannot trigger
 					// while elapsed is within the flight time.
-					alphaZvezdiceIzScore[iii] = 1.0f - 0.5f * timeOfAnimationZvezdicaIzScore[iii] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					if (alphaZvezdiceIzScore[iii] < 0.0f) alphaZvezdiceIzScore[iii] = 0.0f;
-					zvezdicaScore[iii].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaZvezdiceIzScore[iii]);
+					alphaZvezdiceIzScore[i] = 1.0f - 0.5f * timeOfAnimationZvezdicaIzScore[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					if (alphaZvezdiceIzScore[i] < 0.0f) alphaZvezdiceIzScore[i] = 0.0f;
+					zvezdicaScore[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaZvezdiceIzScore[i]);
 				}
 			}
 		}
 
-		for (int iii = 0; iii < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; iii++)
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
 		{
-			if (animacijaUTokuTimeLevelCompleted[iii])
+			if (animacijaUTokuTimeLevelCompleted[i])
 			{
-				timeOfAnimationZvezdicaIzTime[iii] += timeProlazak;
-				if (timeOfAnimationZvezdicaIzTime[iii] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
+				timeOfAnimationZvezdicaIzTime[i] += deltaTime;
+				if (timeOfAnimationZvezdicaIzTime[i] > UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME)
 				{
-					animacijaUTokuTimeLevelCompleted[iii] = false;
-					timeOfAnimationZvezdicaIzTime[iii] = 0.0f;
-					zvezdicaTime[iii].SetActive(false);
+					animacijaUTokuTimeLevelCompleted[i] = false;
+					timeOfAnimationZvezdicaIzTime[i] = 0.0f;
+					zvezdicaTime[i].SetActive(false);
 				}
 				else
 				{
-					float a = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME;
 					//najpre se mora napraviti trenutna pozicija u parabolicnoj kretnji
-					float yy = a * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[iii] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
-					trenutnaPozicijaZvezdiceIzTimeKoordinataX[iii] = 697.0f + ((float)(yy) +
-																		 krajnjaPozicijaZvezdiceIzTimeKoordinataX[iii] -
+					float bocniPomeraj = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME * Mathf.Sin(3.14f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME);
+					trenutnaPozicijaZvezdiceIzTimeKoordinataX[i] = 697.0f + (bocniPomeraj +
+																		 krajnjaPozicijaZvezdiceIzTimeKoordinataX[i] -
 																		 697.0f)
-																		 * timeOfAnimationZvezdicaIzTime[iii] /
+																		 * timeOfAnimationZvezdicaIzTime[i] /
 																		 UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					trenutnaPozicijaZvezdiceIzTimeKoordinataY[iii] = 544.0f +
-																		(krajnjaPozicijaZvezdiceIzTimeKoordinataY[iii] -
+					trenutnaPozicijaZvezdiceIzTimeKoordinataY[i] = 544.0f +
+																		(krajnjaPozicijaZvezdiceIzTimeKoordinataY[i] -
 																		 544.0f) *
-																		 timeOfAnimationZvezdicaIzTime[iii] /
+																		 timeOfAnimationZvezdicaIzTime[i] /
 																		 UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					zvezdicaTime[iii].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzTimeKoordinataX[iii], trenutnaPozicijaZvezdiceIzTimeKoordinataY[iii], 0.0f);
-					alphaZvezdiceIzTime[iii] = 1.0f - 0.5f * timeOfAnimationZvezdicaIzTime[iii] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
-					if (alphaZvezdiceIzTime[iii] < 0.0f) alphaZvezdiceIzTime[iii] = 0.0f;
-					zvezdicaTime[iii].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaZvezdiceIzTime[iii]);
+					zvezdicaTime[i].transform.localPosition = new Vector3(trenutnaPozicijaZvezdiceIzTimeKoordinataX[i], trenutnaPozicijaZvezdiceIzTimeKoordinataY[i], 0.0f);
+					alphaZvezdiceIzTime[i] = 1.0f - 0.5f * timeOfAnimationZvezdicaIzTime[i] / UKUPNO_VREME_ANIMIRANJA_JEDNE_ZVEZDICE_SCORE_TIME;
+					if (alphaZvezdiceIzTime[i] < 0.0f) alphaZvezdiceIzTime[i] = 0.0f;
+					zvezdicaTime[i].GetComponent<Renderer>().material.color = new Color(1.0f, 1.0f, 1.0f, alphaZvezdiceIzTime[i]);
 				}
 			}
 		}
 
 		////////ovde vidimo da li je osvojena neka zvezdica i zvezdica
 
-		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= 1000 && !animiranjeZvezdice1UToku)
+		if (!postavljenaZvezdica1 && brojPoenaIgracaLevelCompleted >= BROJ_POENA_JEDNA_ZVEZDICA && !animiranjeZvezdice1UToku)
 		{
 			brojZvezdica = 1;
 			zvezdica1Velika.SetActive(true);
@@ -220,7 +218,7 @@ public partial class Level21 : MonoBehaviour
 		}
 		if (!postavljenaZvezdica1 && animiranjeZvezdice1UToku)
 		{
-			timeOfAnimationZvezdica1 += timeProlazak;
+			timeOfAnimationZvezdica1 += deltaTime;
 			if (timeOfAnimationZvezdica1 <= 0.5f)
 			{
 				// The star grows from 0 to UVECANJE_ZVEZDICE123 over 0.5 s while alpha rises from
@@ -254,7 +252,7 @@ public partial class Level21 : MonoBehaviour
 		}
 		if (!postavljenaZvezdica2 && animiranjeZvezdice2UToku)
 		{
-			timeOfAnimationZvezdica2 += timeProlazak;
+			timeOfAnimationZvezdica2 += deltaTime;
 			if (timeOfAnimationZvezdica2 <= 0.5f)
 			{
 				sizeZvezdice2 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica2 / 0.5f;
@@ -284,7 +282,7 @@ public partial class Level21 : MonoBehaviour
 		}
 		if (!postavljenaZvezdica3 && animiranjeZvezdice3UToku)
 		{
-			timeOfAnimationZvezdica3 += timeProlazak;
+			timeOfAnimationZvezdica3 += deltaTime;
 			if (timeOfAnimationZvezdica3 <= 0.5f)
 			{
 				sizeZvezdice3 = UVECANJE_ZVEZDICE123 * timeOfAnimationZvezdica3 / 0.5f;
@@ -307,16 +305,16 @@ public partial class Level21 : MonoBehaviour
 		animiranjeUTokuIzScore = false;
 		// These flags are recomputed every frame from the slot arrays, and they feed the
 		// completion test below.
-		for (int iii = 0; iii < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; iii++)
-			if (animacijaUTokuScoreLevelCompleted[iii]) animiranjeUTokuIzScore = true;
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+			if (animacijaUTokuScoreLevelCompleted[i]) animiranjeUTokuIzScore = true;
 
 		animiranjeUTokuIzTime = false;
-		for (int iii = 0; iii < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; iii++)
-			if (animacijaUTokuTimeLevelCompleted[iii]) animiranjeUTokuIzTime = true;
+		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+			if (animacijaUTokuTimeLevelCompleted[i]) animiranjeUTokuIzTime = true;
 
 		cekamoPrikazPoena = false;
-		for (int iii = 0; iii < 1000; iii++)
-			if (uTokuVremeZaCekanjeZaPrikazPoena[iii]) cekamoPrikazPoena = true;
+		for (int i = 0; i < MAX_BROJ_FREJMOVA_ZA_CEKANJE; i++)
+			if (uTokuVremeZaCekanjeZaPrikazPoena[i]) cekamoPrikazPoena = true;
 
 		textScore.text = Convert.ToString(brojPoenaKojiSePrikazujuUScore);
 		textLevelCompleted.text = Convert.ToString(brojPoenaIgracaLevelCompleted);
@@ -378,16 +376,16 @@ public partial class Level21 : MonoBehaviour
 	/// On hover over the OK button, shows the sprite from pattern slot 1. MouseNotOverWatchOut
 	/// restores slot 0.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)//dokazano da radijo je za level
+	public bool MouseOverWatchOut(GameObject objekatPodKursorom)//dokazano da radijo je za level
 	{
-		bool mouseSeNasaveNadRestart = false;
+		bool mouseOverWatchOut = false;
 
-		if (watchOutOK == xxx)
+		if (watchOutOK == objekatPodKursorom)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-			mouseSeNasaveNadRestart = true;
+			mouseOverWatchOut = true;
 		}
-	return mouseSeNasaveNadRestart;
+	return mouseOverWatchOut;
 	}
 
 	public void MouseNotOverWatchOut() { watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite; }
@@ -395,11 +393,11 @@ public partial class Level21 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 if the clicked object is the OK button, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject kliknutiObjekat)
 	{
 		int pritisnutoJednoOdDugmiciaWatchOut = 0;
 
-		if (watchOutOK == xxx) pritisnutoJednoOdDugmiciaWatchOut = 1;
+		if (watchOutOK == kliknutiObjekat) pritisnutoJednoOdDugmiciaWatchOut = 1;
 
 		return pritisnutoJednoOdDugmiciaWatchOut;
 	}
@@ -427,35 +425,35 @@ public partial class Level21 : MonoBehaviour
 
 		timeOfAnimationWatchOut += Time.deltaTime; //ovo je gore deo tamno plava
 		timeOfAnimationStrelica += Time.deltaTime;
-		float aaa = timeOfAnimationWatchOut / 0.25f; //ove dve promenljive imaju iste vrednosti ali menjam samo intenzitet koji je unutar 0, 1 a drugi 0, 1/x
-		if (aaa > 1.0f) aaa = 1.0f;
-		float aaa2 = aaa;
+		float osvetljenje = timeOfAnimationWatchOut / 0.25f; //ove dve promenljive imaju iste vrednosti ali menjam samo intenzitet koji je unutar 0, 1 a drugi 0, 1/x
+		if (osvetljenje > 1.0f) osvetljenje = 1.0f;
+		float alpha = osvetljenje;
 
 		if (timeOfAnimationWatchOut > 0.25f) vratiDaLiJeAnimacijaZavrsena = true;
 
 		
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		trenutnaPozicijaXWatchOutStrelica = 697.0f;
 		// The arrow bobs 20 units around its base Y, and a full cycle takes about 0.63 s (2π/10).
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20.0f * Mathf.Sin(10.0f * timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1.0f);
 
 		// Row 0 is the title and takes the title colour. All later rows take the body colour.
-		float redFade = zavrsniColorNaslov.r * aaa;
-		float greenFade = zavrsniColorNaslov.g * aaa;
-		float blueFade = zavrsniColorNaslov.b * aaa;
-		float alphaFade = zavrsniColorNaslov.a * aaa2;
+		float redFade = zavrsniColorNaslov.r * osvetljenje;
+		float greenFade = zavrsniColorNaslov.g * osvetljenje;
+		float blueFade = zavrsniColorNaslov.b * osvetljenje;
+		float alphaFade = zavrsniColorNaslov.a * alpha;
 		textUMeniju[0].color = new Color(redFade, greenFade, blueFade, alphaFade);
 
-		for (int iii = 1; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++)
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			redFade = zavrsniKolorText.r * aaa;
-			greenFade = zavrsniKolorText.g * aaa;
-			blueFade = zavrsniKolorText.b * aaa;
-			alphaFade = zavrsniKolorText.a * aaa2;
-			textUMeniju[iii].color = new Color(redFade, greenFade, blueFade, alphaFade);
+			redFade = zavrsniKolorText.r * osvetljenje;
+			greenFade = zavrsniKolorText.g * osvetljenje;
+			blueFade = zavrsniKolorText.b * osvetljenje;
+			alphaFade = zavrsniKolorText.a * alpha;
+			textUMeniju[i].color = new Color(redFade, greenFade, blueFade, alphaFade);
 		}
 	return vratiDaLiJeAnimacijaZavrsena;
 	}
@@ -467,32 +465,32 @@ public partial class Level21 : MonoBehaviour
 
 		timeOfAnimationWatchOut += Time.deltaTime; //ovo je gore deo tamno plava
 		timeOfAnimationStrelica += Time.deltaTime;
-		float aaa = 1.0f - timeOfAnimationWatchOut / 0.25f; //ove dve promenljive imaju iste vrednosti ali menjam samo intenzitet koji je unutar 0, 1 a drugi 0, 1/x
-		if (aaa < 0.0f) aaa = 0.0f;
-		float aaa2 = aaa;
+		float osvetljenje = 1.0f - timeOfAnimationWatchOut / 0.25f; //ove dve promenljive imaju iste vrednosti ali menjam samo intenzitet koji je unutar 0, 1 a drugi 0, 1/x
+		if (osvetljenje < 0.0f) osvetljenje = 0.0f;
+		float alpha = osvetljenje;
 
 		if (timeOfAnimationWatchOut > 0.25f) vratiDaLiJeAnimacijaZavrsena = true;
 
-		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
-		watchOutOK.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
-		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
+		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		watchOutOK.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		trenutnaPozicijaXWatchOutStrelica = 697.0f;
 		trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + 20.0f * Mathf.Sin(10.0f * timeOfAnimationStrelica);
 		watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1.0f);
 
-		float redFade = zavrsniColorNaslov.r * aaa;
-		float greenFade = zavrsniColorNaslov.g * aaa;
-		float blueFade = zavrsniColorNaslov.b * aaa;
-		float alphaFade = zavrsniColorNaslov.a * aaa2;
+		float redFade = zavrsniColorNaslov.r * osvetljenje;
+		float greenFade = zavrsniColorNaslov.g * osvetljenje;
+		float blueFade = zavrsniColorNaslov.b * osvetljenje;
+		float alphaFade = zavrsniColorNaslov.a * alpha;
 		textUMeniju[0].color = new Color(redFade, greenFade, blueFade, alphaFade);
 
-		for (int iii = 1; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++)
+		for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			redFade = zavrsniKolorText.r * aaa;
-			greenFade = zavrsniKolorText.g * aaa;
-			blueFade = zavrsniKolorText.b * aaa;
-			alphaFade = zavrsniKolorText.a * aaa2;
-			textUMeniju[iii].color = new Color(redFade, greenFade, blueFade, alphaFade);
+			redFade = zavrsniKolorText.r * osvetljenje;
+			greenFade = zavrsniKolorText.g * osvetljenje;
+			blueFade = zavrsniKolorText.b * osvetljenje;
+			alphaFade = zavrsniKolorText.a * alpha;
+			textUMeniju[i].color = new Color(redFade, greenFade, blueFade, alphaFade);
 		}
 	return vratiDaLiJeAnimacijaZavrsena;
 	}
@@ -508,18 +506,18 @@ public partial class Level21 : MonoBehaviour
 		watchOutStrelica.SetActive(true);
 		slikaZaMenijeULevelu.SetActive(true);
 
-		for (int iii = 0; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++)
+		for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
 		{
-			textUMeniju[iii].text = stringoviZaWatchOut[iii];
-			if(iii == 0) textUMeniju[iii].fontSize = fontSizeNaslov;
-			else textUMeniju[iii].fontSize = fontSizeText;
+			textUMeniju[i].text = stringoviZaWatchOut[i];
+			if(i == 0) textUMeniju[i].fontSize = fontSizeNaslov;
+			else textUMeniju[i].fontSize = fontSizeText;
 		}
 
 		textUMeniju[0].transform.localPosition = new Vector3(687.0f, WATCH_OUT_NASLOV_KOORDINATA_Y, 1.0f);
 		textUMeniju[1].transform.localPosition = new Vector3(687.0f, WATCH_OUT_PRVI_RED_KOORDINATA_Y, 1.0f);
 		textUMeniju[2].transform.localPosition = new Vector3(687.0f, WATCH_OUT_DRUGI_RED_KOORDINATA_Y, 1.0f);
 		textUMeniju[3].transform.localPosition = new Vector3(687.0f, WATCH_OUT_TRECI_RED_KOORDINATA_Y, 1.0f);
-		textUMeniju[4].transform.localPosition = new Vector3(687.0f, -20.0f, 1.0f);
+		textUMeniju[4].transform.localPosition = new Vector3(687.0f, WATCH_OUT_CETVRTI_RED_KOORDINATA_Y, 1.0f);
 		textUMeniju[5].transform.localPosition = new Vector3(0.0f, 0.0f, 1.0f);
 		textUMeniju[6].transform.localPosition = new Vector3(0.0f, 0.0f, 1.0f);
 		textUMeniju[7].transform.localPosition = new Vector3(0.0f, 0.0f, 1.0f);
@@ -543,8 +541,8 @@ public partial class Level21 : MonoBehaviour
 		watchOutPozadina.GetComponent<Renderer>().material.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 		watchOutOK.GetComponent<Renderer>().material.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 		watchOutStrelica.GetComponent<Renderer>().material.color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
-		for(int iii = 0;  iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++)
-			textUMeniju[iii].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
+		for(int i = 0;  i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
+			textUMeniju[i].color = new Color(0.0f, 0.0f, 0.0f, 0.0f);
 	}
 
 	/// <summary>
@@ -564,25 +562,25 @@ public partial class Level21 : MonoBehaviour
     /// <summary>
     /// Same hover swap as the warning pop-up, but for the relaxed-mode OK button.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx)//dokazano da radijo je za level
+    public bool MouseOverRelaxedMode(GameObject objekatPodKursorom)//dokazano da radijo je za level
     {
-        bool mouseSeNasaveNadRestart = false;
+        bool mouseOverRelaxedMode = false;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == objekatPodKursorom)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-            mouseSeNasaveNadRestart = true;
+            mouseOverRelaxedMode = true;
         }
-        return mouseSeNasaveNadRestart;
+        return mouseOverRelaxedMode;
     }
 
     public void MouseNotOverRelaxedMode() { relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite; }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject kliknutiObjekat)
     {
         int pritisnutoJednoOdDugmiciaRelaxedMode = 0;
 
-        if (relaxedModeOK == xxx) pritisnutoJednoOdDugmiciaRelaxedMode = 1;
+        if (relaxedModeOK == kliknutiObjekat) pritisnutoJednoOdDugmiciaRelaxedMode = 1;
 
         return pritisnutoJednoOdDugmiciaRelaxedMode;
     }
@@ -603,35 +601,35 @@ public partial class Level21 : MonoBehaviour
         bool vratiDaLiJeAnimacijaZavrsena = false;
 
         timeOfAnimationRelaxedMode += Time.deltaTime;
-        float aaa = timeOfAnimationRelaxedMode / 0.25f; //ove dve promenljive imaju iste vrednosti ali menjam samo intenzitet koji je unutar 0, 1 a drugi 0, 1/x
-        if (aaa > 1.0f) aaa = 1.0f;
-        float aaa2 = aaa;
+        float osvetljenje = timeOfAnimationRelaxedMode / 0.25f; //ove dve promenljive imaju iste vrednosti ali menjam samo intenzitet koji je unutar 0, 1 a drugi 0, 1/x
+        if (osvetljenje > 1.0f) osvetljenje = 1.0f;
+        float alpha = osvetljenje;
 
         if (timeOfAnimationRelaxedMode > 0.25f) vratiDaLiJeAnimacijaZavrsena = true;
 
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(aaa, aaa, aaa, aaa2);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         // The child images are fetched again every frame, and the include-children lookup also
         // picks up the root's own Image.
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
-        foreach(Image ii in images)
-            ii.color = new Color(aaa, aaa, aaa, aaa2);
+        foreach(Image image in images)
+            image.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
         {
-            float redFade = zavrsniColorNaslov.r * aaa;
-            float greenFade = zavrsniColorNaslov.g * aaa;
-            float blueFade = zavrsniColorNaslov.b * aaa;
-            float alphaFade = zavrsniColorNaslov.a * aaa2;
+            float redFade = zavrsniColorNaslov.r * osvetljenje;
+            float greenFade = zavrsniColorNaslov.g * osvetljenje;
+            float blueFade = zavrsniColorNaslov.b * osvetljenje;
+            float alphaFade = zavrsniColorNaslov.a * alpha;
             textUMeniju[0].color = new Color(redFade, greenFade, blueFade, alphaFade);
         }
 
-        for (int iii = 1; iii < UKUPAN_BROJ_REDOVA_U_MENIJU; iii++)
+        for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
-            float redFade = zavrsniKolorText.r * aaa;
-            float greenFade = zavrsniKolorText.g * aaa;
-            float blueFade = zavrsniKolorText.b * aaa;
-            float alphaFade = zavrsniKolorText.a * aaa2;
-            textUMeniju[iii].color = new Color(redFade, greenFade, blueFade, alphaFade);
+            float redFade = zavrsniKolorText.r * osvetljenje;
+            float greenFade = zavrsniKolorText.g * osvetljenje;
+            float blueFade = zavrsniKolorText.b * osvetljenje;
+            float alphaFade = zavrsniKolorText.a * alpha;
+            textUMeniju[i].color = new Color(redFade, greenFade, blueFade, alphaFade);
         }
 
         return vratiDaLiJeAnimacijaZavrsena;

@@ -62,32 +62,32 @@ public partial class Level21 : MonoBehaviour {
         // The same factor scales both RGB and alpha, so elements darken toward black while they
         // become transparent. The factor is clamped so that frames after the end never go
         // negative.
-        float crnaBojaAlpha = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
-        if (crnaBojaAlpha < 0) {
-            crnaBojaAlpha = 0;
+        float osvetljenje = 1.0f - timeOfAnimationRelaxedMode / 0.25f;
+        if (osvetljenje < 0) {
+            osvetljenje = 0;
         }
 
-        float redBlueGreenAlpha = crnaBojaAlpha;
+        float alpha = osvetljenje;
 
         if (timeOfAnimationRelaxedMode > 0.25f) {
             alphaDostigaoNulu = true;
         }
 
         // Iscrtavanje toga.
-        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(crnaBojaAlpha, crnaBojaAlpha, crnaBojaAlpha, redBlueGreenAlpha);
-        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(crnaBojaAlpha, crnaBojaAlpha, crnaBojaAlpha, redBlueGreenAlpha);
+        relaxedModePozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        relaxedModeOK.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
         images = slikaZaLevelTimedRelaxedMode.GetComponentsInChildren<Image>();
         foreach (Image image in images) {
-            image.color = new Color(crnaBojaAlpha, crnaBojaAlpha, crnaBojaAlpha, redBlueGreenAlpha);
+            image.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         // The title and the other rows keep their own final hues, scaled by the factor. At zero
         // they match what ZatamniRelaxedMode sets.
-        float redNaslov = zavrsniColorNaslov.r * crnaBojaAlpha;
-        float greenNaslov = zavrsniColorNaslov.g * crnaBojaAlpha;
-        float blueNaslov = zavrsniColorNaslov.b * crnaBojaAlpha;
-        float alphaNaslov = zavrsniColorNaslov.a * redBlueGreenAlpha;
+        float redNaslov = zavrsniColorNaslov.r * osvetljenje;
+        float greenNaslov = zavrsniColorNaslov.g * osvetljenje;
+        float blueNaslov = zavrsniColorNaslov.b * osvetljenje;
+        float alphaNaslov = zavrsniColorNaslov.a * alpha;
 
         textUMeniju[0].color = new Color(redNaslov, greenNaslov, blueNaslov, alphaNaslov);
 
@@ -96,10 +96,10 @@ public partial class Level21 : MonoBehaviour {
         float blueText;
         float alphaText;
         for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++) {
-            redText = zavrsniKolorText.r * crnaBojaAlpha;
-            greenText = zavrsniKolorText.g * crnaBojaAlpha;
-            blueText = zavrsniKolorText.b * crnaBojaAlpha;
-            alphaText = zavrsniKolorText.a * redBlueGreenAlpha;
+            redText = zavrsniKolorText.r * osvetljenje;
+            greenText = zavrsniKolorText.g * osvetljenje;
+            blueText = zavrsniKolorText.b * osvetljenje;
+            alphaText = zavrsniKolorText.a * alpha;
 
             textUMeniju[i].color = new Color(redText, greenText, blueText, alphaText);
         }

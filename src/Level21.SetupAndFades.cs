@@ -128,10 +128,10 @@ public partial class Level21 : MonoBehaviour
 
 	bool[] animacijaUTokuTimeLevelCompleted = new bool[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED];
 
-	int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
+	int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-	bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-	float[] vremeCekanjaZaPrikazPoena = new float[1000];
+	bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
 	GameObject[] predmeti = new GameObject[UKUPAN_BROJ_PREDMETA];
 
@@ -203,7 +203,7 @@ public partial class Level21 : MonoBehaviour
 		for (int i = 0; i < 8; i++)
 		{
 			// Alpha falls by 0.08 per star, from 1.0 for star 0 to 1.0 - 7*0.08 = 0.44 for star 7.
-			float razlika = ((float) i)*0.08f;
+			float razlika = i*0.08f;
 			trenutnaPozicijaXZvezdiceZaHint[i] = -927;
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512;
 			alphaZvezdiceZaHint[i] = 1.0f - razlika;
@@ -310,8 +310,8 @@ public partial class Level21 : MonoBehaviour
 		// This must run before the label loop further down, which reads scaleIspisaPredmeta.
 		PostaviSkaliranjeIspisaPredmeta();
 
-		Vector2 pozadina1Position = new Vector2(0, 0);
-		pozadina = Instantiate(mustraPozadina, pozadina1Position, Quaternion.identity) as GameObject;
+		Vector2 pozadinaPosition = new Vector2(0, 0);
+		pozadina = Instantiate(mustraPozadina, pozadinaPosition, Quaternion.identity) as GameObject;
 
 		Vector2 podlogaZaHintPosition = new Vector2(-927, -512);
 		podlogaZaHint = Instantiate(mustraPodlogaZaHint, podlogaZaHintPosition, Quaternion.identity) as GameObject;
@@ -517,9 +517,7 @@ public partial class Level21 : MonoBehaviour
 			// PROSECNA_SIRINA_SLOVA, so narrow and wide letters count alike.
 			float sumaSirinaSlovaPredmeta = 0;
 
-			string f = imenaSvihPredmeta[i];
-
-			foreach (char c in f)
+			foreach (char c in imenaSvihPredmeta[i])
 			{
 				sumaSirinaSlovaPredmeta = sumaSirinaSlovaPredmeta + PROSECNA_SIRINA_SLOVA;
 			}
@@ -533,7 +531,7 @@ public partial class Level21 : MonoBehaviour
 				// This value only drives the X scale of the label (Y stays 1 when applied in
 				// GamePlayUcitaj), so long names are narrowed horizontally without changing their
 				// height.
-				scaleIspisaPredmeta[i] = (((float)333)/sumaSirinaSlovaPredmeta);
+				scaleIspisaPredmeta[i] = (333f/sumaSirinaSlovaPredmeta);
 			}
 			else
 			{

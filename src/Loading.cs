@@ -7,7 +7,7 @@ public class Loading : MonoBehaviour
     public static Loading instance;
 
     AsyncOperation async;
-    int ucitano;
+    int ucitavanjePokrenuto;
 
     public GameObject slikaZaLoading;                        //Loading image.
     public Slider loadingSlider;
@@ -34,9 +34,9 @@ public class Loading : MonoBehaviour
     {
         // Starts loading only on the first frame; afterwards Update just watches the same
         // operation.
-        if (ucitano == 0)
+        if (ucitavanjePokrenuto == 0)
         {
-            ucitano = 1;
+            ucitavanjePokrenuto = 1;
             async = SceneManager.LoadSceneAsync(1, LoadSceneMode.Single);
             async.allowSceneActivation = false;                        //Persists the activation of the scene
         }

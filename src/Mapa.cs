@@ -814,7 +814,7 @@ public class Mapa : MonoBehaviour
     /// Swaps in the hover sprite for Play or for an unlocked marker under the cursor. Locked
     /// markers never react. The return value reports whether anything was hovered.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
         bool se_izvrsila_mis_nad_levelom = false;
         int level = currentPlayerMaksimalniOdigraniLevel;
@@ -822,7 +822,7 @@ public class Mapa : MonoBehaviour
         if (currentPlayerMaksimalniOdigraniLevel == UKUPAN_BROJ_NIVOA)
             level = level - 1;
 
-        if (mapaPlay == xxx)
+        if (mapaPlay == objekatPodKursorom)
         {
             mapaPlay.GetComponent<SpriteRenderer>().sprite = mustraMapaPlay[1].GetComponent<SpriteRenderer>().sprite;
             se_izvrsila_mis_nad_levelom = true;
@@ -831,13 +831,13 @@ public class Mapa : MonoBehaviour
         {
             if (i <= level)
             {
-                if (i % 2 == 0 && mapaNivo[i] == xxx)
+                if (i % 2 == 0 && mapaNivo[i] == objekatPodKursorom)
                 {
                     mapaNivo[i].GetComponent<SpriteRenderer>().sprite = mustraMapaNivo[2].GetComponent<SpriteRenderer>().sprite;
 
                     se_izvrsila_mis_nad_levelom = true;
                 }
-                if (i % 2 != 0 && mapaNivo[i] == xxx)
+                if (i % 2 != 0 && mapaNivo[i] == objekatPodKursorom)
                 {
                     mapaNivo[i].GetComponent<SpriteRenderer>().sprite = mustraMapaNivo[5].GetComponent<SpriteRenderer>().sprite;
                     se_izvrsila_mis_nad_levelom = true;
@@ -872,26 +872,26 @@ public class Mapa : MonoBehaviour
     /// Returns -10 when nothing relevant was clicked, 201 for Play, or the 0-based index of a
     /// clicked unlocked marker. Callers must treat 201 as a sentinel and never as a level.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
-        int promenljivi_int = -10; //-10 izbegavanje
+        int kodDugmeta = -10; //-10 izbegavanje
         int level = currentPlayerMaksimalniOdigraniLevel;
 
-        if (mapaPlay == xxx)
+        if (mapaPlay == kliknutiObjekat)
         {
-            promenljivi_int = 201;
+            kodDugmeta = 201;
         }
 
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            if (i <= level && mapaNivo[i] == xxx)
+            if (i <= level && mapaNivo[i] == kliknutiObjekat)
             {
-                promenljivi_int = i;
+                kodDugmeta = i;
             }
         }
 
 
-        return promenljivi_int;
+        return kodDugmeta;
     }
     /// <summary>
     /// level must be in 0..119. It indexes the coordinate arrays directly.
@@ -920,22 +920,22 @@ public class Mapa : MonoBehaviour
     /// <summary>
     /// Hovering one button resets the other, so at most one of Continue and Restart is highlighted.
     /// </summary>
-    public bool MouseOverProgresIgraca(GameObject xxx)
+    public bool MouseOverProgresIgraca(GameObject objekatPodKursorom)
     {
-        bool se_izvrsila_mis_nad_levelom = false;
-        if (mapaContinue == xxx)
+        bool se_izvrsila_mis_nad_dugmetom = false;
+        if (mapaContinue == objekatPodKursorom)
         {
             mapaContinue.GetComponent<SpriteRenderer>().sprite = mustraMapaContinue[1].GetComponent<SpriteRenderer>().sprite;
             mapaRestart.GetComponent<SpriteRenderer>().sprite = mustraMapaRestart[0].GetComponent<SpriteRenderer>().sprite;
-            se_izvrsila_mis_nad_levelom = true;
+            se_izvrsila_mis_nad_dugmetom = true;
         }
-        if (mapaRestart == xxx)
+        if (mapaRestart == objekatPodKursorom)
         {
             mapaRestart.GetComponent<SpriteRenderer>().sprite = mustraMapaRestart[1].GetComponent<SpriteRenderer>().sprite;
             mapaContinue.GetComponent<SpriteRenderer>().sprite = mustraMapaContinue[0].GetComponent<SpriteRenderer>().sprite;
-            se_izvrsila_mis_nad_levelom = true;
+            se_izvrsila_mis_nad_dugmetom = true;
         }
-        return se_izvrsila_mis_nad_levelom;
+        return se_izvrsila_mis_nad_dugmetom;
     }
 
 
@@ -948,21 +948,21 @@ public class Mapa : MonoBehaviour
     /// <summary>
     /// Returns 1 for Continue, 2 for Restart, and -10 otherwise.
     /// </summary>
-    public int PritisnutoDugmeProgresIgraca(GameObject xxx)
+    public int PritisnutoDugmeProgresIgraca(GameObject kliknutiObjekat)
     {
-        int promenljivi_int = -10; //-10 izbegavanje
+        int kodDugmeta = -10; //-10 izbegavanje
 
-        if (mapaContinue == xxx)
+        if (mapaContinue == kliknutiObjekat)
         {
 
-            promenljivi_int = 1;
+            kodDugmeta = 1;
         }
-        if (mapaRestart == xxx)
+        if (mapaRestart == kliknutiObjekat)
         {
 
-            promenljivi_int = 2;
+            kodDugmeta = 2;
         }
-        return promenljivi_int;
+        return kodDugmeta;
     }
 
 

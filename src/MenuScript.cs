@@ -295,10 +295,10 @@ public class MenuScript : MonoBehaviour
     /// Swaps in the hover sprite when OK is under the cursor. The return value reports whether
     /// anything was hovered.
     /// </summary>
-    public bool MouseOverAddPlayer(GameObject xxx)
+    public bool MouseOverAddPlayer(GameObject objekatPodKursorom)
     {
         bool se_izvrsila_mis_nad_dugmetom = false;
-        if (addPlayerOK == xxx)
+        if (addPlayerOK == objekatPodKursorom)
         {
             addPlayerOK.GetComponent<SpriteRenderer>().sprite = mustraAddPlayerOK[1].GetComponent<SpriteRenderer>().sprite;
             se_izvrsila_mis_nad_dugmetom = true;
@@ -314,15 +314,15 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// Returns 1 for OK, and -10 otherwise.
     /// </summary>
-    public int PritisnutoDugmeAddPlayer(GameObject xxx)
+    public int PritisnutoDugmeAddPlayer(GameObject kliknutiObjekat)
     {
-        int promenljivi_int = -10; //-10 izbegavanje
+        int kodDugmeta = -10; //-10 izbegavanje
 
-        if (addPlayerOK == xxx)
+        if (addPlayerOK == kliknutiObjekat)
         {
-            promenljivi_int = 1;
+            kodDugmeta = 1;
         }
-        return promenljivi_int;
+        return kodDugmeta;
     }
 
     /// <summary>
@@ -424,10 +424,10 @@ public class MenuScript : MonoBehaviour
     /// Swaps in the hover sprite when Play is under the cursor. The return value reports whether
     /// anything was hovered.
     /// </summary>
-    public bool MouseOverMainMeni(GameObject xxx)
+    public bool MouseOverMainMeni(GameObject objekatPodKursorom)
     {
         bool se_izvrsila_mis_nad_dugmetom = false;
-        if (mainMeniPlay == xxx)
+        if (mainMeniPlay == objekatPodKursorom)
         {
             mainMeniPlay.GetComponent<SpriteRenderer>().sprite = mustraMainMeniPlay[1].GetComponent<SpriteRenderer>().sprite;
             se_izvrsila_mis_nad_dugmetom = true;
@@ -443,15 +443,15 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// Returns 1 for Play, and -10 otherwise.
     /// </summary>
-    public int PritisnutoDugmeMainMeni(GameObject xxx)
+    public int PritisnutoDugmeMainMeni(GameObject kliknutiObjekat)
     {
-        int promenljivi_int = -10; //-10 izbegavanje
+        int kodDugmeta = -10; //-10 izbegavanje
 
-        if (mainMeniPlay == xxx)
+        if (mainMeniPlay == kliknutiObjekat)
         {
-            promenljivi_int = 1;
+            kodDugmeta = 1;
         }
-        return promenljivi_int;
+        return kodDugmeta;
     }
 
 }

@@ -67,9 +67,9 @@ public partial class MiniGame01 : MonoBehaviour
 	float preostaloVremeDoIzpustanjaSledeceZvezdiceTime;
 	bool animiranjeUTokuIzScore;
 	bool animiranjeUTokuIzTime;
-	private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
-	private float[] vremeCekanjaZaPrikazPoena = new float[1000];
-	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
+	private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 	private bool[] animacijaUTokuScoreLevelCompleted = new bool[30];
 	private float[] timeOfAnimationZvezdicaIzScore = new float[30];
 	private float[] alphaZvezdiceIzScore = new float[30];
@@ -107,15 +107,15 @@ public partial class MiniGame01 : MonoBehaviour
 		// A levelZavrsen of 1 means the level was finished: progress is kept and the in-progress
 		// fields are cleared. Any other value saves the level mid-play.
 		int nivoIgracJeZavrsio = levelZavrsen;
-		int pomocniBroj;
+		int vremeZaUpis;
 		int pomocniIntKojiMiProveravaDaLiTrebaDaSeZabelezi;
 		string stringZaWrite = "A2";
 		docpath = Application.persistentDataPath;
 		string stringSaKojegCitam = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
 
-		for (int za3 = 2; za3 < 20; za3++)
+		for (int i = 2; i < 20; i++)
 		{
-			stringZaWrite = stringZaWrite + stringSaKojegCitam[za3];
+			stringZaWrite = stringZaWrite + stringSaKojegCitam[i];
 		}
 
 		// The best level only moves forward, and only when the level is finished.
@@ -134,63 +134,63 @@ public partial class MiniGame01 : MonoBehaviour
 		{
 			stringZaWrite = stringZaWrite + "000";
 			stringZaWrite = stringZaWrite + "0000000";
-			pomocniBroj = UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			vremeZaUpis = UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		}
 		else
 		{
 			stringZaWrite = stringZaWrite + Convert.ToString(brojLevela).PadLeft(3, '0');
 			stringZaWrite = stringZaWrite + Convert.ToString(currentPlayerBrojPoena).PadLeft(7, '0');
-			pomocniBroj = currentPlayerPreostaloVreme;
+			vremeZaUpis = currentPlayerPreostaloVreme;
 		}
 
 		// Time is stored as four digits, mmss: 754 seconds is written "1234".
-		stringZaWrite = stringZaWrite + Convert.ToString(pomocniBroj / 60 / 10) + Convert.ToString(pomocniBroj / 60 % 10) + Convert.ToString(pomocniBroj % 60 / 10) + Convert.ToString(pomocniBroj % 10);
+		stringZaWrite = stringZaWrite + Convert.ToString(vremeZaUpis / 60 / 10) + Convert.ToString(vremeZaUpis / 60 % 10) + Convert.ToString(vremeZaUpis % 60 / 10) + Convert.ToString(vremeZaUpis % 10);
 		stringZaWrite = stringZaWrite + Convert.ToString(currentPlayerTimedRelaxedMode);
-		for (int zaD = 38; zaD <= 40; zaD++)
+		for (int i = 38; i <= 40; i++)
 		{
-			stringZaWrite = stringZaWrite + stringSaKojegCitam[zaD];
+			stringZaWrite = stringZaWrite + stringSaKojegCitam[i];
 		}
 		// Offsets 41-43 always get the current level, finished or not.
 		stringZaWrite = stringZaWrite + Convert.ToString(brojLevela).PadLeft(3, '0');
-		for (int zaA = 44; zaA < 300; zaA++)
+		for (int i = 44; i < 300; i++)
 		{
-			stringZaWrite = stringZaWrite + stringSaKojegCitam[zaA];
+			stringZaWrite = stringZaWrite + stringSaKojegCitam[i];
 		}
 
 		// One star digit per level at 300 + level - 1: a finished level only raises its stars.
-		for (int p = 0; p < 120; p++)
+		for (int i = 0; i < 120; i++)
 		{
-			if (p == brojLevela - 1 && nivoIgracJeZavrsio == 1 && currentPlayerOsvojenBrojZvezdica > (int)(stringSaKojegCitam[300 + p]) - 48)
+			if (i == brojLevela - 1 && nivoIgracJeZavrsio == 1 && currentPlayerOsvojenBrojZvezdica > (int)(stringSaKojegCitam[300 + i]) - 48)
 			{
 				stringZaWrite = stringZaWrite + Convert.ToString(currentPlayerOsvojenBrojZvezdica);
 			}
 			else
 			{
-				stringZaWrite = stringZaWrite + stringSaKojegCitam[300 + p];
+				stringZaWrite = stringZaWrite + stringSaKojegCitam[300 + i];
 			}
 		}
-		for (int z = 420; z < 1000; z++)
+		for (int i = 420; i < 1000; i++)
 		{
-			stringZaWrite = stringZaWrite + stringSaKojegCitam[z];
+			stringZaWrite = stringZaWrite + stringSaKojegCitam[i];
 		}
 
 		// Best scores take ten characters per level from offset 1000: seven digits, then "000". A
 		// finished level replaces its entry only when the new score is higher.
-		for (int h = 0; h < 120; h++)
+		for (int i = 0; i < 120; i++)
 		{
-			pomocniIntKojiMiProveravaDaLiTrebaDaSeZabelezi = Convert.ToInt32(stringSaKojegCitam.Substring(1000 + 10 * h, 7));
-			if (h == brojLevela - 1 && nivoIgracJeZavrsio == 1 && currentPlayerBrojPoena > pomocniIntKojiMiProveravaDaLiTrebaDaSeZabelezi)
+			pomocniIntKojiMiProveravaDaLiTrebaDaSeZabelezi = Convert.ToInt32(stringSaKojegCitam.Substring(1000 + 10 * i, 7));
+			if (i == brojLevela - 1 && nivoIgracJeZavrsio == 1 && currentPlayerBrojPoena > pomocniIntKojiMiProveravaDaLiTrebaDaSeZabelezi)
 			{
 				stringZaWrite = stringZaWrite + Convert.ToString(currentPlayerBrojPoena).PadLeft(7, '0') + "000";
 			}
 			else
 			{
-				stringZaWrite = stringZaWrite + stringSaKojegCitam.Substring(1000 + 10 * h, 10);
+				stringZaWrite = stringZaWrite + stringSaKojegCitam.Substring(1000 + 10 * i, 10);
 			}
 		}
-		for (int t = 2200; t < 3000; t++)
+		for (int i = 2200; i < 3000; i++)
 		{
-			stringZaWrite = stringZaWrite + stringSaKojegCitam[t];
+			stringZaWrite = stringZaWrite + stringSaKojegCitam[i];
 		}
 
 		// The pieces: a finished level writes all zeros; otherwise the live board is saved.
@@ -205,9 +205,9 @@ public partial class MiniGame01 : MonoBehaviour
 				stringZaWrite = stringZaWrite + Convert.ToString(element[j]) + Convert.ToString(tipElemenata[j]);
 			}
 		}
-		for (int f = 3000 + 2 * BROJ_ELEMENATA; f < stringSaKojegCitam.Length; f++)
+		for (int i = 3000 + 2 * BROJ_ELEMENATA; i < stringSaKojegCitam.Length; i++)
 		{
-			stringZaWrite = stringZaWrite + stringSaKojegCitam[f];
+			stringZaWrite = stringZaWrite + stringSaKojegCitam[i];
 		}
 
 		System.IO.File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", stringZaWrite);
@@ -227,14 +227,14 @@ public partial class MiniGame01 : MonoBehaviour
 
 	/// <summary>
 	/// The hovered button shows sprite 1 and the other goes back to sprite 0, so only one is
-	/// highlighted. If xxx is neither button, this returns false and both sprites stay as they
-	/// were.
+	/// highlighted. If objekatPodKursorom is neither button, this returns false and both sprites
+	/// stay as they were.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
 	{
 		bool mouseIsOverLeaveCurrentLevelButtons=false;
 		
-		if(leaveCurrentLevelYes==xxx)
+		if(leaveCurrentLevelYes==objekatPodKursorom)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
@@ -242,7 +242,7 @@ public partial class MiniGame01 : MonoBehaviour
 		}
 		
 		
-		if(leaveCurrentLevelNo==xxx)
+		if(leaveCurrentLevelNo==objekatPodKursorom)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
@@ -267,21 +267,21 @@ public partial class MiniGame01 : MonoBehaviour
 
 
 	/// <summary>
-	/// Returns 0 when xxx is neither button, 1 for Yes and 2 for No.
+	/// Returns 0 when kliknutiObjekat is neither button, 1 for Yes and 2 for No.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
 	{
 		int vratiCode;
 		vratiCode = 0;
 		
 
 		
-		if(leaveCurrentLevelYes==xxx)
+		if(leaveCurrentLevelYes==kliknutiObjekat)
 		{
 			vratiCode=1;
 		}
 		
-		if(leaveCurrentLevelNo==xxx)
+		if(leaveCurrentLevelNo==kliknutiObjekat)
 		{
 			vratiCode=2;
 		}
@@ -470,14 +470,14 @@ public partial class MiniGame01 : MonoBehaviour
 
 
 	/// <summary>
-	/// There is a single button here: it shows sprite 1 on hover. If xxx is not that button, this
-	/// returns false and the sprite is left unchanged.
+	/// There is a single button here: it shows sprite 1 on hover. If objekatPodKursorom is not
+	/// that button, this returns false and the sprite is left unchanged.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom)
 	{
 		bool mouseIsOverTimesUpButtons=false;
 		
-		if(timesUpTryAgain==xxx)
+		if(timesUpTryAgain==objekatPodKursorom)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
 			mouseIsOverTimesUpButtons=true;
@@ -498,14 +498,14 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for try again and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
 	{
 		int vratiCode;
 		vratiCode = 0;
 		
 		
 		
-		if(timesUpTryAgain==xxx)
+		if(timesUpTryAgain==kliknutiObjekat)
 		{
 			vratiCode=1;
 		}
@@ -674,14 +674,15 @@ public partial class MiniGame01 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Shows the hover sprite (template index 1) only when xxx is the continue button. Other
-	/// objects leave the sprite unchanged, so MouseNotOverLevelFinished must restore it.
+	/// Shows the hover sprite (template index 1) only when objekatPodKursorom is the continue
+	/// button. Other objects leave the sprite unchanged, so MouseNotOverLevelFinished must restore
+	/// it.
 	/// </summary>
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
 	{
 		bool pokazivacMouseOverLevelFinished = false;
 
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == objekatPodKursorom)
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = (Sprite)mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			pokazivacMouseOverLevelFinished = true;
@@ -698,11 +699,11 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for the continue button and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
 	{
 		int pokazivacLevelFinished = 0;
 
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == kliknutiObjekat)
 		{
 			pokazivacLevelFinished = 1;
 		}
@@ -1407,13 +1408,13 @@ public partial class MiniGame01 : MonoBehaviour
 	/// </summary>
 	public bool MouseOverWatchOut( GameObject objKojiProveravamo )
 	{
-		bool ActivatedMisija = false;
+		bool mouseOverWatchOut = false;
 		if( watchOutOK == objKojiProveravamo )
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-			ActivatedMisija = true;
+			mouseOverWatchOut = true;
 		}
-		return ActivatedMisija;
+		return mouseOverWatchOut;
 	}
 
 	/// <summary>
@@ -1429,14 +1430,14 @@ public partial class MiniGame01 : MonoBehaviour
 	/// </summary>
 	public int PritisnutoDugmeWatchOut( GameObject objKojiProveravamo )
 	{
-		int redBrojMetodeZaDugme = 0;
+		int pritisnutoDugme = 0;
 		
 		if( watchOutOK == objKojiProveravamo )
 		{
-			redBrojMetodeZaDugme = 1;
+			pritisnutoDugme = 1;
 		}
 		
-		return redBrojMetodeZaDugme;
+		return pritisnutoDugme;
 	}
 	
 	/// <summary>
@@ -1620,13 +1621,13 @@ public partial class MiniGame01 : MonoBehaviour
 	/// </summary>
 	public bool MouseOverRelaxedMode( GameObject objKojiProveravamo )
 	{
-		bool ActivatedMisija = false;
+		bool mouseOverRelaxedMode = false;
 		if( relaxedModeOK == objKojiProveravamo )
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-			ActivatedMisija = true;
+			mouseOverRelaxedMode = true;
 		}
-		return ActivatedMisija;
+		return mouseOverRelaxedMode;
 	}
 	
 	public void MouseNotOverRelaxedMode()
@@ -1639,14 +1640,14 @@ public partial class MiniGame01 : MonoBehaviour
 	/// </summary>
 	public int PritisnutoDugmeRelaxedMode( GameObject objKojiProveravamo )
 	{
-		int redBrojMetodeZaDugme = 0;
+		int pritisnutoDugme = 0;
 		
 		if( relaxedModeOK == objKojiProveravamo )
 		{
-			redBrojMetodeZaDugme = 1;
+			pritisnutoDugme = 1;
 		}
 		
-		return redBrojMetodeZaDugme;
+		return pritisnutoDugme;
 	}
 	
 	public void SetTimeOfAnimationRelaxedModeToZero()
@@ -1828,19 +1829,19 @@ public partial class MiniGame01 : MonoBehaviour
 	}
 
 	//za skip
-	public bool MouseOverSkip(GameObject xxx)
+	public bool MouseOverSkip(GameObject objekatPodKursorom)
 	{
 		bool mouseOverDugme = false;
 
 		// Index 1 of each pattern array is the hover sprite and index 0 the normal one. Hovering
 		// one button also restores the other button.
-		if (skipSkip == xxx)
+		if (skipSkip == objekatPodKursorom)
 		{
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[1].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
 			mouseOverDugme = true;
 		}
-		if (skipResume == xxx)
+		if (skipResume == objekatPodKursorom)
 		{
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[0].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[1].GetComponent<SpriteRenderer>().sprite;
@@ -1858,14 +1859,14 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 0 for no button, 1 for skip and 2 for resume.
 	/// </summary>
-	public int PritisnutoDugmeSkip(GameObject xxx)
+	public int PritisnutoDugmeSkip(GameObject kliknutiObjekat)
 	{
 		int clickCounter = 0;
-		if (skipSkip == xxx)
+		if (skipSkip == kliknutiObjekat)
 		{
 			clickCounter = 1;
 		}
-		if (skipResume == xxx)
+		if (skipResume == kliknutiObjekat)
 		{
 			clickCounter = 2; //dugme resume
 		}
@@ -2071,13 +2072,13 @@ public partial class MiniGame01 : MonoBehaviour
 		return objasnjenoUputstvoZaPrviNivo;
 	}
 
-	public bool MouseOverObjasnjenjePrviNivo(GameObject xxx)
+	public bool MouseOverObjasnjenjePrviNivo(GameObject objekatPodKursorom)
 	{
 		bool mouseOverDugme = false;
 
 		// Index 1 of the pattern array is the hover sprite. For any other object, nothing changes
 		// and false is returned.
-		if (objasnjenjePrviNivoOK == xxx)
+		if (objasnjenjePrviNivoOK == objekatPodKursorom)
 		{
 			objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOverDugme = true;
@@ -2088,10 +2089,10 @@ public partial class MiniGame01 : MonoBehaviour
 	{
 		objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
-	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx)
+	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject kliknutiObjekat)
 	{
 		int clickCounter = 0;
-		if (objasnjenjePrviNivoOK == xxx)
+		if (objasnjenjePrviNivoOK == kliknutiObjekat)
 		{
 			clickCounter = 1; //dugme ok
 		}

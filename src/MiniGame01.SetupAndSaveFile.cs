@@ -203,9 +203,9 @@ public partial class MiniGame01 : MonoBehaviour
 	public void UzmiPodatkeOTimedRelaxedMode(int index)
 	{
 		string docpath = Application.persistentDataPath;
-		string stringSaJavnogDelaNiza = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
+		string sadrzajFajla = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
 
-		currentPlayerTimedRelaxedMode = (int)(stringSaJavnogDelaNiza[37]) - 48;
+		currentPlayerTimedRelaxedMode = (int)(sadrzajFajla[37]) - 48;
 
 		if (currentPlayerTimedRelaxedMode == 0)
 		{
@@ -221,24 +221,24 @@ public partial class MiniGame01 : MonoBehaviour
 	public void UzmiPodatkeOProgresuIgracaIzFajla(int index)
 	{
 		string docpath = Application.persistentDataPath;
-		string stringSaJavnogDelaNiza = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
+		string sadrzajFajla = System.IO.File.ReadAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text");
 
-		currentPlayerBrojPoena = 1000000 * ((int)(stringSaJavnogDelaNiza[26]) - 48) +
-								100000 * ((int)(stringSaJavnogDelaNiza[27]) - 48) +
-								10000 * ((int)(stringSaJavnogDelaNiza[28]) - 48) +
-								1000 * ((int)(stringSaJavnogDelaNiza[29]) - 48) +
-								100 * ((int)(stringSaJavnogDelaNiza[30]) - 48) +
-								10 * ((int)(stringSaJavnogDelaNiza[31]) - 48) +
-								1 * ((int)(stringSaJavnogDelaNiza[32]) - 48);
+		currentPlayerBrojPoena = 1000000 * ((int)(sadrzajFajla[26]) - 48) +
+								100000 * ((int)(sadrzajFajla[27]) - 48) +
+								10000 * ((int)(sadrzajFajla[28]) - 48) +
+								1000 * ((int)(sadrzajFajla[29]) - 48) +
+								100 * ((int)(sadrzajFajla[30]) - 48) +
+								10 * ((int)(sadrzajFajla[31]) - 48) +
+								1 * ((int)(sadrzajFajla[32]) - 48);
 
 		// The time is written as mmss: "1234" is 12:34, 754 seconds.
-		currentPlayerPreostaloVreme = 600 * ((int)(stringSaJavnogDelaNiza[33]) - 48) +
-									60 * ((int)(stringSaJavnogDelaNiza[34]) - 48) +
-									10 * ((int)(stringSaJavnogDelaNiza[35]) - 48) +
-									1 * ((int)(stringSaJavnogDelaNiza[36]) - 48);
+		currentPlayerPreostaloVreme = 600 * ((int)(sadrzajFajla[33]) - 48) +
+									60 * ((int)(sadrzajFajla[34]) - 48) +
+									10 * ((int)(sadrzajFajla[35]) - 48) +
+									1 * ((int)(sadrzajFajla[36]) - 48);
 		currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
 
-		currentPlayerTimedRelaxedMode = (int)(stringSaJavnogDelaNiza[37]) - 48;
+		currentPlayerTimedRelaxedMode = (int)(sadrzajFajla[37]) - 48;
 
 		if (currentPlayerTimedRelaxedMode == 0)
 		{
@@ -252,12 +252,12 @@ public partial class MiniGame01 : MonoBehaviour
 		// The pieces: 56 records of two digits from 3000, the code (element), then the kind.
 		for (int i = 0; i < BROJ_ELEMENATA; i++)
 		{
-			element[i] = (int)(stringSaJavnogDelaNiza[3000 + 2 * i]) - 48;
-			tipElemenata[i] = (int)(stringSaJavnogDelaNiza[3000 + 2 * i + 1]) - 48;
+			element[i] = (int)(sadrzajFajla[3000 + 2 * i]) - 48;
+			tipElemenata[i] = (int)(sadrzajFajla[3000 + 2 * i + 1]) - 48;
 		}
 
 		// The star digit of level b is at 300 + b - 1.
-		currentPlayerOsvojenBrojZvezdica = (int)(stringSaJavnogDelaNiza[300 + brojLevela - 1]) - 48;
+		currentPlayerOsvojenBrojZvezdica = (int)(sadrzajFajla[300 + brojLevela - 1]) - 48;
 	}
 
 	/*funkcija koja iscrtava elemente prema njihovom kodu i boji u zeleno put koji je spojen sa ulazom*/

@@ -462,18 +462,18 @@ public partial class MiniGame01 : MonoBehaviour
 			// Splits the remaining seconds into an MM:SS display. For example, 605 gives minutes
 			// 10, shown as "1" and "0", and seconds 5, shown as "0" and "5", so the text reads
 			// "10:05". Minutes of 100 or more would show a tens digit above 9.
-			int podatakAnzaSekunde = currentPlayerPreostaloVreme % 60;
-			int podatakBzaSekunde = podatakAnzaSekunde / 10;
-			int podatakAzaSekunde = podatakAnzaSekunde % 10;
+			int sekunde = currentPlayerPreostaloVreme % 60;
+			int deseticeSekundi = sekunde / 10;
+			int jediniceSekundi = sekunde % 10;
 
-			int podatakAzaMinute = currentPlayerPreostaloVreme / 60;
-			int podatakBzaMinute = podatakAzaMinute % 10;
-			int podatakCzaMinute = podatakAzaMinute / 10;
+			int minuti = currentPlayerPreostaloVreme / 60;
+			int jediniceMinuta = minuti % 10;
+			int deseticeMinuta = minuti / 10;
 
 
 			// The same formatting is repeated in SmanjujVreme, so a change to the display format
 			// must be made in both places.
-			textTime.text = "Time:" + "   " + Convert.ToString(podatakCzaMinute) + Convert.ToString(podatakBzaMinute) + ":" + Convert.ToString(podatakBzaSekunde) + Convert.ToString(podatakAzaSekunde);
+			textTime.text = "Time:" + "   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
 			
 		}
 		else
@@ -580,7 +580,7 @@ public partial class MiniGame01 : MonoBehaviour
 	{
 		bool daLiJeGotovoFejdovanje = false;
 
-		float materijal, background;
+		float osvetljenje, alpha;
 
 		float minimalnaVrednost = pocetnaVrednost;
 		float maksimalnaVrednost = krajnjaVrednost;
@@ -592,14 +592,14 @@ public partial class MiniGame01 : MonoBehaviour
 
 		// This is a linear ramp over 0.25 seconds. For example, with 0 to 1 and 0.125 s elapsed,
 		// the value is 0.5. It is capped at 1 no matter what end value is passed.
-		materijal = minimalnaVrednost + (maksimalnaVrednost - minimalnaVrednost) * timeOfAnimationFadeIn / 0.25f;
+		osvetljenje = minimalnaVrednost + (maksimalnaVrednost - minimalnaVrednost) * timeOfAnimationFadeIn / 0.25f;
 		
-		if (materijal > 1)
+		if (osvetljenje > 1)
 		{
-			materijal = 1;
+			osvetljenje = 1;
 		}
 
-		background = materijal;
+		alpha = osvetljenje;
 
 		/*ako je proteklo vise od 0.25 sekunde onda fejdovanje vise nije aktivno*/
 		if (timeOfAnimationFadeIn > 0.25f)
@@ -607,22 +607,22 @@ public partial class MiniGame01 : MonoBehaviour
 			daLiJeGotovoFejdovanje = true;
 		}
 
-		pozadina.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		score.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		time.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		skip.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
+		pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		score.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		time.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		skip.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
 		for (int i = 0; i < BROJ_ELEMENATA; i ++)
 		{
-			miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
+			miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		
 		// The text keeps white RGB and fades only by alpha. Sprites instead scale RGB and alpha
 		// together, fading from black.
-		textScore.color = new Color(1, 1, 1, background);
-		textTime.color = new Color(1, 1, 1, background);
+		textScore.color = new Color(1, 1, 1, alpha);
+		textTime.color = new Color(1, 1, 1, alpha);
 
 		return daLiJeGotovoFejdovanje;
 	}
@@ -633,7 +633,7 @@ public partial class MiniGame01 : MonoBehaviour
 	{
 		bool daLiJeGotovoFejdovanje = false;
 
-		float materijal, background;
+		float osvetljenje, alpha;
 
 		float minimalnaVrednost = pocetnaVrednostZatamnjenja;
 		float maksimalnaVrednost = krajnjaVrednostZatamnjenja;
@@ -641,18 +641,18 @@ public partial class MiniGame01 : MonoBehaviour
 		timeOfAnimationFadeIn += Time.deltaTime;
 
 		//drugi izraz za fade out je u odnosu na fade in ispod ugaona prava, tako da se vraca na 0
-		materijal = minimalnaVrednost - (minimalnaVrednost - maksimalnaVrednost) * timeOfAnimationFadeIn / 0.25f;
+		osvetljenje = minimalnaVrednost - (minimalnaVrednost - maksimalnaVrednost) * timeOfAnimationFadeIn / 0.25f;
 
-		if (materijal < maksimalnaVrednost)
+		if (osvetljenje < maksimalnaVrednost)
 		{
-			materijal = maksimalnaVrednost;
+			osvetljenje = maksimalnaVrednost;
 		}
-		if (materijal < 0)
+		if (osvetljenje < 0)
 		{
-			materijal = 0;
+			osvetljenje = 0;
 		}
 
-		background = materijal;
+		alpha = osvetljenje;
 
 		/*ako je proteklo vise od 0.25 sekunde onda fejdovanje vise nije aktivno*/
 		if (timeOfAnimationFadeIn > 0.25f)
@@ -660,29 +660,29 @@ public partial class MiniGame01 : MonoBehaviour
 			daLiJeGotovoFejdovanje = true;
 		}
 
-		pozadina.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		backToMainMenu.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		score.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		time.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
-		skip.GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
+		pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		score.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		time.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+		skip.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
 		for (int i = 0; i < BROJ_ELEMENATA; i ++)
 		{
-			miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(materijal, materijal, materijal, background);
+			miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 		}
 		
 		
-		textScore.color = new Color(1, 1, 1, background);
-		textTime.color = new Color(1, 1, 1, background);
+		textScore.color = new Color(1, 1, 1, alpha);
+		textTime.color = new Color(1, 1, 1, alpha);
 
 		return daLiJeGotovoFejdovanje;
 	}
 	
 	/*funkcija koja mi menja boju iz "aktivna" odnosno "OVER", da bi izgledalo da je dugme aktivno*/
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject objekatPodKursorom)
 	{	
 		bool otkrivenaAktivna = false;
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == objekatPodKursorom)
         {
 			// Entering one button resets the other to idle, so at most one button shows the hover
 			// sprite at a time.
@@ -691,7 +691,7 @@ public partial class MiniGame01 : MonoBehaviour
 			otkrivenaAktivna = true;
 		}
 
-		if(skip == xxx)
+		if(skip == objekatPodKursorom)
         {
 			skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;	//postavljam u OVER mod
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;	//postavljam u IDLE mod
@@ -708,7 +708,7 @@ public partial class MiniGame01 : MonoBehaviour
 	}
 
 	/*funkcija koja proverava koje je dugme pritisnuto*/
-	public int PritisnutoDugme(GameObject xxx)
+	public int PritisnutoDugme(GameObject kliknutiObjekat)
 	{
 		// -10 means no known button was pressed.
 		int indexKorisnikovogPritiska = -10;
@@ -716,20 +716,20 @@ public partial class MiniGame01 : MonoBehaviour
 		// -10, the same as a press on nothing.
 		for (int i = 3; i <= 52; i ++)
 		{
-			if(miniGameElementi[i] == xxx)
+			if(miniGameElementi[i] == kliknutiObjekat)
 			{	
 				indexKorisnikovogPritiska = i;
 			}
 		}
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == kliknutiObjekat)
         {
 			// The codes 109 and 102 are what callers receive for back-to-menu and skip. They sit
 			// outside the element index range so they cannot collide with an element index.
 			indexKorisnikovogPritiska = 109;
 		}
 
-		if(skip == xxx)
+		if(skip == kliknutiObjekat)
         {
 			indexKorisnikovogPritiska = 102;
 		}
@@ -760,8 +760,8 @@ public partial class MiniGame01 : MonoBehaviour
 			{
 				// The font grows with a half sine wave: 40 at t=0, about 60 at t=0.25 s, and back
 				// to about 40 at 0.5 s. Afterwards it is reset exactly to 40.
-				float razmak = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore/0.5f);
-				textScore.fontSize = (int)(razmak * 40);
+				float faktorVelicine = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore/0.5f);
+				textScore.fontSize = (int)(faktorVelicine * 40);
 			}
 		}
 	}
@@ -787,16 +787,16 @@ public partial class MiniGame01 : MonoBehaviour
 				currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
 				//stavljam ovde formatiranje vremena
-				int podatakAnzaSekunde = currentPlayerPreostaloVreme % 60;
-				int podatakBzaSekunde = podatakAnzaSekunde / 10;
-				int podatakAzaSekunde = podatakAnzaSekunde % 10;
+				int sekunde = currentPlayerPreostaloVreme % 60;
+				int deseticeSekundi = sekunde / 10;
+				int jediniceSekundi = sekunde % 10;
 
-				int podatakAzaMinute = currentPlayerPreostaloVreme / 60;
-				int podatakBzaMinute = podatakAzaMinute % 10;
-				int podatakCzaMinute = podatakAzaMinute / 10;
+				int minuti = currentPlayerPreostaloVreme / 60;
+				int jediniceMinuta = minuti % 10;
+				int deseticeMinuta = minuti / 10;
 
 
-				textTime.text = "Time:" + "   " + Convert.ToString(podatakCzaMinute) + Convert.ToString(podatakBzaMinute) + ":" + Convert.ToString(podatakBzaSekunde) + Convert.ToString(podatakAzaSekunde);
+				textTime.text = "Time:" + "   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
 				
 			}
 		}

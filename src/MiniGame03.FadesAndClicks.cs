@@ -140,7 +140,7 @@ public partial class MiniGame03 : MonoBehaviour
     public bool LevelFadeIn(float pocetnaVrednost, float krajnjaVrednost)
     {
         bool gotovaAnimacija = false;
-        float xx;
+        float osvetljenje;
         float alpha;
 
         float pocetnaVrednostZatamnjenja = pocetnaVrednost;
@@ -151,17 +151,17 @@ public partial class MiniGame03 : MonoBehaviour
         // reports done on its first frame.
         timeOfAnimationFadeIn += Time.deltaTime;
 
-        // Linear step over 0.25 s. With start 0 and end 1, after 0.1 s xx = 0 + 1 * 0.1 / 0.25 =
-        // 0.4. Only the upper bound 1 is clamped here, so a start above the end value is not held
-        // at the end value.
-        xx = pocetnaVrednostZatamnjenja + (krajnjaVrednostZatamnjenja - pocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / 0.25f;
+        // Linear step over 0.25 s. With start 0 and end 1, after 0.1 s osvetljenje = 0 + 1 * 0.1 /
+        // 0.25 = 0.4. Only the upper bound 1 is clamped here, so a start above the end value is not
+        // held at the end value.
+        osvetljenje = pocetnaVrednostZatamnjenja + (krajnjaVrednostZatamnjenja - pocetnaVrednostZatamnjenja) * timeOfAnimationFadeIn / 0.25f;
 
-        if(xx > 1)
+        if(osvetljenje > 1)
         {
-            xx = 1;
+            osvetljenje = 1;
         }
 
-        alpha = xx;
+        alpha = osvetljenje;
 
         // True only once the timer passes 0.25 s. The frame that crosses it still draws with the
         // clamped colour, so the last frame shows the final value.
@@ -172,32 +172,32 @@ public partial class MiniGame03 : MonoBehaviour
 
         // The same value drives RGB and alpha, so sprites go from transparent black to full colour
         // together rather than only fading.
-        pozadina.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        backToMainMenu.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        score.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        time.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        skip.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+        pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        score.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        time.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        skip.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
-        destinacija.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+        destinacija.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
         for (int i = 0; i < BROJ_ELEMENATA; i++)
         {
-            miniGameDrvenaPodloga[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirLevo[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirDesno[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirGore[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirDole[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+            miniGameDrvenaPodloga[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirLevo[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirDesno[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirGore[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirDole[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         for (int i = 0; i < BROJ_ELEMENATA * 5; i++)
         {
-            miniGameParticlesDrvenePodloge[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+            miniGameParticlesDrvenePodloge[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         for (int i = 0; i < 4; i++)
         {
-            powerElementiParticle[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+            powerElementiParticle[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         // Text keeps white RGB and fades alpha only, so it never darkens the way the sprites do.
@@ -210,61 +210,58 @@ public partial class MiniGame03 : MonoBehaviour
     public bool LevelFadeOut(float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja)
     {
         bool gotovaAnimacija = false;
-        float xx;
+        float osvetljenje;
         float alpha;
-
-        float pocetnaVrednostZatamnjenja1 = pocetnaVrednostZatamnjenja;
-        float krajnjaVrednostZatamnjenja1 = krajnjaVrednostZatamnjenja;
 
         timeOfAnimationFadeIn += Time.deltaTime;
 
-        // Mirror of the fade-in. With start 1 and end 0, after 0.1 s xx = 1 - 1 * 0.1 / 0.25 =
-        // 0.6. It is then held at the end value and never below 0.
-        xx = pocetnaVrednostZatamnjenja1 - (pocetnaVrednostZatamnjenja1 - krajnjaVrednostZatamnjenja1) * timeOfAnimationFadeIn / 0.25f;
+        // Mirror of the fade-in. With start 1 and end 0, after 0.1 s osvetljenje = 1 - 1 * 0.1 /
+        // 0.25 = 0.6. It is then held at the end value and never below 0.
+        osvetljenje = pocetnaVrednostZatamnjenja - (pocetnaVrednostZatamnjenja - krajnjaVrednostZatamnjenja) * timeOfAnimationFadeIn / 0.25f;
 
-        if(xx < krajnjaVrednostZatamnjenja1)
+        if(osvetljenje < krajnjaVrednostZatamnjenja)
         {
-            xx = krajnjaVrednostZatamnjenja1;
+            osvetljenje = krajnjaVrednostZatamnjenja;
         }
 
-        if(xx < 0)
+        if(osvetljenje < 0)
         {
-            xx = 0;
+            osvetljenje = 0;
         }
 
-        alpha = xx;
+        alpha = osvetljenje;
 
         if (timeOfAnimationFadeIn > 0.25f)
         {
             gotovaAnimacija = true;
         }
 
-        pozadina.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        backToMainMenu.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        score.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        time.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-        skip.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+        pozadina.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        backToMainMenu.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        score.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        time.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+        skip.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
-        destinacija.GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+        destinacija.GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
 
         for (int i = 0; i < BROJ_ELEMENATA; i++)
         {
-            miniGameDrvenaPodloga[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirLevo[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirDesno[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirGore[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
-            miniGameOkvirDole[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+            miniGameDrvenaPodloga[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameElementi[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirLevo[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirDesno[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirGore[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
+            miniGameOkvirDole[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         for (int i = 0; i < BROJ_ELEMENATA * 5; i++)
         {
-            miniGameParticlesDrvenePodloge[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+            miniGameParticlesDrvenePodloge[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         for (int i = 0; i < 4; i++)
         {
-            powerElementiParticle[i].GetComponent<Renderer>().material.color = new Color(xx, xx, xx, alpha);
+            powerElementiParticle[i].GetComponent<Renderer>().material.color = new Color(osvetljenje, osvetljenje, osvetljenje, alpha);
         }
 
         textScore.color = new Color(1, 1, 1, alpha);
@@ -273,27 +270,27 @@ public partial class MiniGame03 : MonoBehaviour
         return gotovaAnimacija;
     }
 
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject objekatPodKursorom)
     {
-        bool vratioDaJe = false;
+        bool mouseOver = false;
 
         // Highlighting one button resets the other to sprite 0, so at most one is lit. Any other
         // object returns false and leaves both sprites unchanged; MouseNotOver clears them.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == objekatPodKursorom)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
-            vratioDaJe = true;
+            mouseOver = true;
         }
 
-        if (skip == xxx)
+        if (skip == objekatPodKursorom)
         {
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
-            vratioDaJe = true;
+            mouseOver = true;
         }
 
-        return vratioDaJe;
+        return mouseOver;
     }
 
     public void MouseNotOver()
@@ -302,25 +299,25 @@ public partial class MiniGame03 : MonoBehaviour
         skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject kliknutiObjekat)
     {
         // Returns -10 when nothing matched. 109 and 102 are the button codes, and any other result
         // is a piece index. These cannot clash while the board has fewer than 102 pieces.
         int k = -10;
 
-        if(backToMainMenu == xxx)
+        if(backToMainMenu == kliknutiObjekat)
         {
             k = 109;
         }
 
-        if(skip == xxx)
+        if(skip == kliknutiObjekat)
         {
             k = 102;
         }
 
         for (int i = 0; i < BROJ_ELEMENATA; i++)
         {
-            if (miniGameElementi[i] == xxx)
+            if (miniGameElementi[i] == kliknutiObjekat)
             {
                 k = i;
             }
@@ -346,14 +343,14 @@ public partial class MiniGame03 : MonoBehaviour
                 // stop slightly off the base size.
                 timeOfAnimationScore = 0;
                 animiranjeScore = false;
-                textScore.fontSize = 40;
+                textScore.fontSize = SCORE_VELICINA_FONTA;
             }
             else
             {
                 // A half sine over 0.5 s scales the font from 40 up to 60 at 0.25 s and back
                 // again.
-                float tekuciPojacaj = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(tekuciPojacaj * 40);
+                float faktorVelicine = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
+                textScore.fontSize = (int)(faktorVelicine * SCORE_VELICINA_FONTA);
             }
         }
     }
@@ -383,10 +380,10 @@ public partial class MiniGame03 : MonoBehaviour
                 int cifraJedinica = sekunde % 10;
                 int cifraDesetica = sekunde / 10;
 
-                int cifraMinuta = minuti % 10;
-                int cifraStotina = minuti / 10;
+                int cifraJedinicaMinuta = minuti % 10;
+                int cifraDeseticaMinuta = minuti / 10;
 
-                textTime.text = "Time:   " + System.Convert.ToString(cifraStotina) + System.Convert.ToString(cifraMinuta) + ":" + System.Convert.ToString(cifraDesetica) + System.Convert.ToString(cifraJedinica);//Vreme u mm:ss formatu
+                textTime.text = "Time:   " + System.Convert.ToString(cifraDeseticaMinuta) + System.Convert.ToString(cifraJedinicaMinuta) + ":" + System.Convert.ToString(cifraDesetica) + System.Convert.ToString(cifraJedinica);//Vreme u mm:ss formatu
             }
         }
     }

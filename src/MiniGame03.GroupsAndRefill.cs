@@ -317,11 +317,11 @@ public partial class MiniGame03 : MonoBehaviour {
 	/// </summary>
 	public void PostaviNoveVrednostiZaPozicijeElemenata()
 	{
-		int[] danasSeMenjaKolikoElemenata = new int[BROJ_KOLONA];
+		int[] kolikoSeMenjaUKoloni = new int[BROJ_KOLONA];
 
 		for(int i = 0; i < BROJ_KOLONA; i++)
 		{
-			danasSeMenjaKolikoElemenata[i] = KolikoImaElemenataKojiSeMenjajuUKoloni(i);
+			kolikoSeMenjaUKoloni[i] = KolikoImaElemenataKojiSeMenjajuUKoloni(i);
 		}
 
 		for(int kol = 0; kol < BROJ_KOLONA; kol++)

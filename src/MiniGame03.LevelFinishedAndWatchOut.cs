@@ -363,12 +363,12 @@ public partial class MiniGame03 : MonoBehaviour {
 	/// button.
 	/// </summary>
 	public bool MouseOverWatchOut( GameObject objKojiProveravamo ) {
-		bool ActivatedMisija = false;
+		bool mouseOverWatchOut = false;
 		if( watchOutOK == objKojiProveravamo ) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
-			ActivatedMisija = true;
+			mouseOverWatchOut = true;
 		}
-		return ActivatedMisija;
+		return mouseOverWatchOut;
 	}
 
 	/// <summary>
@@ -382,13 +382,13 @@ public partial class MiniGame03 : MonoBehaviour {
 	/// Returns 1 for the warning OK button and 0 for anything else.
 	/// </summary>
 	public int PritisnutoDugmeWatchOut( GameObject objKojiProveravamo ) {
-		int redBrojMetodeZaDugme = 0;
+		int pritisnutoDugme = 0;
 		
 		if( watchOutOK == objKojiProveravamo ) {
-			redBrojMetodeZaDugme = 1;
+			pritisnutoDugme = 1;
 		}
 		
-		return redBrojMetodeZaDugme;
+		return pritisnutoDugme;
 	}
 	
 	/// <summary>
@@ -557,12 +557,12 @@ public partial class MiniGame03 : MonoBehaviour {
 	/// Returns true and shows the hover sprite only for the relaxed-mode OK button.
 	/// </summary>
 	public bool MouseOverRelaxedMode( GameObject objKojiProveravamo ) {
-		bool ActivatedMisija = false;
+		bool mouseOverRelaxedMode = false;
 		if( relaxedModeOK == objKojiProveravamo ) {
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
-			ActivatedMisija = true;
+			mouseOverRelaxedMode = true;
 		}
-		return ActivatedMisija;
+		return mouseOverRelaxedMode;
 	}
 	
 	public void MouseNotOverRelaxedMode() {
@@ -573,13 +573,13 @@ public partial class MiniGame03 : MonoBehaviour {
 	/// Returns 1 for the relaxed-mode OK button and 0 otherwise.
 	/// </summary>
 	public int PritisnutoDugmeRelaxedMode( GameObject objKojiProveravamo ) {
-		int redBrojMetodeZaDugme = 0;
+		int pritisnutoDugme = 0;
 		
 		if( relaxedModeOK == objKojiProveravamo ) {
-			redBrojMetodeZaDugme = 1;
+			pritisnutoDugme = 1;
 		}
 		
-		return redBrojMetodeZaDugme;
+		return pritisnutoDugme;
 	}
 	
 	public void SetTimeOfAnimationRelaxedModeToZero() {

@@ -76,17 +76,17 @@ public partial class MiniGame03 : MonoBehaviour {
     }
 
     //za skip
-    public bool MouseOverSkip(GameObject xxx) {
+    public bool MouseOverSkip(GameObject objekatPodKursorom) {
         bool mouseOverDugme = false;
 
         // Index 1 of each pattern array is the hover sprite and index 0 the normal one. Hovering
         // one button also restores the other button.
-        if (skipSkip == xxx) {
+        if (skipSkip == objekatPodKursorom) {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[1].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverDugme = true;
         }
-        if (skipResume == xxx) {
+        if (skipResume == objekatPodKursorom) {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[0].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverDugme = true;
@@ -102,12 +102,12 @@ public partial class MiniGame03 : MonoBehaviour {
     /// <summary>
     /// Returns 0 for no button, 1 for skip and 2 for resume.
     /// </summary>
-    public int PritisnutoDugmeSkip(GameObject xxx) {
+    public int PritisnutoDugmeSkip(GameObject kliknutiObjekat) {
         int clickCounter = 0;
-        if (skipSkip == xxx) {
+        if (skipSkip == kliknutiObjekat) {
             clickCounter = 1;
         }
-        if (skipResume == xxx) {
+        if (skipResume == kliknutiObjekat) {
             clickCounter = 2; //dugme resume
         }
         return clickCounter;
@@ -285,12 +285,12 @@ public partial class MiniGame03 : MonoBehaviour {
         return objasnjenoUputstvoZaPrviNivo;
     }
 
-    public bool MouseOverObjasnjenjePrviNivo(GameObject xxx) {
+    public bool MouseOverObjasnjenjePrviNivo(GameObject objekatPodKursorom) {
         bool mouseOverDugme = false;
 
         // Index 1 of the pattern array is the hover sprite. For any other object, nothing changes
         // and false is returned.
-        if (objasnjenjePrviNivoOK == xxx) {
+        if (objasnjenjePrviNivoOK == objekatPodKursorom) {
             objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverDugme = true;
         }
@@ -299,9 +299,9 @@ public partial class MiniGame03 : MonoBehaviour {
     public void MouseNotOverObjasnjenjePrviNivo() {
         objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx) {
+    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject kliknutiObjekat) {
         int clickCounter = 0;
-        if (objasnjenjePrviNivoOK == xxx) {
+        if (objasnjenjePrviNivoOK == kliknutiObjekat) {
             clickCounter = 1; //dugme ok
         }
         return clickCounter;
@@ -509,10 +509,10 @@ public partial class MiniGame03 : MonoBehaviour {
         return objasnjenoUputstvoZaPrviNivoPowerElement;
     }
 
-    public bool MouseOverObjasnjenjePrviNivoPowerElement(GameObject xxx) {
+    public bool MouseOverObjasnjenjePrviNivoPowerElement(GameObject objekatPodKursorom) {
         bool mouseOverDugme = false;
 
-        if (objasnjenjePrviNivoOKPowerElement == xxx) {
+        if (objasnjenjePrviNivoOKPowerElement == objekatPodKursorom) {
             objasnjenjePrviNivoOKPowerElement.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOKPowerElement[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverDugme = true;
         }
@@ -521,9 +521,9 @@ public partial class MiniGame03 : MonoBehaviour {
     public void MouseNotOverObjasnjenjePrviNivoPowerElement() {
         objasnjenjePrviNivoOKPowerElement.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOKPowerElement[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeObjasnjenjePrviNivoPowerElement(GameObject xxx) {
+    public int PritisnutoDugmeObjasnjenjePrviNivoPowerElement(GameObject kliknutiObjekat) {
         int clickCounter = 0;
-        if (objasnjenjePrviNivoOKPowerElement == xxx) {
+        if (objasnjenjePrviNivoOKPowerElement == kliknutiObjekat) {
             clickCounter = 1; //dugme ok
         }
         return clickCounter;

@@ -42,7 +42,7 @@ public partial class MiniGame03 : MonoBehaviour
 		int nivoIgracJeZavrsio=levelZavrsen;
 
 
-		int pomocniBroj;
+		int brojOstatak;
 
 
 		
@@ -82,15 +82,15 @@ public partial class MiniGame03 : MonoBehaviour
 
 		// Splits brojLevela into three digits, so 37 gives 0, 3, 7. A value above 999 would not
 		// fit the three-character field.
-		pomocniBroj=brojLevela;
+		brojOstatak=brojLevela;
 
-		cifra2=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra2=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 
-		cifra1=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra1=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 
-		cifra0=pomocniBroj;
+		cifra0=brojOstatak;
 
 
 
@@ -133,15 +133,15 @@ public partial class MiniGame03 : MonoBehaviour
 
 
 
-		pomocniBroj=brojLevela;
+		brojOstatak=brojLevela;
 
-		cifra2=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra2=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 
-		cifra1=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra1=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 
-		cifra0=pomocniBroj;
+		cifra0=brojOstatak;
 
 
 
@@ -167,29 +167,29 @@ public partial class MiniGame03 : MonoBehaviour
 
 		// The score fills exactly seven characters, so it has to stay below 10,000,000. A larger
 		// value would lengthen the string and shift every later field.
-		pomocniBroj=currentPlayerBrojPoena;
+		brojOstatak=currentPlayerBrojPoena;
 
 		int cifra7,cifra6,cifra5,cifra4,cifra3;
 
-		cifra7=pomocniBroj/1000000;
-		pomocniBroj=pomocniBroj%1000000;
+		cifra7=brojOstatak/1000000;
+		brojOstatak=brojOstatak%1000000;
 
-		cifra6=pomocniBroj/100000;
-		pomocniBroj=pomocniBroj%100000;
+		cifra6=brojOstatak/100000;
+		brojOstatak=brojOstatak%100000;
 
-		cifra5=pomocniBroj/10000;
-		pomocniBroj=pomocniBroj%10000;
+		cifra5=brojOstatak/10000;
+		brojOstatak=brojOstatak%10000;
 		
-		cifra4=pomocniBroj/1000;
-		pomocniBroj=pomocniBroj%1000;
+		cifra4=brojOstatak/1000;
+		brojOstatak=brojOstatak%1000;
 
-		cifra3=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra3=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 
-		cifra2=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra2=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 
-		cifra1=pomocniBroj;
+		cifra1=brojOstatak;
 
 		
 				
@@ -222,27 +222,27 @@ public partial class MiniGame03 : MonoBehaviour
 		// left are kept.
 		if(nivoIgracJeZavrsio==1)
 		{
-			pomocniBroj=UKUPNO_VREME_IGRANJA_TIMED_MODE;
+			brojOstatak=UKUPNO_VREME_IGRANJA_TIMED_MODE;
 		}
 		else
 		{
-			pomocniBroj=currentPlayerPreostaloVreme;
+			brojOstatak=currentPlayerPreostaloVreme;
 		}
 
 		int cifraD, cifraM, cifraS, cifraJ;
 
-		int pomocniBroj2;
+		int ostatakSekundi;
 		
 		// Time is stored as four digits, mmss. 754 seconds is 12 min 34 s, written "1234". More
 		// than 99 minutes would widen the field.
-		pomocniBroj2=pomocniBroj%60;
-		pomocniBroj=pomocniBroj/60;
-		cifraD=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
-		cifraM=pomocniBroj;
-		cifraS=pomocniBroj2/10;
-		pomocniBroj2=pomocniBroj2%10;
-		cifraJ=pomocniBroj2;
+		ostatakSekundi=brojOstatak%60;
+		brojOstatak=brojOstatak/60;
+		cifraD=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
+		cifraM=brojOstatak;
+		cifraS=ostatakSekundi/10;
+		ostatakSekundi=ostatakSekundi%10;
+		cifraJ=ostatakSekundi;
 
 		stringZaWrite=stringZaWrite+System.Convert.ToString(cifraD);
 		stringZaWrite=stringZaWrite+System.Convert.ToString(cifraM);
@@ -254,9 +254,9 @@ public partial class MiniGame03 : MonoBehaviour
 
 
 		// The mode must be a single digit to keep offset 37 one character wide.
-		pomocniBroj=currentPlayerTimedRelaxedMode;
+		brojOstatak=currentPlayerTimedRelaxedMode;
 
-		stringZaWrite=stringZaWrite+System.Convert.ToString(pomocniBroj);
+		stringZaWrite=stringZaWrite+System.Convert.ToString(brojOstatak);
 
 
 
@@ -273,15 +273,15 @@ public partial class MiniGame03 : MonoBehaviour
 
 
 		// Offsets 41-43 always get the current level, finished or not.
-		pomocniBroj=brojLevela;
+		brojOstatak=brojLevela;
 
-		cifra2=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra2=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 
-		cifra1=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra1=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 
-		cifra0=pomocniBroj;
+		cifra0=brojOstatak;
 
 		
 		stringZaWrite=stringZaWrite+System.Convert.ToString(cifra2);
@@ -366,27 +366,27 @@ public partial class MiniGame03 : MonoBehaviour
 					
 					if(currentPlayerBrojPoena>pomocniIntKojiMiProveravaDaLiTrebaDaSeZabelezi)
 					{
-						pomocniBroj=currentPlayerBrojPoena;							
+						brojOstatak=currentPlayerBrojPoena;							
 						
-						cifra7=pomocniBroj/1000000;
-						pomocniBroj=pomocniBroj%1000000;
+						cifra7=brojOstatak/1000000;
+						brojOstatak=brojOstatak%1000000;
 						
-						cifra6=pomocniBroj/100000;
-						pomocniBroj=pomocniBroj%100000;
+						cifra6=brojOstatak/100000;
+						brojOstatak=brojOstatak%100000;
 						
-						cifra5=pomocniBroj/10000;
-						pomocniBroj=pomocniBroj%10000;
+						cifra5=brojOstatak/10000;
+						brojOstatak=brojOstatak%10000;
 						
-						cifra4=pomocniBroj/1000;
-						pomocniBroj=pomocniBroj%1000;
+						cifra4=brojOstatak/1000;
+						brojOstatak=brojOstatak%1000;
 						
-						cifra3=pomocniBroj/100;
-						pomocniBroj=pomocniBroj%100;
+						cifra3=brojOstatak/100;
+						brojOstatak=brojOstatak%100;
 						
-						cifra2=pomocniBroj/10;
-						pomocniBroj=pomocniBroj%10;
+						cifra2=brojOstatak/10;
+						brojOstatak=brojOstatak%10;
 						
-						cifra1=pomocniBroj;
+						cifra1=brojOstatak;
 
 						stringZaWrite=stringZaWrite+System.Convert.ToString(cifra7);
 						stringZaWrite=stringZaWrite+System.Convert.ToString(cifra6);
@@ -515,7 +515,7 @@ public partial class MiniGame03 : MonoBehaviour
 	/// </summary>
 	public void UpdateFileOAktivnomIgracuSkip(int index)
 	{
-		int pomocniBroj;
+		int brojOstatak;
 		
 		
 		
@@ -546,15 +546,15 @@ public partial class MiniGame03 : MonoBehaviour
 
 		int cifra2, cifra1, cifra0;
 		
-		pomocniBroj=brojLevela;
+		brojOstatak=brojLevela;
 		
-		cifra2=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra2=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 		
-		cifra1=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra1=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 		
-		cifra0=pomocniBroj;
+		cifra0=brojOstatak;
 
 
 
@@ -581,15 +581,15 @@ public partial class MiniGame03 : MonoBehaviour
 		
 
 		
-		pomocniBroj=brojLevela;
+		brojOstatak=brojLevela;
 		
-		cifra2=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra2=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 		
-		cifra1=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra1=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 		
-		cifra0=pomocniBroj;
+		cifra0=brojOstatak;
 		
 		
 		
@@ -621,20 +621,20 @@ public partial class MiniGame03 : MonoBehaviour
 
 		// The clock is reset to the full timed allowance, using the same mmss encoding as the
 		// finished path.
-		pomocniBroj=UKUPNO_VREME_IGRANJA_TIMED_MODE;
+		brojOstatak=UKUPNO_VREME_IGRANJA_TIMED_MODE;
 
 		int cifraD, cifraM, cifraS, cifraJ;
 		
-		int pomocniBroj2;
+		int ostatakSekundi;
 		
-		pomocniBroj2=pomocniBroj%60;
-		pomocniBroj=pomocniBroj/60;
-		cifraD=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
-		cifraM=pomocniBroj;
-		cifraS=pomocniBroj2/10;
-		pomocniBroj2=pomocniBroj2%10;
-		cifraJ=pomocniBroj2;
+		ostatakSekundi=brojOstatak%60;
+		brojOstatak=brojOstatak/60;
+		cifraD=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
+		cifraM=brojOstatak;
+		cifraS=ostatakSekundi/10;
+		ostatakSekundi=ostatakSekundi%10;
+		cifraJ=ostatakSekundi;
 		
 
 		
@@ -647,9 +647,9 @@ public partial class MiniGame03 : MonoBehaviour
 		
 		
 		
-		pomocniBroj=currentPlayerTimedRelaxedMode;
+		brojOstatak=currentPlayerTimedRelaxedMode;
 		
-		stringZaWrite=stringZaWrite+System.Convert.ToString(pomocniBroj);
+		stringZaWrite=stringZaWrite+System.Convert.ToString(brojOstatak);
 		
 		
 		
@@ -664,15 +664,15 @@ public partial class MiniGame03 : MonoBehaviour
 		
 
 
-		pomocniBroj=brojLevela;
+		brojOstatak=brojLevela;
 		
-		cifra2=pomocniBroj/100;
-		pomocniBroj=pomocniBroj%100;
+		cifra2=brojOstatak/100;
+		brojOstatak=brojOstatak%100;
 		
-		cifra1=pomocniBroj/10;
-		pomocniBroj=pomocniBroj%10;
+		cifra1=brojOstatak/10;
+		brojOstatak=brojOstatak%10;
 		
-		cifra0=pomocniBroj;
+		cifra0=brojOstatak;
 		
 		
 
@@ -765,33 +765,33 @@ public partial class MiniGame03 : MonoBehaviour
 		
 		docpath = Application.persistentDataPath;
 		
-		string stringSaJavnogDelaNiza;
+		string sadrzajFajla;
 		
-		stringSaJavnogDelaNiza=System.IO.File.ReadAllText (docpath + "/Player"+System.Convert.ToString(activePlayerIndex+1)+".text");
+		sadrzajFajla=System.IO.File.ReadAllText (docpath + "/Player"+System.Convert.ToString(activePlayerIndex+1)+".text");
 
 
 
 		
-		currentPlayerBrojPoena=1000000*((int)(stringSaJavnogDelaNiza[26])-48)+
-								100000*((int)(stringSaJavnogDelaNiza[27])-48)+
-								10000*((int)(stringSaJavnogDelaNiza[28])-48)+
-								1000*((int)(stringSaJavnogDelaNiza[29])-48)+
-								100*((int)(stringSaJavnogDelaNiza[30])-48)+
-								10*((int)(stringSaJavnogDelaNiza[31])-48)+
-								1*((int)(stringSaJavnogDelaNiza[32])-48);
+		currentPlayerBrojPoena=1000000*((int)(sadrzajFajla[26])-48)+
+								100000*((int)(sadrzajFajla[27])-48)+
+								10000*((int)(sadrzajFajla[28])-48)+
+								1000*((int)(sadrzajFajla[29])-48)+
+								100*((int)(sadrzajFajla[30])-48)+
+								10*((int)(sadrzajFajla[31])-48)+
+								1*((int)(sadrzajFajla[32])-48);
 
 		// This inverts the mmss encoding: "1234" becomes 600 + 120 + 30 + 4 = 754 seconds.
-		currentPlayerPreostaloVreme=600*((int)(stringSaJavnogDelaNiza[33])-48)+
-									60*((int)(stringSaJavnogDelaNiza[34])-48)+
-									10*((int)(stringSaJavnogDelaNiza[35])-48)+
-									1*((int)(stringSaJavnogDelaNiza[36])-48);
+		currentPlayerPreostaloVreme=600*((int)(sadrzajFajla[33])-48)+
+									60*((int)(sadrzajFajla[34])-48)+
+									10*((int)(sadrzajFajla[35])-48)+
+									1*((int)(sadrzajFajla[36])-48);
 
 
 		// The float timer restarts on a whole second, so any fraction from before the save is
 		// lost.
 		currentPlayerFloatPreostaloVreme=currentPlayerPreostaloVreme; 
 
-		currentPlayerTimedRelaxedMode=(int)(stringSaJavnogDelaNiza[37])-48;
+		currentPlayerTimedRelaxedMode=(int)(sadrzajFajla[37])-48;
 
 		// Any nonzero mode digit turns the toggle on. Changing isOn raises the toggle's
 		// onValueChanged, so its listeners run during the load.
@@ -811,7 +811,7 @@ public partial class MiniGame03 : MonoBehaviour
 		{
 			//sada ide ono sto je obelezenje svakog elementa i to onakavo kakvo je u trenutku kada ga zapamtimo...(znaci da 5 SWITCH i 5 SWITCHGREEN mogu da se razlikuju, itd...)
 			
-			if(stringSaJavnogDelaNiza[3000+5*i]=='0')
+			if(sadrzajFajla[3000+5*i]=='0')
 			{
 				podlogaPostoji[i]=false;
 			}
@@ -823,7 +823,7 @@ public partial class MiniGame03 : MonoBehaviour
 			
 			
 			
-			if(stringSaJavnogDelaNiza[3000+5*i+1]=='0')
+			if(sadrzajFajla[3000+5*i+1]=='0')
 			{
 				elementPostoji[i]=false;
 			}
@@ -835,7 +835,7 @@ public partial class MiniGame03 : MonoBehaviour
 			
 			
 			// The element kind is one digit, matching how it is written.
-			vrstaElementa[i]=(int)(stringSaJavnogDelaNiza[3000+5*i+2])-48;
+			vrstaElementa[i]=(int)(sadrzajFajla[3000+5*i+2])-48;
 			
 		}
 		
@@ -845,7 +845,7 @@ public partial class MiniGame03 : MonoBehaviour
 
 
 		// The star digit at 300 + level - 1 is read, so brojLevela must be 1..120.
-		currentPlayerOsvojenBrojZvezdica = (int)(stringSaJavnogDelaNiza[300+brojLevela-1])-48;
+		currentPlayerOsvojenBrojZvezdica = (int)(sadrzajFajla[300+brojLevela-1])-48;
 	}
 
 
@@ -857,11 +857,11 @@ public partial class MiniGame03 : MonoBehaviour
 	{
 		docpath = Application.persistentDataPath;
 		
-		string stringSaJavnogDelaNiza;
+		string sadrzajFajla;
 		
-		stringSaJavnogDelaNiza=System.IO.File.ReadAllText (docpath + "/Player"+System.Convert.ToString(activePlayerIndex+1)+".text");
+		sadrzajFajla=System.IO.File.ReadAllText (docpath + "/Player"+System.Convert.ToString(activePlayerIndex+1)+".text");
 
-		currentPlayerTimedRelaxedMode=(int)(stringSaJavnogDelaNiza[37])-48;
+		currentPlayerTimedRelaxedMode=(int)(sadrzajFajla[37])-48;
 		
 		if(currentPlayerTimedRelaxedMode==0)
 		{
@@ -884,14 +884,14 @@ public partial class MiniGame03 : MonoBehaviour
 
 	/// <summary>
 	/// The hovered button shows sprite 1 and the other goes back to sprite 0, so only one is
-	/// highlighted. If xxx is neither button, this returns false and both sprites stay as they
-	/// were.
+	/// highlighted. If objekatPodKursorom is neither button, this returns false and both sprites
+	/// stay as they were.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject objekatPodKursorom)
 	{	
 		bool mouseIsOverLeaveCurrentLevelButtons=false;
 		
-		if(leaveCurrentLevelYes==xxx)
+		if(leaveCurrentLevelYes==objekatPodKursorom)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
@@ -899,7 +899,7 @@ public partial class MiniGame03 : MonoBehaviour
 		}
 		
 		
-		if(leaveCurrentLevelNo==xxx)
+		if(leaveCurrentLevelNo==objekatPodKursorom)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
@@ -924,21 +924,21 @@ public partial class MiniGame03 : MonoBehaviour
 
 
 	/// <summary>
-	/// Returns 0 when xxx is neither button, 1 for Yes and 2 for No.
+	/// Returns 0 when kliknutiObjekat is neither button, 1 for Yes and 2 for No.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject kliknutiObjekat)
 	{
 		int vratiCode;
 		vratiCode = 0;
 		
 
 		
-		if(leaveCurrentLevelYes==xxx)
+		if(leaveCurrentLevelYes==kliknutiObjekat)
 		{	
 			vratiCode=1;
 		}
 		
-		if(leaveCurrentLevelNo==xxx)
+		if(leaveCurrentLevelNo==kliknutiObjekat)
 		{	
 			vratiCode=2;
 		}
@@ -1127,14 +1127,14 @@ public partial class MiniGame03 : MonoBehaviour
 
 
 	/// <summary>
-	/// There is a single button here: it shows sprite 1 on hover. If xxx is not that button, this
-	/// returns false and the sprite is left unchanged.
+	/// There is a single button here: it shows sprite 1 on hover. If objekatPodKursorom is not
+	/// that button, this returns false and the sprite is left unchanged.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject objekatPodKursorom)
 	{	
 		bool mouseIsOverTimesUpButtons=false;
 		
-		if(timesUpTryAgain==xxx)
+		if(timesUpTryAgain==objekatPodKursorom)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
 			mouseIsOverTimesUpButtons=true;
@@ -1155,14 +1155,14 @@ public partial class MiniGame03 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for try again and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject kliknutiObjekat)
 	{
 		int vratiCode;
 		vratiCode = 0;
 		
 		
 		
-		if(timesUpTryAgain==xxx)
+		if(timesUpTryAgain==kliknutiObjekat)
 		{	
 			vratiCode=1;
 		}

@@ -77,9 +77,9 @@ public partial class MiniGame03 : MonoBehaviour
     private float[] alphaZvezdiceIzTime = new float[70];
     private float[] timeOfAnimationZvezdicaIzTime = new float[70];
     private bool[] animacijaUTokuTimeLevelCompleted = new bool[70];
-    private int[] brojPoenaKojiPrebacujemoUFrame = new int[1000];
-    private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[1000];
-    private float[] vremeCekanjaZaPrikazPoena = new float[1000];
+    private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
+    private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
     private GameObject[] miniGameDrvenaPodloga = new GameObject[84];
     private GameObject[] miniGameElementi = new GameObject[84];
     private GameObject[] miniGameParticlesDrvenePodloge = new GameObject[420];
@@ -332,20 +332,18 @@ public partial class MiniGame03 : MonoBehaviour
         textScore.transform.localPosition = new Vector3(-1079, 491.0f, 0.0f);
         textTime.transform.localPosition = new Vector3(779, 491.0f, 0.0f);
         int i;
-        bool nastavljamPostojecuIgru2;
-        int sat;
-        int minut;
-        int jedinicaMinuta;
-        int desetkaMinuta;
-        int jedinicaSati;
-        int desetkaSati;
+        int minuti;
+        int sekunde;
+        int jediniceSekundi;
+        int deseticeSekundi;
+        int jediniceMinuta;
+        int deseticeMinuta;
         // The timed/relaxed setting is read before the branch, so both new and resumed sessions
         // use the stored mode.
-        nastavljamPostojecuIgru2 = nastavljamPostojecuIgru;
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
         // A resumed session takes time, points and stars from the saved progress and skips
         // recalculating positions. Only a new session resets these values and rebuilds the layout.
-        if (nastavljamPostojecuIgru2)
+        if (nastavljamPostojecuIgru)
         {
             UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);
         }
@@ -462,13 +460,13 @@ public partial class MiniGame03 : MonoBehaviour
             // Remaining time is in seconds, split into two-digit pairs. 600 gives 10 and 0, shown
             // as "Time:   10:00"; 75 gives 1 and 15, shown as "01:15". The first pair has only two
             // digit slots, so 6000 or more prints three digits there.
-            sat = currentPlayerPreostaloVreme / 60;
-            minut = currentPlayerPreostaloVreme % 60;
-            jedinicaMinuta = minut % 10;
-            desetkaMinuta = minut / 10;
-            jedinicaSati = sat % 10;
-            desetkaSati = sat / 10;
-            textTime.text = "Time:   " + Convert.ToString(desetkaSati) + Convert.ToString(jedinicaSati) + ":" + Convert.ToString(desetkaMinuta) + Convert.ToString(jedinicaMinuta);
+            minuti = currentPlayerPreostaloVreme / 60;
+            sekunde = currentPlayerPreostaloVreme % 60;
+            jediniceSekundi = sekunde % 10;
+            deseticeSekundi = sekunde / 10;
+            jediniceMinuta = minuti % 10;
+            deseticeMinuta = minuti / 10;
+            textTime.text = "Time:   " + Convert.ToString(deseticeMinuta) + Convert.ToString(jediniceMinuta) + ":" + Convert.ToString(deseticeSekundi) + Convert.ToString(jediniceSekundi);
         }
         else
         {

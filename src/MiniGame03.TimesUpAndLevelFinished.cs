@@ -65,14 +65,15 @@ public partial class MiniGame03 : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the hover sprite (template index 1) only when xxx is the continue button. Other
-    /// objects leave the sprite unchanged, so MouseNotOverLevelFinished must restore it.
+    /// Shows the hover sprite (template index 1) only when objekatPodKursorom is the continue
+    /// button. Other objects leave the sprite unchanged, so MouseNotOverLevelFinished must restore
+    /// it.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject objekatPodKursorom)
     {
         bool pokazivacMouseOverLevelFinished = false;
 
-        if(levelFinishedContinue == xxx)
+        if(levelFinishedContinue == objekatPodKursorom)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = (Sprite)mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             pokazivacMouseOverLevelFinished = true;
@@ -89,11 +90,11 @@ public partial class MiniGame03 : MonoBehaviour
     /// <summary>
     /// Returns 1 for the continue button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject kliknutiObjekat)
     {
         int pokazivacLevelFinished = 0;
 
-        if(levelFinishedContinue == xxx)
+        if(levelFinishedContinue == kliknutiObjekat)
         {
             pokazivacLevelFinished = 1;
         }

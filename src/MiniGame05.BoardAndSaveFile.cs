@@ -358,9 +358,9 @@ public partial class MiniGame05 : MonoBehaviour {
     public void UzmiPodatkeOTimedRelaxedMode(int index) {
         string docpath = Application.persistentDataPath;
 
-        string stringSaJavnogDelaNiza = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
+        string sadrzajFajla = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 
-        currentPlayerTimedRelaxedMode = (int)(stringSaJavnogDelaNiza[37]) - 48;
+        currentPlayerTimedRelaxedMode = (int)(sadrzajFajla[37]) - 48;
 
         // 0 je timed mode, sve ostalo je relaxed mode
         if (currentPlayerTimedRelaxedMode == 0) {
@@ -381,25 +381,25 @@ public partial class MiniGame05 : MonoBehaviour {
         // uzmi progress aktivnog igraca
         string docpath = Application.persistentDataPath;
 
-        string stringSaJavnogDelaNiza = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
+        string sadrzajFajla = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 
-        currentPlayerBrojPoena = 1000000 * ((int)(stringSaJavnogDelaNiza[26]) - 48) +
-                                 100000 * ((int)(stringSaJavnogDelaNiza[27]) - 48) +
-                                 10000 * ((int)(stringSaJavnogDelaNiza[28]) - 48) +
-                                 1000 * ((int)(stringSaJavnogDelaNiza[29]) - 48) +
-                                 100 * ((int)(stringSaJavnogDelaNiza[30]) - 48) +
-                                 10 * ((int)(stringSaJavnogDelaNiza[31]) - 48) +
-                                 1 * ((int)(stringSaJavnogDelaNiza[32]) - 48);
+        currentPlayerBrojPoena = 1000000 * ((int)(sadrzajFajla[26]) - 48) +
+                                 100000 * ((int)(sadrzajFajla[27]) - 48) +
+                                 10000 * ((int)(sadrzajFajla[28]) - 48) +
+                                 1000 * ((int)(sadrzajFajla[29]) - 48) +
+                                 100 * ((int)(sadrzajFajla[30]) - 48) +
+                                 10 * ((int)(sadrzajFajla[31]) - 48) +
+                                 1 * ((int)(sadrzajFajla[32]) - 48);
 
         // vreme je zapisano kao mmss, pa "1234" daje 600 + 120 + 30 + 4 = 754 sekunde
-        currentPlayerPreostaloVreme = 600 * ((int)(stringSaJavnogDelaNiza[33]) - 48) +
-                                      60 * ((int)(stringSaJavnogDelaNiza[34]) - 48) +
-                                      10 * ((int)(stringSaJavnogDelaNiza[35]) - 48) +
-                                      1 * ((int)(stringSaJavnogDelaNiza[36]) - 48);
+        currentPlayerPreostaloVreme = 600 * ((int)(sadrzajFajla[33]) - 48) +
+                                      60 * ((int)(sadrzajFajla[34]) - 48) +
+                                      10 * ((int)(sadrzajFajla[35]) - 48) +
+                                      1 * ((int)(sadrzajFajla[36]) - 48);
 
         currentPlayerFloatPreostaloVreme = currentPlayerPreostaloVreme;
 
-        currentPlayerTimedRelaxedMode = (int)(stringSaJavnogDelaNiza[37]) - 48;
+        currentPlayerTimedRelaxedMode = (int)(sadrzajFajla[37]) - 48;
 
         // 0 je timed mode, sve ostalo je relaxed mode
         if (currentPlayerTimedRelaxedMode == 0) {
@@ -410,6 +410,6 @@ public partial class MiniGame05 : MonoBehaviour {
         }
 
         // broj zvezdica za ovaj nivo
-        currentPlayerOsvojenBrojZvezdica = (int)(stringSaJavnogDelaNiza[300 + brojLevela - 1]) - 48;
+        currentPlayerOsvojenBrojZvezdica = (int)(sadrzajFajla[300 + brojLevela - 1]) - 48;
     }
 }

@@ -660,9 +660,6 @@ public partial class MiniGame05 : MonoBehaviour {
                                                        491f,
                                                        0);
 
-        // jel cemo da nastavimo igru ili je ovo prva vrsta igre
-        bool NastavljamPostojecuIgru = nastavljamPostojecuIgru;
-
         // The attempt counter is zeroed on both paths, new and resumed.
         ukupanBrojPokusaja = 0;
  
@@ -692,7 +689,7 @@ public partial class MiniGame05 : MonoBehaviour {
         UzmiPodatkeOTimedRelaxedMode(activePlayerIndex);
 
         // uzimamo podatke o tome u kojoj je poziciji igra
-        if (NastavljamPostojecuIgru) {
+        if (nastavljamPostojecuIgru) {
             // On resume the time, score and stars come from the player's saved progress and are
             // not reset here.
             UzmiPodatkeOProgresuIgracaIzFajla(activePlayerIndex);

@@ -187,8 +187,8 @@ namespace UnityEngine.StandIn
             return f.IsPublic || f.GetCustomAttribute<SerializeField>() != null;
         }
 
-        /// <summary>Gives every field a scene would set a blank placeholder (shared/JOBS.md
-        /// "Placeholders").</summary>
+        /// <summary>Gives every field a scene would set (public or [SerializeField]) a blank
+        /// placeholder named after the field.</summary>
         public static void FillPlaceholders(Component component)
         {
             var fields = new List<FieldInfo>();
