@@ -385,7 +385,7 @@ public partial class Alrivo : MonoBehaviour {
         // Font size swells up to 1.5 times the base at 0.25 s and returns by 0.5 s, where it is
         // set back to 40 exactly.
         float procenat = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-        textScore.fontSize = (int)(procenat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+        textScore.fontSize = (int)(procenat * SCORE_VELICINA_FONTA);
       }
 
     }

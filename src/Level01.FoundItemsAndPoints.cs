@@ -1199,9 +1199,9 @@ public partial class Level01 : MonoBehaviour
                     float procenat = 1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
 
                     // The pulse lasts 0.5 s. At 0.25 s the sine peaks and the size is 1.5 ×
-                    // WATCH_OUT_TRECI_RED_KOORDINATA_Y, truncated to an int. 3.14 stands in for
+                    // SCORE_VELICINA_FONTA, truncated to an int. 3.14 stands in for
                     // pi, so at the end the size is just above the base.
-                    textScore.fontSize = (int)(procenat*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                    textScore.fontSize = (int)(procenat* SCORE_VELICINA_FONTA);
 
                     
 

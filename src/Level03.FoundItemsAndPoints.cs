@@ -770,7 +770,7 @@ public void AnimirajScore()
 				// 1.5 at 0.25 s and returns to about 1 at the end, after which the size is reset
 				// to 40.
 				float valueOfScoreMultipli=1+0.5f*Mathf.Sin((3.14f*timeOfAnimationScore)/0.5f);
-				textScore.fontSize=(int)(valueOfScoreMultipli*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize=(int)(valueOfScoreMultipli* SCORE_VELICINA_FONTA);
 				}
 		
 		}//KRAJ IF

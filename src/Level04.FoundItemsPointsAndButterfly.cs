@@ -473,7 +473,7 @@ public partial class Level04 : MonoBehaviour {
             {
                 float procenat = 1f + 0.5f
                     * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(procenat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(procenat * SCORE_VELICINA_FONTA);
             }
         }
     }

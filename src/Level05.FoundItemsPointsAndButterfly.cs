@@ -486,7 +486,7 @@ public partial class Level05 : MonoBehaviour
 				
 			        // potrebna promena velicine u zavisnosti od t (vremena)
 					float procenat=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
-					textScore.fontSize = (int)(procenat*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+					textScore.fontSize = (int)(procenat* SCORE_VELICINA_FONTA);
 			    }
         }
 

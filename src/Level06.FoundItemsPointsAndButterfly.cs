@@ -381,7 +381,7 @@ public partial class Level06 : MonoBehaviour {
                 // A half-sine over 0.5 s. The scale is 1 at the start, peaks at 1.5 at 0.25 s and
                 // is back near 1 at 0.5 s.
                 float scale = 1f + (0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / (0.5f)));
-                textScore.fontSize = (int)(scale * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(scale * SCORE_VELICINA_FONTA);
             }
         }
     }

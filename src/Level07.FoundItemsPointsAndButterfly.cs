@@ -467,7 +467,7 @@ public partial class Level07 : MonoBehaviour
 
     /// <summary>
     /// Pulses the score text for 0.5 s. The factor 1 + 0.5*sin(pi*t/0.5) peaks at 1.5 at 0.25 s and
-    /// scales WATCH_OUT_TRECI_RED_KOORDINATA_Y.
+    /// scales SCORE_VELICINA_FONTA.
     /// </summary>
     public void AnimirajScore()
     {
@@ -485,7 +485,7 @@ public partial class Level07 : MonoBehaviour
             else
             {
                 float factor = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(factor * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(factor * SCORE_VELICINA_FONTA);
             }
         }
     }

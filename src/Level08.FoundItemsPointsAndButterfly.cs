@@ -418,7 +418,7 @@ float procenat;
 // Font size swells from 1x to 1.5x and back over 0.5 s, peaking at 0.25 s. Because 3.14 stands in
 // for pi, the sine is slightly above zero at the end.
 procenat = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-textScore.fontSize = (int)(procenat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+textScore.fontSize = (int)(procenat * SCORE_VELICINA_FONTA);
 }
 
 }

@@ -343,7 +343,7 @@ public partial class Level09 : MonoBehaviour{
       }else{
         float procenat;
         procenat = 1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
-        textScore.fontSize = (int)(procenat*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+        textScore.fontSize = (int)(procenat* SCORE_VELICINA_FONTA);
       }
     }
   }

@@ -461,7 +461,7 @@ public partial class Level10 : MonoBehaviour
 			} else {
 				//uvecaj u zoomscore
 				float koeficijentUvecanja = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-				textScore.fontSize = (int)(koeficijentUvecanja * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(koeficijentUvecanja * SCORE_VELICINA_FONTA);
 
 			}
 		}

@@ -525,7 +525,7 @@ public void MouseNotOver()
                 // Font scale follows a half sine: 1 at the start, 1.5 at 0.25 s, and back near 1
                 // at 0.5 s, where it is set to 40.
                 float koeficijentUvecanja = 1f + 0.5f * Mathf.Sin(3.14f * (timeOfAnimationScore / 0.5f));
-                textScore.fontSize = (int)(koeficijentUvecanja * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(koeficijentUvecanja * SCORE_VELICINA_FONTA);
             }
         }
 

@@ -131,10 +131,10 @@ public void MouseNotOver(){int indexZaSpriteZaZoomIn=0;if (zumiranjeUkljuceno) i
 	public void PostaviParametreZaPocetakAnimacijeScore(){animiranjeScore = true;timeOfAnimationScore=0;}
 
 	/// <summary>
-	/// The pulse is 1+0.5*sin(3.14*t/0.5) times WATCH_OUT_TRECI_RED_KOORDINATA_Y. It peaks at 1.5
+	/// The pulse is 1+0.5*sin(3.14*t/0.5) times SCORE_VELICINA_FONTA. It peaks at 1.5
 	/// when t=0.25 and is back near 1 at t=0.5, after which the size returns to 40.
 	/// </summary>
-	public void AnimirajScore(){if (animiranjeScore){timeOfAnimationScore+=Time.deltaTime;if (timeOfAnimationScore>0.5f){timeOfAnimationScore=0f;animiranjeScore=false;  textScore.fontSize= 40;} else {float scoreScaleFactor=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);textScore.fontSize= (int)(scoreScaleFactor*WATCH_OUT_TRECI_RED_KOORDINATA_Y);}}}
+	public void AnimirajScore(){if (animiranjeScore){timeOfAnimationScore+=Time.deltaTime;if (timeOfAnimationScore>0.5f){timeOfAnimationScore=0f;animiranjeScore=false;  textScore.fontSize= SCORE_VELICINA_FONTA;} else {float scoreScaleFactor=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);textScore.fontSize= (int)(scoreScaleFactor* SCORE_VELICINA_FONTA);}}}
 
 	/// <summary>
 	/// Relaxed mode (1) never counts down.

@@ -425,7 +425,7 @@ public partial class Level13 : MonoBehaviour {
 				// and back to about 1 at the end.
 				float koeficijentUvecanja=1f+(0.5f)*( 	    	  (Mathf.Sin( (3.14f*timeOfAnimationScore)/0.5f)) 	  );
 	
-				textScore.fontSize = (int)(koeficijentUvecanja*WATCH_OUT_TRECI_RED_KOORDINATA_Y); 
+				textScore.fontSize = (int)(koeficijentUvecanja* SCORE_VELICINA_FONTA); 
 			}				
 		}
 	}

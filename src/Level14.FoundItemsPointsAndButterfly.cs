@@ -478,7 +478,7 @@ public partial class Level14 : MonoBehaviour
 				// to 1, and size 40 is restored at the end.
 				float koeficijentUvecanja=1.0f+0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/ 0.5f);
 
-				textScore.fontSize = (int)(koeficijentUvecanja*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(koeficijentUvecanja* SCORE_VELICINA_FONTA);
 			}
 		}
 	}

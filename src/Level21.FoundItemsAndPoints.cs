@@ -482,7 +482,7 @@ public partial class Level21 : MonoBehaviour
 
     /// <summary>
     /// Score pulse lasting 0.5 s: the size follows half a sine wave, peaking at 1.5 ×
-    /// WATCH_OUT_TRECI_RED_KOORDINATA_Y at 0.25 s, then resets to 40.
+    /// SCORE_VELICINA_FONTA at 0.25 s, then resets to 40.
     /// </summary>
     public void AnimirajScore()
     {
