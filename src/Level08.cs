@@ -93,7 +93,7 @@ public partial class Level08 : MonoBehaviour
     /// Treat values other than 0 and 1 as undefined; every field here is read against those two
     /// states only.
     /// </summary>
-    public int currentPlayerTimedRelaxedMode; // 1 for timed, 0 for relaxed
+    public int currentPlayerTimedRelaxedMode; // 0 for timed, 1 for relaxed
 
     private int currentPlayerOsvojenBrojZvezdica = 0;
     private int brojZvezdica = 0;
