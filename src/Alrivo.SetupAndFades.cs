@@ -374,14 +374,13 @@ public partial class Alrivo : MonoBehaviour {
 		//for 18.05.2020 - 1 od 4
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			// The point prefab is picked by value: 100 gives 0, 250 gives 1, and a value equal to
-			// VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU gives 2. Any other value falls back to prefab 0.
-			// If two checks match, the later one wins.
+			// The point prefab is picked by value: 100 gives 0, 250 gives 1, and 400 gives 2. Any
+			// other value falls back to prefab 0.
 			int indexZaPoene = 0;
 		    
 			if (brojPoenaPredmeta[i] == 100) { indexZaPoene = 0; }
 			if (brojPoenaPredmeta[i] == 250) { indexZaPoene = 1; }
-			if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) { indexZaPoene = 2; }
+			if (brojPoenaPredmeta[i] == 400) { indexZaPoene = 2; }
 		    
 			prikazPoena[i] = Instantiate(mustraPrikazPoena[indexZaPoene], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), 
 					Quaternion.identity) as GameObject;

@@ -11,8 +11,8 @@ public partial class Level01 : MonoBehaviour
     /// </summary>
     public void PreuzmiPocetnePozicijePredmeta()
     {
-        PREDMET_KOORDINATA_X[0] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X;
-        PREDMET_KOORDINATA_Y[0] = RELAXED_MODE_OK_KOORDINATA_Y;
+        PREDMET_KOORDINATA_X[0] = -697;
+        PREDMET_KOORDINATA_Y[0] = -210;
 
         PREDMET_KOORDINATA_X[1] = -55;
         PREDMET_KOORDINATA_Y[1] = -55;
@@ -202,7 +202,7 @@ public partial class Level01 : MonoBehaviour
 
         brojPoenaPredmeta[4] = 250;
 
-        brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[5] = 400;
 
         brojPoenaPredmeta[6] = 250;
 
@@ -210,25 +210,25 @@ public partial class Level01 : MonoBehaviour
 
         brojPoenaPredmeta[8] = 250;
 
-        brojPoenaPredmeta[9] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[9] = 400;
 
         brojPoenaPredmeta[UKUPAN_BROJ_REDOVA_U_MENIJU] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
 
-        brojPoenaPredmeta[11] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[11] = 400;
 
         brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
 
         brojPoenaPredmeta[13] = 250;
 
-        brojPoenaPredmeta[14] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[14] = 400;
 
         brojPoenaPredmeta[BROJ_POENA_ZA_JEDNU_SEKUNDU] = 250;
 
-        brojPoenaPredmeta[16] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[16] = 400;
 
         brojPoenaPredmeta[17] = 250;
 
-        brojPoenaPredmeta[18] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[18] = 400;
 
         brojPoenaPredmeta[19] = 250;
 
@@ -238,7 +238,7 @@ public partial class Level01 : MonoBehaviour
 
         brojPoenaPredmeta[22] = 250;
 
-        brojPoenaPredmeta[23] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[23] = 400;
 
 
 

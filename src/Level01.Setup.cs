@@ -530,7 +530,7 @@ public partial class Level01 : MonoBehaviour {
             {
                 indexPoeni = 1;
             }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 indexPoeni = 2;
             }

@@ -492,7 +492,7 @@ indexZaPoene = 0;
 if(brojPoenaPredmeta[i] == 250) {
 indexZaPoene = 1;
 }
-if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+if(brojPoenaPredmeta[i] == 400) {
 indexZaPoene = 2;
 }
 prikazPoena[i] = (GameObject)Instantiate(mustraPrikazPoena[indexZaPoene], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);

@@ -352,7 +352,7 @@ public partial class Level03 : MonoBehaviour
             {
                 indexMustraPrikazPoena = 1;
             }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 indexMustraPrikazPoena = 2;
             }

@@ -503,7 +503,7 @@ public partial class Level04 : MonoBehaviour {
 			{
 				vrsta = 1;
 			}
-			if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+			if(brojPoenaPredmeta[i] == 400)
 			{
 				vrsta = 2;
 			}

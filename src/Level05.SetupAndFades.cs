@@ -493,8 +493,7 @@ public partial class Level05 : MonoBehaviour
 		
 		for ( int i = 0; i < UKUPAN_BROJ_PREDMETA; i++ )
 		{
-			// Point values other than 100, 250 and VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU fall back
-			// to prefab 0.
+			// Point values other than 100, 250 and 400 fall back to prefab 0.
 			int indexPrikazaPoena = 0;
 			
 			if ( brojPoenaPredmeta[ i ] == 100 ) 
@@ -507,9 +506,7 @@ public partial class Level05 : MonoBehaviour
 				indexPrikazaPoena = 1;
 			}
 			
-			// Because this check comes last, it wins if VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals
-			// 100 or 250.
-			if ( brojPoenaPredmeta[ i ] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU )
+			if ( brojPoenaPredmeta[ i ] == 400 )
 			{
 				indexPrikazaPoena = 2;
 			}

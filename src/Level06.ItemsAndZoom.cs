@@ -18,9 +18,7 @@ public partial class Level06 : MonoBehaviour
         // Coordinates are written as a base value plus an offset, so each item's final position is
         // the sum, e.g. 100 + 44 gives X = 144.
         PREDMET_KOORDINATA_X[0] = 100 + 44;
-        // This Y comes from SIRINA_ZA_ISPIS_IMENA_PREDMETA rather than a number, so changing that
-        // field also moves this item.
-        PREDMET_KOORDINATA_Y[0] = SIRINA_ZA_ISPIS_IMENA_PREDMETA;
+        PREDMET_KOORDINATA_Y[0] = 370;
 
         imenaSvihPredmeta[1] = "Cactus";
         brojPoenaPredmeta[1] = 250;

@@ -344,10 +344,8 @@ public partial class Level06 : MonoBehaviour
         }
 
 
-        // A value of 100 selects prefab 0, 250 selects prefab 1, and
-        // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU selects prefab 2. Any other value falls back to
-        // prefab 0. Because the checks run in sequence, a later match wins if two constants are
-        // equal.
+        // A value of 100 selects prefab 0, 250 selects prefab 1, and 400 selects prefab 2. Any
+        // other value falls back to prefab 0.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             int indexPrikazaPoena = 0;
@@ -360,7 +358,7 @@ public partial class Level06 : MonoBehaviour
             {
                 indexPrikazaPoena = 1;
             }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 indexPrikazaPoena = 2;
             }

@@ -545,8 +545,7 @@ public partial class Level07 : MonoBehaviour
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			// The point value picks the display template. 100 uses template 0, 250 uses template
-			// 1, and a value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU uses template 2. Any
-			// other value falls back to template 0. If two checks match, the later one wins.
+			// 1, and 400 uses template 2. Any other value falls back to template 0.
 			int indexPrikazaPoena = 0;
 
 			if(brojPoenaPredmeta[i] == 100)
@@ -557,7 +556,7 @@ public partial class Level07 : MonoBehaviour
 			{
 				indexPrikazaPoena = 1;
 			}
-			if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+			if(brojPoenaPredmeta[i] == 400)
 			{
 				indexPrikazaPoena = 2;
 			}

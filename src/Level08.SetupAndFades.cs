@@ -440,7 +440,7 @@ public partial class Level08 : MonoBehaviour
 			{
 				indexPoena = 1;
 			}
-			if ( brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU )
+			if ( brojPoenaPredmeta[i] == 400 )
 			{
 				indexPoena = 2;
 			}	

@@ -356,8 +356,7 @@ public partial class Level09 : MonoBehaviour {
         }
 
         // Picks the popup prefab from the item's point value: 100 uses prefab 0, 250 uses prefab
-        // 1, and a value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU uses prefab 2. Any other
-        // value falls back to prefab 0. The checks run in order, so the last match wins.
+        // 1, and 400 uses prefab 2. Any other value falls back to prefab 0.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {           
             int index = 0;
@@ -369,7 +368,7 @@ public partial class Level09 : MonoBehaviour {
             {
                 index = 1;
             }
-            if (brojPoenaPredmeta [i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta [i] == 400)
             {
                 index = 2;
             }

@@ -111,9 +111,7 @@ public partial class Level10 : MonoBehaviour
         imenaSvihPredmeta[19] = "Hand Fan";
         brojPoenaPredmeta[19] = 250;
         PREDMET_KOORDINATA_X[19] = 854.0f;
-        // Some Y positions are taken from other constants rather than literals. The value used is
-        // whatever that constant holds when this method runs.
-        PREDMET_KOORDINATA_Y[19] = WATCH_OUT_STRELICA_KOORDINATA_Y;
+        PREDMET_KOORDINATA_Y[19] = 420.0f;
 
         imenaSvihPredmeta[20] = "Fir Tree";
         brojPoenaPredmeta[20] = 250;
@@ -224,7 +222,7 @@ public partial class Level10 : MonoBehaviour
         imenaSvihPredmeta[41] = "Lighter";
         brojPoenaPredmeta[41] = 250;
         PREDMET_KOORDINATA_X[41] = -773.0f;
-        PREDMET_KOORDINATA_Y[41] = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
+        PREDMET_KOORDINATA_Y[41] = 135.0f;
 
         imenaSvihPredmeta[42] = "Spring";
         brojPoenaPredmeta[42] = 250;
@@ -249,7 +247,7 @@ public partial class Level10 : MonoBehaviour
         imenaSvihPredmeta[46] = "Hammer";
         brojPoenaPredmeta[46] = 250;
         PREDMET_KOORDINATA_X[46] = 300.0f;
-        PREDMET_KOORDINATA_Y[46] = WATCH_OUT_STRELICA_KOORDINATA_Y;
+        PREDMET_KOORDINATA_Y[46] = 420.0f;
 
         imenaSvihPredmeta[47] = "Spider";
         brojPoenaPredmeta[47] = 250;
@@ -259,7 +257,7 @@ public partial class Level10 : MonoBehaviour
         imenaSvihPredmeta[48] = "Wrench Toy";
         brojPoenaPredmeta[48] = 250;
         PREDMET_KOORDINATA_X[48] = 682.0f;
-        PREDMET_KOORDINATA_Y[48] = LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X;
+        PREDMET_KOORDINATA_Y[48] = -135.0f;
 
         imenaSvihPredmeta[49] = "Scissors";
         brojPoenaPredmeta[49] = 250;
@@ -304,7 +302,7 @@ public partial class Level10 : MonoBehaviour
         imenaSvihPredmeta[57] = "Monocular";
         brojPoenaPredmeta[57] = 250;
         PREDMET_KOORDINATA_X[57] = 767.0f;
-        PREDMET_KOORDINATA_Y[57] = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME;
+        PREDMET_KOORDINATA_Y[57] = 500.0f;
 
         imenaSvihPredmeta[58] = "Pen";
         brojPoenaPredmeta[58] = 400;

@@ -372,9 +372,8 @@
             for (int p = 0; p < UKUPAN_BROJ_PREDMETA; p = p + 1)
             {
                 int indexPrikazPoena = 0;
-                // Picks the points prefab by the item's value: 100 uses prefab 0, 250 prefab 1, a
-                // value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU prefab 2; any other value
-                // falls back to prefab 0.
+                // Picks the points prefab by the item's value: 100 uses prefab 0, 250 prefab 1,
+                // 400 prefab 2; any other value falls back to prefab 0.
                 if (brojPoenaPredmeta[p] == 100)
                 {
                     indexPrikazPoena = 0;
@@ -383,7 +382,7 @@
                 {
                     indexPrikazPoena = 1;
                 }
-                if (brojPoenaPredmeta[p] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+                if (brojPoenaPredmeta[p] == 400)
                 {
                     indexPrikazPoena = 2;
                 }

@@ -431,15 +431,14 @@ public partial class Level11 : MonoBehaviour {
 
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i ++)
 		{
-			// Point values choose the prefab colour: 100 gives 0, 250 gives 1,
-			// VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU gives 2. Any other value falls back to 0. If two
-			// checks match, the later one wins.
+			// Point values choose the prefab colour: 100 gives 0, 250 gives 1, 400 gives 2. Any
+			// other value falls back to 0.
 			int numberOfCurrentColor = 0;
 			if(brojPoenaPredmeta[i] == 100)
 				numberOfCurrentColor = 0;
 			if(brojPoenaPredmeta[i] == 250)
 				numberOfCurrentColor = 1;
-			if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+			if(brojPoenaPredmeta[i] == 400)
 				numberOfCurrentColor = 2;
 
 			prikazPoena[i]                              = Instantiate(mustraPrikazPoena[numberOfCurrentColor], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);

@@ -355,9 +355,8 @@ public partial class Level12 : MonoBehaviour
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            // The badge prefab is chosen from the point value: 100 gives prefab 0 and 250 gives
-            // prefab 1. Any other value falls back to prefab 0 unless it equals
-            // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU.
+            // The badge prefab is chosen from the point value: 100 gives prefab 0, 250 gives
+            // prefab 1 and 400 gives prefab 2. Any other value falls back to prefab 0.
             int indexPrikazPoena = 0;
             if (brojPoenaPredmeta[i] == 100)
             {
@@ -369,7 +368,7 @@ public partial class Level12 : MonoBehaviour
                 indexPrikazPoena = 1;
             }
 
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 indexPrikazPoena = 2;
             }

@@ -308,9 +308,7 @@ public partial class Level13 : MonoBehaviour {
 			if (brojPoenaPredmeta[i] == 250) {
 				pozicijaPredmetaUNizuZaBrojPoena = 1;
 			}
-			// This is compared with a time constant, not a point amount, so the third prefab is
-			// picked when an item's points equal that constant.
-			if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+			if (brojPoenaPredmeta[i] == 400) {
 				pozicijaPredmetaUNizuZaBrojPoena = 2;
 			}
 			prikazPoena [i] = Instantiate (mustraPrikazPoena[pozicijaPredmetaUNizuZaBrojPoena], new Vector3 

@@ -325,15 +325,14 @@ public partial class Level14 : MonoBehaviour {
 		for(int i=0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			int index = 0;
 			// Picks the point prefab by the item's point value. A value matching none of the three
-			// checks falls back to prefab 0. The checks run in order, so if
-			// VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals 100 or 250, the later match wins.
+			// checks falls back to prefab 0.
 			if (brojPoenaPredmeta[i] == 100) {
 				index =0;
 			}
 			if (brojPoenaPredmeta[i] == 250) {
 				index = 1;
 			}
-			if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+			if (brojPoenaPredmeta[i] == 400) {
 				index = 2;
 			}
 			prikazPoena[i]					= Instantiate(mustraPrikazPoena[index], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);

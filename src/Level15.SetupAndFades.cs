@@ -402,9 +402,8 @@ public partial class Level15 : MonoBehaviour
 			int brojac = 0;
 			
 			// The prefab index for the points display depends on the object's value. 100 picks
-			// prefab 0, 250 picks prefab 1, and VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU picks prefab
-			// 2. Any other value keeps the default 0, so an unexpected value still gets a prefab
-			// instead of an index error.
+			// prefab 0, 250 picks prefab 1, and 400 picks prefab 2. Any other value keeps the
+			// default 0, so an unexpected value still gets a prefab instead of an index error.
 			if( brojPoenaPredmeta[ i ] == 100 )
 			{
 				brojac = 0;
@@ -415,7 +414,7 @@ public partial class Level15 : MonoBehaviour
 				brojac = 1;
 			}
 			
-			if( brojPoenaPredmeta[ i ] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU )
+			if( brojPoenaPredmeta[ i ] == 400 )
 			{
 				brojac = 2;
 			}

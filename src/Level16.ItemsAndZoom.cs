@@ -19,7 +19,7 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[2] = 989.0f; PREDMET_KOORDINATA_Y[2] = -42.0f;
     // Screw
     imenaSvihPredmeta[3] = "Screw";
-    brojPoenaPredmeta[3] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[3] = 400;
     PREDMET_KOORDINATA_X[3] = 942.0f; PREDMET_KOORDINATA_Y[3] = 304.0f;
     // Surfboard
     imenaSvihPredmeta[4] = "Surfboard";
@@ -27,11 +27,11 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[4] = -815.0f; PREDMET_KOORDINATA_Y[4] = -147.0f;
     // Hook
     imenaSvihPredmeta[5] = "Hook";
-    brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[5] = 400;
     PREDMET_KOORDINATA_X[5] = -337.0f; PREDMET_KOORDINATA_Y[5] = 117.0f;
     // Arrow
     imenaSvihPredmeta[6] = "Arrow";
-    brojPoenaPredmeta[6] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[6] = 400;
     PREDMET_KOORDINATA_X[6] = -268.0f; PREDMET_KOORDINATA_Y[6] = 188.0f;
     // Flute
     imenaSvihPredmeta[7] = "Flute";
@@ -43,8 +43,8 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[8] = 289.0f; PREDMET_KOORDINATA_Y[8] = -124.0f;
     // Ladder
     imenaSvihPredmeta[9] = "Ladder";
-    brojPoenaPredmeta[9] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-    PREDMET_KOORDINATA_X[9] = RELAXED_MODE_PETI_RED_KOORDINATA_X; PREDMET_KOORDINATA_Y[9] = 140.0f;
+    brojPoenaPredmeta[9] = 400;
+    PREDMET_KOORDINATA_X[9] = 657.0f; PREDMET_KOORDINATA_Y[9] = 140.0f;
     // Dart
     imenaSvihPredmeta[UKUPAN_BROJ_REDOVA_U_MENIJU] = "Dart";
     brojPoenaPredmeta[UKUPAN_BROJ_REDOVA_U_MENIJU] = 250;
@@ -59,7 +59,7 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = -926.0f; PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 298.0f;
     // Knife
     imenaSvihPredmeta[13] = "Knife";
-    brojPoenaPredmeta[13] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[13] = 400;
     PREDMET_KOORDINATA_X[13] = -10.0f; PREDMET_KOORDINATA_Y[13] = -211.0f;
     // Seahorse
     imenaSvihPredmeta[14] = "Seahorse";
@@ -107,7 +107,7 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[24] = -376.0f; PREDMET_KOORDINATA_Y[24] = -46.0f;
     // Boomerang
     imenaSvihPredmeta[25] = "Boomerang";
-    brojPoenaPredmeta[25] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[25] = 400;
     PREDMET_KOORDINATA_X[25] = -517.0f; PREDMET_KOORDINATA_Y[25] = -226.0f;
     // Traffic Lights
     imenaSvihPredmeta[26] = "Traffic Lights";
@@ -179,7 +179,7 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[42] = -656.0f; PREDMET_KOORDINATA_Y[42] = 121.0f;
     // Feather
     imenaSvihPredmeta[43] = "Feather";
-    brojPoenaPredmeta[43] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[43] = 400;
     PREDMET_KOORDINATA_X[43] = -875.0f; PREDMET_KOORDINATA_Y[43] = 50.0f;
     // Key
     imenaSvihPredmeta[44] = "Key";
@@ -195,11 +195,11 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[46] = 390.0f; PREDMET_KOORDINATA_Y[46] = -110.0f;
     // Horseshoe
     imenaSvihPredmeta[47] = "Horseshoe";
-    brojPoenaPredmeta[47] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[47] = 400;
     PREDMET_KOORDINATA_X[47] = -647.0f; PREDMET_KOORDINATA_Y[47] = -144.0f;
     // Mask
     imenaSvihPredmeta[48] = "Mask";
-    brojPoenaPredmeta[48] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[48] = 400;
     PREDMET_KOORDINATA_X[48] = 466.0f; PREDMET_KOORDINATA_Y[48] = 348.0f;
     // Book
     imenaSvihPredmeta[49] = "Book";
@@ -235,7 +235,7 @@ public partial class Level16 : MonoBehaviour
     PREDMET_KOORDINATA_X[56] = -906.0f; PREDMET_KOORDINATA_Y[56] = -332.0f;
     // Chain
     imenaSvihPredmeta[57] = "Chain";
-    brojPoenaPredmeta[57] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+    brojPoenaPredmeta[57] = 400;
     PREDMET_KOORDINATA_X[57] = 611.0f; PREDMET_KOORDINATA_Y[57] = -296.0f;
     // Plane
     imenaSvihPredmeta[58] = "Plane";

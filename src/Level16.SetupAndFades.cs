@@ -525,9 +525,8 @@ public partial class Level16 : MonoBehaviour {
 			zvezdicaZaHint[a].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[a], vrednostZumiranja * sizeZvezdiceZaHint[a], 0f);
 		}
 		
-		// Chooses the pop-up prefab by point value: 100 maps to 0, 250 maps to 1, and
-		// VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU maps to 2. Any other value falls back to prefab 0.
-		// If two of these values were ever equal, the later check would win.
+		// Chooses the pop-up prefab by point value: 100 maps to 0, 250 maps to 1, and 400 maps
+		// to 2. Any other value falls back to prefab 0.
 		for (int a = 0; a < UKUPAN_BROJ_PREDMETA; a++) {
 			int redniBrojBrojaPoena = 0;
 			
@@ -539,7 +538,7 @@ public partial class Level16 : MonoBehaviour {
 				redniBrojBrojaPoena = 1;
 			}
 			
-			if (brojPoenaPredmeta [a] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+			if (brojPoenaPredmeta [a] == 400) {
 				redniBrojBrojaPoena = 2;
 			}
 			

@@ -293,7 +293,7 @@ public partial class Level17 : MonoBehaviour
         // prefab. If two checks match the same value, the later one wins.
         if (brojPoenaPredmeta[i] == 100) a = 0;
         if (brojPoenaPredmeta[i] == 250) a = 1;
-        if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) a = 2;
+        if (brojPoenaPredmeta[i] == 400) a = 2;
 		prikazPoena[i] = Instantiate(mustraPrikazPoena[a], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);
         }
 // PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA PRIKAZ ZVEZDICA 

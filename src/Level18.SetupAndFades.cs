@@ -385,8 +385,7 @@ public partial class Level18 : MonoBehaviour
 
 		for (int i = 0 ; i < UKUPAN_BROJ_PREDMETA ; i++)
 		{
-			// An item worth any amount other than 100, 250 or VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU
-			// falls back to prefab 0. If two of these values are equal, the later check wins.
+			// An item worth any amount other than 100, 250 or 400 falls back to prefab 0.
 			int indexPrikazaPoena = 0;
 			if(brojPoenaPredmeta[i] == 100 )// vrednost 100:
 			{
@@ -397,7 +396,7 @@ public partial class Level18 : MonoBehaviour
 				indexPrikazaPoena = 1;
 			} 
 
-			if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU )
+			if(brojPoenaPredmeta[i] == 400 )
 			{
 				indexPrikazaPoena = 2;
 			} 

@@ -14,7 +14,7 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[0] = 91.0f; PREDMET_KOORDINATA_Y[0] = 84.0f;
 
 		imenaSvihPredmeta[1] = "Tie";
-		brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[1] = 400;
 		PREDMET_KOORDINATA_X[1] = -779.0f; PREDMET_KOORDINATA_Y[1] = -60.0f;
 	
 		imenaSvihPredmeta[2] = "Ice Cream";
@@ -27,7 +27,7 @@ public partial class Level19 : MonoBehaviour {
 
 		imenaSvihPredmeta[4] = "Abacus";
 		brojPoenaPredmeta[4] = 250;
-		PREDMET_KOORDINATA_X[4] = 918.0f; PREDMET_KOORDINATA_Y[4] = TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y;
+		PREDMET_KOORDINATA_X[4] = 918.0f; PREDMET_KOORDINATA_Y[4] = 120.0f;
 
 		imenaSvihPredmeta[5] = "Ladder";
 		brojPoenaPredmeta[5] = 250;
@@ -42,7 +42,7 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[7] = -152.0f; PREDMET_KOORDINATA_Y[7] = 152.0f;
 		
 		imenaSvihPredmeta[8] = "Hat";
-		brojPoenaPredmeta[8] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[8] = 400;
 		PREDMET_KOORDINATA_X[8] = -782.0f; PREDMET_KOORDINATA_Y[8] = 202.0f;
 		
 		imenaSvihPredmeta[9] = "Grapes";
@@ -130,11 +130,11 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[29] = -478.0f; PREDMET_KOORDINATA_Y[29] = 377.0f;
 
 		imenaSvihPredmeta[30] = "Pipe";
-		brojPoenaPredmeta[30] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[30] = 400;
 		PREDMET_KOORDINATA_X[30] = -69.0f; PREDMET_KOORDINATA_Y[30] = 261.0f;
 
 		imenaSvihPredmeta[31] = "Clock";
-		brojPoenaPredmeta[31] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[31] = 400;
 		PREDMET_KOORDINATA_X[31] = -455.0f; PREDMET_KOORDINATA_Y[31] = 247.0f;
 
 		imenaSvihPredmeta[32] = "Monocular";
@@ -142,7 +142,7 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[32] = -5.0f; PREDMET_KOORDINATA_Y[32] = 278.0f;
 
 		imenaSvihPredmeta[33] = "Broccoli";
-		brojPoenaPredmeta[33] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[33] = 400;
 		PREDMET_KOORDINATA_X[33] = 238.0f; PREDMET_KOORDINATA_Y[33] = 309.0f;
 
 		imenaSvihPredmeta[34] = "Crown";
@@ -163,7 +163,7 @@ public partial class Level19 : MonoBehaviour {
 
 		imenaSvihPredmeta[38] = "Rabbit";
 		brojPoenaPredmeta[38] = 250;
-		PREDMET_KOORDINATA_X[38] = RELAXED_MODE_PETI_RED_KOORDINATA_X; PREDMET_KOORDINATA_Y[38] = -17.0f;
+		PREDMET_KOORDINATA_X[38] = 657.0f; PREDMET_KOORDINATA_Y[38] = -17.0f;
 
 		imenaSvihPredmeta[39] = "Teapot";
 		brojPoenaPredmeta[39] = 250;
@@ -182,7 +182,7 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[42] = -713.0f; PREDMET_KOORDINATA_Y[42] = 421.0f;
 
 		imenaSvihPredmeta[43] = "Lantern";
-		brojPoenaPredmeta[43] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[43] = 400;
 		PREDMET_KOORDINATA_X[43] = -570.0f; PREDMET_KOORDINATA_Y[43] = 98.0f;
 
 		imenaSvihPredmeta[44] = "Screw";
@@ -194,35 +194,35 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[45] = 923.0f; PREDMET_KOORDINATA_Y[45] = -174.0f;
 
 		imenaSvihPredmeta[46] = "Wrench";
-		brojPoenaPredmeta[46] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[46] = 400;
 		PREDMET_KOORDINATA_X[46] = -612.0f; PREDMET_KOORDINATA_Y[46] = -148.0f;
 
 		imenaSvihPredmeta[47] = "Caterpillar";
-		brojPoenaPredmeta[47] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[47] = 400;
 		PREDMET_KOORDINATA_X[47] = -842.0f; PREDMET_KOORDINATA_Y[47] = -286.0f;
 
 		imenaSvihPredmeta[48] = "Label With String";
-		brojPoenaPredmeta[48] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[48] = 400;
 		PREDMET_KOORDINATA_X[48] = -828.0f; PREDMET_KOORDINATA_Y[48] = -115.0f;
 
 		imenaSvihPredmeta[49] = "Seashell";
-		brojPoenaPredmeta[49] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[49] = 400;
 		PREDMET_KOORDINATA_X[49] = 629.0f; PREDMET_KOORDINATA_Y[49] = 162.0f;
 
 		imenaSvihPredmeta[50] = "Peace Sign";
-		brojPoenaPredmeta[50] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[50] = 400;
 		PREDMET_KOORDINATA_X[50] = 914.0f; PREDMET_KOORDINATA_Y[50] = 269f;
 
 		imenaSvihPredmeta[51] = "South America";
-		brojPoenaPredmeta[51] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[51] = 400;
 		PREDMET_KOORDINATA_X[51] = 958.0f; PREDMET_KOORDINATA_Y[51] = 271.0f;
 
 		imenaSvihPredmeta[52] = "Fir Tree";
-		brojPoenaPredmeta[52] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[52] = 400;
 		PREDMET_KOORDINATA_X[52] = 178.0f; PREDMET_KOORDINATA_Y[52] = 385.0f;
 
 		imenaSvihPredmeta[53] = "Sock";
-		brojPoenaPredmeta[53] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[53] = 400;
 		PREDMET_KOORDINATA_X[53] = 391.0f; PREDMET_KOORDINATA_Y[53] = -86.0f;
 
 		imenaSvihPredmeta[54] = "Dart";
@@ -230,7 +230,7 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[54] = -310.0f; PREDMET_KOORDINATA_Y[54] = 409.0f;
 
 		imenaSvihPredmeta[55] = "Paperclip";
-		brojPoenaPredmeta[55] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[55] = 400;
 		PREDMET_KOORDINATA_X[55] = -934.0f; PREDMET_KOORDINATA_Y[55] = -214.0f;
 
 		imenaSvihPredmeta[56] = "Frog";
@@ -238,7 +238,7 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_X[56] = -325.0f; PREDMET_KOORDINATA_Y[56] = -342.0f;
 
 		imenaSvihPredmeta[57] = "Beans";
-		brojPoenaPredmeta[57] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[57] = 400;
 		PREDMET_KOORDINATA_X[57] = 665.0f; PREDMET_KOORDINATA_Y[57] = 465.0f;
 
 		imenaSvihPredmeta[58] = "Sandal";

@@ -312,7 +312,7 @@ public partial class Level19 : MonoBehaviour {
 				redniBrojOznakeZaPrikazPoena = 1;
 			}
 
-			if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+			if (brojPoenaPredmeta[i] == 400) {
 				redniBrojOznakeZaPrikazPoena = 2;
 			}
 

@@ -78,10 +78,8 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_X[12] = 275;
         PREDMET_KOORDINATA_Y[12] = -103;
 
-        // A few items take their value from VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU instead of the
-        // literal 250. Changing that constant changes these entries too.
         imenaSvihPredmeta[13] = "Moustache";
-        brojPoenaPredmeta[13] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[13] = 400;
         PREDMET_KOORDINATA_X[13] = 377;
         PREDMET_KOORDINATA_Y[13] = 394;
 
@@ -96,7 +94,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[15] = 121;
 
         imenaSvihPredmeta[16] = "Tie";
-        brojPoenaPredmeta[16] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[16] = 400;
         PREDMET_KOORDINATA_X[16] = 959;
         PREDMET_KOORDINATA_Y[16] = 105;
 
@@ -105,12 +103,10 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_X[17] = -51;
         PREDMET_KOORDINATA_Y[17] = 415;
 
-        // The Y value comes from a shared constant, so this item moves whenever that constant
-        // changes.
         imenaSvihPredmeta[18] = "Umbrella";
         brojPoenaPredmeta[18] = 250;
         PREDMET_KOORDINATA_X[18] = -756;
-        PREDMET_KOORDINATA_Y[18] = WATCH_OUT_DRUGI_RED_KOORDINATA_Y;
+        PREDMET_KOORDINATA_Y[18] = 100;
 
         imenaSvihPredmeta[19] = "Pinecone";
         brojPoenaPredmeta[19] = 250;
@@ -118,7 +114,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[19] = 450;
 
         imenaSvihPredmeta[20] = "Toothbrush";
-        brojPoenaPredmeta[20] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[20] = 400;
         PREDMET_KOORDINATA_X[20] = 595;
         PREDMET_KOORDINATA_Y[20] = 436;
 
@@ -128,12 +124,12 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[21] = -1;
 
         imenaSvihPredmeta[22] = "Clock";
-        brojPoenaPredmeta[22] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[22] = 400;
         PREDMET_KOORDINATA_X[22] = -958;
         PREDMET_KOORDINATA_Y[22] = 309;
 
         imenaSvihPredmeta[23] = "Scratches";
-        brojPoenaPredmeta[23] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[23] = 400;
         PREDMET_KOORDINATA_X[23] = 644;
         PREDMET_KOORDINATA_Y[23] = -71;
 
@@ -143,7 +139,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[24] = -143;
 
         imenaSvihPredmeta[25] = "Knife";
-        brojPoenaPredmeta[25] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[25] = 400;
         PREDMET_KOORDINATA_X[25] = -274;
         PREDMET_KOORDINATA_Y[25] = 279;
 
@@ -168,9 +164,9 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[29] = 247;
 
         imenaSvihPredmeta[30] = "Olives";
-        brojPoenaPredmeta[30] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[30] = 400;
         PREDMET_KOORDINATA_X[30] = -677;
-        PREDMET_KOORDINATA_Y[30] = WATCH_OUT_STRELICA_KOORDINATA_Y;
+        PREDMET_KOORDINATA_Y[30] = 420;
 
         imenaSvihPredmeta[31] = "Ship's Wheel";
         brojPoenaPredmeta[31] = 250;
@@ -178,7 +174,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[31] = -341;
 
         imenaSvihPredmeta[32] = "Peace Sign";
-        brojPoenaPredmeta[32] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[32] = 400;
         PREDMET_KOORDINATA_X[32] = -860;
         PREDMET_KOORDINATA_Y[32] = 70;
 
@@ -208,7 +204,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[37] = 206;
 
         imenaSvihPredmeta[38] = "Lighter";
-        brojPoenaPredmeta[38] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[38] = 400;
         PREDMET_KOORDINATA_X[38] = -723;
         PREDMET_KOORDINATA_Y[38] = 8;
 
@@ -218,7 +214,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[39] = -303;
 
         imenaSvihPredmeta[40] = "Mushroom";
-        brojPoenaPredmeta[40] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[40] = 400;
         PREDMET_KOORDINATA_X[40] = -918;
         PREDMET_KOORDINATA_Y[40] = -152;
 
@@ -228,7 +224,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[41] = -129;
 
         imenaSvihPredmeta[42] = "Adjustable Wrench";
-        brojPoenaPredmeta[42] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[42] = 400;
         PREDMET_KOORDINATA_X[42] = 776;
         PREDMET_KOORDINATA_Y[42] = -48;
 
@@ -238,7 +234,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[43] = 241;
 
         imenaSvihPredmeta[44] = "Pepper";
-        brojPoenaPredmeta[44] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[44] = 400;
         PREDMET_KOORDINATA_X[44] = -983;
         PREDMET_KOORDINATA_Y[44] = 504;
 
@@ -273,7 +269,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[50] = -68;
 
         imenaSvihPredmeta[51] = "Diamond";
-        brojPoenaPredmeta[51] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[51] = 400;
         PREDMET_KOORDINATA_X[51] = 819;
         PREDMET_KOORDINATA_Y[51] = 148;
 
@@ -288,7 +284,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[53] = 151;
 
         imenaSvihPredmeta[54] = "Ribbon";
-        brojPoenaPredmeta[54] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[54] = 400;
         PREDMET_KOORDINATA_X[54] = -690;
         PREDMET_KOORDINATA_Y[54] = 176;
 
@@ -298,7 +294,7 @@ public partial class Level20 : MonoBehaviour
         PREDMET_KOORDINATA_Y[55] = 210;
 
         imenaSvihPredmeta[56] = "Magnifying Glass";
-        brojPoenaPredmeta[56] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[56] = 400;
         PREDMET_KOORDINATA_X[56] = -569;
         PREDMET_KOORDINATA_Y[56] = 345;
 

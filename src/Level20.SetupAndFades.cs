@@ -341,12 +341,10 @@ public partial class Level20 : MonoBehaviour
         {
             int indexCurrentPrefab = 0;
             // The prefab is picked by point value, and any value that matches none of the three
-            // checks uses prefab 0. The checks run in order, so if
-            // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals 100 or 250, the later check wins and
-            // prefab 2 is used.
+            // checks uses prefab 0.
             if (brojPoenaPredmeta[i] == 100) indexCurrentPrefab = 0;
             if (brojPoenaPredmeta[i] == 250) indexCurrentPrefab = 1;
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) indexCurrentPrefab = 2;
+            if (brojPoenaPredmeta[i] == 400) indexCurrentPrefab = 2;
             prikazPoena[i] = Instantiate(mustraPrikazPoena[indexCurrentPrefab], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity) as GameObject;
         }
         // All 3000 point stars are created up front at z 1 and reused, so none are instantiated

@@ -378,7 +378,7 @@ public partial class Level21 : MonoBehaviour
 			int indikatorKojiPrikazPoenaUcitavamo = 0;
 
 			// The prefab index defaults to 0. Any point value other than the three checked uses
-			// prefab 0. Later checks overwrite earlier ones if two constants happen to be equal.
+			// prefab 0.
 			if (brojPoenaPredmeta[i] == 100)
 			{
 				indikatorKojiPrikazPoenaUcitavamo = 0;
@@ -389,7 +389,7 @@ public partial class Level21 : MonoBehaviour
 				indikatorKojiPrikazPoenaUcitavamo = 1;
 			}
 
-			if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU )
+			if (brojPoenaPredmeta[i] == 400 )
 			{
 				indikatorKojiPrikazPoenaUcitavamo = 2;
 			}
